@@ -1,0 +1,22 @@
+using UnityEngine;
+
+namespace LorriTra
+{
+    public class FUOIAppFlow : SimplePrefabAppFlow<bool, FUOIPopupAppFlowView>
+    {
+        /// <summary>
+        /// owner is set and Initialize is called only for requests this flow matches, and only
+        /// after the base dispatch has run.
+        /// </summary>
+        internal override void Dispatch(_Router.Request request)
+        {
+            if (Match(request))
+            {
+                base.Dispatch(request);
+
+                m_Instance.owner = this;
+                m_Instance.Initialize();
+            }
+        }
+    }
+}

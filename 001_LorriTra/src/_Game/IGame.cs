@@ -1,0 +1,65 @@
+using FenmeriaLib;
+using LorriTra;
+using LorriTra._Achievement;
+using LorriTra._Analytics;
+using LorriTra._Cloud;
+using LorriTra._EnergyRecovery;
+using LorriTra._Economics;
+using LorriTra._LogWriter;
+using LorriTra._Notification;
+using LorriTra._Social;
+using LorriTra._YouTube;
+using LorriTra.Context;
+using LorriTra.DataModel;
+using LorriTra.DataModel.Staff;
+using LorriTra.DataModelView;
+using LorriTra.Serialization;
+using LorriTra.Telemetry;
+using LorriTra.Utils;
+using LorriTra.View;
+using UnityEngine;
+
+namespace LorriTra._Game
+{
+    /// <summary>
+    /// Owns the loaded save: it creates, loads, saves, deletes and resets the game state identified
+    /// by saveGameId.
+    /// </summary>
+    public interface IGame
+    {
+        GameState currentGameState { get; }
+        IGameState gameState { get; }
+        IGameLogs gameLogs { get; }
+
+        bool hasActiveTournament { get; }
+        bool isActiveTournamentOver { get; }
+        bool hasOfficialActiveTournament { get; }
+        bool isOfficialActiveTournamentOver { get; }
+
+        /// <summary>
+        /// The double underscore marks a direct injection of state and logs, which bypasses the
+        /// loading that LoadGameState does.
+        /// </summary>
+        void __SetGameState(string saveGameId, GameState gameState, GameStateLogs gameStateLogs);
+        void NewGameState(string saveGameId, PlayerProfile player);
+        void ForceImmediatelySavePushNotifs();
+        void PrepareNewGameState();
+        /// <summary>
+        /// Returns whether the save with this id was loaded.
+        /// </summary>
+        bool LoadGameState(string saveGameId);
+        /// <summary>
+        /// Returns whether the save with this id was deleted.
+        /// </summary>
+        bool DeleteGameState(string saveGameId);
+        void UpdateGameState();
+        void SaveGameState();
+        void ResetGameState();
+        void CreateNewCareer();
+
+        /// <summary>
+        /// Made to be used only in the context of import export of saves
+        /// </summary>
+        void SaveGameStateNoFeedback();
+    }
+}
