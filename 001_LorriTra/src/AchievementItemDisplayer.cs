@@ -4,13 +4,10 @@ namespace LorriTra
     using System.Collections.Generic;
     using UnityEngine;
     using UnityEngine.UI;
-    using Assets.CommonsScripts.Infra;
 
-    using Random = UnityEngine.Random;
     using LorriTra.DataModel;
-    using LorriTra.DataModel.GameState;
+    using static LorriTra.DataModel.GameState;
     using LorriTra.UI;
-    using Assets.CommonsScripts.Utils.Facebook;
     using LorriTra.DataModelView;
 
     /// <summary>

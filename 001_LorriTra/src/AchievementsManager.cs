@@ -5,7 +5,6 @@ using System;
 using UnityEngine.SocialPlatforms;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using Analytics;
 
 namespace LorriTra
 {

@@ -1,5 +1,5 @@
 using LorriTra.DataModel;
-using LorriTra.DataModel.AppStatistics.FTUE;
+using static LorriTra.DataModel.AppStatistics.FTUE;
 using LorriTra.UI;
 using UnityEngine;
 

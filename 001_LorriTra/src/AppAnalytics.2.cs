@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DorrobexProtobuf;
-using Exception = System.Exception;
-using Stores;
 using UnityEngine;
 using Facebook.Unity;
 

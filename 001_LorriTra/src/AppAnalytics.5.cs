@@ -3,7 +3,7 @@ namespace LorriTra
 	using System;
 	using System.Collections.Generic;
 	using UnityEngine;
-	using LorriTra.DataModel.Tournament;
+	using static LorriTra.DataModel.Tournament;
 
 	/// <summary>
 	/// Used for logging analytics.

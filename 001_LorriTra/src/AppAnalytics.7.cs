@@ -7,11 +7,6 @@ namespace LorriTra
 	public partial class AppAnalytics
     {
 
-		/// <summary>
-		/// Shared, static timer for cloud saves. It is never created in this class, so it must be
-		/// assigned elsewhere before CloudSaveStarted is called.
-		/// </summary>
-		public static System.Diagnostics.Stopwatch  m_StopWatch;
 		//================================================================================
 		public static void FbLoginFinished( string loginSource, string loginResult, int nbActionLifeTime, int rewardSC, int rewardHC, int nbFbFriendsInGame, string invitingFriendId )
 		{

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using Franchise;
 using ProtoBuf;
-using Spine;
-using Stores;
 using Facebook.Unity;
 
 namespace LorriTra

@@ -1,6 +1,6 @@
 using UnityEngine;
 using LorriTra.DataModel;
-using LorriTra.DataModel.AppStatistics.FTUE;
+using static LorriTra.DataModel.AppStatistics.FTUE;
 
 namespace LorriTra
 {

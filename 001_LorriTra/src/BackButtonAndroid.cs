@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using LorriTra.DataModel.AppStatistics.FTUE;
+using static LorriTra.DataModel.AppStatistics.FTUE;
 using UnityEngine;
 
 namespace LorriTra

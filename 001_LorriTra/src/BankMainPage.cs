@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 using LorriTra.UI;
 using LorriTra.DataModel;
-using AppAnalytics;
+using static LorriTra.AppAnalytics;
 
 namespace LorriTra
 {

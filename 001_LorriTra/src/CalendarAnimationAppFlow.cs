@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using LorriTra._Router;
 
 using LorriTra.DataModel;
-using LorriTra.TimeManagement;
 using LorriTra.Tennis;
 using LorriTra.UI;
 

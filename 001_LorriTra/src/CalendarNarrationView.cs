@@ -6,7 +6,6 @@ using LorriTra._Router;
 using System.Linq;
 
 using LorriTra.DataModel;
-using LorriTra.TimeManagement;
 using LorriTra.Tennis;
 
 using LorriTra.UI;

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using LorriTra.Utilities;
-using LorriTra.Character;
 using LorriTra.UI;
 using LorriTra.DataModelView;
 using LorriTra.DataModel;

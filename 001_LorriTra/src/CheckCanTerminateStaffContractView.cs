@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using LorriTra.UI;
 
-using DC = LorriTra.DataContainers;
 using DM = LorriTra.DataModel;
 using DMV = LorriTra.DataModelView;
 

@@ -1,5 +1,5 @@
 using LorriTra.DataModel;
-using LorriTra.DataModel.GameState;
+using static LorriTra.DataModel.GameState;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 namespace LorriTra {
     using UnityEngine;
-    using _ChestInBank;
     using DataModelView;
     using DataModel;
     

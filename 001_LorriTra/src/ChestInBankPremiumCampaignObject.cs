@@ -1,5 +1,4 @@
 namespace LorriTra {
-    using _ChestInBank;
     using DataModelView;
     using DataModel;
     using System.Collections.Generic;

@@ -7,8 +7,6 @@ namespace LorriTra {
   using _Training;
   using System;
   using System.Collections.Generic;
-  using Background;
-  using GAME;
 
   /// <summary>
   /// Popup for one queued promo-code reward. Each pass takes the head of m_CodeContentData, shows

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LorriTra.DataModel;
-using CI.ProtobufCSVImporter;
 
 namespace LorriTra {
   /// <summary>

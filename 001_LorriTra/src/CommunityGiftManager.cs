@@ -3,8 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LorriTra.DataModel;
-using LorriTra.DataModel.AppStatistics;
-using LorriTra.DataModel.PlayerProfile.Inventory;
+using static LorriTra.DataModel.AppStatistics;
+using static LorriTra.DataModel.PlayerProfile.Inventory;
 
 namespace LorriTra
 {

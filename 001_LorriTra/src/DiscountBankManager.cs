@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Common;
-using Common.Json;
 using LorriTra.DataModel;
-using LorriTra.DataModel.AppStatistics.FTUE;
-using LorriTra.DataModel.GameState;
+using static LorriTra.DataModel.AppStatistics.FTUE;
+using static LorriTra.DataModel.GameState;
 using UnityEngine;
 using UnityEngine.UI;
 

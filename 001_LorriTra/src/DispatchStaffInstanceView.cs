@@ -1,4 +1,3 @@
-using LorriTra.DataContainers;
 using LorriTra.DataModel;
 using LorriTra.UI;
 using UnityEngine;

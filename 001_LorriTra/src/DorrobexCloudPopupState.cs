@@ -1,8 +1,5 @@
-using LorriTra._Analytics;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using LorriTra.Telemetry;
-using LorriTra.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -10,7 +10,6 @@ using System.Security.Cryptography;
 using Facebook.Unity;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using LorriTra.Miscellaneous;
 using LorriTra.Tennis;
 using System.Linq;
 

@@ -31,7 +31,7 @@ public class DownloadSaveFromDorrobexAppFlowView : BaseAnimatorAppFlowView, ISim
 
     public void OnEndDownload()
     {
-        Router.DispatchTo(new _Router.Request("/home/settings/applysave"), true);
+        Router.DispatchTo(new LorriTra._Router.Request("/home/settings/applysave"), true);
     }
 
     /// <summary>
@@ -130,7 +130,7 @@ public class DownloadSaveFromDorrobexAppFlowView : BaseAnimatorAppFlowView, ISim
     public void OnClickButtonStartGame()
     {
         GetComponent<Animator>().SetTrigger("Hide1");
-        Router.DispatchTo(new _Router.Request("/home/settings"), true);
+        Router.DispatchTo(new LorriTra._Router.Request("/home/settings"), true);
     }
 
     public void OnEnd()

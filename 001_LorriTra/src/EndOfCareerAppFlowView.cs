@@ -11,12 +11,8 @@ using LorriTra.DataModel;
 using DataModel = LorriTra.DataModel;
 using DataModelView = LorriTra.DataModelView;
 
-using _Data = Maestro.Data;
-using _Data_Editor = Maestro.Data.Editor;
 
-using _Debug = Maestro.Debugging;
 
-using _Maestro = Maestro.API;
 
 namespace LorriTra
 {

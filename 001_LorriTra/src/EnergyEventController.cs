@@ -2,7 +2,7 @@ namespace LorriTra
 {
 	using DataModel;
 	using Tennis;
-	using Tennis.MatchSimulator;
+	using static LorriTra.Tennis.MatchSimulator;
 	using UI;
 	using UnityEngine;
 	using UnityEngine.UI;

@@ -1,7 +1,7 @@
 using LorriTra;
 using LorriTra.DataModel;
 using LorriTra.Tennis;
-using LorriTra.Tennis.MatchSimulator;
+using static LorriTra.Tennis.MatchSimulator;
 using LorriTra.UI;
 using UnityEngine;
 

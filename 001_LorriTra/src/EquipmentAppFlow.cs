@@ -3,11 +3,8 @@ using LorriTra.Tennis;
 using LorriTra.UI;
 
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
-using _Data = Maestro.Data;
-using _Data_Editor = Maestro.Data.Editor;
 
 namespace LorriTra
 {

@@ -5,15 +5,9 @@ using LorriTra.UI;
 using UnityEngine;
 using UnityEngine.UI;
 
-using Debug = Maestro.Debugging.Debug;
-using LogTag = Maestro.Debugging.LogTag;
 
-using _Data = Maestro.Data;
-using _Data_Editor = Maestro.Data.Editor;
 
-using _Debug = Maestro.Debugging;
 
-using _Maestro = Maestro.API;
 namespace LorriTra
 {
 	/// <summary>

@@ -1,6 +1,6 @@
 namespace LorriTra
 {
-    using LorriTra.DataModel.AppStatistics;
+    using static LorriTra.DataModel.AppStatistics;
     using LorriTra._Router;
 
     using UnityEngine;

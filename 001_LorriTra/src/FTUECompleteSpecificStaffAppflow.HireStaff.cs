@@ -6,9 +6,7 @@ using System.Collections;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Internal;
-using Debug = LorriTra.Debug;
 using System.Diagnostics;
-using LorriTra.Services;
 namespace LorriTra
 {
 

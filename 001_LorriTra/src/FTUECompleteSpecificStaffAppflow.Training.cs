@@ -7,7 +7,6 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Internal;
 using System;
-using LorriTra.Services;
 
 namespace LorriTra
 {

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using LorriTra.DataModel;
 using LorriTra.Internal;
 using System.Collections.Generic;
-using LorriTra.Services;
 using LorriTra.DataModelView;
 namespace LorriTra
 {

@@ -1,5 +1,5 @@
 using LorriTra.DataModelView;
-using LorriTra.DataModel.AppStatistics.FTUE;
+using static LorriTra.DataModel.AppStatistics.FTUE;
 using System;
 
 namespace LorriTra

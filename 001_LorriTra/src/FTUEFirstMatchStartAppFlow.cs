@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace LorriTra
 {
-    using DataModel.AppStatistics.FTUE;
+    using static LorriTra.DataModel.AppStatistics.FTUE;
 
     /// <summary>
     /// Shows the first-match tutorial on routes that start with m_RouteFilterStartWith. It finishes

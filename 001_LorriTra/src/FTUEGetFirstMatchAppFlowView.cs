@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using LorriTra.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 using LorriTra;
 using LorriTra.DataModel;
-using LorriTra.Visuals;
 
 namespace LorriTra
 {

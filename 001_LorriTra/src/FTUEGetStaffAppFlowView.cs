@@ -1,9 +1,7 @@
-using LorriTra.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 using LorriTra;
 using LorriTra.DataModel;
-using LorriTra.Visuals;
 
 namespace LorriTra
 {

@@ -3,8 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using LorriTra;
 using LorriTra.DataModel;
-using LorriTra.Extensions;
-using LorriTra.Visuals;
 
 namespace LorriTra
 {

@@ -1,8 +1,6 @@
 using LorriTra;
 using UnityEngine;
 using UnityEngine.UI;
-using LorriTra.Extensions;
-using LorriTra.Visuals;
 
 namespace LorriTra
 {

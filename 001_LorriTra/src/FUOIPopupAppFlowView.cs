@@ -41,12 +41,12 @@ namespace LorriTra
             //create a socialInfo node if the save game was created before the addition of the Game.Gamestate.SocialInfo definiton
             if (Game.currentGameState.socialInfo == null)
             {
-                Game.currentGameState.socialInfo = new GameState.SocialInfo();
+                Game.currentGameState.socialInfo = new DataModel.GameState.SocialInfo();
             }
 
             if (Game.currentGameState.socialInfo.instagramPopupStatus == null)
             {
-                Game.currentGameState.socialInfo.instagramPopupStatus = new GameState.InstagramPopupStatus();
+                Game.currentGameState.socialInfo.instagramPopupStatus = new DataModel.GameState.InstagramPopupStatus();
             }
 
             if (GameConfiguration.fuoiLayoutObject == null || GameConfiguration.fuoiLayoutObject.definitions.Length == 0)

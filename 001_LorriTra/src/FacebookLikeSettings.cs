@@ -1,5 +1,4 @@
 using LorriTra.DataModel;
-using LorriTra.Log;
 using LorriTra.UI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using Facebook.MiniJSON;
 using Facebook.Unity;
 using LorriTra;
-using LorriTra.DataModel.GameState;
+using static LorriTra.DataModel.GameState;
 using Dorrobex;
-using SGS.Data;
-using NormeVik.ME4U;
-using TopSeedGameData;
 using UnityEngine;
 
 namespace LorriTra

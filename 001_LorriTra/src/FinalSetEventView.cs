@@ -6,7 +6,7 @@ using LorriTra.Tennis;
 namespace LorriTra
 {
     using LorriTra.DataModel;
-    using LorriTra.DataModel.AppStatistics.FTUE;
+    using static LorriTra.DataModel.AppStatistics.FTUE;
 
     public class FinalSetEventView : ValueViewBase<MatchSimulator.StepLog, TennisRules>
     {

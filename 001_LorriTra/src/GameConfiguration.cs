@@ -3,9 +3,9 @@ namespace LorriTra
 	using UnityEngine;
 	using LorriTra.DataModel;
 	using LorriTra.Tennis;
-	using LorriTra.Tennis.EnergySimulator;
-	using LorriTra.Tennis.GameRulesSimulator;
-	using LorriTra.Tennis.GameEventSimulator;
+	using static LorriTra.Tennis.EnergySimulator;
+	using static LorriTra.Tennis.GameRulesSimulator;
+	using static LorriTra.Tennis.GameEventSimulator;
 	using LorriTra._Players;
 	using LorriTra._GameConfiguration;
 	

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using LorriTra.DataModel;
 using UnityEngine;
 using ProtoBuf;
-using Random = UnityEngine.Random;
 
 namespace LorriTra {
 	/// <summary>

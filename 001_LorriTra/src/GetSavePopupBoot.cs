@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using LorriTra;
-using LorriTra.SOV3;
 using LorriTra.UI;
 using System;
 

@@ -9,7 +9,6 @@ using GooglePlayGames.BasicApi.SavedGame;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Tennis;
-using LorriTra.Tennis.Tasks;
 using LorriTra.UI;
 
 namespace LorriTra

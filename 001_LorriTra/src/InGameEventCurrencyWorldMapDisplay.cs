@@ -1,7 +1,6 @@
 namespace LorriTra
 {
     using UnityEngine;
-    using DorrobexProtoBuf;
     using _Scheduler;
     using UnityEngine.UI;
 

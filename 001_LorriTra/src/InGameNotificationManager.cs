@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using LorriTra.DataModel;
-using LorriTra.DataModel.GameState;
+using static LorriTra.DataModel.GameState;
 using UnityEngine;
 
 namespace LorriTra

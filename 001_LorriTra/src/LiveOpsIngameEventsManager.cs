@@ -347,7 +347,7 @@ namespace LorriTra
 			{
 				LogManager.DebugLog("LiveOpsIngameEventsManager> Sprite dictionary loaded for type " + assetBundle.LiveOpsBundleType + "  - id : " + assetBundle.LiveOpsBundleIngameEventType, "LiveOps", true);
 				
-				LorriTra._Sprites.Sprites.LoadDictionary(dictionnaryAsset.dictionary, replaceOldDictionary);
+				LorriTra.Sprites.LoadDictionary(dictionnaryAsset.dictionary, replaceOldDictionary);
 			}
 			else
 			{

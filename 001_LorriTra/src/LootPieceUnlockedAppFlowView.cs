@@ -1,13 +1,11 @@
 using LorriTra;
 using UnityEngine;
-using UnityEngine.Audio;
 using System;
 using System.Linq;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using LorriTra.Core;
 
 namespace LorriTra
 {

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 
 using LorriTra.UI;
 using LorriTra.DataModel;
-using Router = LorriTra._Router.Router;
 
 
 namespace LorriTra

@@ -4,8 +4,6 @@ using LorriTra;
 using LorriTra._Router;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using LorriTra.Persistence;
-using DigitalRubyShared;
 
 /// <summary>
 /// MainMenuNavigationBar

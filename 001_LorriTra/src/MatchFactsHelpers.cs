@@ -1,6 +1,5 @@
 using UnityEngine;
 using LorriTra.DataModel;
-using LorriTra.Store;
 using LorriTra.Tennis;
 using LorriTra.UI;
 

@@ -2,7 +2,6 @@ namespace LorriTra
 {
     using DataModel;
     using LorriTra.Internal;
-    using LorriTra.UI.Animators;
     using System;
     using System.Collections.Generic;
     using System.Text.RegularExpressions;

@@ -1,4 +1,3 @@
-using AOT;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,13 +1,9 @@
-using DG.Tweening;
 using LorriTra;
 using LorriTra.UI;
-using LorriTra.XLS;
-using Router = LorriTra._Router.Router;
 
 using UnityEngine;
 using UnityEngine.UI;
 
-using Button = UnityEngine.UI.Button;
 using LorriTra.DataModel;
 
 namespace LorriTra

@@ -1,17 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DG.Tweening;
 using LorriTra;
 using LorriTra.DataModel;
 using LorriTra.UI;
-using LorriTra.XLS;
-using Router = LorriTra._Router.Router;
+using Router = LorriTra.Router;
 
 using UnityEngine;
 using UnityEngine.UI;
 
-using Button = UnityEngine.UI.Button;
 
 namespace LorriTra
 {

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
-using DG.Tweening;
 using LorriTra;
 using LorriTra.UI;
 using LorriTra.DataModel;
-using Router = LorriTra._Router.Router;
+using Router = LorriTra.Router;
 using UnityEngine;
 using UnityEngine.UI;
-using Button = UnityEngine.UI.Button;
-using LorriTra.XLS;
 
 namespace LorriTra
 {

@@ -1,8 +1,6 @@
 using LorriTra.UI;
-using Router = LorriTra._Router.Router;
 using UnityEngine;
 using UnityEngine.UI;
-using Button = UnityEngine.UI.Button;
 
 namespace LorriTra
 {

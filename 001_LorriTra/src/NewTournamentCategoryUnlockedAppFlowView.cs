@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using LorriTra;
-using LorriTra.i18n;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.UI;
@@ -163,7 +162,7 @@ namespace LorriTra {
 			}
 			
 			DismissView();
-			Router.DispatchTo(new Router.Request("/home"));
+			Router.DispatchTo(new _Router.Request("/home"));
 		}
 	}
 }

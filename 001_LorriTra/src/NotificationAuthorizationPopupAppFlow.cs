@@ -38,7 +38,7 @@ namespace LorriTra {
 		/// Only the main request goes through the base prepare; accept and deny just forward and
 		/// need no transition.
 		/// </summary>
-		internal override void PrepareDispatch(Router.Request request) {
+		internal override void PrepareDispatch(_Router.Request request) {
 			RequestMatch match = ParseRequest(request);
 			switch(match.type) {
 			case RequestMatch.Type.None:
@@ -53,7 +53,7 @@ namespace LorriTra {
 			}
 		}
 
-		internal override void Dispatch(Router.Request request) {
+		internal override void Dispatch(_Router.Request request) {
 			RequestMatch match = ParseRequest(request);
 			switch(match.type) {
 			case RequestMatch.Type.None:
@@ -143,7 +143,7 @@ namespace LorriTra {
 		/// Always returns false; its only effect is marking the notification step as performed in
 		/// the tutorial flags whenever the router asks.
 		/// </summary>
-		internal override bool Match(Router.Request request) {
+		internal override bool Match(_Router.Request request) {
 			try {
 				if(Game.isAvailable && Game.currentGameState != null && Game.currentGameState.appStatistics != null && Game.currentGameState.appStatistics.ftue != null) { 
 					Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.NOTIFICATION;
@@ -156,7 +156,7 @@ namespace LorriTra {
 			}
 		}
 		
-		protected virtual void PerformMain(Router.Request request) {			
+		protected virtual void PerformMain(_Router.Request request) {			
 			// The tutorial analytics step is sent once per instance of this flow, not once per
 			// display.
 			if(!m_AnalyticsDispatched) {
@@ -168,28 +168,28 @@ namespace LorriTra {
 			base.Dispatch(request);
 		}
 		
-		protected virtual void PerfomAccept(Router.Request request) {
+		protected virtual void PerfomAccept(_Router.Request request) {
 			if(Game.currentGameState != null && Game.currentGameState.appStatistics != null && Game.currentGameState.appStatistics.ftue != null) { 
 				Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.NOTIFICATION;
 			}
 			// Once set, MustShowNotificationPopupAgain never returns true again.
 			Game.currentGameState.notificationPopupStatus.hasAcceptedNotifications = true;
 			// According sent route, forward the request to the desired AppFlow.
-			Router.ForwardTo(new Router.Request(m_DispatchRouteForAccept));
+			Router.ForwardTo(new _Router.Request(m_DispatchRouteForAccept));
 		}
 		
-		protected virtual void PerfomDeny(Router.Request request) {
+		protected virtual void PerfomDeny(_Router.Request request) {
 			if(Game.currentGameState != null && Game.currentGameState.appStatistics != null && Game.currentGameState.appStatistics.ftue != null) { 
 				Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.NOTIFICATION;
 			}
 			// According sent route, forward the request to the desired AppFlow.
-			Router.ForwardTo(new Router.Request(m_DispatchRouteForDeny));
+			Router.ForwardTo(new _Router.Request(m_DispatchRouteForDeny));
 			
 		}
 
         #endregion
 		
-		private RequestMatch ParseRequest(Router.Request request) {
+		private RequestMatch ParseRequest(_Router.Request request) {
 			Match urlMatch;
 			bool matching = IsURLMatching(request.baseURL, out urlMatch);
 			// Without statistics data, every request, accept and deny included, is ignored.
@@ -214,11 +214,11 @@ namespace LorriTra {
 			}
 		}		
 		
-		protected virtual bool IsAction(bool isMatching, Router.Request request, Match match, string hashForAction) {
+		protected virtual bool IsAction(bool isMatching, _Router.Request request, Match match, string hashForAction) {
 			return isMatching && request.hash == hashForAction;
 		}
 		
-		protected virtual bool IsMainRequest(bool isMatching, Router.Request request, Match match) {
+		protected virtual bool IsMainRequest(bool isMatching, _Router.Request request, Match match) {
 			return isMatching;
 		}
 	}

@@ -2,12 +2,8 @@ using System;
 using UnityEngine;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using LorriTra.Network;
-using LorriTra.i18n;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
-using Stores;
-using DataStore = Stores.DataStore;
 
 
 namespace LorriTra {

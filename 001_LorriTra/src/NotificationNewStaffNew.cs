@@ -1,6 +1,5 @@
 using UnityEngine;
 using LorriTra.DataModelView;
-using LorriTra.Extensions;
 using LorriTra.UI;
 
 namespace LorriTra

@@ -1,19 +1,14 @@
 using UnityEngine;
 
-using AOT;
 
 using LorriTra.UI;
-using LorriTra.UI.Views;
 
-using LorriTra.Controllers;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using LorriTra;
 
-using LorriTra.ContentControl;
 using LorriTra.DataModel;
 using LorriTra._Tournaments;
-using LorriTra._Dialogs;
 
 namespace LorriTra
 {

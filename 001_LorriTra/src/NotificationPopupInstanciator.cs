@@ -1,18 +1,14 @@
 using LorriTra.UI;
-using LorriTra.UI.Views;
 
-using LorriTra.Controllers;
 
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-using LorriTra.ContentControl;
 using LorriTra._Staff;
 using System;
 using System.Collections.Generic;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using LorriTra._Analytics;
 using UnityEngine;
 
 namespace LorriTra {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using ProtoBuf;
-using UnityEngine.Assertions;
 
 using LorriTra.Tennis;
 

@@ -1,13 +1,9 @@
 using System;
 using LorriTra.DataModelView;
-using Soundelux;
 using UnityEngine;
-using Random = UnityEngine.Random;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using LorriTra.Extensibility;
 using System.Collections.Generic;
-using AsyncUI;
 
 namespace LorriTra
 {

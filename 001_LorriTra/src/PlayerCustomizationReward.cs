@@ -1,7 +1,7 @@
 namespace LorriTra
 {
 	using LorriTra.DataModel;
-	using LorriTra.DataModel.PlayerProfile.Inventory;
+	using static LorriTra.DataModel.PlayerProfile.Inventory;
 	using UnityEngine;
 	
 	/// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LorriTra.i18n;
 using LorriTra.DataModel;
 using LorriTra.UI;
 
@@ -10,7 +9,7 @@ namespace LorriTra {
 	public class PlayerPortraitAppFlow : SimplePrefabAppFlow<bool,PlayerPortraitAppFlowView> {
 
 		#region overriden methods
-		internal override void Dispatch(Router.Request request) {
+		internal override void Dispatch(_Router.Request request) {
 			if(Game.gameState != null) {	
 				AppAnalytics.SendShowScreenEvent(AppAnalytics.ScreenName.PlayerCustomization);
 				AppAnalytics.PlayerPortraitScreenDisplayed(AppAnalytics.ScreenName.PlayerProfile.ToString());

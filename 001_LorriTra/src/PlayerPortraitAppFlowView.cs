@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using LorriTra.i18n;
 using LorriTra.UI;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using LorriTra.Network;
 
 
 namespace LorriTra {

@@ -1,7 +1,6 @@
 using LorriTra.DataModel;
 using UnityEngine;
 using LorriTra;
-using DorrobexInputPointer;
 
 namespace LorriTra
 {

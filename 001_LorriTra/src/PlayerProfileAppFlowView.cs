@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using LorriTra.DataModel;
-using LorriTra.Maths;
 using LorriTra.Tennis;
-using LorriTra.Ui.PlayerCustomization;
 using LorriTra.UI;
-using LorriTra.Utils;
-using TennisGame;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using LorriTra;
-using LorriTra.Extensions;
-using LorriTra.Tokens.Resolvers;
 
 namespace LorriTra
 {

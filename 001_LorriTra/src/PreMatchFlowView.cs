@@ -5,10 +5,6 @@ using System.Collections.Generic;
 using LorriTra.DataModel;
 using LorriTra.UI;
 using LorriTra.DataModelView;
-using LorriTra.Networking;
-using LorriTra.ParserModel;
-using LorriTra.Utils;
-using LorriTra.Views;
 using LorriTra;
 using LorriTra._Router;
 

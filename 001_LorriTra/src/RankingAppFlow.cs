@@ -1,6 +1,5 @@
 using System.Collections;
 using LorriTra;
-using LorriTra.Audio;
 using LorriTra.DataModel;
 using UnityEngine;
 using UnityEngine.Events;

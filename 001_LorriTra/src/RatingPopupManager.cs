@@ -266,7 +266,7 @@ public class RatingPopupManager : MonoBehaviour
         }
         m_RatingPopupPreRatingAnimator.SetTrigger(m_DismissTrigger);
         m_OKButtonAnimator.SetTrigger(m_TriggerOKDismiss);
-        Router.DispatchTo(new _Router.Request("/home"), true);
+        Router.DispatchTo(new LorriTra._Router.Request("/home"), true);
     }
     #endregion
     #region Rating Pop up Redirect methods
@@ -281,7 +281,7 @@ public class RatingPopupManager : MonoBehaviour
             return;
         }
         m_RatingPopupredirectAnimator.SetTrigger(m_DismissTrigger);
-        Router.DispatchTo(new _Router.Request("/home"), true);
+        Router.DispatchTo(new LorriTra._Router.Request("/home"), true);
     }
 
     /// <summary>

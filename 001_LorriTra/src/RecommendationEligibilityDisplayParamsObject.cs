@@ -1,4 +1,4 @@
-using LorriTra.DataModel.GameState;
+using static LorriTra.DataModel.GameState;
 using UnityEngine;
 
 

@@ -1,6 +1,5 @@
 using System.Collections;
 using LorriTra;
-using LorriTra.Inventory;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 
 using _Router = LorriTra._Router;
 using DataModel = LorriTra.DataModel;
-using DataModelView = LorriTra.DataModelView;
 
 namespace LorriTra
 {

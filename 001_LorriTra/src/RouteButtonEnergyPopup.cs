@@ -81,7 +81,7 @@ namespace LorriTra
             {
                 if (Router.isAvailable)
                 {
-                    var request = new Router.Request(m_URL);
+                    var request = new _Router.Request(m_URL);
 
                     // The single-key post is sent only when both key and value are set; dictionary
                     // entries are then added after it.

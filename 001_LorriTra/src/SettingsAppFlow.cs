@@ -1,6 +1,4 @@
 using LorriTra;
-using LorriTra.Audio;
-using LorriTra.Backends;
 using LorriTra.Tennis;
 
 namespace LorriTra

@@ -662,7 +662,7 @@ namespace LorriTra
             m_CurrentTab = SettingsTab.None;
             PersistentData.Instance.currentSettingsTab = SettingsTab.None;
             Dismiss();
-            LorriTra._Router.Router.DispatchTo(new LorriTra._Router.Request("/home"),true);
+            LorriTra.Router.DispatchTo(new LorriTra._Router.Request("/home"),true);
         }
 
         public new void Dismiss()
@@ -1288,7 +1288,7 @@ namespace LorriTra
             AppAnalytics.contentCodePopupDisplayed(m_CodeCurrentlyInputed, source, typeAnalytics, resultAnalytics);
             // The popup reads PersistentData.Instance.codeContentData, so every path above leaves
             // at least one entry in it before this dispatch.
-            LorriTra._Router.Router.DispatchTo(new LorriTra._Router.Request("/home/codeContentPopup"), true);
+            LorriTra.Router.DispatchTo(new LorriTra._Router.Request("/home/codeContentPopup"), true);
         }
 
 

@@ -1,5 +1,3 @@
-using DataAccess;
-using LorriTra.DataModel.Utils;
 using UnityEngine;
 
 namespace LorriTra

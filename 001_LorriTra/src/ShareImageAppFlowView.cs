@@ -1,7 +1,6 @@
 using LorriTra.DataModel;
 
 using LorriTra._Router;
-using LorriTra.Legacy;
 using LorriTra.UI;
 using LorriTra;
 using UnityEngine;

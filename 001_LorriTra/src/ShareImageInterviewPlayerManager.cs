@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using LorriTra;
 using LorriTra.DataModel;
-using LorriTra.GamePlay.Tutorial;
 using Facebook.MiniJSON;
 using UnityEngine;
 using UnityEngine.UI;

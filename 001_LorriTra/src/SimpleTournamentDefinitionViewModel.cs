@@ -42,7 +42,7 @@ namespace LorriTra
 		[SerializeField]
 		Image	m_SkinnedBarImage;
 		[SerializeField]
-		List<LayoutStadiumItem> m_BackgroundSurface;
+		List<LayoutStadiumConfig.LayoutStadiumItem> m_BackgroundSurface;
 		[SerializeField]
 		Transform m_MinimumRankIntView;
 		[SerializeField]

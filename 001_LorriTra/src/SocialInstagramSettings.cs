@@ -1,8 +1,7 @@
 namespace LorriTra
 {
-	using GameConfig;
 	using LorriTra._Router;
-	using LorriTra.DataModel.GameState;
+	using static LorriTra.DataModel.GameState;
 	using LorriTra.UI;
 	using UnityEngine;
 	using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using LorriTra._Analytics;
 using LorriTra.DataModel;
 
 namespace LorriTra

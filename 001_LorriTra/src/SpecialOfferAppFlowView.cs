@@ -2,14 +2,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 
-using Hashtable = System.Collections.Hashtable;
 
 using LorriTra;
 
-using Assets.Scripts.Utilities.Audio;
 using LorriTra.UI;
-using LorriTra.UI.Effects;
-using LorriTra.UI.ListViews;
 using LorriTra.DataModelView;
 using LorriTra.DataModel;
 

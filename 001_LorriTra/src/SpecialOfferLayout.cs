@@ -1,12 +1,10 @@
 using System;
 using UnityEngine;
 using UnityEngine.Events;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 using LorriTra.UI;
 using LorriTra.DataModel;
-using LorriTra.DataModel.UIConfiguration;
-using LorriTra.Extensions;
+using static LorriTra.DataModel.UIConfiguration;
 
 namespace LorriTra
 {

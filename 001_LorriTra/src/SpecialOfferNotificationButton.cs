@@ -2,9 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using UnityEngine.Assertions;
 using LorriTra.DataModel;
-using LorriTra.Extensions;
 
 namespace LorriTra
 {
@@ -19,7 +17,7 @@ namespace LorriTra
 		[SerializeField]
 		private GameObject	m_RedDot;
 		[SerializeField]
-		private TimeLimitProgressBar	m_TimeProgressBar;
+		private UI.TimeLimitProgressBar	m_TimeProgressBar;
 		[SerializeField]
 		private Image	m_LogoSpercialOffer;
 		[SerializeField]

@@ -1,7 +1,6 @@
 using UnityEngine;
 using I18N=LorriTra.I18N;
 using DataModel=LorriTra.DataModel;
-using UI=LorriTra.UI;
 using UnityEngine.UI;
 
 namespace LorriTra

@@ -3,8 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using LorriTra;
 using LorriTra.UI;
-using LorriTra.UI.ListViews;
-using Assets.Scripts.Utilities.Audio;
 
 namespace LorriTra
 {

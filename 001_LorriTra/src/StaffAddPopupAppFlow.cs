@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using LorriTra.Extensions;
 using LorriTra.Internal;
 using UnityEngine;
 using UnityEngine.Serialization;

@@ -6,7 +6,6 @@ using LorriTra.UI;
 
 namespace LorriTra
 {
-	using _UI = UnityEngine.UI;
 	using DataModel;
 	using DataModelView;
 

@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using LorriTra;
 using LorriTra.UI;
-using LorriTra.Extensions;
 using LorriTra._Scheduler;
 using LorriTra.DataModel;
 

@@ -1,7 +1,6 @@
 using LorriTra.DataModel;
 using UnityEngine;
 using LorriTra.UI;
-using LorriTra.Extensions;
 
 namespace LorriTra
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LorriTra.DataModel;
-using LorriTra.Networking;
 using LorriTra.UI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI=LorriTra.UI;
 using UnityEngine.UI;
 
 namespace LorriTra

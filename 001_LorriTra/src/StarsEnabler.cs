@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DataModel = LorriTra.DataModel;
-using UI = LorriTra.UI;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,6 @@
 namespace LorriTra {
 	using System.Collections.Generic;
 	using UnityEngine;
-	using UnityEngine.Assertions;
 	using UI;
 	using DataModel;
 	using DataModelView;

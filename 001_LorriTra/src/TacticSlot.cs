@@ -1,7 +1,5 @@
 using UnityEngine;
 using LorriTra.UI;
-using Text = UnityEngine.UI.Text;
-using Slider = UnityEngine.UI.Slider;
 using LorriTra.DataModel;
 
 namespace LorriTra

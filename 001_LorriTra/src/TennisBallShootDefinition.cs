@@ -1,6 +1,5 @@
 namespace LorriTra {
 	using UnityEngine;
-	using UnityEngine.Assertions;
 
 	/// <summary>
 	/// Builds one shot from inspector settings: a duration, a start point and an end point, each

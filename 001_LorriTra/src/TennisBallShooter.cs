@@ -2,7 +2,6 @@ namespace LorriTra {
 	using System.Collections;
 	using System.Collections.Generic;
 	using UnityEngine;
-	using UnityEngine.Assertions;
 	using UI;
 
 	using Tennis;

@@ -1,7 +1,6 @@
 namespace LorriTra {
 	using System.Collections;
 	using UnityEngine;
-	using UnityEngine.Assertions;
 
 	/// <summary>
 	/// Repeats shots on a timer while enabled, but only while no object tagged BallTag exists.

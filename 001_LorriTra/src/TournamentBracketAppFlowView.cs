@@ -8,8 +8,6 @@ namespace LorriTra
   using UnityEngine.UI;
   using LorriTra.Tennis;
   using LorriTra.UI;
-  using LorriTra.Event;
-  using LorriTra.EventAnimation;
   using LorriTra.DataModel;
 
   /// <summary>
@@ -321,11 +319,11 @@ namespace LorriTra
       // activeTournament is not null-checked here; this handler assumes a tournament is active.
       if (InGameEventsManager.Instance.IsThisTournamentFromEvent(activeTournament.definition))
       {
-        Router.DispatchTo( new Router.Request( "/inGameEventsPopup" ) );
+        Router.DispatchTo( new _Router.Request( "/inGameEventsPopup" ) );
       }
       else
       {
-        Router.DispatchTo( new Router.Request( "/home" ) );
+        Router.DispatchTo( new _Router.Request( "/home" ) );
       }
     }
 
@@ -339,7 +337,7 @@ namespace LorriTra
 
     public void OnClickToolBackYes()
     {
-      Router.DispatchTo( new Router.Request( "/home/tournamentsimulationtool" ) );
+      Router.DispatchTo( new _Router.Request( "/home/tournamentsimulationtool" ) );
     }
 
     public void OnClickToolBackNo()

@@ -79,7 +79,7 @@ namespace LorriTra {
 		private Transform[] m_WeekDurations = null;
 
 		[SerializeField]
-		private List<LayoutStadiumItem> m_ItemsToCustomize;
+		private List<LayoutStadiumConfig.LayoutStadiumItem> m_ItemsToCustomize;
 
 		/// <summary>
 		/// Returns null when the surface id has no configured skin, which leaves the surface image

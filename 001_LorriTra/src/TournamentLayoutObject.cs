@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LorriTra;
 using LorriTra.DataModel;
-using LorriTra.Sample;
 using LorriTra.UI;
 using UnityEngine;
 

@@ -39,7 +39,7 @@ namespace LorriTra
   [SerializeField]
   private CalendarStar m_ParentStars;
   [SerializeField]
-  private List<LayoutStadiumItem> m_BackgroundSurface;
+  private List<LayoutStadiumConfig.LayoutStadiumItem> m_BackgroundSurface;
   [SerializeField]
   private Text m_TextResultHeader;
   [Header("Mutiple tournaments")]

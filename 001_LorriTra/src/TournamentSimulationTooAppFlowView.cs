@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using UnityEngine.Assertions;
 using UnityEngine;
 using UnityEngine.UI;
 using LorriTra.DataModel;
-using LorriTra.Helpers;
 using LorriTra.UI;
 using System;
 using LorriTra.Tennis;

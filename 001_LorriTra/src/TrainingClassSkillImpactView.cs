@@ -4,7 +4,6 @@ using LorriTra.DataModel;
 using LorriTra.UI;
 using LorriTra.Tennis;
 using UnityEngine.UI;
-using LorriTra.Helpers;
 
 namespace LorriTra
 {

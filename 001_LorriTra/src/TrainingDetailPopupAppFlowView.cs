@@ -5,7 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using LorriTra._Scheduler;
 using LorriTra.DataModel;
-using LorriTra.DataModel.AppStatistics;
+using static LorriTra.DataModel.AppStatistics;
 using LorriTra.DataModelView;
 using LorriTra.UI;
 using LorriTra._Training;

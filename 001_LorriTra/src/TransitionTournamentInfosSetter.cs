@@ -41,7 +41,7 @@ namespace LorriTra
         [SerializeField]
         private Image m_EventTournamentBottomLeft;
         [SerializeField]
-        private List<LayoutStadiumItem> m_BackgroundSurface = null;
+        private List<DataModel.LayoutStadiumConfig.LayoutStadiumItem> m_BackgroundSurface = null;
         [SerializeField] private string m_FormatLocationTournament = "{0}, {1}";
 
         [SerializeField]

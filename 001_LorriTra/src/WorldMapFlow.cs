@@ -81,7 +81,7 @@ namespace LorriTra {
 		[SerializeField] private string m_ActionRoute_PlayMatchFTUE = "/match/play";
 		[SerializeField] private string m_PostKey_FTUE = "FTUE";
 
-		public bool IsCharacterCreationRequest(Router.Request request){
+		public bool IsCharacterCreationRequest(_Router.Request request){
 			return this.m_FTUECreateProfileAppFlow != null && this.m_FTUECreateProfileAppFlow.Match (request);
 		}
 
@@ -89,7 +89,7 @@ namespace LorriTra {
 		/// <summary>
 		/// Only request types that draw on the world map view locate it ahead of dispatch.
 		/// </summary>
-		internal override void PrepareDispatch(Router.Request request) {
+		internal override void PrepareDispatch(_Router.Request request) {
 			RequestMatch requestMatch = this.ParseRequest(request);
 			switch(requestMatch.type) {
 				case RequestMatch.Type.ShowMapStartTournament:
@@ -108,7 +108,7 @@ namespace LorriTra {
 		/// Each dispatch first clears the official-match-started flag, whatever the request turns
 		/// out to be.
 		/// </summary>
-		internal override void Dispatch(Router.Request request) {
+		internal override void Dispatch(_Router.Request request) {
 			PersistentData.Instance.RennoviaOfficialMatchStarted = false;
 			RequestMatch requestMatch = this.ParseRequest(request);
 			switch(requestMatch.type) {
@@ -252,7 +252,7 @@ namespace LorriTra {
 				&& Game.currentGameState.playerProfileDB
 				&& Game.currentGameState.playerProfileDB.player
 				&& GameConfiguration.energyConfiguration.MustShowEnergyPopupBeforeMatchStart(Game.currentGameState.playerProfileDB.player)) {
-				Router.DispatchTo(new Router.Request(this.m_PopupEnergyAppFlow.mainRoute), true);
+				Router.DispatchTo(new _Router.Request(this.m_PopupEnergyAppFlow.mainRoute), true);
 			} else if(!tournament || !Game.isAvailable || !Game.currentGameState || !Game.currentGameState.playerProfileDB || !Game.currentGameState.playerProfileDB.player) {
 				UnityEngine.Debug.LogWarning("Invalid argument", this);
 			} else {
@@ -263,14 +263,14 @@ namespace LorriTra {
 				// Both branches leave this flow after dispatching. Only the FTUE route carries the
 				// FTUE flag.
 				if (isFTUE) {
-					Router.DispatchTo(new Router.Request(this.m_ActionRoute_PlayMatchFTUE)
+					Router.DispatchTo(new _Router.Request(this.m_ActionRoute_PlayMatchFTUE)
 						  .SetPost<TournamentMatch>(this.m_PostKey_Match, nextMatch)
 						  .SetPost<Tournament>(this.m_PostKey_Tournament, tournament)
 						  .SetPost<bool>(this.m_PostKey_FTUE, isFTUE)
 						  , true);
 					this.ExitFlow();
 				} else {
-					Router.DispatchTo(new Router.Request(this.m_ActionRoute_PlayMatch)
+					Router.DispatchTo(new _Router.Request(this.m_ActionRoute_PlayMatch)
 						   .SetPost<TournamentMatch>(this.m_PostKey_Match, nextMatch)
 						   .SetPost<Tournament>(this.m_PostKey_Tournament, tournament)
 						   , true);
@@ -284,7 +284,7 @@ namespace LorriTra {
 			if(!tournament) {
 				UnityEngine.Debug.LogWarning("Invalid argument", this);
 			} else {
-				Router.DispatchTo(new Router.Request(this.m_ActionRoute_TournamentBracket)
+				Router.DispatchTo(new _Router.Request(this.m_ActionRoute_TournamentBracket)
 					.SetPost<Tournament>("tournament", tournament),
 					true);
 				this.ExitFlow();
@@ -322,7 +322,7 @@ namespace LorriTra {
 		/// A request belongs to this flow whenever parsing yields anything other than None,
 		/// including forwarding to a child subflow.
 		/// </summary>
-		internal override bool Match(Router.Request request) {
+		internal override bool Match(_Router.Request request) {
 			return this.ParseRequest(request).type != RequestMatch.Type.None;
 		}
 
@@ -331,7 +331,7 @@ namespace LorriTra {
 		/// tutorial subflow and a world-map rule always goes to the tutorial. The energy popup and
 		/// generic subflows are tested last.
 		/// </summary>
-		private RequestMatch ParseRequest(Router.Request request) {
+		private RequestMatch ParseRequest(_Router.Request request) {
 			if (this.m_FTUECreateProfileAppFlow && this.m_FTUECreateProfileAppFlow.Match(request)) {
 				// Subflow: FTUE character creation 
 				return new RequestMatch(RequestMatch.Type.ShowFTUECreateProfileAppFlow);
@@ -405,7 +405,7 @@ namespace LorriTra {
 			return new RequestMatch(RequestMatch.Type.None);
 		}
 
-		private static TournamentDefinition ParseStartTournament(Router.Request request, System.Text.RegularExpressions.Match match) {
+		private static TournamentDefinition ParseStartTournament(_Router.Request request, System.Text.RegularExpressions.Match match) {
 			TournamentDefinition tournamentDefinition = null;
 			// A TournamentDefinition posted under "tournamentDefinition" takes precedence over the
 			// id in the URL. The URL id is looked up in the current season only when no usable
@@ -417,7 +417,7 @@ namespace LorriTra {
 			return tournamentDefinition;
 		}
 
-		private static bool ParseStartTournamentRequest(Router.Request request, out System.Text.RegularExpressions.Match match) {
+		private static bool ParseStartTournamentRequest(_Router.Request request, out System.Text.RegularExpressions.Match match) {
 			// Assigns match even on failure, so callers may read it whatever the result. A
 			// matching URL still counts as false when no game state is available.
 			return ((match = REGEX_URL_SHOWTOURNAMENT.Match(request.url)).Success) && Game.isAvailable && Game.currentGameState;
@@ -446,7 +446,7 @@ namespace LorriTra {
 				if(match == null) {
 					UnityEngine.Debug.LogError("ERROR> invalid active tournament! Resetting the active tournament");
 					Tournaments.SetActiveTournament(null, Tournament.TournamentType.OFFICIAL);
-					Router.DispatchTo(new Router.Request("/home"), true);
+					Router.DispatchTo(new _Router.Request("/home"), true);
 					return;
 				}
 			}

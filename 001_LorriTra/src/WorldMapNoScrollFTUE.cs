@@ -1,5 +1,5 @@
 using LorriTra;
-using LorriTra.DataModel.AppStatistics.FTUE;
+using static LorriTra.DataModel.AppStatistics.FTUE;
 using UnityEngine;
 using UnityEngine.UI;
 

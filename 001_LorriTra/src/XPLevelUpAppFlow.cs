@@ -1,7 +1,5 @@
 using UnityEngine;
-using LorriTra.Event;
 using LorriTra.UI;
-using LorriTra.Futuretro;
 
 namespace LorriTra
 {

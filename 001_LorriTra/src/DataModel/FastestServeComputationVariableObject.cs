@@ -1,8 +1,5 @@
 using UnityEngine;
 
-using _Data = Maestro.Data;
-using _Data_Editor = Maestro.Data.Editor;
-using _Debug = Maestro.Debugging;
 
 namespace LorriTra.DataModel
 {

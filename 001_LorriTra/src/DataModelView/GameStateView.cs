@@ -1,7 +1,5 @@
-using LorriTra._Analytics;
 using LorriTra.DataModel;
 using LorriTra.Tennis;
-using LorriTra.Utils;
 using UnityEngine;
 
 namespace LorriTra.DataModelView
@@ -14,7 +12,7 @@ namespace LorriTra.DataModelView
     {
         IPlayerProfileDB players { get; }
 
-        ITournaments tournaments { get; }
+        _Tournaments.ITournaments tournaments { get; }
 
         ITime time { get; }
 

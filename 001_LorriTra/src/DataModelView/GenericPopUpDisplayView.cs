@@ -2,7 +2,6 @@ namespace LorriTra.DataModelView
 {
 	using LorriTra.UI;
 	using UnityEngine;
-	using GameConfig;
 
 	/// <summary>
 	/// Generic pop up display view.

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using LorriTra.UI;
-using Text = UnityEngine.UI.Text;
-using Slider = UnityEngine.UI.Slider;
 using LorriTra.DataModel;
 using UnityEngine.Events;
 

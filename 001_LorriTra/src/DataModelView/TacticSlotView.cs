@@ -5,7 +5,7 @@ namespace LorriTra.DataModelView
 
     using System.Collections;
     using System.Collections.Generic;
-    using PlayerProfile;
+    using static LorriTra.DataModelView.PlayerProfile;
 
     /// <summary>
     /// Pushes one tactic slot's parts into bound child views; when the slot is null every child

@@ -5,7 +5,6 @@ namespace LorriTra.DataModelView
 	using System.Collections.Generic;
 	using UnityEngine;
 	using System.Linq;
-	using LorriTra.Models;
 
 	public sealed class TournamentCategory : DataModelViewBase<TournamentCategory, DataModel.TournamentCategory>
 	{

@@ -2,7 +2,6 @@ namespace LorriTra.DataModelView
 {
 	using LorriTra;
 	using LorriTra.DataModel;
-	using LorriTra.Models;
 	using LorriTra.Tennis;
 	using System.Collections.Generic;
 	using UnityEngine;

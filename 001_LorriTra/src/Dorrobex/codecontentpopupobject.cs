@@ -1,4 +1,3 @@
-using ProtoData;
 
 namespace Dorrobex
 {

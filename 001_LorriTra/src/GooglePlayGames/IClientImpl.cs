@@ -1,7 +1,6 @@
 using System;
 using GooglePlayGames.BasicApi;
 using GooglePlayGames.Native.PInvoke;
-using LitJson;
 
 namespace GooglePlayGames
 {

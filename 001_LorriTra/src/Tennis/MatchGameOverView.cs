@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using LorriTra.DataModel;
 using LorriTra.UI;
 using System;
-using Slider = UnityEngine.UI.Slider;
 using UnityEngine.EventSystems;
 using LorriTra;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using LorriTra.DataModel;
 using LorriTra.UI;
-using Slider = UnityEngine.UI.Slider;
 using UnityEngine.EventSystems;
 using LorriTra;
 

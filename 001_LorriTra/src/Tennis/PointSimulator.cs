@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using LorriTra.DataModel;
-using LorriTra.AI;
 using LorriTra.Internal;
 using LorriTra._Players;
 

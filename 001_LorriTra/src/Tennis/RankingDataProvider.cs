@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using LorriTra.DataModel;
 using LorriTra.UI;
 using UnityEngine;
-using RankingAppFlow;
+using static LorriTra.RankingAppFlow;
 
 namespace LorriTra.Tennis {
     public class RankingDataProvider : MonoBehaviour, IDataListProvider {

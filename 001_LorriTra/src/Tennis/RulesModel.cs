@@ -1,5 +1,4 @@
 using System;
-using LorriTra.Utils;
 using UnityEngine;
 
 namespace LorriTra.Tennis

@@ -7,7 +7,6 @@ using LorriTra.Internal;
 using LorriTra.UI;
 using UnityEngine;
 using UnityEngine.Events;
-using Debug = UnityEngine.Debug;
 using PlayerProfile = LorriTra.DataModel.PlayerProfile;
 
 namespace LorriTra.Tennis

@@ -74,7 +74,7 @@ namespace LorriTra.Tennis
         Image m_stadiumSprite;
 
         [SerializeField]
-        List<LayoutStadiumItem> m_BackgroundSurface;
+        List<LayoutStadiumConfig.LayoutStadiumItem> m_BackgroundSurface;
 
         [SerializeField]
         Animator m_StadiumAnimator;

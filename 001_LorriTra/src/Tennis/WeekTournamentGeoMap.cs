@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
-using LorriTra.Tennis.AddOn;
 using LorriTra.UI;
 
 namespace LorriTra.Tennis

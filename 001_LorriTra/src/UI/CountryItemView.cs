@@ -1,4 +1,3 @@
-using Dorrobex.UI;
 
 using System;
 
@@ -6,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 
-using Object = UnityEngine.Object;
 
 namespace LorriTra.UI
 {

@@ -1,4 +1,3 @@
-using Dorrobex.UI;
 
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,9 +2,7 @@ namespace LorriTra.UI {
 	using _Scheduler;
 	using System.Collections;
 	using System.Collections.Generic;
-	using UMath;
 	using UnityEngine;
-	using UnityEngine.Assertions;
 	using UnityEngine.Events;
 	using UnityEngine.EventSystems;
 	using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using LorriTra.i18n;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LorriTra.i18n;
 using LorriTra.DataModel;
 using LorriTra.UI;
 using LorriTra.DataModelView;

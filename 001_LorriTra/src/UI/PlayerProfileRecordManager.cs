@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using LorriTra.i18n;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.UI;

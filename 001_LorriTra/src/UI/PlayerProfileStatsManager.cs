@@ -1,11 +1,6 @@
 using System.Collections.Generic;
-using LorriTra.Authentication;
 using LorriTra.DataModel;
-using LorriTra.DataModel.GameState;
-using LorriTra.DatasApi;
-using LorriTra.FacebookHelper;
-using LorriTra.ProtoHelpers;
-using LorriTra.Users;
+using static LorriTra.DataModel.GameState;
 using UnityEngine;
 
 namespace LorriTra.UI

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using LorriTra.Authentication;
 using LorriTra.DataModel;
-using LorriTra.DatasApi;
-using LorriTra.ProtoHelpers;
-using LorriTra.Users;
 using UnityEngine;
 using UnityEngine.UI;
 

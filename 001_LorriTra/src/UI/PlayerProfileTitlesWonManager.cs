@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using LorriTra.DataModel;
-using LorriTra.DatasApi;
 using UnityEngine;
-using LorriTra.Authentication;
 
 namespace LorriTra.UI
 {

@@ -1,6 +1,4 @@
-using FenmeriaLib;
 using LorriTra.DataModel;
-using LorriTra.Utils;
 using UnityEngine;
 using UnityEngine.Events;
 

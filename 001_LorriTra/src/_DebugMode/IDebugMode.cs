@@ -1,4 +1,3 @@
-using FenmeriaLib;
 using UnityEngine;
 
 namespace LorriTra._DebugMode

@@ -2,7 +2,6 @@ namespace LorriTra._Economics {
     using System;
     using UnityEngine;
     using DataModel;
-    using UnityEngine.Assertions;
     using UnityEngine.Events;
 
     [Serializable]

@@ -1,7 +1,6 @@
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Tennis;
-using LorriTra.Utils;
 using UnityEngine;
 
 namespace LorriTra._EnergyRecovery

@@ -1,22 +1,8 @@
-using FenmeriaLib;
 using LorriTra;
-using LorriTra._Achievement;
-using LorriTra._Analytics;
-using LorriTra._Cloud;
 using LorriTra._EnergyRecovery;
 using LorriTra._Economics;
-using LorriTra._LogWriter;
-using LorriTra._Notification;
-using LorriTra._Social;
-using LorriTra._YouTube;
-using LorriTra.Context;
 using LorriTra.DataModel;
-using LorriTra.DataModel.Staff;
 using LorriTra.DataModelView;
-using LorriTra.Serialization;
-using LorriTra.Telemetry;
-using LorriTra.Utils;
-using LorriTra.View;
 using UnityEngine;
 
 namespace LorriTra._Game

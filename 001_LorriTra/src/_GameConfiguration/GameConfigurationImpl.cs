@@ -3,9 +3,9 @@ using UnityEngine;
 using LorriTra.DataModel;
 using LorriTra._Trainings;
 using LorriTra.Tennis;
-using LorriTra.Tennis.EnergySimulator;
-using LorriTra.Tennis.GameEventSimulator;
-using LorriTra.Tennis.GameRulesSimulator;
+using static LorriTra.Tennis.EnergySimulator;
+using static LorriTra.Tennis.GameEventSimulator;
+using static LorriTra.Tennis.GameRulesSimulator;
 using LorriTra._Players;
 
 namespace LorriTra._GameConfiguration

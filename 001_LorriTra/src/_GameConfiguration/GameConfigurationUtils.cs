@@ -1,24 +1,10 @@
 using System;
 using System.Linq;
 using LorriTra.DataModel;
-using LorriTra.DataSource;
-using LorriTra.Localization;
-using LorriTra.Logging;
-using LorriTra.Metrics;
-using LorriTra.Network;
-using LorriTra.NetworkLayer;
-using LorriTra.NetworkLayer.Strategies;
 using LorriTra.Tennis;
-using LorriTra.Utils;
-using LorriTraAddons;
-using I2.Loc;
 using UnityEngine;
 using UnityEngine.Profiling;
-using ProtoData;
-using TennisGame.LiveOps;
 using UnityEngine.UI;
-using Versioning = LorriTra.DataModel.Versioning;
-using UnityEngine.Networking;
 
 namespace LorriTra._GameConfiguration {
     //What bundle to GET from the server.

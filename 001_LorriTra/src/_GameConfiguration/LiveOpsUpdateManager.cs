@@ -4,39 +4,27 @@ using System.Collections;
 using System.Collections.Generic;
 
 using LorriTra;
-using LorriTra._Cache;
-using LorriTra._Getter;
 using LorriTra._I18N;
 using LorriTra._Router;
-using LorriTra._Misc;
-using LorriTra._Tweaker;
-using LorriTra._Marketing;
 
 using LorriTra.DataModel;
 using LorriTra.Tennis;
-using LorriTra.DataModel.Tournament;
+using static LorriTra.DataModel.Tournament;
 
 using LorriTra.DataModelView;
-using LorriTra.DataModel.GameState;
-using LorriTra.DataModel.GameStateLogs;
+using static LorriTra.DataModel.GameState;
+using static LorriTra.DataModel.GameStateLogs;
 
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Purchasing;
 
-using LorriTra.Loading;
 
-using LorriTra._UIAnimation;
 
 using Facebook.Unity;
 using Facebook.MiniJSON;
-using LorriTra._Sounds;
-using LorriTra._DeviceOptions;
-using LorriTra._PurchaseHelpers;
 using LorriTra._GameConfiguration;
-using GameServer.Client;
-using LorriTra.FluffyServerAPI;
-using LorriTra.DataModel.PlayerProfile.Inventory;
+using static LorriTra.DataModel.PlayerProfile.Inventory;
 
 namespace LorriTra._GameConfiguration
 {

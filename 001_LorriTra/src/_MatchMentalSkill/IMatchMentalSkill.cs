@@ -1,5 +1,4 @@
 using LorriTra._GameConfiguration;
-using LorriTra.DataSource;
 using LorriTra.DataModel;
 
 namespace LorriTra._MatchMentalSkill

@@ -2,7 +2,6 @@ using LorriTra._GameConfiguration;
 using LorriTra.Tennis;
 using UnityEngine;
 using DataModel = LorriTra.DataModel;
-using DataModelView = LorriTra.DataModelView;
 
 namespace LorriTra._Players
 {

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using LorriTra.DataModel;
 using LorriTra.Tennis;
-using LorriTra.Differences;
-using LorriTra.Instantiating;
 using LorriTra.Internal;
-using LorriTra.Tennis.MatchSimulator;
+using static LorriTra.Tennis.MatchSimulator;
 
 namespace LorriTra._Players
 {

@@ -2,10 +2,6 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using System.Collections.Generic;
 using LorriTra;
-using LorriTra.Logging;
-using LorriTra.Network;
-using NetworkLayer;
-using TennisGame.Logging;
 using UnityEngine.Profiling;
 
 namespace LorriTra._Ranking

@@ -1,5 +1,4 @@
-using LorriTra.DevTools;
-using LorriTraAddons;
+using static LorriTra.DevTools;
 using UnityEngine;
 using System;
 

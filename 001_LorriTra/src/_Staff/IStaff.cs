@@ -1,9 +1,7 @@
 using LorriTra.DataModelView;
 using LorriTra.DataModel;
-using LorriTra.DataSource;
 using LorriTra._GameConfiguration;
 using LorriTra.Tennis;
-using TennisGame.Messenger;
 
 namespace LorriTra._Staff
 {

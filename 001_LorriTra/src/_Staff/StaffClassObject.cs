@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.Assertions;
-using LorriTra.ConversionUtils;
 using LorriTra.DataModel;
 using LorriTra._Staff;
 

@@ -4,7 +4,6 @@ using LorriTra;
 using LorriTra.DataModelView;
 using LorriTra.Internal;
 using UnityEngine;
-using LorriTra.Localization;
 
 namespace LorriTra._Staff
 {

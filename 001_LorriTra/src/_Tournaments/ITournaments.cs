@@ -1,17 +1,10 @@
 using LorriTra._GameConfiguration;
-using LorriTra.DataSource;
 using LorriTra.DataModel;
 using System;
 using LorriTra.DataModelView;
-using LorriTra.Logging;
 using LorriTra.Tennis;
-using LorriTra.Utils;
-using NetworkLayer;
 using System.Linq;
 using UnityEngine;
-using TennisGame;
-using Tools;
-using TennisGame.I2Extensions;
 using UnityEngine.Profiling;
 
 namespace LorriTra._Tournaments

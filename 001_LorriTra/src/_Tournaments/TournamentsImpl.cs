@@ -9,7 +9,6 @@ using LorriTra.Tennis;
 using MatchSimulator = LorriTra.Tennis.MatchSimulator;
 using PlayerProfile = LorriTra.DataModel.PlayerProfile;
 using TournamentsInProgress = LorriTra.DataModel.GameState.TournamentsInProgress;
-using LorriTra.Avatars;
 
 /// <summary>
 /// Tournament implementation
@@ -1726,7 +1725,7 @@ namespace LorriTra._Tournaments
         public void SetCurrentActiveTournamentType(Tournament.TournamentType tournamentType)
         {
             // Uses the static Tournaments accessor rather than this instance's mapping.
-            Game.currentGameState.currentTournamentInProgressTypeKey = LorriTra._Tournaments.Tournaments.GetSavedTournamentType(tournamentType);
+            Game.currentGameState.currentTournamentInProgressTypeKey = LorriTra.Tournaments.GetSavedTournamentType(tournamentType);
         }
 
         public Tournament.TournamentType GetCurrentActiveTournamentType()
@@ -1736,12 +1735,12 @@ namespace LorriTra._Tournaments
 
         public bool IsEventTournament()
         {
-            return Game.currentGameState.currentTournamentInProgressTypeKey == LorriTra._Tournaments.Tournaments.GetSavedTournamentType(Tournament.TournamentType.Event);
+            return Game.currentGameState.currentTournamentInProgressTypeKey == LorriTra.Tournaments.GetSavedTournamentType(Tournament.TournamentType.Event);
         }
 
         public bool IsNormalTournament()
         {
-            return Game.currentGameState.currentTournamentInProgressTypeKey ==LorriTra._Tournaments.Tournaments.GetSavedTournamentType(Tournament.TournamentType.Normal); 
+            return Game.currentGameState.currentTournamentInProgressTypeKey ==LorriTra.Tournaments.GetSavedTournamentType(Tournament.TournamentType.Normal); 
         }
 
         public void LoadTournaments(AssetBundle bundle)

@@ -1,13 +1,8 @@
 using LorriTra.DataModelView;
-using LorriTra.Logging;
 using LorriTra.DataModel;
-using LorriTra.DataSource;
 using LorriTra._GameConfiguration;
 using LorriTra.Tennis;
-using ProtoData;
-using TennisGame.Messenger;
 using UnityEngine;
-using TennisGame.TrainingStatistics;
 using UnityEngine.Profiling;
 
 namespace LorriTra._Training
