@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine's UnityEngine.AndroidJavaClass: a Java class on Android (see AndroidJavaObject).
+namespace UnityEngine
+{
+    public class AndroidJavaClass : AndroidJavaObject
+    {
+        public AndroidJavaClass(string className) : base(className)
+        {
+        }
+    }
+}

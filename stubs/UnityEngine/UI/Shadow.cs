@@ -1,0 +1,12 @@
+// Stand-in for the Unity engine's UnityEngine.UI.Shadow: a drop shadow effect on a Graphic; nothing is drawn.
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+    public class Shadow : UIBehaviour
+    {
+        public Color effectColor { get; set; } = new Color(0f, 0f, 0f, 0.5f);
+
+        public Vector2 effectDistance { get; set; } = new Vector2(1f, -1f);
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for the Unity engine's UnityEngine.WWWForm: the fields of a web form to post.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class WWWForm
+    {
+        readonly Dictionary<string, object> m_Fields = new Dictionary<string, object>();
+
+        public Dictionary<string, string> headers { get; } = new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
+
+        public void AddField(string fieldName, string value)
+        {
+            m_Fields[fieldName] = value;
+        }
+
+        public void AddField(string fieldName, int i)
+        {
+            m_Fields[fieldName] = i.ToString();
+        }
+
+        public void AddBinaryData(string fieldName, byte[] contents, string fileName)
+        {
+            m_Fields[fieldName] = contents;
+            headers["Content-Type"] = "multipart/form-data";
+        }
+    }
+}

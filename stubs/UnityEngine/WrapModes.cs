@@ -1,0 +1,15 @@
+// Stand-in for the Unity engine's UnityEngine.HorizontalWrapMode and VerticalWrapMode: what text does at the rectangle's edges.
+namespace UnityEngine
+{
+    public enum HorizontalWrapMode
+    {
+        Wrap,
+        Overflow,
+    }
+
+    public enum VerticalWrapMode
+    {
+        Truncate,
+        Overflow,
+    }
+}
