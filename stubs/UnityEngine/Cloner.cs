@@ -99,7 +99,7 @@ namespace UnityEngine
             return go;
         }
 
-        /// <summary>Copies what the engine would serialize: for the engine's own types all their state, for the game's types public or [SerializeField] fields.</summary>
+        /// <summary>Copies what the engine would serialize: for the engine's own types their settable state, for the game's types public or [SerializeField] fields.</summary>
         static void CopyFields(Object from, Object to, Dictionary<Object, Object> map)
         {
             Assembly engine = typeof(Object).Assembly;
@@ -111,8 +111,8 @@ namespace UnityEngine
                 }
                 foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 {
-                    bool serialized = t.Assembly == engine
-                        || (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && Serializable(f.FieldType));
+                    bool serialized = !f.IsInitOnly && (t.Assembly == engine
+                        || (!f.IsDefined(typeof(NonSerializedAttribute), false) && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && Serializable(f.FieldType)));
                     if (serialized)
                     {
                         f.SetValue(to, CopyValue(f.GetValue(from), map));
