@@ -319,7 +319,7 @@ namespace LorriTra
             {
                 // The chronometer is given the same start and end as the last run of this
                 // discount, so the countdown matches it.
-                m_DiscountChrono.UseLocalTime = currentDiscount.timeReference == S1D_TimeMode.DM_LocalTime;
+                m_DiscountChrono.UseLocalTime = currentDiscount.timeReference == (int)S1D_TimeMode.DM_LocalTime;
                 m_DiscountTextHeaderTitle.text = I18N.GetFormat(currentDiscount.bankHeaderLoca);
                 TimeLimit lastTimeDiscountStarted = DiscountBankManager.Instance.GetLastTimeThisDiscountStarted(currentDiscount);
                 m_DiscountChrono.value = new TimeLimit(lastTimeDiscountStarted.startDate, lastTimeDiscountStarted.endDate);

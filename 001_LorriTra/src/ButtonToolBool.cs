@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace LorriTra
+{
+    /// <summary>
+    /// On/off option of the tournament simulation tool. A click toggles its choice in the tool;
+    /// the tool then shows whether it is chosen and whether it can be used.
+    /// </summary>
+    public class ButtonToolBool : MonoBehaviour
+    {
+        [SerializeField]
+        private ChoicesToolBool m_Choice = ChoicesToolBool.NoChoice;
+
+        /// <summary>
+        /// Shown while the option is chosen.
+        /// </summary>
+        [SerializeField]
+        private GameObject m_ChosenMark = null;
+
+        private TournamentSimulationTooAppFlowView m_Owner;
+
+        public void Initialize(TournamentSimulationTooAppFlowView owner)
+        {
+            m_Owner = owner;
+        }
+
+        /// <summary>
+        /// interactable applies to the button or slider on this object.
+        /// </summary>
+        public void SetChosen(bool chosen, bool interactable = true)
+        {
+            if (m_ChosenMark)
+            {
+                m_ChosenMark.SetActive(chosen);
+            }
+
+            Selectable selectable = GetComponent<Selectable>();
+            if (selectable)
+            {
+                selectable.interactable = interactable;
+            }
+        }
+
+        /// <summary>
+        /// Called by the button.
+        /// </summary>
+        public void OnClick()
+        {
+            if (m_Owner)
+            {
+                m_Owner.OnClickBoolTool(m_Choice);
+            }
+        }
+    }
+}

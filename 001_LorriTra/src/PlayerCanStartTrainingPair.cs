@@ -1,0 +1,27 @@
+namespace LorriTra
+{
+    /// <summary>
+    /// A player with whether they can start the training shown, for the views that need both.
+    /// </summary>
+    public class PlayerCanStartTrainingPair
+    {
+        private readonly DataModel.PlayerProfile m_PlayerProfile;
+        private readonly DataModelView.CanStartTrainingResult m_CanStartTraining;
+
+        public PlayerCanStartTrainingPair(DataModel.PlayerProfile playerProfile, DataModelView.CanStartTrainingResult canStartTraining)
+        {
+            m_PlayerProfile = playerProfile;
+            m_CanStartTraining = canStartTraining;
+        }
+
+        public DataModel.PlayerProfile playerProfile
+        {
+            get { return m_PlayerProfile; }
+        }
+
+        public DataModelView.CanStartTrainingResult canStartTraining
+        {
+            get { return m_CanStartTraining; }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+namespace LorriTra
+{
+    /// <summary>
+    /// The surface picked for a test match; empty until one is picked.
+    /// </summary>
+    public class SurfaceChose : MonoBehaviour
+    {
+        public string m_Surface = string.Empty;
+
+        /// <summary>
+        /// Called by the surface buttons with their surface id.
+        /// </summary>
+        public void ChoseSurface(string surfaceId)
+        {
+            m_Surface = surfaceId;
+        }
+    }
+}
