@@ -56,12 +56,12 @@ namespace LorriTra.DataModel
         [UnityEngine.SerializeField]
         private List<int> _afterUnlockingRank = new List<int>();
         [global::ProtoBuf.ProtoMember(4, Name = @"afterUnlockingRank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> afterUnlockingRank { get { return _afterUnlockingRank; } }
+        public List<int> afterUnlockingRank { get { return _afterUnlockingRank; } set { _afterUnlockingRank = value; } }
         
         [UnityEngine.SerializeField]
         private List<int> _afterUnlockingTournamentCategory = new List<int>();
         [global::ProtoBuf.ProtoMember(5, Name = @"afterUnlockingTournamentCategory", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> afterUnlockingTournamentCategory { get { return _afterUnlockingTournamentCategory; } }
+        public List<int> afterUnlockingTournamentCategory { get { return _afterUnlockingTournamentCategory; } set { _afterUnlockingTournamentCategory = value; } }
         
         /// <summary>
         /// The four surface lists share one shape; add a new surface as a new tag, never by
@@ -70,27 +70,27 @@ namespace LorriTra.DataModel
         [UnityEngine.SerializeField]
         private List<int> _afterWinningClayTournament = new List<int>();
         [global::ProtoBuf.ProtoMember(6, Name = @"afterWinningClayTournament", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> afterWinningClayTournament { get { return _afterWinningClayTournament; } }
+        public List<int> afterWinningClayTournament { get { return _afterWinningClayTournament; } set { _afterWinningClayTournament = value; } }
         
         [UnityEngine.SerializeField]
         private List<int> _afterWinningHardTournament = new List<int>();
         [global::ProtoBuf.ProtoMember(7, Name = @"afterWinningHardTournament", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> afterWinningHardTournament { get { return _afterWinningHardTournament; } }
+        public List<int> afterWinningHardTournament { get { return _afterWinningHardTournament; } set { _afterWinningHardTournament = value; } }
         
         [UnityEngine.SerializeField]
         private List<int> _afterWinningGrassTournament = new List<int>();
         [global::ProtoBuf.ProtoMember(8, Name = @"afterWinningGrassTournament", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> afterWinningGrassTournament { get { return _afterWinningGrassTournament; } }
+        public List<int> afterWinningGrassTournament { get { return _afterWinningGrassTournament; } set { _afterWinningGrassTournament = value; } }
         
         [UnityEngine.SerializeField]
         private List<int> _afterWinningIndoorTournament = new List<int>();
         [global::ProtoBuf.ProtoMember(9, Name = @"afterWinningIndoorTournament", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> afterWinningIndoorTournament { get { return _afterWinningIndoorTournament; } }
+        public List<int> afterWinningIndoorTournament { get { return _afterWinningIndoorTournament; } set { _afterWinningIndoorTournament = value; } }
         
         [UnityEngine.SerializeField]
         private List<int> _afterNewSeasonStart = new List<int>();
         [global::ProtoBuf.ProtoMember(10, Name = @"afterNewSeasonStart", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> afterNewSeasonStart { get { return _afterNewSeasonStart; } }
+        public List<int> afterNewSeasonStart { get { return _afterNewSeasonStart; } set { _afterNewSeasonStart = value; } }
 
         /// <summary>
         /// Uses tag 12 because 11 is taken by titleBottomCoverMagazine further down.
@@ -98,7 +98,7 @@ namespace LorriTra.DataModel
         [UnityEngine.SerializeField] 
         private List<int> _ultimateInterview = new List<int>();
         [global::ProtoBuf.ProtoMember(12, Name = @"ultimateInterview", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> ultimateInterview { get { return _ultimateInterview; } }
+        public List<int> ultimateInterview { get { return _ultimateInterview; } set { _ultimateInterview = value; } }
         
         [UnityEngine.SerializeField]
         private string _titleBottomCoverMagazine = "";

@@ -42,7 +42,7 @@ namespace LorriTra.DataModel
         [UnityEngine.SerializeField]
         private List<int> _dailyRewardsSC = new List<int>();
         [global::ProtoBuf.ProtoMember(3, Name = @"dailyRewardsSC", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> dailyRewardsSC { get { return _dailyRewardsSC; } }
+        public List<int> dailyRewardsSC { get { return _dailyRewardsSC; } set { _dailyRewardsSC = value; } }
         
         /// <summary>
         /// Hard currency list, same append-on-read rule as the soft currency list.
@@ -50,7 +50,7 @@ namespace LorriTra.DataModel
         [UnityEngine.SerializeField]
         private List<int> _dailyRewardsHC = new List<int>();
         [global::ProtoBuf.ProtoMember(4, Name = @"dailyRewardsHC", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public List<int> dailyRewardsHC { get { return _dailyRewardsHC; } }
+        public List<int> dailyRewardsHC { get { return _dailyRewardsHC; } set { _dailyRewardsHC = value; } }
         
         /// <summary>
         /// Four repeated string lists of audio ids; order on the wire is kept, so position carries
@@ -59,22 +59,22 @@ namespace LorriTra.DataModel
         [UnityEngine.SerializeField]
         private List<string> _audioIDAppears = new List<string>();
         [global::ProtoBuf.ProtoMember(5, Name = @"audioIDAppears", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public List<string> audioIDAppears { get { return _audioIDAppears; } }
+        public List<string> audioIDAppears { get { return _audioIDAppears; } set { _audioIDAppears = value; } }
         
         [UnityEngine.SerializeField]
         private List<string> _audioIDInPosition = new List<string>();
         [global::ProtoBuf.ProtoMember(6, Name = @"audioIDInPosition", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public List<string> audioIDInPosition { get { return _audioIDInPosition; } }
+        public List<string> audioIDInPosition { get { return _audioIDInPosition; } set { _audioIDInPosition = value; } }
         
         [UnityEngine.SerializeField]
         private List<string> _audioIDNextAppears = new List<string>();
         [global::ProtoBuf.ProtoMember(7, Name = @"audioIDNextAppears", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public List<string> audioIDNextAppears { get { return _audioIDNextAppears; } }
+        public List<string> audioIDNextAppears { get { return _audioIDNextAppears; } set { _audioIDNextAppears = value; } }
         
         [UnityEngine.SerializeField]
         private List<string> _audioIDNextInPosition = new List<string>();
         [global::ProtoBuf.ProtoMember(8, Name = @"audioIDNextInPosition", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public List<string> audioIDNextInPosition { get { return _audioIDNextInPosition; } }
+        public List<string> audioIDNextInPosition { get { return _audioIDNextInPosition; } set { _audioIDNextInPosition = value; } }
 
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         {

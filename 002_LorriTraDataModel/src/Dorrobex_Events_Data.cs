@@ -175,7 +175,7 @@ namespace LorriTra.DataModel
 		/// reads back empty, never null.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(16, Name="segmentationList", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<string> segmentationList => _segmentationList;
+		public List<string> segmentationList { get { return _segmentationList; } set { _segmentationList = value; } }
 		
 		[global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"assetBundleID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
@@ -269,13 +269,13 @@ namespace LorriTra.DataModel
 		/// Same rule as segmentationList: getter-only, filled in place, and empty by default.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(28, Name="eventLootPieces", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<string> eventLootPieces => _eventLootPieces;
+		public List<string> eventLootPieces { get { return _eventLootPieces; } set { _eventLootPieces = value; } }
 		
 		/// <summary>
 		/// Same rule as segmentationList: getter-only, filled in place, and empty by default.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(29, Name="achievementsIDS", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<string> achievementsIDS => _achievementsIDS;
+		public List<string> achievementsIDS { get { return _achievementsIDS; } set { _achievementsIDS = value; } }
 		
 		[global::ProtoBuf.ProtoMember(30, IsRequired = false, Name=@"eventAudioID", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
@@ -306,7 +306,7 @@ namespace LorriTra.DataModel
 		/// reads back empty when absent.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(33, Name="pushNotificationID", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<string> pushNotificationID => _pushNotificationID;
+		public List<string> pushNotificationID { get { return _pushNotificationID; } set { _pushNotificationID = value; } }
 		
 		[global::ProtoBuf.ProtoMember(34, IsRequired = false, Name=@"pushNotificationI18N", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]

@@ -193,6 +193,7 @@ namespace LorriTra.DataModel
 		public global::System.Collections.Generic.List<string> unlockItemId
 		{
 		    get{ return _unlockItemId; }
+		    set { _unlockItemId = value; }
 		}
 		  
 		[global::UnityEngine.SerializeField]

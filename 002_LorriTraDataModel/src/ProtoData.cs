@@ -104,6 +104,7 @@ namespace LorriTra.DataModel
         public global::System.Collections.Generic.List<int> victoryProbabilities
         {
             get { return _victoryProbabilities; }
+            set { _victoryProbabilities = value; }
         }
     
         private global::ProtoBuf.IExtension extensionObject;
@@ -233,6 +234,7 @@ namespace LorriTra.DataModel
         public global::System.Collections.Generic.List<int> minimumTime
         {
             get { return _minimumTime; }
+            set { _minimumTime = value; }
         }
   
         [UnityEngine.SerializeField]
@@ -241,6 +243,7 @@ namespace LorriTra.DataModel
         public global::System.Collections.Generic.List<int> timeToAdd
         {
             get { return _timeToAdd; }
+            set { _timeToAdd = value; }
         }
   
         [UnityEngine.SerializeField]
@@ -249,6 +252,7 @@ namespace LorriTra.DataModel
         public global::System.Collections.Generic.List<int> energyGranted
         {
             get { return _energyGranted; }
+            set { _energyGranted = value; }
         }
     
         private global::ProtoBuf.IExtension extensionObject;

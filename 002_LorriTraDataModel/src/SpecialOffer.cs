@@ -377,10 +377,10 @@ namespace LorriTra.DataModel
         /// makes HC items read back differently.
         /// </summary>
         [UnityEngine.SerializeField]
-        private LorriTra.EffectTypes _typeItem = LorriTra.EffectTypes.HC;
+        private EffectTypes _typeItem = EffectTypes.HC;
         [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"typeItem", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue(LorriTra.EffectTypes.HC)]
-        public LorriTra.EffectTypes typeItem
+        [DefaultValue(EffectTypes.HC)]
+        public EffectTypes typeItem
         {
           get { return _typeItem; }
           set { _typeItem = value; }

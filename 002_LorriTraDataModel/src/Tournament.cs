@@ -65,7 +65,7 @@ namespace LorriTra.DataModel
             set => _tournamentId = value;
         }
 
-        [global::System.ComponentModel.DefaultValue(default(OperationStatus)), global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name = @"operationStatus", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null), global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name = @"operationStatus", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public OperationStatus operationStatus
         {
             get => _operationStatus;
@@ -86,7 +86,7 @@ namespace LorriTra.DataModel
             set => _startWeek = value;
         }
 
-        [global::System.ComponentModel.DefaultValue(default(TournamentDefinition)), global::ProtoBuf.ProtoMemberAttribute(5, IsRequired = false, Name = @"definition", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null), global::ProtoBuf.ProtoMemberAttribute(5, IsRequired = false, Name = @"definition", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TournamentDefinition definition
         {
             get => _definition;
@@ -505,7 +505,7 @@ namespace LorriTra.DataModel
 
             public static implicit operator bool(Tournament.Earnings exists) => exists != null;
 
-            [global::System.ComponentModel.DefaultValue(default(PlayerProfileId)), global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name = @"playerProfileId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+            [global::System.ComponentModel.DefaultValue(null), global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name = @"playerProfileId", DataFormat = global::ProtoBuf.DataFormat.Default)]
             public PlayerProfileId playerProfileId
             {
                 get => _playerProfileId;

@@ -1,5 +1,4 @@
 using LorriTra.DataModel;
-using Monsters.BookingSystem;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

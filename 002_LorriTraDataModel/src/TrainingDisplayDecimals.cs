@@ -1,5 +1,4 @@
 using LorriTra.DataModel;
-using Monsters.BookingSystem;
 using System;
 using System.ComponentModel;
 using ProtoBuf;

@@ -1,4 +1,3 @@
-using Monsters.BookingSystem;
 using System;
 using System.ComponentModel;
 using ProtoBuf;

@@ -1,5 +1,4 @@
 using LorriTra.DataModel;
-using Monsters.BookingSystem;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -60,6 +59,7 @@ namespace LorriTra.DataModel
         public List<int> ageLimits
         {
             get { return _ageLimits; }
+            set { _ageLimits = value; }
         }
 
 

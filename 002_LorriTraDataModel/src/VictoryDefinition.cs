@@ -40,7 +40,7 @@ namespace LorriTra.DataModel
     /// object adds to the old entries.
     /// </summary>
     [global::ProtoBuf.ProtoMember(3, Name = @"idConfs", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public List<string> idConfs { get { return _idConfs; } }
+    public List<string> idConfs { get { return _idConfs; } set { _idConfs = value; } }
 
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -124,19 +124,19 @@ public sealed partial class ProtoSerializer : TypeModel
                             switch (num18)
                             {
                                 case 0:
-                                    value = ChestCondition.CAMPAIGN;
+                                    value = ChestCondition.CURRENT_TOURNAMENT_CLAY;
                                     break;
                                 case 1:
-                                    value = ChestCondition.GLOBAL;
+                                    value = ChestCondition.CURRENT_TOURNAMENT_GRASS;
                                     break;
                                 case 2:
-                                    value = ChestCondition.CHECK_VALUES;
+                                    value = ChestCondition.CURRENT_TOURNAMENT_INDOOR;
                                     break;
                                 case 3:
-                                    value = ChestCondition.TIME_LOOP;
+                                    value = ChestCondition.CURRENT_TOURNAMENT_HARD;
                                     break;
                                 case 4:
-                                    value = ChestCondition.TIME_LOOP_ON_LOGIN;
+                                    value = ChestCondition.CURRENT_COLLECTIBLE_EVENT;
                                     break;
                                 default:
                                     // Only wire values 0 to 4 map to a ChestCondition. Any other
@@ -163,19 +163,19 @@ public sealed partial class ProtoSerializer : TypeModel
                             switch (num18)
                             {
                                 case 0:
-                                    value = ChestCondition.CAMPAIGN;
+                                    value = ChestCondition.CURRENT_TOURNAMENT_CLAY;
                                     break;
                                 case 1:
-                                    value = ChestCondition.GLOBAL;
+                                    value = ChestCondition.CURRENT_TOURNAMENT_GRASS;
                                     break;
                                 case 2:
-                                    value = ChestCondition.CHECK_VALUES;
+                                    value = ChestCondition.CURRENT_TOURNAMENT_INDOOR;
                                     break;
                                 case 3:
-                                    value = ChestCondition.TIME_LOOP;
+                                    value = ChestCondition.CURRENT_TOURNAMENT_HARD;
                                     break;
                                 case 4:
-                                    value = ChestCondition.TIME_LOOP_ON_LOGIN;
+                                    value = ChestCondition.CURRENT_COLLECTIBLE_EVENT;
                                     break;
                                 default:
                                     source.ThrowEnumException(typeof(ChestCondition), num18);
@@ -205,19 +205,19 @@ public sealed partial class ProtoSerializer : TypeModel
                                 switch (num18)
                                 {
                                     case 0:
-                                        value = ChestCondition.CAMPAIGN;
+                                        value = ChestCondition.CURRENT_TOURNAMENT_CLAY;
                                         break;
                                     case 1:
-                                        value = ChestCondition.GLOBAL;
+                                        value = ChestCondition.CURRENT_TOURNAMENT_GRASS;
                                         break;
                                     case 2:
-                                        value = ChestCondition.CHECK_VALUES;
+                                        value = ChestCondition.CURRENT_TOURNAMENT_INDOOR;
                                         break;
                                     case 3:
-                                        value = ChestCondition.TIME_LOOP;
+                                        value = ChestCondition.CURRENT_TOURNAMENT_HARD;
                                         break;
                                     case 4:
-                                        value = ChestCondition.TIME_LOOP_ON_LOGIN;
+                                        value = ChestCondition.CURRENT_COLLECTIBLE_EVENT;
                                         break;
                                     default:
                                         source.ThrowEnumException(typeof(ChestCondition), num18);
@@ -237,19 +237,19 @@ public sealed partial class ProtoSerializer : TypeModel
                                 switch (num18)
                                 {
                                     case 0:
-                                        value = ChestCondition.CAMPAIGN;
+                                        value = ChestCondition.CURRENT_TOURNAMENT_CLAY;
                                         break;
                                     case 1:
-                                        value = ChestCondition.GLOBAL;
+                                        value = ChestCondition.CURRENT_TOURNAMENT_GRASS;
                                         break;
                                     case 2:
-                                        value = ChestCondition.CHECK_VALUES;
+                                        value = ChestCondition.CURRENT_TOURNAMENT_INDOOR;
                                         break;
                                     case 3:
-                                        value = ChestCondition.TIME_LOOP;
+                                        value = ChestCondition.CURRENT_TOURNAMENT_HARD;
                                         break;
                                     case 4:
-                                        value = ChestCondition.TIME_LOOP_ON_LOGIN;
+                                        value = ChestCondition.CURRENT_COLLECTIBLE_EVENT;
                                         break;
                                     default:
                                         source.ThrowEnumException(typeof(ChestCondition), num18);

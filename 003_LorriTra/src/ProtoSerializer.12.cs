@@ -230,7 +230,7 @@ public sealed partial class ProtoSerializer : TypeModel
             // typeCurrency only when field 3 is present. A HARDCURRENCY item therefore reads back
             // with whatever value a new ChestPerPurchaseAndRankItem starts with, so the round trip
             // holds only while that starting value is HARDCURRENCY.
-            if (typeCurrency != LorriTra.DataModel.EffectTypes.HARDCURRENCY)
+            if (typeCurrency != LorriTra.DataModel.EffectTypes.HC)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 // The wire numbers 0 to 10 are fixed here and in Read rather than taken from the
@@ -239,37 +239,37 @@ public sealed partial class ProtoSerializer : TypeModel
                 // throws through the default branch.
                 switch (typeCurrency)
                 {
-                    case LorriTra.DataModel.EffectTypes.HARDCURRENCY:
+                    case LorriTra.DataModel.EffectTypes.HC:
                         ProtoWriter.WriteInt32(0, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.SOFTCURRENCY:
+                    case LorriTra.DataModel.EffectTypes.SC:
                         ProtoWriter.WriteInt32(1, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.CHARACTERS:
+                    case LorriTra.DataModel.EffectTypes.ENERGY_DRINK:
                         ProtoWriter.WriteInt32(2, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.FIGHTSPEED:
+                    case LorriTra.DataModel.EffectTypes.UNLIMITED_ENERGY:
                         ProtoWriter.WriteInt32(3, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.ATK:
+                    case LorriTra.DataModel.EffectTypes.SPECIAL_OFFER_EFFECT:
                         ProtoWriter.WriteInt32(4, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.DES:
+                    case LorriTra.DataModel.EffectTypes.SPECIAL_COACH:
                         ProtoWriter.WriteInt32(5, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.RESISTANCE:
+                    case LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS:
                         ProtoWriter.WriteInt32(6, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.MAXHEALTH:
+                    case LorriTra.DataModel.EffectTypes.SPORT_AGENT:
                         ProtoWriter.WriteInt32(7, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.ACTIONCARD:
+                    case LorriTra.DataModel.EffectTypes.CHEST:
                         ProtoWriter.WriteInt32(8, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.CONSUMABLE:
+                    case LorriTra.DataModel.EffectTypes.RANDOM_CHEST:
                         ProtoWriter.WriteInt32(9, b);
                         break;
-                    case LorriTra.DataModel.EffectTypes.TACTICS:
+                    case LorriTra.DataModel.EffectTypes.NEW_CURRENCY:
                         ProtoWriter.WriteInt32(10, b);
                         break;
                     default:
@@ -301,7 +301,7 @@ public sealed partial class ProtoSerializer : TypeModel
         {
             // Every branch of the switch below either assigns this or throws, so the initial
             // HARDCURRENCY is never stored from here without a field 3 being read.
-            LorriTra.DataModel.EffectTypes effectTypes = LorriTra.DataModel.EffectTypes.HARDCURRENCY;
+            LorriTra.DataModel.EffectTypes effectTypes = LorriTra.DataModel.EffectTypes.HC;
             int fieldNumber;
             while ((fieldNumber = b.ReadFieldHeader()) > 0)
             {
@@ -345,37 +345,37 @@ public sealed partial class ProtoSerializer : TypeModel
                     switch (enumValue)
                     {
                         case 0:
-                            effectTypes = LorriTra.DataModel.EffectTypes.HARDCURRENCY;
+                            effectTypes = LorriTra.DataModel.EffectTypes.HC;
                             break;
                         case 1:
-                            effectTypes = LorriTra.DataModel.EffectTypes.SOFTCURRENCY;
+                            effectTypes = LorriTra.DataModel.EffectTypes.SC;
                             break;
                         case 2:
-                            effectTypes = LorriTra.DataModel.EffectTypes.CHARACTERS;
+                            effectTypes = LorriTra.DataModel.EffectTypes.ENERGY_DRINK;
                             break;
                         case 3:
-                            effectTypes = LorriTra.DataModel.EffectTypes.FIGHTSPEED;
+                            effectTypes = LorriTra.DataModel.EffectTypes.UNLIMITED_ENERGY;
                             break;
                         case 4:
-                            effectTypes = LorriTra.DataModel.EffectTypes.ATK;
+                            effectTypes = LorriTra.DataModel.EffectTypes.SPECIAL_OFFER_EFFECT;
                             break;
                         case 5:
-                            effectTypes = LorriTra.DataModel.EffectTypes.DES;
+                            effectTypes = LorriTra.DataModel.EffectTypes.SPECIAL_COACH;
                             break;
                         case 6:
-                            effectTypes = LorriTra.DataModel.EffectTypes.RESISTANCE;
+                            effectTypes = LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS;
                             break;
                         case 7:
-                            effectTypes = LorriTra.DataModel.EffectTypes.MAXHEALTH;
+                            effectTypes = LorriTra.DataModel.EffectTypes.SPORT_AGENT;
                             break;
                         case 8:
-                            effectTypes = LorriTra.DataModel.EffectTypes.ACTIONCARD;
+                            effectTypes = LorriTra.DataModel.EffectTypes.CHEST;
                             break;
                         case 9:
-                            effectTypes = LorriTra.DataModel.EffectTypes.CONSUMABLE;
+                            effectTypes = LorriTra.DataModel.EffectTypes.RANDOM_CHEST;
                             break;
                         case 10:
-                            effectTypes = LorriTra.DataModel.EffectTypes.TACTICS;
+                            effectTypes = LorriTra.DataModel.EffectTypes.NEW_CURRENCY;
                             break;
                         default:
                             b.ThrowEnumException(typeof (LorriTra.DataModel.EffectTypes), enumValue);

@@ -13,64 +13,64 @@ public sealed partial class ProtoSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case LorriTra.DataModel.ColorPortrait.RED:
+            case LorriTra.DataModel.ColorPortrait.NOCOLOR:
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.BLUE:
+            case LorriTra.DataModel.ColorPortrait.YELLOWSKIN:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.GREEN:
+            case LorriTra.DataModel.ColorPortrait.WHITESKIN:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.YELLOW:
+            case LorriTra.DataModel.ColorPortrait.REDSKIN:
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.ORANGE:
+            case LorriTra.DataModel.ColorPortrait.BROWNSKIN:
                 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.BROWN:
+            case LorriTra.DataModel.ColorPortrait.BLACKSKIN:
                 ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.PURPLE:
+            case LorriTra.DataModel.ColorPortrait.BLONDLIGHTHAIR:
                 ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.PINK:
+            case LorriTra.DataModel.ColorPortrait.BLONDHAIR:
                 ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.GREY:
+            case LorriTra.DataModel.ColorPortrait.REDHAIR:
                 ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.SNOW:
+            case LorriTra.DataModel.ColorPortrait.BROWNHAIR:
                 ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.LIGHTBLUE:
+            case LorriTra.DataModel.ColorPortrait.BLACKHAIR:
                 ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.DARKBLUE:
+            case LorriTra.DataModel.ColorPortrait.BLUEEYES:
                 ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.PINKRED:
+            case LorriTra.DataModel.ColorPortrait.GREENEYES:
                 ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.PINKVIOLET:
+            case LorriTra.DataModel.ColorPortrait.BROWNEYES:
                 ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.BLUEGREEN:
+            case LorriTra.DataModel.ColorPortrait.BLACKEYES:
                 ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.BLUEORANGE:
+            case LorriTra.DataModel.ColorPortrait.YELLOWACCESSORY:
                 ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.GREENBLUE:
+            case LorriTra.DataModel.ColorPortrait.GREENACCESSORY:
                 ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.ORANGERED:
+            case LorriTra.DataModel.ColorPortrait.BLUEACCESSORY:
                 ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.OTAKU:
+            case LorriTra.DataModel.ColorPortrait.ORANGEACCESSORY:
                 ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                 break;
-            case LorriTra.DataModel.ColorPortrait.JSPLASH:
+            case LorriTra.DataModel.ColorPortrait.REDACCESSORY:
                 ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                 break;
             default:
@@ -91,64 +91,64 @@ public sealed partial class ProtoSerializer : TypeModel
         switch (raw)
         {
             case 0:
-                result = LorriTra.DataModel.ColorPortrait.RED;
+                result = LorriTra.DataModel.ColorPortrait.NOCOLOR;
                 break;
             case 1:
-                result = LorriTra.DataModel.ColorPortrait.BLUE;
+                result = LorriTra.DataModel.ColorPortrait.YELLOWSKIN;
                 break;
             case 2:
-                result = LorriTra.DataModel.ColorPortrait.GREEN;
+                result = LorriTra.DataModel.ColorPortrait.WHITESKIN;
                 break;
             case 3:
-                result = LorriTra.DataModel.ColorPortrait.YELLOW;
+                result = LorriTra.DataModel.ColorPortrait.REDSKIN;
                 break;
             case 4:
-                result = LorriTra.DataModel.ColorPortrait.ORANGE;
+                result = LorriTra.DataModel.ColorPortrait.BROWNSKIN;
                 break;
             case 5:
-                result = LorriTra.DataModel.ColorPortrait.BROWN;
+                result = LorriTra.DataModel.ColorPortrait.BLACKSKIN;
                 break;
             case 6:
-                result = LorriTra.DataModel.ColorPortrait.PURPLE;
+                result = LorriTra.DataModel.ColorPortrait.BLONDLIGHTHAIR;
                 break;
             case 7:
-                result = LorriTra.DataModel.ColorPortrait.PINK;
+                result = LorriTra.DataModel.ColorPortrait.BLONDHAIR;
                 break;
             case 8:
-                result = LorriTra.DataModel.ColorPortrait.GREY;
+                result = LorriTra.DataModel.ColorPortrait.REDHAIR;
                 break;
             case 9:
-                result = LorriTra.DataModel.ColorPortrait.SNOW;
+                result = LorriTra.DataModel.ColorPortrait.BROWNHAIR;
                 break;
             case 10:
-                result = LorriTra.DataModel.ColorPortrait.LIGHTBLUE;
+                result = LorriTra.DataModel.ColorPortrait.BLACKHAIR;
                 break;
             case 11:
-                result = LorriTra.DataModel.ColorPortrait.DARKBLUE;
+                result = LorriTra.DataModel.ColorPortrait.BLUEEYES;
                 break;
             case 12:
-                result = LorriTra.DataModel.ColorPortrait.PINKRED;
+                result = LorriTra.DataModel.ColorPortrait.GREENEYES;
                 break;
             case 13:
-                result = LorriTra.DataModel.ColorPortrait.PINKVIOLET;
+                result = LorriTra.DataModel.ColorPortrait.BROWNEYES;
                 break;
             case 14:
-                result = LorriTra.DataModel.ColorPortrait.BLUEGREEN;
+                result = LorriTra.DataModel.ColorPortrait.BLACKEYES;
                 break;
             case 15:
-                result = LorriTra.DataModel.ColorPortrait.BLUEORANGE;
+                result = LorriTra.DataModel.ColorPortrait.YELLOWACCESSORY;
                 break;
             case 16:
-                result = LorriTra.DataModel.ColorPortrait.GREENBLUE;
+                result = LorriTra.DataModel.ColorPortrait.GREENACCESSORY;
                 break;
             case 17:
-                result = LorriTra.DataModel.ColorPortrait.ORANGERED;
+                result = LorriTra.DataModel.ColorPortrait.BLUEACCESSORY;
                 break;
             case 18:
-                result = LorriTra.DataModel.ColorPortrait.OTAKU;
+                result = LorriTra.DataModel.ColorPortrait.ORANGEACCESSORY;
                 break;
             case 19:
-                result = LorriTra.DataModel.ColorPortrait.JSPLASH;
+                result = LorriTra.DataModel.ColorPortrait.REDACCESSORY;
                 break;
             default:
                 // Every unmatched number throws, so the default assigned to result is never what
@@ -308,7 +308,7 @@ public sealed partial class ProtoSerializer : TypeModel
         // communityGiftType only when field 13 is present, so GIFT comes back after a round trip
         // only if a freshly constructed CommunityGift already holds that value. Changing which
         // member is skipped changes what existing payloads decode to.
-        if (communityGiftType != LorriTra.DataModel.CommunityGift.CommunityGiftType.GIFT)
+        if (communityGiftType != LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireScPriceReduction)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
             LorriTra.DataModel.CommunityGift.CommunityGiftType giftType = communityGiftType;
@@ -318,16 +318,16 @@ public sealed partial class ProtoSerializer : TypeModel
             // left 3, varint wire type 0) followed by 0x02.
             switch (giftType)
             {
-                case LorriTra.DataModel.CommunityGift.CommunityGiftType.GIFT:
+                case LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireScPriceReduction:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS:
+                case LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingScPriceReduction:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS_DISPLAY_PRIORITY:
+                case LorriTra.DataModel.CommunityGift.CommunityGiftType.MatchScBonus:
                     ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS_PREMIUM:
+                case LorriTra.DataModel.CommunityGift.CommunityGiftType.Any:
                     ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 default:
@@ -768,16 +768,16 @@ public sealed partial class ProtoSerializer : TypeModel
                 switch (intValue)
                 {
                     case 1:
-                        communityGiftType = LorriTra.DataModel.CommunityGift.CommunityGiftType.GIFT;
+                        communityGiftType = LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireScPriceReduction;
                         break;
                     case 2:
-                        communityGiftType = LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS;
+                        communityGiftType = LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingScPriceReduction;
                         break;
                     case 3:
-                        communityGiftType = LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS_DISPLAY_PRIORITY;
+                        communityGiftType = LorriTra.DataModel.CommunityGift.CommunityGiftType.MatchScBonus;
                         break;
                     case 4:
-                        communityGiftType = LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS_PREMIUM;
+                        communityGiftType = LorriTra.DataModel.CommunityGift.CommunityGiftType.Any;
                         break;
                     default:
                         // An out-of-range gift type aborts the whole read. Unlike an unknown field
@@ -1101,16 +1101,16 @@ public sealed partial class ProtoSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case LorriTra.DataModel.CommunityGift.CommunityGiftType.GIFT:
+            case LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireScPriceReduction:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS:
+            case LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingScPriceReduction:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
-            case LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS_DISPLAY_PRIORITY:
+            case LorriTra.DataModel.CommunityGift.CommunityGiftType.MatchScBonus:
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
-            case LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS_PREMIUM:
+            case LorriTra.DataModel.CommunityGift.CommunityGiftType.Any:
                 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                 break;
             default:
@@ -1129,16 +1129,16 @@ public sealed partial class ProtoSerializer : TypeModel
         switch (raw)
         {
             case 1:
-                result = LorriTra.DataModel.CommunityGift.CommunityGiftType.GIFT;
+                result = LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireScPriceReduction;
                 break;
             case 2:
-                result = LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS;
+                result = LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingScPriceReduction;
                 break;
             case 3:
-                result = LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS_DISPLAY_PRIORITY;
+                result = LorriTra.DataModel.CommunityGift.CommunityGiftType.MatchScBonus;
                 break;
             case 4:
-                result = LorriTra.DataModel.CommunityGift.CommunityGiftType.ALIAS_PREMIUM;
+                result = LorriTra.DataModel.CommunityGift.CommunityGiftType.Any;
                 break;
             default:
                 reader.ThrowEnumException(typeof(LorriTra.DataModel.CommunityGift.CommunityGiftType), raw);

@@ -14,12 +14,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         private static void Write(global::LorriTra.DataModel.ComparisonOperator obj, global::ProtoBuf.ProtoWriter dest)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            if (obj == global::LorriTra.DataModel.ComparisonOperator.Equals) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.Equals, dest);
-            else if (obj == global::LorriTra.DataModel.ComparisonOperator.NotEquals) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.NotEquals, dest);
-            else if (obj == global::LorriTra.DataModel.ComparisonOperator.GreaterOrEqualsThan) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.GreaterOrEqualsThan, dest);
+            if (obj == global::LorriTra.DataModel.ComparisonOperator.Equal) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.Equal, dest);
+            else if (obj == global::LorriTra.DataModel.ComparisonOperator.None) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.None, dest);
+            else if (obj == global::LorriTra.DataModel.ComparisonOperator.GreaterOrEqual) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.GreaterOrEqual, dest);
             else if (obj == global::LorriTra.DataModel.ComparisonOperator.GreaterThan) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.GreaterThan, dest);
-            else if (obj == global::LorriTra.DataModel.ComparisonOperator.LessOrEqualsThan) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.LessOrEqualsThan, dest);
-            else if (obj == global::LorriTra.DataModel.ComparisonOperator.LessThan) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.LessThan, dest);
+            else if (obj == global::LorriTra.DataModel.ComparisonOperator.LesserOrEqual) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.LesserOrEqual, dest);
+            else if (obj == global::LorriTra.DataModel.ComparisonOperator.LesserThan) global::ProtoBuf.ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.ComparisonOperator.LesserThan, dest);
             else ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
         }
         private static global::LorriTra.DataModel.ComparisonOperator Read(global::LorriTra.DataModel.ComparisonOperator value, global::ProtoBuf.ProtoReader source)
@@ -28,12 +28,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             // carrying a value this enum does not list cannot be read.
             int num;	switch (num = source.ReadInt32())
             {
-        case (int)global::LorriTra.DataModel.ComparisonOperator.Equals: return global::LorriTra.DataModel.ComparisonOperator.Equals;
-        case (int)global::LorriTra.DataModel.ComparisonOperator.NotEquals: return global::LorriTra.DataModel.ComparisonOperator.NotEquals;
-        case (int)global::LorriTra.DataModel.ComparisonOperator.GreaterOrEqualsThan: return global::LorriTra.DataModel.ComparisonOperator.GreaterOrEqualsThan;
+        case (int)global::LorriTra.DataModel.ComparisonOperator.Equal: return global::LorriTra.DataModel.ComparisonOperator.Equal;
+        case (int)global::LorriTra.DataModel.ComparisonOperator.None: return global::LorriTra.DataModel.ComparisonOperator.None;
+        case (int)global::LorriTra.DataModel.ComparisonOperator.GreaterOrEqual: return global::LorriTra.DataModel.ComparisonOperator.GreaterOrEqual;
         case (int)global::LorriTra.DataModel.ComparisonOperator.GreaterThan: return global::LorriTra.DataModel.ComparisonOperator.GreaterThan;
-        case (int)global::LorriTra.DataModel.ComparisonOperator.LessOrEqualsThan: return global::LorriTra.DataModel.ComparisonOperator.LessOrEqualsThan;
-        case (int)global::LorriTra.DataModel.ComparisonOperator.LessThan: return global::LorriTra.DataModel.ComparisonOperator.LessThan;
+        case (int)global::LorriTra.DataModel.ComparisonOperator.LesserOrEqual: return global::LorriTra.DataModel.ComparisonOperator.LesserOrEqual;
+        case (int)global::LorriTra.DataModel.ComparisonOperator.LesserThan: return global::LorriTra.DataModel.ComparisonOperator.LesserThan;
             }
             source.ThrowEnumException(typeof(global::LorriTra.DataModel.ComparisonOperator), num);
             // This return is only there so every path returns a value.

@@ -16,10 +16,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (obj)
         {
-            case LorriTra.DataModel.DefaultEntryPortrait.Horizontal:
+            case LorriTra.DataModel.DefaultEntryPortrait.OTHER:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case LorriTra.DataModel.DefaultEntryPortrait.Vertical:
+            case LorriTra.DataModel.DefaultEntryPortrait.ISDEFAULT:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
             default:
@@ -41,10 +41,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         switch (fieldNumber)
         {
             case 0:
-                result = LorriTra.DataModel.DefaultEntryPortrait.Horizontal;
+                result = LorriTra.DataModel.DefaultEntryPortrait.OTHER;
                 break;
             case 1:
-                result = LorriTra.DataModel.DefaultEntryPortrait.Vertical;
+                result = LorriTra.DataModel.DefaultEntryPortrait.ISDEFAULT;
                 break;
             default:
                 source.ThrowEnumException(typeof(LorriTra.DataModel.DefaultEntryPortrait), fieldNumber);
@@ -61,10 +61,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (obj)
         {
-            case LorriTra.DataModel.DefaultTab.Inventory:
+            case LorriTra.DataModel.DefaultTab.RECORD:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case LorriTra.DataModel.DefaultTab.Powers:
+            case LorriTra.DataModel.DefaultTab.STATS:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
             default:
@@ -85,10 +85,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         switch (fieldNumber)
         {
             case 0:
-                result = LorriTra.DataModel.DefaultTab.Inventory;
+                result = LorriTra.DataModel.DefaultTab.RECORD;
                 break;
             case 1:
-                result = LorriTra.DataModel.DefaultTab.Powers;
+                result = LorriTra.DataModel.DefaultTab.STATS;
                 break;
             default:
                 source.ThrowEnumException(typeof(LorriTra.DataModel.DefaultTab), fieldNumber);

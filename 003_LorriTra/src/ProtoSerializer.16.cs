@@ -640,54 +640,54 @@ public sealed partial class ProtoSerializer : TypeModel
 		// The header is written before the value is checked, so it is already in the output when
 		// an unmapped value throws.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (obj == LorriTra.DataModel.EarningType.Collect)
+		if (obj == LorriTra.DataModel.EarningType.BASE_REWARD)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EarningType.Gift)
+		if (obj == LorriTra.DataModel.EarningType.RESULT_REWARD)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EarningType.Bag)
+		if (obj == LorriTra.DataModel.EarningType.RANK_DIFFERENCE_REWARD)
 		{
 			ProtoWriter.WriteInt32(4, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EarningType.TimeProduct)
+		if (obj == LorriTra.DataModel.EarningType.ROUND_REWARD)
 		{
 			ProtoWriter.WriteInt32(8, writer);
 			return;
 		}
 		// Wire values are taken from this list, not from the member's numeric value, and they are
 		// not all powers of two (15 and 240 among them).
-		if (obj == LorriTra.DataModel.EarningType.SendGifts)
+		if (obj == LorriTra.DataModel.EarningType.STAFF_SALARY)
 		{
 			ProtoWriter.WriteInt32(15, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EarningType.SpinningWheelPurchaseCredit)
+		if (obj == LorriTra.DataModel.EarningType.UNIQUE_ENTRY)
 		{
 			ProtoWriter.WriteInt32(16, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EarningType.GiftInvites)
+		if (obj == LorriTra.DataModel.EarningType.MATCH_EXPERIENCE_REWARD)
 		{
 			ProtoWriter.WriteInt32(32, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EarningType.WheelOfLuck)
+		if (obj == LorriTra.DataModel.EarningType.MATCH_SOFT_CURRENCY_REWARD)
 		{
 			ProtoWriter.WriteInt32(64, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EarningType.Offer)
+		if (obj == LorriTra.DataModel.EarningType.TOURNAMENT_HARD_CURRENCY_REWARD)
 		{
 			ProtoWriter.WriteInt32(128, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EarningType.BonusRound)
+		if (obj == LorriTra.DataModel.EarningType.LEVELUP_HARD_CURRENCY_REWARD)
 		{
 			ProtoWriter.WriteInt32(240, writer);
 			return;
@@ -702,43 +702,43 @@ public sealed partial class ProtoSerializer : TypeModel
 		int num = source.ReadInt32();
 		if (num == 1)
 		{
-			return LorriTra.DataModel.EarningType.Collect;
+			return LorriTra.DataModel.EarningType.BASE_REWARD;
 		}
 		if (num == 2)
 		{
-			return LorriTra.DataModel.EarningType.Gift;
+			return LorriTra.DataModel.EarningType.RESULT_REWARD;
 		}
 		if (num == 4)
 		{
-			return LorriTra.DataModel.EarningType.Bag;
+			return LorriTra.DataModel.EarningType.RANK_DIFFERENCE_REWARD;
 		}
 		if (num == 8)
 		{
-			return LorriTra.DataModel.EarningType.TimeProduct;
+			return LorriTra.DataModel.EarningType.ROUND_REWARD;
 		}
 		if (num == 15)
 		{
-			return LorriTra.DataModel.EarningType.SendGifts;
+			return LorriTra.DataModel.EarningType.STAFF_SALARY;
 		}
 		if (num == 16)
 		{
-			return LorriTra.DataModel.EarningType.SpinningWheelPurchaseCredit;
+			return LorriTra.DataModel.EarningType.UNIQUE_ENTRY;
 		}
 		if (num == 32)
 		{
-			return LorriTra.DataModel.EarningType.GiftInvites;
+			return LorriTra.DataModel.EarningType.MATCH_EXPERIENCE_REWARD;
 		}
 		if (num == 64)
 		{
-			return LorriTra.DataModel.EarningType.WheelOfLuck;
+			return LorriTra.DataModel.EarningType.MATCH_SOFT_CURRENCY_REWARD;
 		}
 		if (num == 128)
 		{
-			return LorriTra.DataModel.EarningType.Offer;
+			return LorriTra.DataModel.EarningType.TOURNAMENT_HARD_CURRENCY_REWARD;
 		}
 		if (num == 240)
 		{
-			return LorriTra.DataModel.EarningType.BonusRound;
+			return LorriTra.DataModel.EarningType.LEVELUP_HARD_CURRENCY_REWARD;
 		}
 		source.ThrowEnumException(typeof(LorriTra.DataModel.EarningType), num);
 		// Reached only if ThrowEnumException returns without throwing.
@@ -752,57 +752,57 @@ public sealed partial class ProtoSerializer : TypeModel
 	private static void Write(LorriTra.DataModel.EffectTypes obj, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (obj == LorriTra.DataModel.EffectTypes.NoEffect)
+		if (obj == LorriTra.DataModel.EffectTypes.HC)
 		{
 			ProtoWriter.WriteInt32(0, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Confetti)
+		if (obj == LorriTra.DataModel.EffectTypes.SC)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Glitter)
+		if (obj == LorriTra.DataModel.EffectTypes.ENERGY_DRINK)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Hearts)
+		if (obj == LorriTra.DataModel.EffectTypes.UNLIMITED_ENERGY)
 		{
 			ProtoWriter.WriteInt32(3, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Leaves)
+		if (obj == LorriTra.DataModel.EffectTypes.SPECIAL_OFFER_EFFECT)
 		{
 			ProtoWriter.WriteInt32(4, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Stars)
+		if (obj == LorriTra.DataModel.EffectTypes.SPECIAL_COACH)
 		{
 			ProtoWriter.WriteInt32(5, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Sparks)
+		if (obj == LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS)
 		{
 			ProtoWriter.WriteInt32(6, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Hibiscus)
+		if (obj == LorriTra.DataModel.EffectTypes.SPORT_AGENT)
 		{
 			ProtoWriter.WriteInt32(7, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Sakura)
+		if (obj == LorriTra.DataModel.EffectTypes.CHEST)
 		{
 			ProtoWriter.WriteInt32(8, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Champagne)
+		if (obj == LorriTra.DataModel.EffectTypes.RANDOM_CHEST)
 		{
 			ProtoWriter.WriteInt32(9, writer);
 			return;
 		}
-		if (obj == LorriTra.DataModel.EffectTypes.Sunflower)
+		if (obj == LorriTra.DataModel.EffectTypes.NEW_CURRENCY)
 		{
 			ProtoWriter.WriteInt32(10, writer);
 			return;
@@ -818,47 +818,47 @@ public sealed partial class ProtoSerializer : TypeModel
 		int num = source.ReadInt32();
 		if (num == 0)
 		{
-			return LorriTra.DataModel.EffectTypes.NoEffect;
+			return LorriTra.DataModel.EffectTypes.HC;
 		}
 		if (num == 1)
 		{
-			return LorriTra.DataModel.EffectTypes.Confetti;
+			return LorriTra.DataModel.EffectTypes.SC;
 		}
 		if (num == 2)
 		{
-			return LorriTra.DataModel.EffectTypes.Glitter;
+			return LorriTra.DataModel.EffectTypes.ENERGY_DRINK;
 		}
 		if (num == 3)
 		{
-			return LorriTra.DataModel.EffectTypes.Hearts;
+			return LorriTra.DataModel.EffectTypes.UNLIMITED_ENERGY;
 		}
 		if (num == 4)
 		{
-			return LorriTra.DataModel.EffectTypes.Leaves;
+			return LorriTra.DataModel.EffectTypes.SPECIAL_OFFER_EFFECT;
 		}
 		if (num == 5)
 		{
-			return LorriTra.DataModel.EffectTypes.Stars;
+			return LorriTra.DataModel.EffectTypes.SPECIAL_COACH;
 		}
 		if (num == 6)
 		{
-			return LorriTra.DataModel.EffectTypes.Sparks;
+			return LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS;
 		}
 		if (num == 7)
 		{
-			return LorriTra.DataModel.EffectTypes.Hibiscus;
+			return LorriTra.DataModel.EffectTypes.SPORT_AGENT;
 		}
 		if (num == 8)
 		{
-			return LorriTra.DataModel.EffectTypes.Sakura;
+			return LorriTra.DataModel.EffectTypes.CHEST;
 		}
 		if (num == 9)
 		{
-			return LorriTra.DataModel.EffectTypes.Champagne;
+			return LorriTra.DataModel.EffectTypes.RANDOM_CHEST;
 		}
 		if (num == 10)
 		{
-			return LorriTra.DataModel.EffectTypes.Sunflower;
+			return LorriTra.DataModel.EffectTypes.NEW_CURRENCY;
 		}
 		source.ThrowEnumException(typeof(LorriTra.DataModel.EffectTypes), num);
 		return default(LorriTra.DataModel.EffectTypes);

@@ -25,11 +25,11 @@ private static EventLog Read(EventLog value, ProtoReader source){
 				// decide the format. Any number outside 0 to 4 throws.
 				int enumValue = source.ReadInt32();
 				switch(enumValue) {
-					case 0: tmp = EventLog.EventType.POINT; break;
-					case 1: tmp = EventLog.EventType.BREAK; break;
-					case 2: tmp = EventLog.EventType.GAME_WON; break;
-					case 3: tmp = EventLog.EventType.SET_WON; break;
-					case 4: tmp = EventLog.EventType.MATCH_WON; break;
+					case 0: tmp = EventLog.EventType.ChangeSide; break;
+					case 1: tmp = EventLog.EventType.PauseBetweenPoints; break;
+					case 2: tmp = EventLog.EventType.Ace; break;
+					case 3: tmp = EventLog.EventType.DoubleFault; break;
+					case 4: tmp = EventLog.EventType.ClassicRally; break;
 					default:
 						// The assignment after the throw only satisfies definite assignment;
 						// ThrowEnumException does not return normally.
@@ -94,19 +94,19 @@ private static EventLog Read(EventLog value, ProtoReader source){
 private static void Write(EventLog.EventType value, ProtoWriter dest){
 	ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 	switch (value) {
-		case EventLog.EventType.POINT:
+		case EventLog.EventType.ChangeSide:
 			ProtoWriter.WriteInt32((int)0, dest);
 			break;
-		case EventLog.EventType.BREAK:
+		case EventLog.EventType.PauseBetweenPoints:
 			ProtoWriter.WriteInt32((int)1, dest);
 			break;
-		case EventLog.EventType.GAME_WON:
+		case EventLog.EventType.Ace:
 			ProtoWriter.WriteInt32((int)2, dest);
 			break;
-		case EventLog.EventType.SET_WON:
+		case EventLog.EventType.DoubleFault:
 			ProtoWriter.WriteInt32((int)3, dest);
 			break;
-		case EventLog.EventType.MATCH_WON:
+		case EventLog.EventType.ClassicRally:
 			ProtoWriter.WriteInt32((int)4, dest);
 			break;
 		default:
@@ -122,11 +122,11 @@ private static EventLog.EventType Read(EventLog.EventType value, ProtoReader sou
 	EventLog.EventType result;
 	int enumValue = source.ReadInt32();
 	switch (enumValue) {
-		case 0: result = EventLog.EventType.POINT; break;
-		case 1: result = EventLog.EventType.BREAK; break;
-		case 2: result = EventLog.EventType.GAME_WON; break;
-		case 3: result = EventLog.EventType.SET_WON; break;
-		case 4: result = EventLog.EventType.MATCH_WON; break;
+		case 0: result = EventLog.EventType.ChangeSide; break;
+		case 1: result = EventLog.EventType.PauseBetweenPoints; break;
+		case 2: result = EventLog.EventType.Ace; break;
+		case 3: result = EventLog.EventType.DoubleFault; break;
+		case 4: result = EventLog.EventType.ClassicRally; break;
 		default:
 			source.ThrowEnumException(typeof(EventLog.EventType), enumValue); result = default(EventLog.EventType); break;
 	}
@@ -378,10 +378,10 @@ private static void Write(Float2FloatConfiguration value, ProtoWriter dest){
 		if(tmp1 != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (tmp1) {
-				case Float2FloatConfigurationType.CONSTANT_ADD:
+				case Float2FloatConfigurationType.EnergyLossPerSimulatedPoint:
 					ProtoWriter.WriteInt32((int)0, dest);
 					break;
-				case Float2FloatConfigurationType.CURVE:
+				case Float2FloatConfigurationType.EnergyRecoveryPerSecond:
 					ProtoWriter.WriteInt32((int)1, dest);
 					break;
 				default:
@@ -422,8 +422,8 @@ private static Float2FloatConfiguration Read(Float2FloatConfiguration value, Pro
 				// Only 0 and 1 are accepted; any other number throws.
 				int enumValue = source.ReadInt32();
 				switch(enumValue) {
-					case 0: tmp = Float2FloatConfigurationType.CONSTANT_ADD; break;
-					case 1: tmp = Float2FloatConfigurationType.CURVE; break;
+					case 0: tmp = Float2FloatConfigurationType.EnergyLossPerSimulatedPoint; break;
+					case 1: tmp = Float2FloatConfigurationType.EnergyRecoveryPerSecond; break;
 					default:
 						source.ThrowEnumException(typeof(Float2FloatConfigurationType), enumValue); tmp = default(Float2FloatConfigurationType); break;
 				}
@@ -469,10 +469,10 @@ private static Float2FloatConfiguration Read(Float2FloatConfiguration value, Pro
 private static void Write(Float2FloatConfigurationType value, ProtoWriter dest){
 	ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 	switch (value) {
-		case Float2FloatConfigurationType.CONSTANT_ADD:
+		case Float2FloatConfigurationType.EnergyLossPerSimulatedPoint:
 			ProtoWriter.WriteInt32((int)0, dest);
 			break;
-		case Float2FloatConfigurationType.CURVE:
+		case Float2FloatConfigurationType.EnergyRecoveryPerSecond:
 			ProtoWriter.WriteInt32((int)1, dest);
 			break;
 		default:
@@ -484,8 +484,8 @@ private static Float2FloatConfigurationType Read(Float2FloatConfigurationType va
 	Float2FloatConfigurationType result;
 	int enumValue = source.ReadInt32();
 	switch (enumValue) {
-		case 0: result = Float2FloatConfigurationType.CONSTANT_ADD; break;
-		case 1: result = Float2FloatConfigurationType.CURVE; break;
+		case 0: result = Float2FloatConfigurationType.EnergyLossPerSimulatedPoint; break;
+		case 1: result = Float2FloatConfigurationType.EnergyRecoveryPerSecond; break;
 		default:
 			source.ThrowEnumException(typeof(Float2FloatConfigurationType), enumValue); result = default(Float2FloatConfigurationType); break;
 	}

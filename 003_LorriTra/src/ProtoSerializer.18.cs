@@ -9,7 +9,7 @@ using ProtoBuf.Meta;
 /// WriteFieldHeader are the stored format: renumbering one makes existing saved data load into the
 /// wrong member, or into extension data.
 /// </summary>
-public sealed class ProtoSerializer : TypeModel {
+public sealed partial class ProtoSerializer : TypeModel {
 	/// <summary>
 	/// Reads a tutorial match step, merging into obj when one is given. Fields 1 to 26 map
 	/// one-to-one to members; every other number goes to extension data.
@@ -540,10 +540,10 @@ public sealed class ProtoSerializer : TypeModel {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (_gameType)
             {
-                case global::LorriTra.DataModel.GameLog.GameType.Sports:
+                case global::LorriTra.DataModel.GameLog.GameType.Normal:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::LorriTra.DataModel.GameLog.GameType.Battle:
+                case global::LorriTra.DataModel.GameLog.GameType.TieBreak:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
                 default:
@@ -636,8 +636,8 @@ public sealed class ProtoSerializer : TypeModel {
                     // guessed type.
                     switch (_gameType_P_value)
                     {
-                        case 0: _gameType_P = global::LorriTra.DataModel.GameLog.GameType.Sports; break;
-                        case 1: _gameType_P = global::LorriTra.DataModel.GameLog.GameType.Battle; break;
+                        case 0: _gameType_P = global::LorriTra.DataModel.GameLog.GameType.Normal; break;
+                        case 1: _gameType_P = global::LorriTra.DataModel.GameLog.GameType.TieBreak; break;
                         default: reader.ThrowEnumException(typeof(global::LorriTra.DataModel.GameLog.GameType), _gameType_P_value); break;
                     }
                     var _gameType_P_local_start = _gameType_P;
@@ -795,10 +795,10 @@ public sealed class ProtoSerializer : TypeModel {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
-            case global::LorriTra.DataModel.GameLog.GameType.Sports:
+            case global::LorriTra.DataModel.GameLog.GameType.Normal:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::LorriTra.DataModel.GameLog.GameType.Battle:
+            case global::LorriTra.DataModel.GameLog.GameType.TieBreak:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
             default:
@@ -813,8 +813,8 @@ public sealed class ProtoSerializer : TypeModel {
         var _value = reader.ReadInt32();
         switch (_value)
         {
-            case 0: return global::LorriTra.DataModel.GameLog.GameType.Sports;
-            case 1: return global::LorriTra.DataModel.GameLog.GameType.Battle;
+            case 0: return global::LorriTra.DataModel.GameLog.GameType.Normal;
+            case 1: return global::LorriTra.DataModel.GameLog.GameType.TieBreak;
             // An unmapped number throws. The return after it only satisfies the compiler's need
             // for a value on every path.
             default: reader.ThrowEnumException(typeof(global::LorriTra.DataModel.GameLog.GameType), _value); return default(global::LorriTra.DataModel.GameLog.GameType);

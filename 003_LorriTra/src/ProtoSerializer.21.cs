@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using ProtoBuf.Compiler;
 using ProtoBuf.Meta;
 public sealed partial class ProtoSerializer : TypeModel {
 	/// <summary>
@@ -322,7 +321,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 					// Null is passed so every entry becomes a new instance. The sub-item token
 					// limits the nested Read to that entry's length, so it cannot consume the
 					// following fields.
-					global::LorriTra.DataModel.GameState.DiscountHCInSave.DiscountsHCBought val3 = Read(null, reader);
+					global::LorriTra.DataModel.GameState.DiscountHCInSave.DiscountsHCBought val3 = Read((global::LorriTra.DataModel.GameState.DiscountHCInSave.DiscountsHCBought)null, reader);
 					ProtoReader.EndSubItem(val2, reader);
 					list.Add(val3);
 				} while (reader.TryReadFieldHeader(fieldNumber));

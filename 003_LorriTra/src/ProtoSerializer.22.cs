@@ -192,7 +192,7 @@ public sealed partial class ProtoSerializer : TypeModel
         // Play is never written. When field 1 is absent, the reader leaves notificationType as a
         // new instance sets it. Example: Ready writes the header byte 8 (field 1, varint), then
         // the byte 20.
-        if (numNotificationType != LorriTra.DataModel.InGameNotificationZoneType.Play)
+        if (numNotificationType != LorriTra.DataModel.InGameNotificationZoneType.Invalid)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             // These numbers are the wire values and must match the reader's table case for case.
@@ -200,103 +200,103 @@ public sealed partial class ProtoSerializer : TypeModel
             // different zone, or fail to load.
             switch (numNotificationType)
             {
-                case LorriTra.DataModel.InGameNotificationZoneType.Play:
+                case LorriTra.DataModel.InGameNotificationZoneType.Invalid:
                     {
                         ProtoWriter.WriteInt32(0, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Solo_Game:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameOptions:
                     {
                         ProtoWriter.WriteInt32(1, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Vs_IA:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameSave:
                     {
                         ProtoWriter.WriteInt32(2, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Campaign:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsTabCustomerSupport:
                     {
                         ProtoWriter.WriteInt32(3, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Historic:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveCloud:
                     {
                         ProtoWriter.WriteInt32(4, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Lobby:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsSupport:
                     {
                         ProtoWriter.WriteInt32(5, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Online_Game:
+                case LorriTra.DataModel.InGameNotificationZoneType.HelpshiftNotification:
                     {
                         ProtoWriter.WriteInt32(6, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Chat:
+                case LorriTra.DataModel.InGameNotificationZoneType.HelpshiftMailBoxNotification:
                     {
                         ProtoWriter.WriteInt32(7, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Friend_List:
+                case LorriTra.DataModel.InGameNotificationZoneType.FacebookLikeNotification:
                     {
                         ProtoWriter.WriteInt32(8, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Settings:
+                case LorriTra.DataModel.InGameNotificationZoneType.FacebookAutosaveNotification:
                     {
                         ProtoWriter.WriteInt32(9, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Vip:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsMain:
                     {
                         ProtoWriter.WriteInt32(10, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Achievement:
+                case LorriTra.DataModel.InGameNotificationZoneType.BankWorldmapButton:
                     {
                         ProtoWriter.WriteInt32(11, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Quest:
+                case LorriTra.DataModel.InGameNotificationZoneType.BankScAdUnitNotification:
                     {
                         ProtoWriter.WriteInt32(12, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Credit_Sink:
+                case LorriTra.DataModel.InGameNotificationZoneType.BankHcAdUnitNotification:
                     {
                         ProtoWriter.WriteInt32(13, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Daily_Rare_Pack:
+                case LorriTra.DataModel.InGameNotificationZoneType.BankSpecialCoachNotification:
                     {
                         ProtoWriter.WriteInt32(14, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Coins_XP:
+                case LorriTra.DataModel.InGameNotificationZoneType.BankSpecialAgentNotification:
                     {
                         ProtoWriter.WriteInt32(15, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Ranked_Round:
+                case LorriTra.DataModel.InGameNotificationZoneType.BankUnlimitedChestsNotification:
                     {
                         ProtoWriter.WriteInt32(16, dest);
                         break;
                     }
                 // Wire value 17 belongs to Live_Tournament below, so Dico goes to 18.
-                case LorriTra.DataModel.InGameNotificationZoneType.Dico:
+                case LorriTra.DataModel.InGameNotificationZoneType.BankWorldMapChestGoodDeal:
                     {
                         ProtoWriter.WriteInt32(18, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Vote:
+                case LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestGoodDeal:
                     {
                         ProtoWriter.WriteInt32(19, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Ready:
+                case LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestNotification:
                     {
                         ProtoWriter.WriteInt32(20, dest);
                         break;
@@ -304,32 +304,32 @@ public sealed partial class ProtoSerializer : TypeModel
                 // Live_Tournament is stored as 17 even though its case comes after Ready (20).
                 // Dico, Vote and Ready already hold 18 to 20, so keep this pairing the same in
                 // both directions.
-                case LorriTra.DataModel.InGameNotificationZoneType.Live_Tournament:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveFacebook:
                     {
                         ProtoWriter.WriteInt32(17, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Alert:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsDownloadPersistentAssets:
                     {
                         ProtoWriter.WriteInt32(21, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Event:
+                case LorriTra.DataModel.InGameNotificationZoneType.InGameEventButtonWorldMap:
                     {
                         ProtoWriter.WriteInt32(22, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Pass_Elixir_Visit_Palace:
+                case LorriTra.DataModel.InGameNotificationZoneType.RegChestRecommendationNotification:
                     {
                         ProtoWriter.WriteInt32(23, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Pass_Elixir_Arcade_Play:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacy:
                     {
                         ProtoWriter.WriteInt32(24, dest);
                         break;
                     }
-                case LorriTra.DataModel.InGameNotificationZoneType.Pass_Elixir_Lucky_Dip:
+                case LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacySettings:
                     {
                         ProtoWriter.WriteInt32(25, dest);
                         break;
@@ -370,7 +370,7 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         // This holds the mapped zone until the switch completes. It is stored on the object only
         // after a field 1 value has been read.
-        LorriTra.DataModel.InGameNotificationZoneType inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Play;
+        LorriTra.DataModel.InGameNotificationZoneType inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Invalid;
         int fieldNumber;
         while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
@@ -390,134 +390,134 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             case 0:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Play;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Invalid;
                                     break;
                                 }
                             case 1:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Solo_Game;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameOptions;
                                     break;
                                 }
                             case 2:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Vs_IA;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameSave;
                                     break;
                                 }
                             case 3:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Campaign; 
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabCustomerSupport; 
                                     break;
                                 }
                             case 4:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Historic; 
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveCloud; 
                                     break;
                                 }
                             case 5:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Lobby;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsSupport;
                                     break;
                                 }
                             case 6:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Online_Game;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftNotification;
                                     break;
                                 }
                             case 7:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Chat;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftMailBoxNotification;
                                     break;
                                 }
                             case 8:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Friend_List;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.FacebookLikeNotification;
                                     break;
                                 }
                             case 9:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Settings;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.FacebookAutosaveNotification;
                                     break;
                                 }
                             case 10:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Vip;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsMain;
                                     break;
                                 }
                             case 11:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Achievement;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.BankWorldmapButton;
                                     break;
                                 }
                             case 12:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Quest;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.BankScAdUnitNotification;
                                     break;
                                 }
                             case 13:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Credit_Sink;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.BankHcAdUnitNotification;
                                     break;
                                 }
                             case 14:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Daily_Rare_Pack;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialCoachNotification;
                                     break;
                                 }
                             case 15:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Coins_XP;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialAgentNotification;
                                     break;
                                 }
                             case 16:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Ranked_Round;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.BankUnlimitedChestsNotification;
                                     break;
                                 }
                             case 18:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Dico;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.BankWorldMapChestGoodDeal;
                                     break;
                                 }
                             case 19:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Vote;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestGoodDeal;
                                     break;
                                 }
                             case 20:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Ready;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestNotification;
                                     break;
                                 }
                             // 17 reads back as Live_Tournament, matching the writer's out-of-order
                             // case.
                             case 17:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Live_Tournament;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveFacebook;
                                     break;
                                 }
                             case 21:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Alert;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsDownloadPersistentAssets;
                                     break;
                                 }
                             case 22:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Event;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.InGameEventButtonWorldMap;
                                     break;
                                 }
                             case 23:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Pass_Elixir_Visit_Palace;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.RegChestRecommendationNotification;
                                     break;
                                 }
                             case 24:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Pass_Elixir_Arcade_Play;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacy;
                                     break;
                                 }
                             case 25:
                                 {
-                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.Pass_Elixir_Lucky_Dip;
+                                    inGameNotificationZoneType1 = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacySettings;
                                     break;
                                 }
                             default:

@@ -112,17 +112,17 @@ public sealed partial class ProtoSerializer : TypeModel {
 			// The header is written before the value check, so an unmapped value fails after the
 			// header is already in the stream and the output must be discarded.
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-			if (value == LorriTra.DataModel.GameState.NTUECheckPoint.NTUE_CHECKPOINT_COINS_CLAIM)
+			if (value == LorriTra.DataModel.GameState.NTUECheckPoint.NoNTUE)
 			{
 				ProtoWriter.WriteInt32(1, protoWriter);
 				return;
 			}
-			if (value == LorriTra.DataModel.GameState.NTUECheckPoint.NTUE_CHECKPOINT_STORE_VISIT)
+			if (value == LorriTra.DataModel.GameState.NTUECheckPoint.NTUEBegan)
 			{
 				ProtoWriter.WriteInt32(2, protoWriter);
 				return;
 			}
-			if (value == LorriTra.DataModel.GameState.NTUECheckPoint.NTUE_CHECKPOINT_REGULAR_CHECK)
+			if (value == LorriTra.DataModel.GameState.NTUECheckPoint.PlayerCreated)
 			{
 				ProtoWriter.WriteInt32(3, protoWriter);
 				return;
@@ -138,17 +138,17 @@ public sealed partial class ProtoSerializer : TypeModel {
 			int num = protoReader.ReadInt32();
 			if (num == 1)
 			{
-				nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.NTUE_CHECKPOINT_COINS_CLAIM;
+				nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.NoNTUE;
 				return nTUECheckPoint;
 			}
 			if (num == 2)
 			{
-				nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.NTUE_CHECKPOINT_STORE_VISIT;
+				nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.NTUEBegan;
 				return nTUECheckPoint;
 			}
 			if (num == 3)
 			{
-				nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.NTUE_CHECKPOINT_REGULAR_CHECK;
+				nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.PlayerCreated;
 				return nTUECheckPoint;
 			}
 			// Wire values outside 1 to 3 throw instead of being kept as raw numbers, so adding a

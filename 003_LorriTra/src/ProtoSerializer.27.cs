@@ -125,7 +125,7 @@ public sealed partial class ProtoSerializer : TypeModel
         // Purchase is wire value 0, the protobuf default, so it is never written. A log without
         // field 1 reads back with whatever logType a new Log starts with, so Purchase round-trips
         // only if that is the enum's starting value.
-        if (logType != LorriTra.DataModel.GameStateLogs.Log.LogType.Purchase)
+        if (logType != LorriTra.DataModel.GameStateLogs.Log.LogType.UnlockedChest)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // The wire numbers 0 to 3 are the stored form and can differ from the C# enum values.
@@ -133,16 +133,16 @@ public sealed partial class ProtoSerializer : TypeModel
             // throws instead of being written.
             switch (logType)
             {
-                case LorriTra.DataModel.GameStateLogs.Log.LogType.Purchase:
+                case LorriTra.DataModel.GameStateLogs.Log.LogType.UnlockedChest:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case LorriTra.DataModel.GameStateLogs.Log.LogType.SessionEnd:
+                case LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentComplete:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case LorriTra.DataModel.GameStateLogs.Log.LogType.Session:
+                case LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentWonChest:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case LorriTra.DataModel.GameStateLogs.Log.LogType.GameEnd:
+                case LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentRankingDelta:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 default:
@@ -568,16 +568,16 @@ public sealed partial class ProtoSerializer : TypeModel
                 switch (enumNumber)
                 {
                     case 0:
-                        value.logType = LorriTra.DataModel.GameStateLogs.Log.LogType.Purchase;
+                        value.logType = LorriTra.DataModel.GameStateLogs.Log.LogType.UnlockedChest;
                         break;
                     case 1:
-                        value.logType = LorriTra.DataModel.GameStateLogs.Log.LogType.SessionEnd;
+                        value.logType = LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentComplete;
                         break;
                     case 2:
-                        value.logType = LorriTra.DataModel.GameStateLogs.Log.LogType.Session;
+                        value.logType = LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentWonChest;
                         break;
                     case 3:
-                        value.logType = LorriTra.DataModel.GameStateLogs.Log.LogType.GameEnd;
+                        value.logType = LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentRankingDelta;
                         break;
                     default:
                         reader.ThrowEnumException(typeof(LorriTra.DataModel.GameStateLogs.Log.LogType), enumNumber);
@@ -619,16 +619,16 @@ public sealed partial class ProtoSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case LorriTra.DataModel.GameStateLogs.Log.LogType.Purchase:
+            case LorriTra.DataModel.GameStateLogs.Log.LogType.UnlockedChest:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case LorriTra.DataModel.GameStateLogs.Log.LogType.SessionEnd:
+            case LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentComplete:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case LorriTra.DataModel.GameStateLogs.Log.LogType.Session:
+            case LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentWonChest:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case LorriTra.DataModel.GameStateLogs.Log.LogType.GameEnd:
+            case LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentRankingDelta:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
@@ -648,16 +648,16 @@ public sealed partial class ProtoSerializer : TypeModel
         switch (number)
         {
             case 0:
-                result = LorriTra.DataModel.GameStateLogs.Log.LogType.Purchase;
+                result = LorriTra.DataModel.GameStateLogs.Log.LogType.UnlockedChest;
                 break;
             case 1:
-                result = LorriTra.DataModel.GameStateLogs.Log.LogType.SessionEnd;
+                result = LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentComplete;
                 break;
             case 2:
-                result = LorriTra.DataModel.GameStateLogs.Log.LogType.Session;
+                result = LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentWonChest;
                 break;
             case 3:
-                result = LorriTra.DataModel.GameStateLogs.Log.LogType.GameEnd;
+                result = LorriTra.DataModel.GameStateLogs.Log.LogType.TournamentRankingDelta;
                 break;
             default:
                 reader.ThrowEnumException(typeof(LorriTra.DataModel.GameStateLogs.Log.LogType), number);
@@ -768,10 +768,10 @@ public sealed partial class ProtoSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case LorriTra.DataModel.Gender.Male:
+            case LorriTra.DataModel.Gender.MALE:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case LorriTra.DataModel.Gender.Female:
+            case LorriTra.DataModel.Gender.FEMALE:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
             default:
@@ -793,10 +793,10 @@ public sealed partial class ProtoSerializer : TypeModel
         switch (number)
         {
             case 1:
-                result = LorriTra.DataModel.Gender.Male;
+                result = LorriTra.DataModel.Gender.MALE;
                 break;
             case 2:
-                result = LorriTra.DataModel.Gender.Female;
+                result = LorriTra.DataModel.Gender.FEMALE;
                 break;
             default:
                 reader.ThrowEnumException(typeof(LorriTra.DataModel.Gender), number);

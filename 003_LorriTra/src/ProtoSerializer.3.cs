@@ -369,46 +369,46 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
             // values. The mapping here must match the one in Read exactly, or values change
             // meaning on a round trip.
             switch (instance.idField) {
-                case global::LorriTra.DataModel.AdsUnitType.Ad_Unit_Type_Undefined:
+                case global::LorriTra.DataModel.AdsUnitType.Unknow:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Victory_Probabilities:
+                case global::LorriTra.DataModel.AdsUnitType.RVStaff:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Victory_Magnitudes:
+                case global::LorriTra.DataModel.AdsUnitType.RVTraining:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Tournament_Probabilities:
+                case global::LorriTra.DataModel.AdsUnitType.RVEnergy:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Gainer_Probabilities:
+                case global::LorriTra.DataModel.AdsUnitType.RVHardCurrency:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Victory_Value_Factor:
+                case global::LorriTra.DataModel.AdsUnitType.RVSoftCurrency:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Random_Pack_Opening:
+                case global::LorriTra.DataModel.AdsUnitType.RVWorldMap:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Multiple_Bet_Boost:
+                case global::LorriTra.DataModel.AdsUnitType.RVPostMatch:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Additional_Reward:
+                case global::LorriTra.DataModel.AdsUnitType.Offerwall:
                     global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Initial_Multiple_Bet_Boost:
+                case global::LorriTra.DataModel.AdsUnitType.All:
                     global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Pre_Tournament_Victory_Guarantee:
+                case global::LorriTra.DataModel.AdsUnitType.AllRV:
                     global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Sponsor_Likes:
+                case global::LorriTra.DataModel.AdsUnitType.InterWorldMap:
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Live_Stream_Sponsor_Players:
+                case global::LorriTra.DataModel.AdsUnitType.InterPostMatch:
                     global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.No_Ads_Subscription:
+                case global::LorriTra.DataModel.AdsUnitType.AllInter:
                     global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                     break;
                 default:
@@ -470,46 +470,46 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                     global::LorriTra.DataModel.AdsUnitType _idField = default(global::LorriTra.DataModel.AdsUnitType);
                     switch (_idFieldValue) {
                         case 0:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Ad_Unit_Type_Undefined;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.Unknow;
                             break;
                         case 1:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Post_Match_Victory_Probabilities;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.RVStaff;
                             break;
                         case 2:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Post_Match_Victory_Magnitudes;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.RVTraining;
                             break;
                         case 3:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Post_Match_Tournament_Probabilities;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.RVEnergy;
                             break;
                         case 4:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Post_Match_Gainer_Probabilities;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.RVHardCurrency;
                             break;
                         case 5:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Post_Match_Victory_Value_Factor;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.RVSoftCurrency;
                             break;
                         case 6:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Post_Match_Random_Pack_Opening;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.RVWorldMap;
                             break;
                         case 7:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Post_Match_Multiple_Bet_Boost;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.RVPostMatch;
                             break;
                         case 8:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Post_Match_Additional_Reward;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.Offerwall;
                             break;
                         case 9:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Initial_Multiple_Bet_Boost;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.All;
                             break;
                         case 10:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Pre_Tournament_Victory_Guarantee;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.AllRV;
                             break;
                         case 11:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Sponsor_Likes;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.InterWorldMap;
                             break;
                         case 12:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.Live_Stream_Sponsor_Players;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.InterPostMatch;
                             break;
                         case 13:
-                            _idField = global::LorriTra.DataModel.AdsUnitType.No_Ads_Subscription;
+                            _idField = global::LorriTra.DataModel.AdsUnitType.AllInter;
                             break;
                         // An unrecognised number from the wire raises an error instead of falling
                         // back to a default member. Data written with a newer enum member cannot
@@ -637,46 +637,46 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         if (instance.idField != (global::LorriTra.DataModel.AdsUnitType)default(global::LorriTra.DataModel.AdsUnitType)) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (instance.idField) {
-                case global::LorriTra.DataModel.AdsUnitType.Ad_Unit_Type_Undefined:
+                case global::LorriTra.DataModel.AdsUnitType.Unknow:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Victory_Probabilities:
+                case global::LorriTra.DataModel.AdsUnitType.RVStaff:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Victory_Magnitudes:
+                case global::LorriTra.DataModel.AdsUnitType.RVTraining:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Tournament_Probabilities:
+                case global::LorriTra.DataModel.AdsUnitType.RVEnergy:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Gainer_Probabilities:
+                case global::LorriTra.DataModel.AdsUnitType.RVHardCurrency:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Victory_Value_Factor:
+                case global::LorriTra.DataModel.AdsUnitType.RVSoftCurrency:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Random_Pack_Opening:
+                case global::LorriTra.DataModel.AdsUnitType.RVWorldMap:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Multiple_Bet_Boost:
+                case global::LorriTra.DataModel.AdsUnitType.RVPostMatch:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Post_Match_Additional_Reward:
+                case global::LorriTra.DataModel.AdsUnitType.Offerwall:
                     global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Initial_Multiple_Bet_Boost:
+                case global::LorriTra.DataModel.AdsUnitType.All:
                     global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Pre_Tournament_Victory_Guarantee:
+                case global::LorriTra.DataModel.AdsUnitType.AllRV:
                     global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Sponsor_Likes:
+                case global::LorriTra.DataModel.AdsUnitType.InterWorldMap:
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.Live_Stream_Sponsor_Players:
+                case global::LorriTra.DataModel.AdsUnitType.InterPostMatch:
                     global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                     break;
-                case global::LorriTra.DataModel.AdsUnitType.No_Ads_Subscription:
+                case global::LorriTra.DataModel.AdsUnitType.AllInter:
                     global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                     break;
                 default:

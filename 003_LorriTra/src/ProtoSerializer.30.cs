@@ -1,6 +1,5 @@
 using ProtoBuf;
 using ProtoBuf.Meta;
-using ProtoBuf.Serializers;
 using LorriTra.DataModel;
 
 public sealed partial class ProtoSerializer : TypeModel {

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using ProtoBuf.Compiler;
 using ProtoBuf.Meta;
 using System;
 using System.Collections.Generic;
@@ -28,7 +27,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 			List<int>.Enumerator enumerator = scoreValues.GetEnumerator();
 			while(enumerator.MoveNext()) {
 				var item = enumerator.Current;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(item, writer);
 			}
 		}
@@ -39,7 +38,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 			List<int>.Enumerator enumerator = scoreThresholds.GetEnumerator();
 			while(enumerator.MoveNext()) {
 				var item = enumerator.Current;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(item, writer);
 			}
 		}
@@ -83,7 +82,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 					} else {
 						SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 						// HasSubValue stops at the end of the packed block's declared length.
-						while(ProtoReader.HasSubValue(WireType.Varint, reader)) {
+						while(ProtoReader.HasSubValue(WireType.Variant, reader)) {
 							scoreValues.Add(reader.ReadInt32());
 						}
 						ProtoReader.EndSubItem(subItemToken, reader);
@@ -102,7 +101,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 						} while(reader.TryReadFieldHeader(fieldNumber));
 					} else {
 						SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-						while(ProtoReader.HasSubValue(WireType.Varint, reader)) {
+						while(ProtoReader.HasSubValue(WireType.Variant, reader)) {
 							scoreThresholds.Add(reader.ReadInt32());
 						}
 						ProtoReader.EndSubItem(subItemToken, reader);
@@ -151,11 +150,11 @@ public sealed partial class ProtoSerializer : TypeModel {
 		// Zero is treated as the default and omitted, so after a round trip an explicit 0 and an
 		// absent field read the same.
 		if(obj.numberOfItemLootedMin != 0) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.numberOfItemLootedMin, writer);
 		}
 		if(obj.numberOfItemLootedMax != 0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.numberOfItemLootedMax, writer);
 		}
 		// Each loot entry is a length-prefixed sub-message under field 6; StartSubItem and
@@ -256,15 +255,15 @@ public sealed partial class ProtoSerializer : TypeModel {
 		// weight, amountMin and amountMax all skip zero, so a zero weight or amount is
 		// indistinguishable from one never set.
 		if(obj.weight != 0) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.weight, writer);
 		}
 		if(obj.amountMin != 0) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.amountMin, writer);
 		}
 		if(obj.amountMax != 0) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.amountMax, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -311,24 +310,24 @@ public sealed partial class ProtoSerializer : TypeModel {
 	private static void Write(global::LorriTra.DataModel.InGameEventStatus obj, ProtoWriter writer) {
 		// The header is always written, even for NOT_STARTED (wire 0), unlike the zero-skipping of
 		// plain int members.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch(obj) {
-			case global::LorriTra.DataModel.InGameEventStatus.NOT_STARTED:
+			case global::LorriTra.DataModel.InGameEventStatus.Disappeared:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
-			case global::LorriTra.DataModel.InGameEventStatus.AVAILABLE:
+			case global::LorriTra.DataModel.InGameEventStatus.Active:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case global::LorriTra.DataModel.InGameEventStatus.PLAYING:
+			case global::LorriTra.DataModel.InGameEventStatus.ToBeDownloaded:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case global::LorriTra.DataModel.InGameEventStatus.PAUSED:
+			case global::LorriTra.DataModel.InGameEventStatus.Downloaded:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case global::LorriTra.DataModel.InGameEventStatus.REWARD:
+			case global::LorriTra.DataModel.InGameEventStatus.Finished:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-			case global::LorriTra.DataModel.InGameEventStatus.FINISHED:
+			case global::LorriTra.DataModel.InGameEventStatus.TournamentStarted:
 				ProtoWriter.WriteInt32(5, writer);
 				break;
 			default:
@@ -345,12 +344,12 @@ public sealed partial class ProtoSerializer : TypeModel {
 		global::LorriTra.DataModel.InGameEventStatus result = default(global::LorriTra.DataModel.InGameEventStatus);
 		int num = reader.ReadInt32();
 		switch(num) {
-			case 0: result = global::LorriTra.DataModel.InGameEventStatus.NOT_STARTED; break;
-			case 1: result = global::LorriTra.DataModel.InGameEventStatus.AVAILABLE; break;
-			case 2: result = global::LorriTra.DataModel.InGameEventStatus.PLAYING; break;
-			case 3: result = global::LorriTra.DataModel.InGameEventStatus.PAUSED; break;
-			case 4: result = global::LorriTra.DataModel.InGameEventStatus.REWARD; break;
-			case 5: result = global::LorriTra.DataModel.InGameEventStatus.FINISHED; break;
+			case 0: result = global::LorriTra.DataModel.InGameEventStatus.Disappeared; break;
+			case 1: result = global::LorriTra.DataModel.InGameEventStatus.Active; break;
+			case 2: result = global::LorriTra.DataModel.InGameEventStatus.ToBeDownloaded; break;
+			case 3: result = global::LorriTra.DataModel.InGameEventStatus.Downloaded; break;
+			case 4: result = global::LorriTra.DataModel.InGameEventStatus.Finished; break;
+			case 5: result = global::LorriTra.DataModel.InGameEventStatus.TournamentStarted; break;
 			// Unknown wire numbers throw instead of falling back to the default value.
 			default: reader.ThrowEnumException(typeof(global::LorriTra.DataModel.InGameEventStatus), num); break;
 		}

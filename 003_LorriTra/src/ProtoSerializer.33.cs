@@ -8,7 +8,7 @@ using ProtoBuf.Meta;
 /// numbers and enum numbers in these methods are the wire contract, so the read and write sides
 /// must use the same ones.
 /// </summary>
-public sealed class ProtoSerializer : TypeModel
+public sealed partial class ProtoSerializer : TypeModel
 {
 		/// <summary>
 		/// Reads an InGameNotificationConfiguration. Field 1 is notificationType, 2 is
@@ -42,82 +42,82 @@ public sealed class ProtoSerializer : TypeModel
 					switch (num2)
 					{
 					case 0:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.None;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.Invalid;
 						break;
 					case 1:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameOptions;
 						break;
 					case 2:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM_BRANCH;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameSave;
 						break;
 					case 3:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_EXCLUDE_MOMENTUM;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabCustomerSupport;
 						break;
 					case 4:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveCloud;
 						break;
 					case 5:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM_BRANCH;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsSupport;
 						break;
 					case 6:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_EXCLUDE_MOMENTUM;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftNotification;
 						break;
 					case 7:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_TACTIC;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftMailBoxNotification;
 						break;
 					case 8:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_SKILLCHEAT;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.FacebookLikeNotification;
 						break;
 					case 9:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_ON_ROPE;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.FacebookAutosaveNotification;
 						break;
 					case 10:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.PRECHANGESTANCE;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsMain;
 						break;
 					case 11:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_NONE;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.BankWorldmapButton;
 						break;
 					case 12:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_TACTIC;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.BankScAdUnitNotification;
 						break;
 					case 13:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_SKILLCHEAT;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.BankHcAdUnitNotification;
 						break;
 					case 14:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_NORMAL;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialCoachNotification;
 						break;
 					case 15:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_IDLE;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialAgentNotification;
 						break;
 					case 16:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_DEFENSIVE;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.BankUnlimitedChestsNotification;
 						break;
 					case 17:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.RETURN_TO_GRID;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveFacebook;
 						break;
 					case 18:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.TURN_FORWARD;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.BankWorldMapChestGoodDeal;
 						break;
 					case 19:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.TURN_LEFT;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestGoodDeal;
 						break;
 					case 20:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.TURN_RIGHT;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestNotification;
 						break;
 					case 21:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_SINK_IN;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsDownloadPersistentAssets;
 						break;
 					case 22:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_WADE;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.InGameEventButtonWorldMap;
 						break;
 					case 23:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.MOVE_NOSTAMINA_AND_NOSKILLCHEAT;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.RegChestRecommendationNotification;
 						break;
 					case 24:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FEASIBLE_WITH_ACTION;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacy;
 						break;
 					case 25:
-						instance = LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FORBIDDEN_WITH_INSUFFICIENT_AMMO;
+						instance = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacySettings;
 						break;
 					// ThrowEnumException throws for any number outside 0–25; the assignment after
 					// it only satisfies definite assignment. Adding an enum member needs a new
@@ -179,82 +179,82 @@ public sealed class ProtoSerializer : TypeModel
 							switch (num2)
 							{
 							case 0:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.None;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.Invalid;
 								break;
 							case 1:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameOptions;
 								break;
 							case 2:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM_BRANCH;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameSave;
 								break;
 							case 3:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_EXCLUDE_MOMENTUM;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabCustomerSupport;
 								break;
 							case 4:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveCloud;
 								break;
 							case 5:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM_BRANCH;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsSupport;
 								break;
 							case 6:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_EXCLUDE_MOMENTUM;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftNotification;
 								break;
 							case 7:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_TACTIC;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftMailBoxNotification;
 								break;
 							case 8:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_SKILLCHEAT;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.FacebookLikeNotification;
 								break;
 							case 9:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_ON_ROPE;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.FacebookAutosaveNotification;
 								break;
 							case 10:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.PRECHANGESTANCE;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsMain;
 								break;
 							case 11:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_NONE;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.BankWorldmapButton;
 								break;
 							case 12:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_TACTIC;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.BankScAdUnitNotification;
 								break;
 							case 13:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_SKILLCHEAT;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.BankHcAdUnitNotification;
 								break;
 							case 14:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_NORMAL;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialCoachNotification;
 								break;
 							case 15:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_IDLE;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialAgentNotification;
 								break;
 							case 16:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_DEFENSIVE;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.BankUnlimitedChestsNotification;
 								break;
 							case 17:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.RETURN_TO_GRID;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveFacebook;
 								break;
 							case 18:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.TURN_FORWARD;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.BankWorldMapChestGoodDeal;
 								break;
 							case 19:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.TURN_LEFT;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestGoodDeal;
 								break;
 							case 20:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.TURN_RIGHT;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestNotification;
 								break;
 							case 21:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_SINK_IN;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsDownloadPersistentAssets;
 								break;
 							case 22:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_WADE;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.InGameEventButtonWorldMap;
 								break;
 							case 23:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_NOSTAMINA_AND_NOSKILLCHEAT;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.RegChestRecommendationNotification;
 								break;
 							case 24:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FEASIBLE_WITH_ACTION;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacy;
 								break;
 							case 25:
-								instance2 = LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FORBIDDEN_WITH_INSUFFICIENT_AMMO;
+								instance2 = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacySettings;
 								break;
 							default:
 								source.ThrowEnumException(typeof(LorriTra.DataModel.InGameNotificationZoneType), num2);
@@ -278,82 +278,82 @@ public sealed class ProtoSerializer : TypeModel
 							switch (num2)
 							{
 							case 0:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.None;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.Invalid;
 								break;
 							case 1:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameOptions;
 								break;
 							case 2:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM_BRANCH;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameSave;
 								break;
 							case 3:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_EXCLUDE_MOMENTUM;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabCustomerSupport;
 								break;
 							case 4:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveCloud;
 								break;
 							case 5:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM_BRANCH;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsSupport;
 								break;
 							case 6:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_EXCLUDE_MOMENTUM;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftNotification;
 								break;
 							case 7:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_TACTIC;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftMailBoxNotification;
 								break;
 							case 8:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_SKILLCHEAT;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.FacebookLikeNotification;
 								break;
 							case 9:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_ON_ROPE;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.FacebookAutosaveNotification;
 								break;
 							case 10:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.PRECHANGESTANCE;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsMain;
 								break;
 							case 11:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_NONE;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.BankWorldmapButton;
 								break;
 							case 12:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_TACTIC;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.BankScAdUnitNotification;
 								break;
 							case 13:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_SKILLCHEAT;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.BankHcAdUnitNotification;
 								break;
 							case 14:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_NORMAL;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialCoachNotification;
 								break;
 							case 15:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_IDLE;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialAgentNotification;
 								break;
 							case 16:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_DEFENSIVE;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.BankUnlimitedChestsNotification;
 								break;
 							case 17:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.RETURN_TO_GRID;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveFacebook;
 								break;
 							case 18:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.TURN_FORWARD;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.BankWorldMapChestGoodDeal;
 								break;
 							case 19:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.TURN_LEFT;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestGoodDeal;
 								break;
 							case 20:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.TURN_RIGHT;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestNotification;
 								break;
 							case 21:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_SINK_IN;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsDownloadPersistentAssets;
 								break;
 							case 22:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_WADE;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.InGameEventButtonWorldMap;
 								break;
 							case 23:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.MOVE_NOSTAMINA_AND_NOSKILLCHEAT;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.RegChestRecommendationNotification;
 								break;
 							case 24:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FEASIBLE_WITH_ACTION;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacy;
 								break;
 							case 25:
-								instance3 = LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FORBIDDEN_WITH_INSUFFICIENT_AMMO;
+								instance3 = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacySettings;
 								break;
 							default:
 								source.ThrowEnumException(typeof(LorriTra.DataModel.InGameNotificationZoneType), num2);
@@ -410,82 +410,82 @@ public sealed class ProtoSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (value)
 			{
-			case LorriTra.DataModel.InGameNotificationZoneType.None:
+			case LorriTra.DataModel.InGameNotificationZoneType.Invalid:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameOptions:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM_BRANCH:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameSave:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_EXCLUDE_MOMENTUM:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsTabCustomerSupport:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveCloud:
 				ProtoWriter.WriteInt32(4, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM_BRANCH:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsSupport:
 				ProtoWriter.WriteInt32(5, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_EXCLUDE_MOMENTUM:
+			case LorriTra.DataModel.InGameNotificationZoneType.HelpshiftNotification:
 				ProtoWriter.WriteInt32(6, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_TACTIC:
+			case LorriTra.DataModel.InGameNotificationZoneType.HelpshiftMailBoxNotification:
 				ProtoWriter.WriteInt32(7, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_SKILLCHEAT:
+			case LorriTra.DataModel.InGameNotificationZoneType.FacebookLikeNotification:
 				ProtoWriter.WriteInt32(8, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_ON_ROPE:
+			case LorriTra.DataModel.InGameNotificationZoneType.FacebookAutosaveNotification:
 				ProtoWriter.WriteInt32(9, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.PRECHANGESTANCE:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsMain:
 				ProtoWriter.WriteInt32(10, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_NONE:
+			case LorriTra.DataModel.InGameNotificationZoneType.BankWorldmapButton:
 				ProtoWriter.WriteInt32(11, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_TACTIC:
+			case LorriTra.DataModel.InGameNotificationZoneType.BankScAdUnitNotification:
 				ProtoWriter.WriteInt32(12, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_SKILLCHEAT:
+			case LorriTra.DataModel.InGameNotificationZoneType.BankHcAdUnitNotification:
 				ProtoWriter.WriteInt32(13, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_NORMAL:
+			case LorriTra.DataModel.InGameNotificationZoneType.BankSpecialCoachNotification:
 				ProtoWriter.WriteInt32(14, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_IDLE:
+			case LorriTra.DataModel.InGameNotificationZoneType.BankSpecialAgentNotification:
 				ProtoWriter.WriteInt32(15, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_DEFENSIVE:
+			case LorriTra.DataModel.InGameNotificationZoneType.BankUnlimitedChestsNotification:
 				ProtoWriter.WriteInt32(16, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.RETURN_TO_GRID:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveFacebook:
 				ProtoWriter.WriteInt32(17, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.TURN_FORWARD:
+			case LorriTra.DataModel.InGameNotificationZoneType.BankWorldMapChestGoodDeal:
 				ProtoWriter.WriteInt32(18, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.TURN_LEFT:
+			case LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestGoodDeal:
 				ProtoWriter.WriteInt32(19, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.TURN_RIGHT:
+			case LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestNotification:
 				ProtoWriter.WriteInt32(20, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_SINK_IN:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsDownloadPersistentAssets:
 				ProtoWriter.WriteInt32(21, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_WADE:
+			case LorriTra.DataModel.InGameNotificationZoneType.InGameEventButtonWorldMap:
 				ProtoWriter.WriteInt32(22, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.MOVE_NOSTAMINA_AND_NOSKILLCHEAT:
+			case LorriTra.DataModel.InGameNotificationZoneType.RegChestRecommendationNotification:
 				ProtoWriter.WriteInt32(23, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FEASIBLE_WITH_ACTION:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacy:
 				ProtoWriter.WriteInt32(24, dest);
 				break;
-			case LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FORBIDDEN_WITH_INSUFFICIENT_AMMO:
+			case LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacySettings:
 				ProtoWriter.WriteInt32(25, dest);
 				break;
 			default:
@@ -505,82 +505,82 @@ public sealed class ProtoSerializer : TypeModel
 			switch (num)
 			{
 			case 0:
-				result = LorriTra.DataModel.InGameNotificationZoneType.None;
+				result = LorriTra.DataModel.InGameNotificationZoneType.Invalid;
 				break;
 			case 1:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameOptions;
 				break;
 			case 2:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_INCLUDE_MOMENTUM_BRANCH;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameSave;
 				break;
 			case 3:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_RUN_EXCLUDE_MOMENTUM;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsTabCustomerSupport;
 				break;
 			case 4:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveCloud;
 				break;
 			case 5:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_INCLUDE_MOMENTUM_BRANCH;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsSupport;
 				break;
 			case 6:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_AND_SPRINT_EXCLUDE_MOMENTUM;
+				result = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftNotification;
 				break;
 			case 7:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_TACTIC;
+				result = LorriTra.DataModel.InGameNotificationZoneType.HelpshiftMailBoxNotification;
 				break;
 			case 8:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_DOING_SKILLCHEAT;
+				result = LorriTra.DataModel.InGameNotificationZoneType.FacebookLikeNotification;
 				break;
 			case 9:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_ON_ROPE;
+				result = LorriTra.DataModel.InGameNotificationZoneType.FacebookAutosaveNotification;
 				break;
 			case 10:
-				result = LorriTra.DataModel.InGameNotificationZoneType.PRECHANGESTANCE;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsMain;
 				break;
 			case 11:
-				result = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_NONE;
+				result = LorriTra.DataModel.InGameNotificationZoneType.BankWorldmapButton;
 				break;
 			case 12:
-				result = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_TACTIC;
+				result = LorriTra.DataModel.InGameNotificationZoneType.BankScAdUnitNotification;
 				break;
 			case 13:
-				result = LorriTra.DataModel.InGameNotificationZoneType.DOING_ACTION_SKILLCHEAT;
+				result = LorriTra.DataModel.InGameNotificationZoneType.BankHcAdUnitNotification;
 				break;
 			case 14:
-				result = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_NORMAL;
+				result = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialCoachNotification;
 				break;
 			case 15:
-				result = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_IDLE;
+				result = LorriTra.DataModel.InGameNotificationZoneType.BankSpecialAgentNotification;
 				break;
 			case 16:
-				result = LorriTra.DataModel.InGameNotificationZoneType.CHANGE_STANCE_DEFENSIVE;
+				result = LorriTra.DataModel.InGameNotificationZoneType.BankUnlimitedChestsNotification;
 				break;
 			case 17:
-				result = LorriTra.DataModel.InGameNotificationZoneType.RETURN_TO_GRID;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsSaveFacebook;
 				break;
 			case 18:
-				result = LorriTra.DataModel.InGameNotificationZoneType.TURN_FORWARD;
+				result = LorriTra.DataModel.InGameNotificationZoneType.BankWorldMapChestGoodDeal;
 				break;
 			case 19:
-				result = LorriTra.DataModel.InGameNotificationZoneType.TURN_LEFT;
+				result = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestGoodDeal;
 				break;
 			case 20:
-				result = LorriTra.DataModel.InGameNotificationZoneType.TURN_RIGHT;
+				result = LorriTra.DataModel.InGameNotificationZoneType.BankHeaderChestNotification;
 				break;
 			case 21:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_SINK_IN;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsDownloadPersistentAssets;
 				break;
 			case 22:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_WITH_WADE;
+				result = LorriTra.DataModel.InGameNotificationZoneType.InGameEventButtonWorldMap;
 				break;
 			case 23:
-				result = LorriTra.DataModel.InGameNotificationZoneType.MOVE_NOSTAMINA_AND_NOSKILLCHEAT;
+				result = LorriTra.DataModel.InGameNotificationZoneType.RegChestRecommendationNotification;
 				break;
 			case 24:
-				result = LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FEASIBLE_WITH_ACTION;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacy;
 				break;
 			case 25:
-				result = LorriTra.DataModel.InGameNotificationZoneType.TARGETING_FORBIDDEN_WITH_INSUFFICIENT_AMMO;
+				result = LorriTra.DataModel.InGameNotificationZoneType.SettingsDataPrivacySettings;
 				break;
 			default:
 				source.ThrowEnumException(typeof(LorriTra.DataModel.InGameNotificationZoneType), num);

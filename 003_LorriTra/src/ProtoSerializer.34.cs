@@ -123,7 +123,7 @@ LorriTra.DataModel.SkillType skillType = value.skillType;
 // SC is never written, so it acts as the field's default. On read, an absent field 1 leaves
 // skillType as the new SkillValue holds it. A round trip keeps SC only if that is what a fresh
 // instance carries.
-if(skillType != LorriTra.DataModel.SkillType.SC)
+if(skillType != LorriTra.DataModel.SkillType.Serve)
 {
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     // These wire numbers are not the enum's declaration order and have gaps, e.g. StreetRaceming
@@ -131,64 +131,64 @@ if(skillType != LorriTra.DataModel.SkillType.SC)
     // SkillType Read below. Changing one makes stored data decode as a different skill or throw.
     switch(skillType)
     {
-        case LorriTra.DataModel.SkillType.SC:
+        case LorriTra.DataModel.SkillType.Serve:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); 
             break;
-        case LorriTra.DataModel.SkillType.HC:
+        case LorriTra.DataModel.SkillType.Return:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); 
             break;
-        case LorriTra.DataModel.SkillType.TC:
+        case LorriTra.DataModel.SkillType.Forehand:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); 
             break;
-        case LorriTra.DataModel.SkillType.SS:
+        case LorriTra.DataModel.SkillType.Backhand:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); 
             break;
-        case LorriTra.DataModel.SkillType.EH:
+        case LorriTra.DataModel.SkillType.Technique:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); 
             break;
-        case LorriTra.DataModel.SkillType.Concentrate:
+        case LorriTra.DataModel.SkillType.Volley:
             global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); 
             break;
-        case LorriTra.DataModel.SkillType.CleverDefense:
+        case LorriTra.DataModel.SkillType.Power:
             global::ProtoBuf.ProtoWriter.WriteInt32(12, dest); 
             break;
-        case LorriTra.DataModel.SkillType.SkillofStreets:
+        case LorriTra.DataModel.SkillType.Speed:
             global::ProtoBuf.ProtoWriter.WriteInt32(13, dest); 
             break;
-        case LorriTra.DataModel.SkillType.AllInVisor:
+        case LorriTra.DataModel.SkillType.Endurance:
             global::ProtoBuf.ProtoWriter.WriteInt32(14, dest); 
             break;
-        case LorriTra.DataModel.SkillType.DamageIncrease:
+        case LorriTra.DataModel.SkillType.Footwork:
             global::ProtoBuf.ProtoWriter.WriteInt32(15, dest); 
             break;
-        case LorriTra.DataModel.SkillType.NeverLoseHandling:
+        case LorriTra.DataModel.SkillType.Recovery:
             global::ProtoBuf.ProtoWriter.WriteInt32(17, dest); 
             break;
-        case LorriTra.DataModel.SkillType.ExtendedSpeedometer:
+        case LorriTra.DataModel.SkillType.Explosiveness:
             global::ProtoBuf.ProtoWriter.WriteInt32(18, dest); 
             break;
-        case LorriTra.DataModel.SkillType.StreetRaceming:
+        case LorriTra.DataModel.SkillType.Focus:
             global::ProtoBuf.ProtoWriter.WriteInt32(26, dest); 
             break;
-        case LorriTra.DataModel.SkillType.SpotTheOpponentsWeakness:
+        case LorriTra.DataModel.SkillType.FightingSpirit:
             global::ProtoBuf.ProtoWriter.WriteInt32(22, dest); 
             break;
-        case LorriTra.DataModel.SkillType.NobodyDies:
+        case LorriTra.DataModel.SkillType.Momentum:
             global::ProtoBuf.ProtoWriter.WriteInt32(23, dest); 
             break;
-        case LorriTra.DataModel.SkillType.AdrenalineRush:
+        case LorriTra.DataModel.SkillType.PressureControl:
             global::ProtoBuf.ProtoWriter.WriteInt32(27, dest); 
             break;
-        case LorriTra.DataModel.SkillType.SkillsOfNightStreet:
+        case LorriTra.DataModel.SkillType.HardWorker:
             global::ProtoBuf.ProtoWriter.WriteInt32(25, dest); 
             break;
-        case LorriTra.DataModel.SkillType.BluffingBungee:
+        case LorriTra.DataModel.SkillType.EagerForPlaying:
             global::ProtoBuf.ProtoWriter.WriteInt32(28, dest); 
             break;
-        case LorriTra.DataModel.SkillType.Level1_BladeDance:
+        case LorriTra.DataModel.SkillType._NEGATIVE_STATES:
             global::ProtoBuf.ProtoWriter.WriteInt32(50, dest); 
             break;
-        case LorriTra.DataModel.SkillType.Level2_BladeDance:
+        case LorriTra.DataModel.SkillType._POSITIVE_STATES:
             global::ProtoBuf.ProtoWriter.WriteInt32(51, dest); 
             break;
         default:
@@ -232,64 +232,64 @@ if(value2 != 0)
                     switch (tmpEnum)
                     {
                         case 1:
-                            skillType = LorriTra.DataModel.SkillType.SC;
+                            skillType = LorriTra.DataModel.SkillType.Serve;
                             break;
                         case 2:
-                            skillType = LorriTra.DataModel.SkillType.HC;
+                            skillType = LorriTra.DataModel.SkillType.Return;
                             break;
                         case 3:
-                            skillType = LorriTra.DataModel.SkillType.TC;
+                            skillType = LorriTra.DataModel.SkillType.Forehand;
                             break;
                         case 4:
-                            skillType = LorriTra.DataModel.SkillType.SS;
+                            skillType = LorriTra.DataModel.SkillType.Backhand;
                             break;
                         case 5:
-                            skillType = LorriTra.DataModel.SkillType.EH;
+                            skillType = LorriTra.DataModel.SkillType.Technique;
                             break;
                         case 9:
-                            skillType = LorriTra.DataModel.SkillType.Concentrate;
+                            skillType = LorriTra.DataModel.SkillType.Volley;
                             break;
                         case 12:
-                            skillType = LorriTra.DataModel.SkillType.CleverDefense;
+                            skillType = LorriTra.DataModel.SkillType.Power;
                             break;
                         case 13:
-                            skillType = LorriTra.DataModel.SkillType.SkillofStreets;
+                            skillType = LorriTra.DataModel.SkillType.Speed;
                             break;
                         case 14:
-                            skillType = LorriTra.DataModel.SkillType.AllInVisor;
+                            skillType = LorriTra.DataModel.SkillType.Endurance;
                             break;
                         case 15:
-                            skillType = LorriTra.DataModel.SkillType.DamageIncrease;
+                            skillType = LorriTra.DataModel.SkillType.Footwork;
                             break;
                         case 17:
-                            skillType = LorriTra.DataModel.SkillType.NeverLoseHandling;
+                            skillType = LorriTra.DataModel.SkillType.Recovery;
                             break;
                         case 18:
-                            skillType = LorriTra.DataModel.SkillType.ExtendedSpeedometer;
+                            skillType = LorriTra.DataModel.SkillType.Explosiveness;
                             break;
                         case 26:
-                            skillType = LorriTra.DataModel.SkillType.StreetRaceming;
+                            skillType = LorriTra.DataModel.SkillType.Focus;
                             break;
                         case 22:
-                            skillType = LorriTra.DataModel.SkillType.SpotTheOpponentsWeakness;
+                            skillType = LorriTra.DataModel.SkillType.FightingSpirit;
                             break;
                         case 23:
-                            skillType = LorriTra.DataModel.SkillType.NobodyDies;
+                            skillType = LorriTra.DataModel.SkillType.Momentum;
                             break;
                         case 27:
-                            skillType = LorriTra.DataModel.SkillType.AdrenalineRush;
+                            skillType = LorriTra.DataModel.SkillType.PressureControl;
                             break;
                         case 25:
-                            skillType = LorriTra.DataModel.SkillType.SkillsOfNightStreet;
+                            skillType = LorriTra.DataModel.SkillType.HardWorker;
                             break;
                         case 28:
-                            skillType = LorriTra.DataModel.SkillType.BluffingBungee;
+                            skillType = LorriTra.DataModel.SkillType.EagerForPlaying;
                             break;
                         case 50:
-                            skillType = LorriTra.DataModel.SkillType.Level1_BladeDance;
+                            skillType = LorriTra.DataModel.SkillType._NEGATIVE_STATES;
                             break;
                         case 51:
-                            skillType = LorriTra.DataModel.SkillType.Level2_BladeDance;
+                            skillType = LorriTra.DataModel.SkillType._POSITIVE_STATES;
                             break;
                         default:
                             source.ThrowEnumException(typeof(LorriTra.DataModel.SkillType), tmpEnum);
@@ -375,28 +375,28 @@ if(value2 != 0)
 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case LorriTra.DataModel.InterviewCondition.Confirm:
+            case LorriTra.DataModel.InterviewCondition.UNLOCKING_TOURNAMENT_CATEGORY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); 
                 break;
-            case LorriTra.DataModel.InterviewCondition.Professional:
+            case LorriTra.DataModel.InterviewCondition.WINNING_CLAY_TOURNAMENT:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); 
                 break;
-            case LorriTra.DataModel.InterviewCondition.Smart:
+            case LorriTra.DataModel.InterviewCondition.WINNING_HARD_TOURNAMENT:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); 
                 break;
-            case LorriTra.DataModel.InterviewCondition.SolidAction:
+            case LorriTra.DataModel.InterviewCondition.WINNING_GRASS_TOURNAMENT:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); 
                 break;
-            case LorriTra.DataModel.InterviewCondition.WhipedOut:
+            case LorriTra.DataModel.InterviewCondition.WINNING_INDOOR_TOURNAMENT:
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); 
                 break;
-            case LorriTra.DataModel.InterviewCondition.Prejudice:
+            case LorriTra.DataModel.InterviewCondition.NEW_SEASON_START:
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); 
                 break;
-            case LorriTra.DataModel.InterviewCondition.Clown:
+            case LorriTra.DataModel.InterviewCondition.UNLOCKING_RANK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); 
                 break;
-            case LorriTra.DataModel.InterviewCondition.Pitiful:
+            case LorriTra.DataModel.InterviewCondition.ULTIMATE_INTERVIEW:
                 global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); 
                 break;
             default:
@@ -417,28 +417,28 @@ global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varia
         switch (tmpEnum)
         {
             case 1:
-                result = LorriTra.DataModel.InterviewCondition.Confirm;
+                result = LorriTra.DataModel.InterviewCondition.UNLOCKING_TOURNAMENT_CATEGORY;
                 break;
             case 2:
-                result = LorriTra.DataModel.InterviewCondition.Professional;
+                result = LorriTra.DataModel.InterviewCondition.WINNING_CLAY_TOURNAMENT;
                 break;
             case 3:
-                result = LorriTra.DataModel.InterviewCondition.Smart;
+                result = LorriTra.DataModel.InterviewCondition.WINNING_HARD_TOURNAMENT;
                 break;
             case 4:
-                result = LorriTra.DataModel.InterviewCondition.SolidAction;
+                result = LorriTra.DataModel.InterviewCondition.WINNING_GRASS_TOURNAMENT;
                 break;
             case 5:
-                result = LorriTra.DataModel.InterviewCondition.WhipedOut;
+                result = LorriTra.DataModel.InterviewCondition.WINNING_INDOOR_TOURNAMENT;
                 break;
             case 6:
-                result = LorriTra.DataModel.InterviewCondition.Prejudice;
+                result = LorriTra.DataModel.InterviewCondition.NEW_SEASON_START;
                 break;
             case 7:
-                result = LorriTra.DataModel.InterviewCondition.Clown;
+                result = LorriTra.DataModel.InterviewCondition.UNLOCKING_RANK;
                 break;
             case 8:
-                result = LorriTra.DataModel.InterviewCondition.Pitiful;
+                result = LorriTra.DataModel.InterviewCondition.ULTIMATE_INTERVIEW;
                 break;
             default:
                 source.ThrowEnumException(typeof(LorriTra.DataModel.InterviewCondition), tmpEnum);
@@ -458,33 +458,33 @@ LorriTra.DataModel.InterviewCondition interviewCondition = value.interviewCondit
 // Confirm is treated as the default and left off the wire. Read then keeps whatever
 // interviewCondition a fresh InterviewConditionPriorityOrder holds, so the round trip relies on
 // that being Confirm.
-if(interviewCondition != LorriTra.DataModel.InterviewCondition.Confirm)
+if(interviewCondition != LorriTra.DataModel.InterviewCondition.UNLOCKING_TOURNAMENT_CATEGORY)
 {
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     switch(interviewCondition)
     {
-        case LorriTra.DataModel.InterviewCondition.Confirm:
+        case LorriTra.DataModel.InterviewCondition.UNLOCKING_TOURNAMENT_CATEGORY:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); 
             break;
-        case LorriTra.DataModel.InterviewCondition.Professional:
+        case LorriTra.DataModel.InterviewCondition.WINNING_CLAY_TOURNAMENT:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); 
             break;
-        case LorriTra.DataModel.InterviewCondition.Smart:
+        case LorriTra.DataModel.InterviewCondition.WINNING_HARD_TOURNAMENT:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); 
             break;
-        case LorriTra.DataModel.InterviewCondition.SolidAction:
+        case LorriTra.DataModel.InterviewCondition.WINNING_GRASS_TOURNAMENT:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); 
             break;
-        case LorriTra.DataModel.InterviewCondition.WhipedOut:
+        case LorriTra.DataModel.InterviewCondition.WINNING_INDOOR_TOURNAMENT:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); 
             break;
-        case LorriTra.DataModel.InterviewCondition.Prejudice:
+        case LorriTra.DataModel.InterviewCondition.NEW_SEASON_START:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); 
             break;
-        case LorriTra.DataModel.InterviewCondition.Clown:
+        case LorriTra.DataModel.InterviewCondition.UNLOCKING_RANK:
             global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); 
             break;
-        case LorriTra.DataModel.InterviewCondition.Pitiful:
+        case LorriTra.DataModel.InterviewCondition.ULTIMATE_INTERVIEW:
             global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); 
             break;
         default:
@@ -518,28 +518,28 @@ if(value2 != 0)
                     switch (tmpEnum)
                     {
                         case 1:
-                            interviewCondition = LorriTra.DataModel.InterviewCondition.Confirm;
+                            interviewCondition = LorriTra.DataModel.InterviewCondition.UNLOCKING_TOURNAMENT_CATEGORY;
                             break;
                         case 2:
-                            interviewCondition = LorriTra.DataModel.InterviewCondition.Professional;
+                            interviewCondition = LorriTra.DataModel.InterviewCondition.WINNING_CLAY_TOURNAMENT;
                             break;
                         case 3:
-                            interviewCondition = LorriTra.DataModel.InterviewCondition.Smart;
+                            interviewCondition = LorriTra.DataModel.InterviewCondition.WINNING_HARD_TOURNAMENT;
                             break;
                         case 4:
-                            interviewCondition = LorriTra.DataModel.InterviewCondition.SolidAction;
+                            interviewCondition = LorriTra.DataModel.InterviewCondition.WINNING_GRASS_TOURNAMENT;
                             break;
                         case 5:
-                            interviewCondition = LorriTra.DataModel.InterviewCondition.WhipedOut;
+                            interviewCondition = LorriTra.DataModel.InterviewCondition.WINNING_INDOOR_TOURNAMENT;
                             break;
                         case 6:
-                            interviewCondition = LorriTra.DataModel.InterviewCondition.Prejudice;
+                            interviewCondition = LorriTra.DataModel.InterviewCondition.NEW_SEASON_START;
                             break;
                         case 7:
-                            interviewCondition = LorriTra.DataModel.InterviewCondition.Clown;
+                            interviewCondition = LorriTra.DataModel.InterviewCondition.UNLOCKING_RANK;
                             break;
                         case 8:
-                            interviewCondition = LorriTra.DataModel.InterviewCondition.Pitiful;
+                            interviewCondition = LorriTra.DataModel.InterviewCondition.ULTIMATE_INTERVIEW;
                             break;
                         default:
                             source.ThrowEnumException(typeof(LorriTra.DataModel.InterviewCondition), tmpEnum);

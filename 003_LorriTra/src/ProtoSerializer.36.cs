@@ -343,13 +343,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         // read switch, or writing it throws.
         switch(val9)
         {
-        case global::LorriTra.DataModel.TypeStartingDatePushNotification.FirstLaunch: 
+        case global::LorriTra.DataModel.TypeStartingDatePushNotification.NO_TYPE: 
         global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
         break;
-        case global::LorriTra.DataModel.TypeStartingDatePushNotification.SupportV2: 
+        case global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_LIVEOPS: 
         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
         break;
-        case global::LorriTra.DataModel.TypeStartingDatePushNotification.NextActivityResult: 
+        case global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_IRL: 
         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
         break;
         default:
@@ -539,9 +539,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         // added later cannot be read here.
         switch (val9)
         {
-            case 0: s_typeStartingDate=global::LorriTra.DataModel.TypeStartingDatePushNotification.FirstLaunch; break;
-            case 1: s_typeStartingDate=global::LorriTra.DataModel.TypeStartingDatePushNotification.SupportV2; break;
-            case 2: s_typeStartingDate=global::LorriTra.DataModel.TypeStartingDatePushNotification.NextActivityResult; break;
+            case 0: s_typeStartingDate=global::LorriTra.DataModel.TypeStartingDatePushNotification.NO_TYPE; break;
+            case 1: s_typeStartingDate=global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_LIVEOPS; break;
+            case 2: s_typeStartingDate=global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_IRL; break;
             default: source.ThrowEnumException(typeof(global::LorriTra.DataModel.TypeStartingDatePushNotification), val9); break;
         }
         obj.typeStartingDate = s_typeStartingDate;

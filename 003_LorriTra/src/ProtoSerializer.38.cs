@@ -188,7 +188,7 @@ public sealed partial class ProtoSerializer : TypeModel
         global::System.Int32 tmp = obj.acesPlayer;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -196,7 +196,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.acesOpponent;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -286,7 +286,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.unforcedErrorsPlayer;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -294,7 +294,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.unforcedErrorsOpponent;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -302,7 +302,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.breakPointsBallsWonPlayer;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -310,7 +310,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.breakPointsBallsTotalPlayer;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -318,7 +318,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.breakPointsBallsWonOpponent;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -326,7 +326,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.breakPointsBallsTotalOpponent;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -334,7 +334,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.fastestServePlayer;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -342,7 +342,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.averageFirstServePlayer;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -350,7 +350,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.averageSecondServePlayer;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -358,7 +358,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.fastestServeOpponent;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -366,7 +366,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.averageFirstServeOpponent;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -374,7 +374,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.averageSecondServeOpponent;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -382,7 +382,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.weekNumber;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -390,7 +390,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.seasonNumber;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -398,7 +398,7 @@ public sealed partial class ProtoSerializer : TypeModel
         tmp = obj.roundNumber;
         if(tmp != default(global::System.Int32))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)tmp, writer);
         }
         else {}
@@ -408,7 +408,7 @@ public sealed partial class ProtoSerializer : TypeModel
         global::System.Boolean tmp3 = obj.isHistory;
         if(tmp3 != default(global::System.Boolean))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
             // A bool travels as a varint 0 or 1; since false is never written here, only 1
             // appears.
             global::ProtoBuf.ProtoWriter.WriteBoolean((global::System.Boolean)tmp3, writer);
@@ -586,11 +586,11 @@ public sealed partial class ProtoSerializer : TypeModel
         // BreakPoint throws after the header is already in the stream; the writer is then
         // mid-field and the output should be discarded. Unlike the message writers, this one
         // writes even when the value is the enum default.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch(obj)
         {
-            case global::LorriTra.DataModel.MatchKeyMoment.GamePoint: global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)1, writer); break;
-            case global::LorriTra.DataModel.MatchKeyMoment.BreakPoint: global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)2, writer); break;
+            case global::LorriTra.DataModel.MatchKeyMoment.TieBreak: global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)1, writer); break;
+            case global::LorriTra.DataModel.MatchKeyMoment.FinalSet: global::ProtoBuf.ProtoWriter.WriteInt32((global::System.Int32)2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -608,8 +608,8 @@ public sealed partial class ProtoSerializer : TypeModel
         var val = reader.ReadInt32();
         switch(val)
         {
-            case 1: result = global::LorriTra.DataModel.MatchKeyMoment.GamePoint; break;
-            case 2: result = global::LorriTra.DataModel.MatchKeyMoment.BreakPoint; break;
+            case 1: result = global::LorriTra.DataModel.MatchKeyMoment.TieBreak; break;
+            case 2: result = global::LorriTra.DataModel.MatchKeyMoment.FinalSet; break;
             // Wire 0, a negative number or any value above 2 throws here rather than falling back
             // to the enum default, so a message from a newer model with an extra enum member
             // cannot be read by this one.

@@ -294,7 +294,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		var currentItem2 = a.skillType;
 		// FocusStability is the default and is never written, even though the switch below has a
 		// wire number for it.
-		if (currentItem2 != global::LorriTra.DataModel.SkillType.FocusStability)
+		if (currentItem2 != global::LorriTra.DataModel.SkillType.Serve)
 		{
 			var currentItem3 = (global::LorriTra.DataModel.SkillType)currentItem2;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
@@ -303,45 +303,45 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 			// Read.
 			switch(currentItem3)
 			{
-				case global::LorriTra.DataModel.SkillType.FocusStability:
+				case global::LorriTra.DataModel.SkillType.Serve:
 					global::ProtoBuf.ProtoWriter.WriteInt32(1, b); break;
-				case global::LorriTra.DataModel.SkillType.TrickConditioning:
+				case global::LorriTra.DataModel.SkillType.Return:
 					global::ProtoBuf.ProtoWriter.WriteInt32(2, b); break;
-				case global::LorriTra.DataModel.SkillType.ResilienceToCompetitionPressure:
+				case global::LorriTra.DataModel.SkillType.Forehand:
 					global::ProtoBuf.ProtoWriter.WriteInt32(3, b); break;
-				case global::LorriTra.DataModel.SkillType.SkillAndSafetyProgression:
+				case global::LorriTra.DataModel.SkillType.Backhand:
 					global::ProtoBuf.ProtoWriter.WriteInt32(4, b); break;
-				case global::LorriTra.DataModel.SkillType.SetProtectionManagement:
+				case global::LorriTra.DataModel.SkillType.Technique:
 					global::ProtoBuf.ProtoWriter.WriteInt32(5, b); break;
-				case global::LorriTra.DataModel.SkillType.CompetitiveMindset:
+				case global::LorriTra.DataModel.SkillType.Volley:
 					global::ProtoBuf.ProtoWriter.WriteInt32(9, b); break;
-				case global::LorriTra.DataModel.SkillType.ResetSkill:
+				case global::LorriTra.DataModel.SkillType.Power:
 					global::ProtoBuf.ProtoWriter.WriteInt32(12, b); break;
-				case global::LorriTra.DataModel.SkillType.Anxiety:
+				case global::LorriTra.DataModel.SkillType.Speed:
 					global::ProtoBuf.ProtoWriter.WriteInt32(13, b); break;
-				case global::LorriTra.DataModel.SkillType.Drive:
+				case global::LorriTra.DataModel.SkillType.Endurance:
 					global::ProtoBuf.ProtoWriter.WriteInt32(14, b); break;
-				case global::LorriTra.DataModel.SkillType.QualityFocus:
+				case global::LorriTra.DataModel.SkillType.Footwork:
 					global::ProtoBuf.ProtoWriter.WriteInt32(15, b); break;
-				case global::LorriTra.DataModel.SkillType.PressureSituations:
+				case global::LorriTra.DataModel.SkillType.Recovery:
 					global::ProtoBuf.ProtoWriter.WriteInt32(17, b); break;
-				case global::LorriTra.DataModel.SkillType.Dedication:
+				case global::LorriTra.DataModel.SkillType.Explosiveness:
 					global::ProtoBuf.ProtoWriter.WriteInt32(18, b); break;
-				case global::LorriTra.DataModel.SkillType.ComplexDevelopment:
+				case global::LorriTra.DataModel.SkillType.Focus:
 					global::ProtoBuf.ProtoWriter.WriteInt32(26, b); break;
-				case global::LorriTra.DataModel.SkillType.ForcedErrorResponse:
+				case global::LorriTra.DataModel.SkillType.FightingSpirit:
 					global::ProtoBuf.ProtoWriter.WriteInt32(22, b); break;
-				case global::LorriTra.DataModel.SkillType.ReputationManagement:
+				case global::LorriTra.DataModel.SkillType.Momentum:
 					global::ProtoBuf.ProtoWriter.WriteInt32(23, b); break;
-				case global::LorriTra.DataModel.SkillType.CollectiveResilience:
+				case global::LorriTra.DataModel.SkillType.PressureControl:
 					global::ProtoBuf.ProtoWriter.WriteInt32(27, b); break;
-				case global::LorriTra.DataModel.SkillType.CriticalMomentFocus:
+				case global::LorriTra.DataModel.SkillType.HardWorker:
 					global::ProtoBuf.ProtoWriter.WriteInt32(25, b); break;
-				case global::LorriTra.DataModel.SkillType.SkillPalette:
+				case global::LorriTra.DataModel.SkillType.EagerForPlaying:
 					global::ProtoBuf.ProtoWriter.WriteInt32(28, b); break;
-				case global::LorriTra.DataModel.SkillType.CurrentPerformance:
+				case global::LorriTra.DataModel.SkillType._NEGATIVE_STATES:
 					global::ProtoBuf.ProtoWriter.WriteInt32(50, b); break;
-				case global::LorriTra.DataModel.SkillType.TeamPerformance:
+				case global::LorriTra.DataModel.SkillType._POSITIVE_STATES:
 					global::ProtoBuf.ProtoWriter.WriteInt32(51, b); break;
 				default:
 					// Any SkillType value not listed throws, so unlisted or combined values cannot
@@ -459,45 +459,45 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 				switch(enumValid)
 				{
 					case 1:
-						tmpDefault = global::LorriTra.DataModel.SkillType.FocusStability; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Serve; break;
 					case 2:
-						tmpDefault = global::LorriTra.DataModel.SkillType.TrickConditioning; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Return; break;
 					case 3:
-						tmpDefault = global::LorriTra.DataModel.SkillType.ResilienceToCompetitionPressure; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Forehand; break;
 					case 4:
-						tmpDefault = global::LorriTra.DataModel.SkillType.SkillAndSafetyProgression; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Backhand; break;
 					case 5:
-						tmpDefault = global::LorriTra.DataModel.SkillType.SetProtectionManagement; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Technique; break;
 					case 9:
-						tmpDefault = global::LorriTra.DataModel.SkillType.CompetitiveMindset; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Volley; break;
 					case 12:
-						tmpDefault = global::LorriTra.DataModel.SkillType.ResetSkill; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Power; break;
 					case 13:
-						tmpDefault = global::LorriTra.DataModel.SkillType.Anxiety; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Speed; break;
 					case 14:
-						tmpDefault = global::LorriTra.DataModel.SkillType.Drive; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Endurance; break;
 					case 15:
-						tmpDefault = global::LorriTra.DataModel.SkillType.QualityFocus; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Footwork; break;
 					case 17:
-						tmpDefault = global::LorriTra.DataModel.SkillType.PressureSituations; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Recovery; break;
 					case 18:
-						tmpDefault = global::LorriTra.DataModel.SkillType.Dedication; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Explosiveness; break;
 					case 26:
-						tmpDefault = global::LorriTra.DataModel.SkillType.ComplexDevelopment; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Focus; break;
 					case 22:
-						tmpDefault = global::LorriTra.DataModel.SkillType.ForcedErrorResponse; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.FightingSpirit; break;
 					case 23:
-						tmpDefault = global::LorriTra.DataModel.SkillType.ReputationManagement; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.Momentum; break;
 					case 27:
-						tmpDefault = global::LorriTra.DataModel.SkillType.CollectiveResilience; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.PressureControl; break;
 					case 25:
-						tmpDefault = global::LorriTra.DataModel.SkillType.CriticalMomentFocus; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.HardWorker; break;
 					case 28:
-						tmpDefault = global::LorriTra.DataModel.SkillType.SkillPalette; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType.EagerForPlaying; break;
 					case 50:
-						tmpDefault = global::LorriTra.DataModel.SkillType.CurrentPerformance; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType._NEGATIVE_STATES; break;
 					case 51:
-						tmpDefault = global::LorriTra.DataModel.SkillType.TeamPerformance; break;
+						tmpDefault = global::LorriTra.DataModel.SkillType._POSITIVE_STATES; break;
 					default:
 						// An unknown wire number throws instead of producing an undefined enum
 						// value.

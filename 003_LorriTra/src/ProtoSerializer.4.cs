@@ -197,46 +197,46 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 switch (enumValue)
                 {
                     case 0:
-                        val1 = LorriTra.DataModel.AdsUnitType.WatchXMatches;
+                        val1 = LorriTra.DataModel.AdsUnitType.Unknow;
                         break;
                     case 1:
-                        val1 = LorriTra.DataModel.AdsUnitType.SlotXBuf;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVStaff;
                         break;
                     case 2:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchCoinX2;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVTraining;
                         break;
                     case 3:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchGold;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVEnergy;
                         break;
                     case 4:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchDuel;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVHardCurrency;
                         break;
                     case 5:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchGoldAndRank;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVSoftCurrency;
                         break;
                     case 6:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchDeck;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVWorldMap;
                         break;
                     case 7:
-                        val1 = LorriTra.DataModel.AdsUnitType.SkipDailyTimer;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVPostMatch;
                         break;
                     case 8:
-                        val1 = LorriTra.DataModel.AdsUnitType.SkipSpinTimer;
+                        val1 = LorriTra.DataModel.AdsUnitType.Offerwall;
                         break;
                     case 9:
-                        val1 = LorriTra.DataModel.AdsUnitType.WatchXWatchMatches;
+                        val1 = LorriTra.DataModel.AdsUnitType.All;
                         break;
                     case 10:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchContinue;
+                        val1 = LorriTra.DataModel.AdsUnitType.AllRV;
                         break;
                     case 11:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchContinueAfterBoss;
+                        val1 = LorriTra.DataModel.AdsUnitType.InterWorldMap;
                         break;
                     case 12:
-                        val1 = LorriTra.DataModel.AdsUnitType.SkipEnergyTimer28;
+                        val1 = LorriTra.DataModel.AdsUnitType.InterPostMatch;
                         break;
                     case 13:
-                        val1 = LorriTra.DataModel.AdsUnitType.SkipBrandTimer;
+                        val1 = LorriTra.DataModel.AdsUnitType.AllInter;
                         break;
                     default:
                         reader.ThrowEnumException(typeof(LorriTra.DataModel.AdsUnitType), enumValue);
@@ -288,7 +288,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             // WatchXMatches is wire value 0 and is never written. A reader that sees no field 3
             // leaves idField as the freshly created instance holds it.
             LorriTra.DataModel.AdsUnitType val = value.idField;
-            if (val != LorriTra.DataModel.AdsUnitType.WatchXMatches)
+            if (val != LorriTra.DataModel.AdsUnitType.Unknow)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 // These wire numbers must stay identical to the ones the Read methods expect. A
@@ -296,46 +296,46 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 // number.
                 switch (val)
                 {
-                    case LorriTra.DataModel.AdsUnitType.WatchXMatches:
+                    case LorriTra.DataModel.AdsUnitType.Unknow:
                         ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SlotXBuf:
+                    case LorriTra.DataModel.AdsUnitType.RVStaff:
                         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchCoinX2:
+                    case LorriTra.DataModel.AdsUnitType.RVTraining:
                         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchGold:
+                    case LorriTra.DataModel.AdsUnitType.RVEnergy:
                         ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchDuel:
+                    case LorriTra.DataModel.AdsUnitType.RVHardCurrency:
                         ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchGoldAndRank:
+                    case LorriTra.DataModel.AdsUnitType.RVSoftCurrency:
                         ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchDeck:
+                    case LorriTra.DataModel.AdsUnitType.RVWorldMap:
                         ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SkipDailyTimer:
+                    case LorriTra.DataModel.AdsUnitType.RVPostMatch:
                         ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SkipSpinTimer:
+                    case LorriTra.DataModel.AdsUnitType.Offerwall:
                         ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.WatchXWatchMatches:
+                    case LorriTra.DataModel.AdsUnitType.All:
                         ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchContinue:
+                    case LorriTra.DataModel.AdsUnitType.AllRV:
                         ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchContinueAfterBoss:
+                    case LorriTra.DataModel.AdsUnitType.InterWorldMap:
                         ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SkipEnergyTimer28:
+                    case LorriTra.DataModel.AdsUnitType.InterPostMatch:
                         ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SkipBrandTimer:
+                    case LorriTra.DataModel.AdsUnitType.AllInter:
                         ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                         break;
                     default:
@@ -528,46 +528,46 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         switch (enumValue)
                         {
                             case 0:
-                                value.idField = LorriTra.DataModel.AdsUnitType.WatchXMatches;
+                                value.idField = LorriTra.DataModel.AdsUnitType.Unknow;
                                 break;
                             case 1:
-                                value.idField = LorriTra.DataModel.AdsUnitType.SlotXBuf;
+                                value.idField = LorriTra.DataModel.AdsUnitType.RVStaff;
                                 break;
                             case 2:
-                                value.idField = LorriTra.DataModel.AdsUnitType.BonusMatchCoinX2;
+                                value.idField = LorriTra.DataModel.AdsUnitType.RVTraining;
                                 break;
                             case 3:
-                                value.idField = LorriTra.DataModel.AdsUnitType.BonusMatchGold;
+                                value.idField = LorriTra.DataModel.AdsUnitType.RVEnergy;
                                 break;
                             case 4:
-                                value.idField = LorriTra.DataModel.AdsUnitType.BonusMatchDuel;
+                                value.idField = LorriTra.DataModel.AdsUnitType.RVHardCurrency;
                                 break;
                             case 5:
-                                value.idField = LorriTra.DataModel.AdsUnitType.BonusMatchGoldAndRank;
+                                value.idField = LorriTra.DataModel.AdsUnitType.RVSoftCurrency;
                                 break;
                             case 6:
-                                value.idField = LorriTra.DataModel.AdsUnitType.BonusMatchDeck;
+                                value.idField = LorriTra.DataModel.AdsUnitType.RVWorldMap;
                                 break;
                             case 7:
-                                value.idField = LorriTra.DataModel.AdsUnitType.SkipDailyTimer;
+                                value.idField = LorriTra.DataModel.AdsUnitType.RVPostMatch;
                                 break;
                             case 8:
-                                value.idField = LorriTra.DataModel.AdsUnitType.SkipSpinTimer;
+                                value.idField = LorriTra.DataModel.AdsUnitType.Offerwall;
                                 break;
                             case 9:
-                                value.idField = LorriTra.DataModel.AdsUnitType.WatchXWatchMatches;
+                                value.idField = LorriTra.DataModel.AdsUnitType.All;
                                 break;
                             case 10:
-                                value.idField = LorriTra.DataModel.AdsUnitType.BonusMatchContinue;
+                                value.idField = LorriTra.DataModel.AdsUnitType.AllRV;
                                 break;
                             case 11:
-                                value.idField = LorriTra.DataModel.AdsUnitType.BonusMatchContinueAfterBoss;
+                                value.idField = LorriTra.DataModel.AdsUnitType.InterWorldMap;
                                 break;
                             case 12:
-                                value.idField = LorriTra.DataModel.AdsUnitType.SkipEnergyTimer28;
+                                value.idField = LorriTra.DataModel.AdsUnitType.InterPostMatch;
                                 break;
                             case 13:
-                                value.idField = LorriTra.DataModel.AdsUnitType.SkipBrandTimer;
+                                value.idField = LorriTra.DataModel.AdsUnitType.AllInter;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(LorriTra.DataModel.AdsUnitType), enumValue);
@@ -625,51 +625,51 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             LorriTra.DataModel.AdsUnitType val = value.idField;
             // WatchXMatches is wire value 0 and is never written, so a reader that sees no field 1
             // leaves idField at the new instance's value.
-            if (val != LorriTra.DataModel.AdsUnitType.WatchXMatches)
+            if (val != LorriTra.DataModel.AdsUnitType.Unknow)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 switch (val)
                 {
-                    case LorriTra.DataModel.AdsUnitType.WatchXMatches:
+                    case LorriTra.DataModel.AdsUnitType.Unknow:
                         ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SlotXBuf:
+                    case LorriTra.DataModel.AdsUnitType.RVStaff:
                         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchCoinX2:
+                    case LorriTra.DataModel.AdsUnitType.RVTraining:
                         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchGold:
+                    case LorriTra.DataModel.AdsUnitType.RVEnergy:
                         ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchDuel:
+                    case LorriTra.DataModel.AdsUnitType.RVHardCurrency:
                         ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchGoldAndRank:
+                    case LorriTra.DataModel.AdsUnitType.RVSoftCurrency:
                         ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchDeck:
+                    case LorriTra.DataModel.AdsUnitType.RVWorldMap:
                         ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SkipDailyTimer:
+                    case LorriTra.DataModel.AdsUnitType.RVPostMatch:
                         ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SkipSpinTimer:
+                    case LorriTra.DataModel.AdsUnitType.Offerwall:
                         ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.WatchXWatchMatches:
+                    case LorriTra.DataModel.AdsUnitType.All:
                         ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchContinue:
+                    case LorriTra.DataModel.AdsUnitType.AllRV:
                         ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.BonusMatchContinueAfterBoss:
+                    case LorriTra.DataModel.AdsUnitType.InterWorldMap:
                         ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SkipEnergyTimer28:
+                    case LorriTra.DataModel.AdsUnitType.InterPostMatch:
                         ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                         break;
-                    case LorriTra.DataModel.AdsUnitType.SkipBrandTimer:
+                    case LorriTra.DataModel.AdsUnitType.AllInter:
                         ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                         break;
                     default:
@@ -815,46 +815,46 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 switch (enumValue)
                 {
                     case 0:
-                        val1 = LorriTra.DataModel.AdsUnitType.WatchXMatches;
+                        val1 = LorriTra.DataModel.AdsUnitType.Unknow;
                         break;
                     case 1:
-                        val1 = LorriTra.DataModel.AdsUnitType.SlotXBuf;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVStaff;
                         break;
                     case 2:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchCoinX2;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVTraining;
                         break;
                     case 3:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchGold;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVEnergy;
                         break;
                     case 4:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchDuel;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVHardCurrency;
                         break;
                     case 5:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchGoldAndRank;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVSoftCurrency;
                         break;
                     case 6:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchDeck;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVWorldMap;
                         break;
                     case 7:
-                        val1 = LorriTra.DataModel.AdsUnitType.SkipDailyTimer;
+                        val1 = LorriTra.DataModel.AdsUnitType.RVPostMatch;
                         break;
                     case 8:
-                        val1 = LorriTra.DataModel.AdsUnitType.SkipSpinTimer;
+                        val1 = LorriTra.DataModel.AdsUnitType.Offerwall;
                         break;
                     case 9:
-                        val1 = LorriTra.DataModel.AdsUnitType.WatchXWatchMatches;
+                        val1 = LorriTra.DataModel.AdsUnitType.All;
                         break;
                     case 10:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchContinue;
+                        val1 = LorriTra.DataModel.AdsUnitType.AllRV;
                         break;
                     case 11:
-                        val1 = LorriTra.DataModel.AdsUnitType.BonusMatchContinueAfterBoss;
+                        val1 = LorriTra.DataModel.AdsUnitType.InterWorldMap;
                         break;
                     case 12:
-                        val1 = LorriTra.DataModel.AdsUnitType.SkipEnergyTimer28;
+                        val1 = LorriTra.DataModel.AdsUnitType.InterPostMatch;
                         break;
                     case 13:
-                        val1 = LorriTra.DataModel.AdsUnitType.SkipBrandTimer;
+                        val1 = LorriTra.DataModel.AdsUnitType.AllInter;
                         break;
                     default:
                         reader.ThrowEnumException(typeof(LorriTra.DataModel.AdsUnitType), enumValue);

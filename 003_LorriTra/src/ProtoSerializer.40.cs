@@ -20,10 +20,10 @@ public sealed partial class ProtoSerializer : TypeModel
 		default:
 			ProtoWriter.ThrowEnumException(dest, value);
 			break;
-		case MatchPlayerTarget.MATCH_PLAYER_TARGET_P1:
+		case MatchPlayerTarget.Self:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case MatchPlayerTarget.MATCH_PLAYER_TARGET_P2:
+		case MatchPlayerTarget.Other:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
 		}
@@ -39,9 +39,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		switch (num)
 		{
 		case 1:
-			return MatchPlayerTarget.MATCH_PLAYER_TARGET_P1;
+			return MatchPlayerTarget.Self;
 		case 2:
-			return MatchPlayerTarget.MATCH_PLAYER_TARGET_P2;
+			return MatchPlayerTarget.Other;
 		default:
 			source.ThrowEnumException(typeof(MatchPlayerTarget), num);
 			return default(MatchPlayerTarget);

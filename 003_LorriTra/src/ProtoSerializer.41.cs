@@ -47,7 +47,7 @@ public sealed partial class ProtoSerializer : TypeModel
                             targetPlayer = MatchPlayerTarget.Self;
                             break;
                         case 2:
-                            targetPlayer = MatchPlayerTarget.Opponent;
+                            targetPlayer = MatchPlayerTarget.Other;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(MatchPlayerTarget), value);
@@ -98,24 +98,24 @@ public sealed partial class ProtoSerializer : TypeModel
 
         MatchTacticCardClass.ConditionType conditionType = condition.conditionType;
         // PlayerState is the omitted default. It never reaches the wire, even though it maps to 1.
-        if (conditionType != MatchTacticCardClass.ConditionType.PlayerState)
+        if (conditionType != MatchTacticCardClass.ConditionType.PlayerStateValue)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (conditionType)
             {
-                case MatchTacticCardClass.ConditionType.PlayerState:
+                case MatchTacticCardClass.ConditionType.PlayerStateValue:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case MatchTacticCardClass.ConditionType.Score:
+                case MatchTacticCardClass.ConditionType.PlayerEnergyLevel:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case MatchTacticCardClass.ConditionType.Energy:
+                case MatchTacticCardClass.ConditionType.PlayerLeading:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case MatchTacticCardClass.ConditionType.KeyMoment:
+                case MatchTacticCardClass.ConditionType.PlayerStatesCount:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case MatchTacticCardClass.ConditionType.TennisLevel:
+                case MatchTacticCardClass.ConditionType.KeyTime:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
                 default:
@@ -133,7 +133,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 case MatchPlayerTarget.Self:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case MatchPlayerTarget.Opponent:
+                case MatchPlayerTarget.Other:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -157,22 +157,22 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             switch (comparison)
             {
-                case ComparisonOperator.LessThan:
+                case ComparisonOperator.None:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case ComparisonOperator.LessThanOrEqual:
+                case ComparisonOperator.GreaterThan:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case ComparisonOperator.NotEqual:
+                case ComparisonOperator.GreaterOrEqual:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 case ComparisonOperator.Equal:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case ComparisonOperator.GreaterThanOrEqual:
+                case ComparisonOperator.LesserOrEqual:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case ComparisonOperator.GreaterThan:
+                case ComparisonOperator.LesserThan:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
                 default:
@@ -216,15 +216,15 @@ public sealed partial class ProtoSerializer : TypeModel
 
         // BreakPoint is the omitted default and is never written as 1.
         MatchKeyMoment keyMoment = condition.keyMoment;
-        if (keyMoment != MatchKeyMoment.BreakPoint)
+        if (keyMoment != MatchKeyMoment.TieBreak)
         {
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             switch (keyMoment)
             {
-                case MatchKeyMoment.BreakPoint:
+                case MatchKeyMoment.TieBreak:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case MatchKeyMoment.MatchPoint:
+                case MatchKeyMoment.FinalSet:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -266,19 +266,19 @@ public sealed partial class ProtoSerializer : TypeModel
                     switch (value)
                     {
                         case 1:
-                            conditionType = MatchTacticCardClass.ConditionType.PlayerState;
+                            conditionType = MatchTacticCardClass.ConditionType.PlayerStateValue;
                             break;
                         case 2:
-                            conditionType = MatchTacticCardClass.ConditionType.Score;
+                            conditionType = MatchTacticCardClass.ConditionType.PlayerEnergyLevel;
                             break;
                         case 3:
-                            conditionType = MatchTacticCardClass.ConditionType.Energy;
+                            conditionType = MatchTacticCardClass.ConditionType.PlayerLeading;
                             break;
                         case 4:
-                            conditionType = MatchTacticCardClass.ConditionType.KeyMoment;
+                            conditionType = MatchTacticCardClass.ConditionType.PlayerStatesCount;
                             break;
                         case 5:
-                            conditionType = MatchTacticCardClass.ConditionType.TennisLevel;
+                            conditionType = MatchTacticCardClass.ConditionType.KeyTime;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(MatchTacticCardClass.ConditionType), value);
@@ -295,7 +295,7 @@ public sealed partial class ProtoSerializer : TypeModel
                             player1 = MatchPlayerTarget.Self;
                             break;
                         case 2:
-                            player1 = MatchPlayerTarget.Opponent;
+                            player1 = MatchPlayerTarget.Other;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(MatchPlayerTarget), value);
@@ -320,22 +320,22 @@ public sealed partial class ProtoSerializer : TypeModel
                     switch (value)
                     {
                         case 0:
-                            comparison = ComparisonOperator.LessThan;
+                            comparison = ComparisonOperator.None;
                             break;
                         case 1:
-                            comparison = ComparisonOperator.LessThanOrEqual;
+                            comparison = ComparisonOperator.GreaterThan;
                             break;
                         case 2:
-                            comparison = ComparisonOperator.NotEqual;
+                            comparison = ComparisonOperator.GreaterOrEqual;
                             break;
                         case 3:
                             comparison = ComparisonOperator.Equal;
                             break;
                         case 4:
-                            comparison = ComparisonOperator.GreaterThanOrEqual;
+                            comparison = ComparisonOperator.LesserOrEqual;
                             break;
                         case 5:
-                            comparison = ComparisonOperator.GreaterThan;
+                            comparison = ComparisonOperator.LesserThan;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(ComparisonOperator), value);
@@ -366,10 +366,10 @@ public sealed partial class ProtoSerializer : TypeModel
                     switch (value)
                     {
                         case 1:
-                            keyMoment = MatchKeyMoment.BreakPoint;
+                            keyMoment = MatchKeyMoment.TieBreak;
                             break;
                         case 2:
-                            keyMoment = MatchKeyMoment.MatchPoint;
+                            keyMoment = MatchKeyMoment.FinalSet;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(MatchKeyMoment), value);

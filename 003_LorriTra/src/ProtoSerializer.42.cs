@@ -23,7 +23,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		// 1<<3 | 0, then 3). A negative value is still written, as a ten-byte varint.
 		if (rank != (int)0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(rank, writer);
 		}
 		else
@@ -32,7 +32,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		int max = item.max;
 		if (max != (int)0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(max, writer);
 		}
 		else
@@ -121,7 +121,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		int numberMaxDisplay = item.numberMaxDisplay;
 		if (numberMaxDisplay != (int)0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(numberMaxDisplay, writer);
 		}
 		else
@@ -130,7 +130,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		int numberMaxDisplayNewRank = item.numberMaxDisplayNewRank;
 		if (numberMaxDisplayNewRank != (int)0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(numberMaxDisplayNewRank, writer);
 		}
 		else
@@ -201,7 +201,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		int numberTacticsSellable = item.numberTacticsSellable;
 		if (numberTacticsSellable != (int)0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(numberTacticsSellable, writer);
 		}
 		else
@@ -210,7 +210,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		int numberTacticsRequired = item.numberTacticsRequired;
 		if (numberTacticsRequired != (int)0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(numberTacticsRequired, writer);
 		}
 		else
@@ -300,7 +300,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		// false is the default and is not written; true goes out as varint 1 under header 0x18.
 		if (isABossOfEvent)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(isABossOfEvent, writer);
 		}
 		else
@@ -406,22 +406,22 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		LorriTra.DataModel.NPCWinTag winAgainstTag = item.winAgainstTag;
 		// NPCWinTag.None is the skip value on write, even though it has its own wire number (1). A
 		// tag left at None produces no field 10 at all.
-		if (winAgainstTag != NPCWinTag.None)
+		if (winAgainstTag != NPCWinTag.NoNPCWinTag)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
 			// Wire numbers differ from the enum's own values: None is 1, WinAgainstRed is 2 and
 			// WinAgainstBlue is 3. For WinAgainstBlue the field goes out as 0x50 0x03, where the
 			// header is 10<<3 | 0 = 80. Any other value throws instead of writing an unmapped
 			// number.
 			switch (winAgainstTag)
 			{
-				case NPCWinTag.None:
+				case NPCWinTag.NoNPCWinTag:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 					break;
-				case NPCWinTag.WinAgainstRed:
+				case NPCWinTag.StraightsetWin_Against_Weaker:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 					break;
-				case NPCWinTag.WinAgainstBlue:
+				case NPCWinTag.Win_Against_Weaker:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 					break;
 				default:
@@ -437,7 +437,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		int tennisLevelConfigParameter = item.tennisLevelConfigParameter;
 		if (tennisLevelConfigParameter != (int)0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(tennisLevelConfigParameter, writer);
 		}
 		else
@@ -446,7 +446,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		int rankParameter1 = item.rankParameter1;
 		if (rankParameter1 != (int)0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(rankParameter1, writer);
 		}
 		else
@@ -455,7 +455,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		int rankParameter2 = item.rankParameter2;
 		if (rankParameter2 != (int)0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(rankParameter2, writer);
 		}
 		else
@@ -465,7 +465,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		bool canBePickedTwiceRow = item.canBePickedTwiceRow;
 		if (canBePickedTwiceRow)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(canBePickedTwiceRow, writer);
 		}
 		else
@@ -640,13 +640,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 					switch (winAgainstValue)
 					{
 						case 1:
-							winAgainstTag = NPCWinTag.None;
+							winAgainstTag = NPCWinTag.NoNPCWinTag;
 							break;
 						case 2:
-							winAgainstTag = NPCWinTag.WinAgainstRed;
+							winAgainstTag = NPCWinTag.StraightsetWin_Against_Weaker;
 							break;
 						case 3:
-							winAgainstTag = NPCWinTag.WinAgainstBlue;
+							winAgainstTag = NPCWinTag.Win_Against_Weaker;
 							break;
 						default:
 							reader.ThrowEnumException(typeof(LorriTra.DataModel.NPCWinTag), winAgainstValue);

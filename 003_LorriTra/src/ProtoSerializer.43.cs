@@ -44,11 +44,11 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         // The header is written even for NONE. An enum field therefore always sits on the wire,
         // unlike zero-valued numeric fields, which are skipped.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value) {
-        case LorriTra.DataModel.NPCWinTag.NONE: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.NPCWinTag.NONE, dest); break;
-        case LorriTra.DataModel.NPCWinTag.LOSER: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.NPCWinTag.LOSER, dest); break;
-        case LorriTra.DataModel.NPCWinTag.WINNER: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.NPCWinTag.WINNER, dest); break;
+        case LorriTra.DataModel.NPCWinTag.NoNPCWinTag: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.NPCWinTag.NoNPCWinTag, dest); break;
+        case LorriTra.DataModel.NPCWinTag.StraightsetWin_Against_Weaker: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.NPCWinTag.StraightsetWin_Against_Weaker, dest); break;
+        case LorriTra.DataModel.NPCWinTag.Win_Against_Weaker: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.NPCWinTag.Win_Against_Weaker, dest); break;
         // Any value outside the three known members throws. Adding a member to NPCWinTag needs a
         // matching case here and in Read, or it cannot be serialized.
         default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
@@ -58,9 +58,9 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         int num = source.ReadInt32();
         switch (num) {
-            case (int)LorriTra.DataModel.NPCWinTag.NONE: return LorriTra.DataModel.NPCWinTag.NONE;
-            case (int)LorriTra.DataModel.NPCWinTag.LOSER: return LorriTra.DataModel.NPCWinTag.LOSER;
-            case (int)LorriTra.DataModel.NPCWinTag.WINNER: return LorriTra.DataModel.NPCWinTag.WINNER;
+            case (int)LorriTra.DataModel.NPCWinTag.NoNPCWinTag: return LorriTra.DataModel.NPCWinTag.NoNPCWinTag;
+            case (int)LorriTra.DataModel.NPCWinTag.StraightsetWin_Against_Weaker: return LorriTra.DataModel.NPCWinTag.StraightsetWin_Against_Weaker;
+            case (int)LorriTra.DataModel.NPCWinTag.Win_Against_Weaker: return LorriTra.DataModel.NPCWinTag.Win_Against_Weaker;
             // An unknown number on the wire throws instead of being mapped to a default. Data from
             // a sender that knows a newer member fails to load.
             default: source.ThrowEnumException(typeof(LorriTra.DataModel.NPCWinTag), num); return default;
@@ -146,19 +146,19 @@ public sealed partial class ProtoSerializer : TypeModel
         // Zero is skipped, as in proto3. A field that is absent leaves the constructor's value in
         // place when read. Negative Int32 values are sign-extended to 10 varint bytes, while 300
         // takes 2.
-        if (val2 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(val2, dest); }
+        if (val2 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(val2, dest); }
         var val3 = value.seasonMinimumNumber;
-        if (val3 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(val3, dest); }
+        if (val3 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(val3, dest); }
         var val4 = value.weekMinimumNumber;
-        if (val4 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(val4, dest); }
+        if (val4 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(val4, dest); }
         var val5 = value.startDate;
         // A double goes out as 8 fixed bytes. -0.0 equals 0.0, so it is not written, while NaN is
         // not equal to 0 and is written.
         if (val5 != default(double)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed64, dest); ProtoBuf.ProtoWriter.WriteDouble(val5, dest); }
         var val6 = value.timeDuration;
-        if (val6 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(val6, dest); }
+        if (val6 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(val6, dest); }
         var val7 = value.recurrency;
-        if (val7 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(val7, dest); }
+        if (val7 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(val7, dest); }
         var val8 = value.segmentofferWallCampaignID;
         if (val8 != null && val8 != "") { ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest); ProtoBuf.ProtoWriter.WriteString(val8, dest); }
         var val9 = value.maxToBeCollected;
@@ -239,9 +239,9 @@ public sealed partial class ProtoSerializer : TypeModel
         var val1 = value.creationTimestamp;
         // The Int64 timestamps are plain varints. A negative value always costs 10 bytes, and a
         // zero timestamp is not written.
-        if (val1 != 0L) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt64(val1, dest); }
+        if (val1 != 0L) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt64(val1, dest); }
         var val2 = value.editionTimestamp;
-        if (val2 != 0L) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt64(val2, dest); }
+        if (val2 != 0L) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt64(val2, dest); }
         ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
     static LorriTra.DataModel.OperationStatus Read(LorriTra.DataModel.OperationStatus value, ProtoBuf.ProtoReader source)
@@ -270,9 +270,9 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         if (value.GetType() != typeof(LorriTra.DataModel.OpponentEnergyRange)) TypeModel.ThrowUnexpectedSubtype(typeof(LorriTra.DataModel.OpponentEnergyRange), value.GetType());
         var val1 = value.opponentMinRank;
-        if (val1 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(val1, dest); }
+        if (val1 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(val1, dest); }
         var val2 = value.opponentMaxRank;
-        if (val2 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(val2, dest); }
+        if (val2 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(val2, dest); }
         var val3 = value.lowerBoundEnergyRange;
         // Floats go out as 4 fixed bytes under Fixed32. The header's wire type must match
         // WriteSingle, or the reader cannot skip or parse the field.
@@ -341,12 +341,12 @@ public sealed partial class ProtoSerializer : TypeModel
     static void Write(LorriTra.DataModel.OrderStats value, ProtoBuf.ProtoWriter dest)
     {
         // As with NPCWinTag, the header is always written. Members that are not listed throw.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value) {
-        case LorriTra.DataModel.OrderStats.LEVEL: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.OrderStats.LEVEL, dest); break;
-        case LorriTra.DataModel.OrderStats.RANK: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.OrderStats.RANK, dest); break;
-        case LorriTra.DataModel.OrderStats.SCHOOL: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.OrderStats.SCHOOL, dest); break;
-        case LorriTra.DataModel.OrderStats.SOCIETY: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.OrderStats.SOCIETY, dest); break;
+        case LorriTra.DataModel.OrderStats.RankEvolution: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.OrderStats.RankEvolution, dest); break;
+        case LorriTra.DataModel.OrderStats.WinLossRatio: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.OrderStats.WinLossRatio, dest); break;
+        case LorriTra.DataModel.OrderStats.TennisStats: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.OrderStats.TennisStats, dest); break;
+        case LorriTra.DataModel.OrderStats.MostFaced: ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.OrderStats.MostFaced, dest); break;
         default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -354,10 +354,10 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         int num = source.ReadInt32();
         switch (num) {
-            case (int)LorriTra.DataModel.OrderStats.LEVEL: return LorriTra.DataModel.OrderStats.LEVEL;
-            case (int)LorriTra.DataModel.OrderStats.RANK: return LorriTra.DataModel.OrderStats.RANK;
-            case (int)LorriTra.DataModel.OrderStats.SCHOOL: return LorriTra.DataModel.OrderStats.SCHOOL;
-            case (int)LorriTra.DataModel.OrderStats.SOCIETY: return LorriTra.DataModel.OrderStats.SOCIETY;
+            case (int)LorriTra.DataModel.OrderStats.RankEvolution: return LorriTra.DataModel.OrderStats.RankEvolution;
+            case (int)LorriTra.DataModel.OrderStats.WinLossRatio: return LorriTra.DataModel.OrderStats.WinLossRatio;
+            case (int)LorriTra.DataModel.OrderStats.TennisStats: return LorriTra.DataModel.OrderStats.TennisStats;
+            case (int)LorriTra.DataModel.OrderStats.MostFaced: return LorriTra.DataModel.OrderStats.MostFaced;
             // Unknown OrderStats numbers throw. Reordering or renumbering the members changes what
             // stored data decodes to.
             default: source.ThrowEnumException(typeof(LorriTra.DataModel.OrderStats), num); return default;
@@ -367,7 +367,7 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         if (value.GetType() != typeof(LorriTra.DataModel.ParticipantDistributionPerRank)) TypeModel.ThrowUnexpectedSubtype(typeof(LorriTra.DataModel.ParticipantDistributionPerRank), value.GetType());
         var val1 = value.rank;
-        if (val1 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(val1, dest); }
+        if (val1 != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(val1, dest); }
         var val2 = value.participantDistribution;
         // The participant shares are written unpacked, one Fixed32 field per value and in list
         // order. A reader that collects them in sequence keeps that order.

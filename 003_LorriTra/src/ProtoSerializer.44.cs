@@ -51,117 +51,117 @@ public sealed partial class ProtoSerializer : TypeModel
 					{
 						case 0:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Head;
+							slot = LorriTra.DataModel.SlotPortrait.NOSLOT;
 							break;
 						}
 						case 1:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Hair;
+							slot = LorriTra.DataModel.SlotPortrait.FACE;
 							break;
 						}
 						case 2:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.HairColor;
+							slot = LorriTra.DataModel.SlotPortrait.EYES;
 							break;
 						}
 						case 3:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Eyes;
+							slot = LorriTra.DataModel.SlotPortrait.NOSE;
 							break;
 						}
 						case 4:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.EyesColor;
+							slot = LorriTra.DataModel.SlotPortrait.MOUTH;
 							break;
 						}
 						case 5:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.EyeWear;
+							slot = LorriTra.DataModel.SlotPortrait.FACIAL_HAIR;
 							break;
 						}
 						case 6:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Moustache;
+							slot = LorriTra.DataModel.SlotPortrait.HAIR_BACK;
 							break;
 						}
 						case 7:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Mouth;
+							slot = LorriTra.DataModel.SlotPortrait.HAIR_FRONT;
 							break;
 						}
 						case 8:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Nose;
+							slot = LorriTra.DataModel.SlotPortrait.MORPHOLOGY;
 							break;
 						}
 						case 9:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.FaceColor;
+							slot = LorriTra.DataModel.SlotPortrait.EARS;
 							break;
 						}
 						case 10:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Neck;
+							slot = LorriTra.DataModel.SlotPortrait.JAW;
 							break;
 						}
 						case 11:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Back;
+							slot = LorriTra.DataModel.SlotPortrait.JERSEY;
 							break;
 						}
 						case 12:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.ChestColor;
+							slot = LorriTra.DataModel.SlotPortrait.HEADBAND;
 							break;
 						}
 						case 13:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Flag;
+							slot = LorriTra.DataModel.SlotPortrait.SUNGLASSES;
 							break;
 						}
 						case 14:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Blush;
+							slot = LorriTra.DataModel.SlotPortrait.NECKLACE;
 							break;
 						}
 						case 15:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.HeadOutline;
+							slot = LorriTra.DataModel.SlotPortrait.FACIAL_TATOO;
 							break;
 						}
 						case 16:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Chest;
+							slot = LorriTra.DataModel.SlotPortrait.NECK_TATOO;
 							break;
 						}
 						case 17:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Boots;
+							slot = LorriTra.DataModel.SlotPortrait.EYEBROWS;
 							break;
 						}
 						case 18:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Shorts;
+							slot = LorriTra.DataModel.SlotPortrait.TENNIS_CAP;
 							break;
 						}
 						case 19:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.RacketArm;
+							slot = LorriTra.DataModel.SlotPortrait.EARRINGS;
 							break;
 						}
 						case 20:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.RacketArmBand;
+							slot = LorriTra.DataModel.SlotPortrait.MASK;
 							break;
 						}
 						case 21:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.RaquetHand;
+							slot = LorriTra.DataModel.SlotPortrait.EAR_ACCESSORIES;
 							break;
 						}
 						case 22:
 						{
-							slot = LorriTra.DataModel.SlotPortrait.Number;
+							slot = LorriTra.DataModel.SlotPortrait.HEADPHONES;
 							break;
 						}
 						default:
@@ -190,102 +190,102 @@ public sealed partial class ProtoSerializer : TypeModel
 					{
 						case 0:
 						{
-							color = LorriTra.DataModel.ColorPortrait.None;
+							color = LorriTra.DataModel.ColorPortrait.NOCOLOR;
 							break;
 						}
 						case 1:
 						{
-							color = LorriTra.DataModel.ColorPortrait.Light;
+							color = LorriTra.DataModel.ColorPortrait.YELLOWSKIN;
 							break;
 						}
 						case 2:
 						{
-							color = LorriTra.DataModel.ColorPortrait.MediumLight;
+							color = LorriTra.DataModel.ColorPortrait.WHITESKIN;
 							break;
 						}
 						case 3:
 						{
-							color = LorriTra.DataModel.ColorPortrait.Medium;
+							color = LorriTra.DataModel.ColorPortrait.REDSKIN;
 							break;
 						}
 						case 4:
 						{
-							color = LorriTra.DataModel.ColorPortrait.MediumDark;
+							color = LorriTra.DataModel.ColorPortrait.BROWNSKIN;
 							break;
 						}
 						case 5:
 						{
-							color = LorriTra.DataModel.ColorPortrait.Dark;
+							color = LorriTra.DataModel.ColorPortrait.BLACKSKIN;
 							break;
 						}
 						case 6:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairWhite;
+							color = LorriTra.DataModel.ColorPortrait.BLONDLIGHTHAIR;
 							break;
 						}
 						case 7:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairPurple;
+							color = LorriTra.DataModel.ColorPortrait.BLONDHAIR;
 							break;
 						}
 						case 8:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairPink;
+							color = LorriTra.DataModel.ColorPortrait.REDHAIR;
 							break;
 						}
 						case 9:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairGreen;
+							color = LorriTra.DataModel.ColorPortrait.BROWNHAIR;
 							break;
 						}
 						case 10:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairBlue;
+							color = LorriTra.DataModel.ColorPortrait.BLACKHAIR;
 							break;
 						}
 						case 11:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairBrown;
+							color = LorriTra.DataModel.ColorPortrait.BLUEEYES;
 							break;
 						}
 						case 12:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairRed;
+							color = LorriTra.DataModel.ColorPortrait.GREENEYES;
 							break;
 						}
 						case 13:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairDarkGreen;
+							color = LorriTra.DataModel.ColorPortrait.BROWNEYES;
 							break;
 						}
 						case 14:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairGray;
+							color = LorriTra.DataModel.ColorPortrait.BLACKEYES;
 							break;
 						}
 						case 15:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairBrunWhite;
+							color = LorriTra.DataModel.ColorPortrait.YELLOWACCESSORY;
 							break;
 						}
 						case 16:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairBrunLight;
+							color = LorriTra.DataModel.ColorPortrait.GREENACCESSORY;
 							break;
 						}
 						case 17:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairBrunMedium;
+							color = LorriTra.DataModel.ColorPortrait.BLUEACCESSORY;
 							break;
 						}
 						case 18:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairBrunMediumLight;
+							color = LorriTra.DataModel.ColorPortrait.ORANGEACCESSORY;
 							break;
 						}
 						case 19:
 						{
-							color = LorriTra.DataModel.ColorPortrait.HairBrunDark;
+							color = LorriTra.DataModel.ColorPortrait.REDACCESSORY;
 							break;
 						}
 						default:
@@ -333,12 +333,12 @@ public sealed partial class ProtoSerializer : TypeModel
 					{
 						case 0:
 						{
-							defaultEntry = LorriTra.DataModel.DefaultEntryPortrait.StayDefault;
+							defaultEntry = LorriTra.DataModel.DefaultEntryPortrait.OTHER;
 							break;
 						}
 						case 1:
 						{
-							defaultEntry = LorriTra.DataModel.DefaultEntryPortrait.CanBeDisabled;
+							defaultEntry = LorriTra.DataModel.DefaultEntryPortrait.ISDEFAULT;
 							break;
 						}
 						default:
@@ -363,17 +363,17 @@ public sealed partial class ProtoSerializer : TypeModel
 					{
 						case 0:
 						{
-							itemState = LorriTra.DataModel.BodyItemState.Masterable;
+							itemState = LorriTra.DataModel.BodyItemState.IS_UNLOCK;
 							break;
 						}
 						case 1:
 						{
-							itemState = LorriTra.DataModel.BodyItemState.Mutable;
+							itemState = LorriTra.DataModel.BodyItemState.IS_LOCK;
 							break;
 						}
 						case 2:
 						{
-							itemState = LorriTra.DataModel.BodyItemState.Fixed;
+							itemState = LorriTra.DataModel.BodyItemState.IS_HIDE;
 							break;
 						}
 						default:
@@ -811,102 +811,102 @@ public sealed partial class ProtoSerializer : TypeModel
 			// been written.
 			switch (colorButton)
 			{
-				case LorriTra.DataModel.ColorPortrait.None:
+				case LorriTra.DataModel.ColorPortrait.NOCOLOR:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.Light:
+				case LorriTra.DataModel.ColorPortrait.YELLOWSKIN:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.MediumLight:
+				case LorriTra.DataModel.ColorPortrait.WHITESKIN:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.Medium:
+				case LorriTra.DataModel.ColorPortrait.REDSKIN:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.MediumDark:
+				case LorriTra.DataModel.ColorPortrait.BROWNSKIN:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.Dark:
+				case LorriTra.DataModel.ColorPortrait.BLACKSKIN:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairWhite:
+				case LorriTra.DataModel.ColorPortrait.BLONDLIGHTHAIR:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairPurple:
+				case LorriTra.DataModel.ColorPortrait.BLONDHAIR:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(7, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairPink:
+				case LorriTra.DataModel.ColorPortrait.REDHAIR:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(8, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairGreen:
+				case LorriTra.DataModel.ColorPortrait.BROWNHAIR:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(9, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairBlue:
+				case LorriTra.DataModel.ColorPortrait.BLACKHAIR:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(10, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairBrown:
+				case LorriTra.DataModel.ColorPortrait.BLUEEYES:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(11, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairRed:
+				case LorriTra.DataModel.ColorPortrait.GREENEYES:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(12, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairDarkGreen:
+				case LorriTra.DataModel.ColorPortrait.BROWNEYES:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(13, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairGray:
+				case LorriTra.DataModel.ColorPortrait.BLACKEYES:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(14, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairBrunWhite:
+				case LorriTra.DataModel.ColorPortrait.YELLOWACCESSORY:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(15, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairBrunLight:
+				case LorriTra.DataModel.ColorPortrait.GREENACCESSORY:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(16, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairBrunMedium:
+				case LorriTra.DataModel.ColorPortrait.BLUEACCESSORY:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(17, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairBrunMediumLight:
+				case LorriTra.DataModel.ColorPortrait.ORANGEACCESSORY:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(18, dest);
 					break;
 				}
-				case LorriTra.DataModel.ColorPortrait.HairBrunDark:
+				case LorriTra.DataModel.ColorPortrait.REDACCESSORY:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(19, dest);
 					break;

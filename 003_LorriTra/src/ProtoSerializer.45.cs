@@ -115,9 +115,9 @@ public sealed partial class ProtoSerializer : TypeModel {
                 // Wire values 1, 2 and 3 are mapped by hand to enum members. A wire value of 0, or
                 // any unlisted value, goes to ThrowEnumException and is not stored.
                 switch (tagValue) {
-                    case 1: winTag = NPCWinTag.NPCWon; break;
-                    case 2: winTag = NPCWinTag.NPCLost; break;
-                    case 3: winTag = NPCWinTag.NPCLostInRetirementRound; break;
+                    case 1: winTag = NPCWinTag.NoNPCWinTag; break;
+                    case 2: winTag = NPCWinTag.StraightsetWin_Against_Weaker; break;
+                    case 3: winTag = NPCWinTag.Win_Against_Weaker; break;
                     default: reader.ThrowEnumException(typeof(NPCWinTag), tagValue); break;
                 }
                 // The tag is assigned after the mapping, so only a value matched above reaches the

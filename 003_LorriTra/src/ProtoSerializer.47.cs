@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using ProtoBuf.Serializers;
 using ProtoBuf.Meta;
 
 #pragma warning disable CS0612, CS1591, CS3021
@@ -434,20 +433,20 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         // NotOwned is treated as the default and omitted, so a reader that finds no field 1 must
         // take that as NotOwned. The numbers written below (NotOwned 1, Owned 2, Expired 3), not
         // the C# enum values, are what saves hold, so they must not be renumbered.
-        if (local31 != LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory.CommunityGiftState.NotOwned)
+        if (local31 != LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory.CommunityGiftState.AVAILABLE)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory.CommunityGiftState local32 = local31;
 
-            if (local32 == LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory.CommunityGiftState.NotOwned)
+            if (local32 == LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory.CommunityGiftState.AVAILABLE)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             }
-            else if (local32 == LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory.CommunityGiftState.Owned)
+            else if (local32 == LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory.CommunityGiftState.SHOWN)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             }
-            else if (local32 == LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory.CommunityGiftState.Expired)
+            else if (local32 == LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory.CommunityGiftState.OUTDATED)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             }
@@ -523,28 +522,28 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         // Keyboard is the omitted default. The wire numbers are powers of two (1, 2, 4, 8, 16).
         // Only these five members have one, so any other value, a bitwise combination included,
         // throws below.
-        if (local40 != LorriTra.DataModel.StaffCategory.Keyboard)
+        if (local40 != LorriTra.DataModel.StaffCategory.TENNIS_COACH)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
             LorriTra.DataModel.StaffCategory local41 = local40;
 
-            if (local41 == LorriTra.DataModel.StaffCategory.Keyboard)
+            if (local41 == LorriTra.DataModel.StaffCategory.TENNIS_COACH)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             }
-            else if (local41 == LorriTra.DataModel.StaffCategory.Clipboard)
+            else if (local41 == LorriTra.DataModel.StaffCategory.FITNESS_TRAINER)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             }
-            else if (local41 == LorriTra.DataModel.StaffCategory.Computer)
+            else if (local41 == LorriTra.DataModel.StaffCategory.MASSEUR)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             }
-            else if (local41 == LorriTra.DataModel.StaffCategory.SoundBoard)
+            else if (local41 == LorriTra.DataModel.StaffCategory.PSYCHOLOGIST)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(8, dest);
             }
-            else if (local41 == LorriTra.DataModel.StaffCategory.BuzzerBoard)
+            else if (local41 == LorriTra.DataModel.StaffCategory.DOCTOR)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(16, dest);
             }
@@ -564,20 +563,20 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         // Any is the omitted default. The members map to 1 to 3 on the wire, and any other value
         // throws.
         LorriTra.DataModel.TrainingCategory local43 = instance.trainingCategory;
-        if (local43 != LorriTra.DataModel.TrainingCategory.Any)
+        if (local43 != LorriTra.DataModel.TrainingCategory.Physical)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
             LorriTra.DataModel.TrainingCategory local44 = local43;
 
-            if (local44 == LorriTra.DataModel.TrainingCategory.Any)
+            if (local44 == LorriTra.DataModel.TrainingCategory.Physical)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             }
-            else if (local44 == LorriTra.DataModel.TrainingCategory.Common)
+            else if (local44 == LorriTra.DataModel.TrainingCategory.Technical)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             }
-            else if (local44 == LorriTra.DataModel.TrainingCategory.Unique)
+            else if (local44 == LorriTra.DataModel.TrainingCategory.Mental)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             }

@@ -1,5 +1,5 @@
 using LorriTra.DataModel;
-using LorriTra.DataModel.PlayerProfile.Inventory;
+using static LorriTra.DataModel.PlayerProfile.Inventory;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -40,13 +40,13 @@ public sealed partial class ProtoSerializer : TypeModel
                     switch (num)
                     {
                         case 1:
-                            communityGiftState = CommunityGiftHistory.CommunityGiftState.Locked_SameSeasonAsPlayer;
+                            communityGiftState = CommunityGiftHistory.CommunityGiftState.AVAILABLE;
                             break;
                         case 2:
-                            communityGiftState = CommunityGiftHistory.CommunityGiftState.Obtained;
+                            communityGiftState = CommunityGiftHistory.CommunityGiftState.SHOWN;
                             break;
                         case 3:
-                            communityGiftState = CommunityGiftHistory.CommunityGiftState.Completed;
+                            communityGiftState = CommunityGiftHistory.CommunityGiftState.OUTDATED;
                             break;
                         default:
                             // If ThrowEnumException ever returned, the previous value of
@@ -134,19 +134,19 @@ public sealed partial class ProtoSerializer : TypeModel
                     switch (num)
                     {
                         case 1:
-                            staffCategory = StaffCategory.BattleMaster;
+                            staffCategory = StaffCategory.TENNIS_COACH;
                             break;
                         case 2:
-                            staffCategory = StaffCategory.TradeMaster;
+                            staffCategory = StaffCategory.FITNESS_TRAINER;
                             break;
                         case 4:
-                            staffCategory = StaffCategory.Explorer;
+                            staffCategory = StaffCategory.MASSEUR;
                             break;
                         case 8:
-                            staffCategory = StaffCategory.NatureStaff;
+                            staffCategory = StaffCategory.PSYCHOLOGIST;
                             break;
                         case 16:
-                            staffCategory = StaffCategory.Researcher;
+                            staffCategory = StaffCategory.DOCTOR;
                             break;
                         default:
                             source.ThrowEnumException(typeof(StaffCategory), num);
@@ -173,13 +173,13 @@ public sealed partial class ProtoSerializer : TypeModel
                     switch (num)
                     {
                         case 1:
-                            trainingCategory = TrainingCategory.Warrior;
+                            trainingCategory = TrainingCategory.Physical;
                             break;
                         case 2:
-                            trainingCategory = TrainingCategory.Caster;
+                            trainingCategory = TrainingCategory.Technical;
                             break;
                         case 3:
-                            trainingCategory = TrainingCategory.Priest;
+                            trainingCategory = TrainingCategory.Mental;
                             break;
                         default:
                             source.ThrowEnumException(typeof(TrainingCategory), num);
@@ -217,17 +217,17 @@ public sealed partial class ProtoSerializer : TypeModel
                 ProtoWriter.ThrowEnumException(dest, obj);
                 break;
             }
-            case CommunityGiftHistory.CommunityGiftState.Locked_SameSeasonAsPlayer:
+            case CommunityGiftHistory.CommunityGiftState.AVAILABLE:
             {
                 ProtoWriter.WriteInt32(1, dest);
                 break;
             }
-            case CommunityGiftHistory.CommunityGiftState.Obtained:
+            case CommunityGiftHistory.CommunityGiftState.SHOWN:
             {
                 ProtoWriter.WriteInt32(2, dest);
                 break;
             }
-            case CommunityGiftHistory.CommunityGiftState.Completed:
+            case CommunityGiftHistory.CommunityGiftState.OUTDATED:
             {
                 ProtoWriter.WriteInt32(3, dest);
                 break;
@@ -255,17 +255,17 @@ public sealed partial class ProtoSerializer : TypeModel
             }
             case 1:
             {
-                communityGiftState = CommunityGiftHistory.CommunityGiftState.Locked_SameSeasonAsPlayer;
+                communityGiftState = CommunityGiftHistory.CommunityGiftState.AVAILABLE;
                 break;
             }
             case 2:
             {
-                communityGiftState = CommunityGiftHistory.CommunityGiftState.Obtained;
+                communityGiftState = CommunityGiftHistory.CommunityGiftState.SHOWN;
                 break;
             }
             case 3:
             {
-                communityGiftState = CommunityGiftHistory.CommunityGiftState.Completed;
+                communityGiftState = CommunityGiftHistory.CommunityGiftState.OUTDATED;
                 break;
             }
         }

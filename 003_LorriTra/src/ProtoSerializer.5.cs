@@ -16,20 +16,20 @@ public sealed partial class ProtoSerializer : TypeModel
         // wire value until a case is added for it here.
         switch (x)
         {
-            case AdsUnitType.None: ProtoWriter.WriteInt32((int)0, dest); break;
-            case AdsUnitType.DailyLoginReward0: ProtoWriter.WriteInt32((int)1, dest); break;
-            case AdsUnitType.DailyLoginReward1: ProtoWriter.WriteInt32((int)2, dest); break;
-            case AdsUnitType.DailyLoginReward2: ProtoWriter.WriteInt32((int)3, dest); break;
-            case AdsUnitType.DailyLoginReward3: ProtoWriter.WriteInt32((int)4, dest); break;
-            case AdsUnitType.DailyLoginReward4: ProtoWriter.WriteInt32((int)5, dest); break;
-            case AdsUnitType.DailyLoginReward5: ProtoWriter.WriteInt32((int)6, dest); break;
-            case AdsUnitType.DailyLoginReward6: ProtoWriter.WriteInt32((int)7, dest); break;
-            case AdsUnitType.TournamentRewardRank0: ProtoWriter.WriteInt32((int)8, dest); break;
-            case AdsUnitType.TournamentRewardRank1: ProtoWriter.WriteInt32((int)9, dest); break;
-            case AdsUnitType.TournamentRewardRank2: ProtoWriter.WriteInt32((int)10, dest); break;
-            case AdsUnitType.TournamentRewardRank3: ProtoWriter.WriteInt32((int)11, dest); break;
-            case AdsUnitType.TournamentRewardRank4: ProtoWriter.WriteInt32((int)12, dest); break;
-            case AdsUnitType.TournamentRewardRank5: ProtoWriter.WriteInt32((int)13, dest); break;
+            case AdsUnitType.Unknow: ProtoWriter.WriteInt32((int)0, dest); break;
+            case AdsUnitType.RVStaff: ProtoWriter.WriteInt32((int)1, dest); break;
+            case AdsUnitType.RVTraining: ProtoWriter.WriteInt32((int)2, dest); break;
+            case AdsUnitType.RVEnergy: ProtoWriter.WriteInt32((int)3, dest); break;
+            case AdsUnitType.RVHardCurrency: ProtoWriter.WriteInt32((int)4, dest); break;
+            case AdsUnitType.RVSoftCurrency: ProtoWriter.WriteInt32((int)5, dest); break;
+            case AdsUnitType.RVWorldMap: ProtoWriter.WriteInt32((int)6, dest); break;
+            case AdsUnitType.RVPostMatch: ProtoWriter.WriteInt32((int)7, dest); break;
+            case AdsUnitType.Offerwall: ProtoWriter.WriteInt32((int)8, dest); break;
+            case AdsUnitType.All: ProtoWriter.WriteInt32((int)9, dest); break;
+            case AdsUnitType.AllRV: ProtoWriter.WriteInt32((int)10, dest); break;
+            case AdsUnitType.InterWorldMap: ProtoWriter.WriteInt32((int)11, dest); break;
+            case AdsUnitType.InterPostMatch: ProtoWriter.WriteInt32((int)12, dest); break;
+            case AdsUnitType.AllInter: ProtoWriter.WriteInt32((int)13, dest); break;
             // Any value without a case, such as a value cast from an unlisted int, throws instead
             // of writing something that could not be read back.
             default: ProtoWriter.ThrowEnumException(dest, x); break;
@@ -47,20 +47,20 @@ public sealed partial class ProtoSerializer : TypeModel
         int value = source.ReadInt32();
         switch (value)
         {
-            case (int)0: result = AdsUnitType.None; break;
-            case (int)1: result = AdsUnitType.DailyLoginReward0; break;
-            case (int)2: result = AdsUnitType.DailyLoginReward1; break;
-            case (int)3: result = AdsUnitType.DailyLoginReward2; break;
-            case (int)4: result = AdsUnitType.DailyLoginReward3; break;
-            case (int)5: result = AdsUnitType.DailyLoginReward4; break;
-            case (int)6: result = AdsUnitType.DailyLoginReward5; break;
-            case (int)7: result = AdsUnitType.DailyLoginReward6; break;
-            case (int)8: result = AdsUnitType.TournamentRewardRank0; break;
-            case (int)9: result = AdsUnitType.TournamentRewardRank1; break;
-            case (int)10: result = AdsUnitType.TournamentRewardRank2; break;
-            case (int)11: result = AdsUnitType.TournamentRewardRank3; break;
-            case (int)12: result = AdsUnitType.TournamentRewardRank4; break;
-            case (int)13: result = AdsUnitType.TournamentRewardRank5; break;
+            case (int)0: result = AdsUnitType.Unknow; break;
+            case (int)1: result = AdsUnitType.RVStaff; break;
+            case (int)2: result = AdsUnitType.RVTraining; break;
+            case (int)3: result = AdsUnitType.RVEnergy; break;
+            case (int)4: result = AdsUnitType.RVHardCurrency; break;
+            case (int)5: result = AdsUnitType.RVSoftCurrency; break;
+            case (int)6: result = AdsUnitType.RVWorldMap; break;
+            case (int)7: result = AdsUnitType.RVPostMatch; break;
+            case (int)8: result = AdsUnitType.Offerwall; break;
+            case (int)9: result = AdsUnitType.All; break;
+            case (int)10: result = AdsUnitType.AllRV; break;
+            case (int)11: result = AdsUnitType.InterWorldMap; break;
+            case (int)12: result = AdsUnitType.InterPostMatch; break;
+            case (int)13: result = AdsUnitType.AllInter; break;
             // Unknown numbers, such as values from newer data, throw here rather than falling back
             // to None.
             default: source.ThrowEnumException(typeof(AdsUnitType), value); break;

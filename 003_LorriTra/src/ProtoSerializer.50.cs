@@ -19,23 +19,23 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             var value = typedObj.key;
             // Unknown is never written, so the Unknown case below is unreachable from here. A
             // reader that sees no field 1 leaves key as the constructor set it.
-            if(value != LorriTra.DataModel.EarningType.Unknown)
+            if(value != LorriTra.DataModel.EarningType.BASE_REWARD)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 switch (value)
                 {
                     // Each kind has a fixed wire number that must match the table in Read.
                     // Changing one side alone makes stored data decode as another kind or fail.
-                    case LorriTra.DataModel.EarningType.Unknown: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                    case LorriTra.DataModel.EarningType.LastMatchStat: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                    case LorriTra.DataModel.EarningType.TotalMatchStat: ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
-                    case LorriTra.DataModel.EarningType.DefaultStat: ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
-                    case LorriTra.DataModel.EarningType.TotalMatchStatEvent: ProtoBuf.ProtoWriter.WriteInt32(15, writer); break;
-                    case LorriTra.DataModel.EarningType.TotalMatchStatPerk: ProtoBuf.ProtoWriter.WriteInt32(16, writer); break;
-                    case LorriTra.DataModel.EarningType.TotalMatchStatBp: ProtoBuf.ProtoWriter.WriteInt32(32, writer); break;
-                    case LorriTra.DataModel.EarningType.BpCurrency: ProtoBuf.ProtoWriter.WriteInt32(64, writer); break;
-                    case LorriTra.DataModel.EarningType.Loot: ProtoBuf.ProtoWriter.WriteInt32(128, writer); break;
-                    case LorriTra.DataModel.EarningType.CosmeticEarning: ProtoBuf.ProtoWriter.WriteInt32(240, writer); break;
+                    case LorriTra.DataModel.EarningType.BASE_REWARD: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                    case LorriTra.DataModel.EarningType.RESULT_REWARD: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                    case LorriTra.DataModel.EarningType.RANK_DIFFERENCE_REWARD: ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+                    case LorriTra.DataModel.EarningType.ROUND_REWARD: ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
+                    case LorriTra.DataModel.EarningType.STAFF_SALARY: ProtoBuf.ProtoWriter.WriteInt32(15, writer); break;
+                    case LorriTra.DataModel.EarningType.UNIQUE_ENTRY: ProtoBuf.ProtoWriter.WriteInt32(16, writer); break;
+                    case LorriTra.DataModel.EarningType.MATCH_EXPERIENCE_REWARD: ProtoBuf.ProtoWriter.WriteInt32(32, writer); break;
+                    case LorriTra.DataModel.EarningType.MATCH_SOFT_CURRENCY_REWARD: ProtoBuf.ProtoWriter.WriteInt32(64, writer); break;
+                    case LorriTra.DataModel.EarningType.TOURNAMENT_HARD_CURRENCY_REWARD: ProtoBuf.ProtoWriter.WriteInt32(128, writer); break;
+                    case LorriTra.DataModel.EarningType.LEVELUP_HARD_CURRENCY_REWARD: ProtoBuf.ProtoWriter.WriteInt32(240, writer); break;
                     // A value outside the listed kinds, such as an integer cast to EarningType,
                     // throws instead of writing a number the reader would reject.
                     default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
@@ -49,7 +49,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             // as zero if the constructor leaves it zero.
             if(value != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 // Negative values are still written, each taking ten bytes, because int32 varints
                 // are sign-extended to 64 bits.
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -60,7 +60,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             var value = typedObj.value2;
             if(value != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -88,16 +88,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         // Mirror of the table in Write. Both must list the same pairs.
                         switch (x)
                         {
-                            case 1: typedObj.key = LorriTra.DataModel.EarningType.Unknown; break;
-                            case 2: typedObj.key = LorriTra.DataModel.EarningType.LastMatchStat; break;
-                            case 4: typedObj.key = LorriTra.DataModel.EarningType.TotalMatchStat; break;
-                            case 8: typedObj.key = LorriTra.DataModel.EarningType.DefaultStat; break;
-                            case 15: typedObj.key = LorriTra.DataModel.EarningType.TotalMatchStatEvent; break;
-                            case 16: typedObj.key = LorriTra.DataModel.EarningType.TotalMatchStatPerk; break;
-                            case 32: typedObj.key = LorriTra.DataModel.EarningType.TotalMatchStatBp; break;
-                            case 64: typedObj.key = LorriTra.DataModel.EarningType.BpCurrency; break;
-                            case 128: typedObj.key = LorriTra.DataModel.EarningType.Loot; break;
-                            case 240: typedObj.key = LorriTra.DataModel.EarningType.CosmeticEarning; break;
+                            case 1: typedObj.key = LorriTra.DataModel.EarningType.BASE_REWARD; break;
+                            case 2: typedObj.key = LorriTra.DataModel.EarningType.RESULT_REWARD; break;
+                            case 4: typedObj.key = LorriTra.DataModel.EarningType.RANK_DIFFERENCE_REWARD; break;
+                            case 8: typedObj.key = LorriTra.DataModel.EarningType.ROUND_REWARD; break;
+                            case 15: typedObj.key = LorriTra.DataModel.EarningType.STAFF_SALARY; break;
+                            case 16: typedObj.key = LorriTra.DataModel.EarningType.UNIQUE_ENTRY; break;
+                            case 32: typedObj.key = LorriTra.DataModel.EarningType.MATCH_EXPERIENCE_REWARD; break;
+                            case 64: typedObj.key = LorriTra.DataModel.EarningType.MATCH_SOFT_CURRENCY_REWARD; break;
+                            case 128: typedObj.key = LorriTra.DataModel.EarningType.TOURNAMENT_HARD_CURRENCY_REWARD; break;
+                            case 240: typedObj.key = LorriTra.DataModel.EarningType.LEVELUP_HARD_CURRENCY_REWARD; break;
                             // An unlisted wire number throws, so unknown kinds are rejected rather
                             // than kept.
                             default: reader.ThrowEnumException(typeof(LorriTra.DataModel.EarningType), x); break;
@@ -208,7 +208,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             var value = typedObj.value;
             if(value != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -354,14 +354,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             var value = typedObj.type;
             // Undefined is wire 0 and is never written, so a missing type field and Undefined read
             // back the same way unless the constructor sets another type.
-            if(value != LorriTra.DataModel.ProfileType.Undefined)
+            if(value != LorriTra.DataModel.ProfileType.NONE)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 switch (value)
                 {
-                    case LorriTra.DataModel.ProfileType.Undefined: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-                    case LorriTra.DataModel.ProfileType.Player: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                    case LorriTra.DataModel.ProfileType.Monster: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                    case LorriTra.DataModel.ProfileType.NONE: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                    case LorriTra.DataModel.ProfileType.PLAYABLE: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                    case LorriTra.DataModel.ProfileType.NONPLAYABLE: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
                     default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
                 }
             }
@@ -389,9 +389,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         var x = reader.ReadInt32();
                         switch (x)
                         {
-                            case 0: typedObj.type = LorriTra.DataModel.ProfileType.Undefined; break;
-                            case 1: typedObj.type = LorriTra.DataModel.ProfileType.Player; break;
-                            case 2: typedObj.type = LorriTra.DataModel.ProfileType.Monster; break;
+                            case 0: typedObj.type = LorriTra.DataModel.ProfileType.NONE; break;
+                            case 1: typedObj.type = LorriTra.DataModel.ProfileType.PLAYABLE; break;
+                            case 2: typedObj.type = LorriTra.DataModel.ProfileType.NONPLAYABLE; break;
                             // Any type number besides 0, 1 and 2 throws, failing the whole read.
                             default: reader.ThrowEnumException(typeof(LorriTra.DataModel.ProfileType), x); break;
                         }
@@ -418,13 +418,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         {
             var value = typedObj.firstTab;
             // Earning is wire 0 and is never written. Only EventCurrency puts field 1 on the wire.
-            if(value != LorriTra.DataModel.DefaultTab.Earning)
+            if(value != LorriTra.DataModel.DefaultTab.RECORD)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 switch (value)
                 {
-                    case LorriTra.DataModel.DefaultTab.Earning: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-                    case LorriTra.DataModel.DefaultTab.EventCurrency: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                    case LorriTra.DataModel.DefaultTab.RECORD: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                    case LorriTra.DataModel.DefaultTab.STATS: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
                     default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
                 }
             }
@@ -438,13 +438,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 // duplicates are kept. A null or empty list writes nothing.
                 foreach(var item in value)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                     switch (item)
                     {
-                        case LorriTra.DataModel.OrderStats.Victory: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-                        case LorriTra.DataModel.OrderStats.Kill: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                        case LorriTra.DataModel.OrderStats.KillingPoints: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                        case LorriTra.DataModel.OrderStats.WinningStreak: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                        case LorriTra.DataModel.OrderStats.RankEvolution: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                        case LorriTra.DataModel.OrderStats.WinLossRatio: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                        case LorriTra.DataModel.OrderStats.TennisStats: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                        case LorriTra.DataModel.OrderStats.MostFaced: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
                         // A value outside the four listed stats throws partway through the
                         // message.
                         default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, item); break;
@@ -461,7 +461,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 // bytes.
                 foreach(var item in value)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }

@@ -22,7 +22,7 @@ global::System.Int32 tmp503sub = obj.weight;
 // Zero is the default and is skipped. A nonzero value costs a header byte plus its varint: weight
 // 300 is written as 0x10 (field 2 shifted left by 3, wire type 0) followed by 0xAC 0x02. A
 // negative value always takes 10 varint bytes.
-if (tmp503sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+if (tmp503sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp503sub, dest);}
   // Fields kept from an earlier read that this type does not know are written back after the known
   // ones, so data added by newer writers survives a read-write cycle.
@@ -138,7 +138,7 @@ return obj;
 if (obj.GetType() != typeof(LorriTra.DataModel.ProfileEthnicCharacteristic.PortraitWeightsPerEthnicGroup)) TypeModel.ThrowUnexpectedSubtype(typeof(LorriTra.DataModel.ProfileEthnicCharacteristic.PortraitWeightsPerEthnicGroup), obj.GetType());
 global::System.Int32 tmp517sub = obj.ethnicGroup;
 // An ethnic group of 0 is not written, and reads back as whatever the constructor assigns.
-if (tmp517sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+if (tmp517sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp517sub, dest);}
 global::System.Collections.Generic.List<global::System.Int32> tmp518sub = (global::System.Collections.Generic.List<global::System.Int32>)obj.itemWeights;
 if(((object)(tmp518sub)) != null)
@@ -149,7 +149,7 @@ if(((object)(tmp518sub)) != null)
     global::System.Int32 val = (global::System.Int32)en.Current;
       // Elements are written unpacked, one varint header each. Unlike the scalar fields, zero
       // elements are still written, so list positions survive a round trip.
-      ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       ProtoWriter.WriteInt32(val, dest);
   }
 }
@@ -182,7 +182,7 @@ global::System.Collections.Generic.List<global::System.Int32> val1 = val0;
     SubItemToken token = ProtoReader.StartSubItem(source);
       // Reads varints until the packed block's length prefix is used up; an empty block adds
       // nothing.
-      while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+      while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
         val0.Add(source.ReadInt32());
       }
     ProtoReader.EndSubItem(token, source);
@@ -208,10 +208,10 @@ ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 ProtoWriter.WriteString(tmp520sub, dest);}
 }
 global::System.Int32 tmp521sub = obj.ethnicGroup;
-if (tmp521sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+if (tmp521sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp521sub, dest);}
 global::System.Int32 tmp522sub = obj.weight;
-if (tmp522sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+if (tmp522sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp522sub, dest);}
   ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
   }
@@ -246,10 +246,10 @@ return obj;
   {
 if (obj.GetType() != typeof(LorriTra.DataModel.ProfileHeight)) TypeModel.ThrowUnexpectedSubtype(typeof(LorriTra.DataModel.ProfileHeight), obj.GetType());
 global::System.Int32 tmp526sub = obj.height;
-if (tmp526sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+if (tmp526sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp526sub, dest);}
 global::System.Int32 tmp527sub = obj.randomWeight;
-if (tmp527sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+if (tmp527sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp527sub, dest);}
   ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
   }
@@ -287,7 +287,7 @@ ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 ProtoWriter.WriteString(tmp530sub, dest);}
 }
 global::System.Int32 tmp531sub = obj.ethnicGroup;
-if (tmp531sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+if (tmp531sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp531sub, dest);}
 global::System.Collections.Generic.List<global::System.String> tmp532sub = (global::System.Collections.Generic.List<global::System.String>)obj.firstNames;
 if(((object)(tmp532sub)) != null)
@@ -362,18 +362,18 @@ return obj;
   {
 // The header is always written, even for Man, whose wire value is 0. Enum values are not skipped
 // as defaults here.
-ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 switch (obj)
             {
               // Wire numbers are mapped member by member, so renumbering the C# enum does not
               // change the stored data as long as these cases are kept.
-              case LorriTra.DataModel.ProfileType.Man:
+              case LorriTra.DataModel.ProfileType.NONE:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-              case LorriTra.DataModel.ProfileType.Woman:
+              case LorriTra.DataModel.ProfileType.PLAYABLE:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-              case LorriTra.DataModel.ProfileType.Both:
+              case LorriTra.DataModel.ProfileType.NONPLAYABLE:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
               default:
@@ -390,13 +390,13 @@ int value = source.ReadInt32();
 switch (value)
             {
               case 0:
-                result = LorriTra.DataModel.ProfileType.Man;
+                result = LorriTra.DataModel.ProfileType.NONE;
                 break;
               case 1:
-                result = LorriTra.DataModel.ProfileType.Woman;
+                result = LorriTra.DataModel.ProfileType.PLAYABLE;
                 break;
               case 2:
-                result = LorriTra.DataModel.ProfileType.Both;
+                result = LorriTra.DataModel.ProfileType.NONPLAYABLE;
                 break;
               default:
                 // An unknown number from the stream throws instead of being cast into an undefined
@@ -412,13 +412,13 @@ if (obj.GetType() != typeof(LorriTra.DataModel.ProfileWeight)) TypeModel.ThrowUn
 global::System.Int32 tmp541sub = obj.height;
 // Each of height, minWeight and maxWeight is skipped independently when zero, so a row with only
 // maxWeight set writes a single field.
-if (tmp541sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+if (tmp541sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp541sub, dest);}
 global::System.Int32 tmp542sub = obj.minWeight;
-if (tmp542sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+if (tmp542sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp542sub, dest);}
 global::System.Int32 tmp543sub = obj.maxWeight;
-if (tmp543sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+if (tmp543sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp543sub, dest);}
   ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
   }
@@ -526,7 +526,7 @@ ProtoWriter.WriteString(tmp553sub, dest);}
 }
 global::System.Int32 tmp554sub = obj.delayBeforeThisNotification;
 // A delay of 0 is not written, so it cannot be told apart from a delay that was never set.
-if (tmp554sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+if (tmp554sub != (default(global::System.Int32))){ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp554sub, dest);}
   ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
   }

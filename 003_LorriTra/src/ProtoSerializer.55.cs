@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LorriTra.DataModel;
 using ProtoBuf;
-using ProtoBuf.Compiler;
 using ProtoBuf.Meta;
 
 
@@ -476,28 +475,28 @@ public sealed partial class ProtoSerializer : TypeModel
 		// Each enum member is mapped explicitly to a fixed wire number 0 to 3. Reordering or
 		// renumbering the enum does not change stored data, but a member outside these four
 		// throws.
-		bool flag = a == ServiceResult.Success;
+		bool flag = a == ServiceResult.Ace;
 		if (flag)
 		{
 			ProtoWriter.WriteInt32(0, b);
 		}
 		else
 		{
-			bool flag2 = a == ServiceResult.Fail;
+			bool flag2 = a == ServiceResult.DoubleFault;
 			if (flag2)
 			{
 				ProtoWriter.WriteInt32(1, b);
 			}
 			else
 			{
-				bool flag3 = a == ServiceResult.NotValid;
+				bool flag3 = a == ServiceResult.FirstService;
 				if (flag3)
 				{
 					ProtoWriter.WriteInt32(2, b);
 				}
 				else
 				{
-					bool flag4 = a == ServiceResult.ServerError;
+					bool flag4 = a == ServiceResult.SecondService;
 					if (flag4)
 					{
 						ProtoWriter.WriteInt32(3, b);
@@ -529,26 +528,26 @@ public sealed partial class ProtoSerializer : TypeModel
 						// Any wire number outside 0 to 3 throws. The assignment after it only
 						// satisfies definite assignment.
 						b.ThrowEnumException(typeof(ServiceResult), num);
-						result = ServiceResult.Success;
+						result = ServiceResult.Ace;
 					}
 					else
 					{
-						result = ServiceResult.ServerError;
+						result = ServiceResult.SecondService;
 					}
 				}
 				else
 				{
-					result = ServiceResult.NotValid;
+					result = ServiceResult.FirstService;
 				}
 			}
 			else
 			{
-				result = ServiceResult.Fail;
+				result = ServiceResult.DoubleFault;
 			}
 		}
 		else
 		{
-			result = ServiceResult.Success;
+			result = ServiceResult.Ace;
 		}
 		return result;
 	}

@@ -14,7 +14,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         // Zero is treated as absent and not written, so a key of 0 reads back as whatever a new
         // instance holds.
         if(num != (default(int))) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // WriteInt32 sign-extends negatives, so a negative value takes 10 bytes on the wire
             // while 1 takes one byte.
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
@@ -23,7 +23,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         }
         int valueProbabilities = obj.valueProbabilities;
         if(valueProbabilities != (default(int))) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(valueProbabilities, dest);
         }
         else {
@@ -88,7 +88,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         // A rule with zero interviews done is written without field 1 and reads back as whatever a
         // new instance holds for numberInterviewsDone.
         if(num != (default(int))) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
         else {
@@ -96,7 +96,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         int probabilitiesPercent = obj.probabilitiesPercentNextInterview;
         // A zero percentage is omitted like any other zero field.
         if(probabilitiesPercent != (default(int))) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(probabilitiesPercent, dest);
         }
         else {
@@ -175,14 +175,14 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         // other zero field.
         int num = obj.quoteRankMin;
         if(num != (default(int))) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
         else {
         }
         int quoteRankMax = obj.quoteRankMax;
         if(quoteRankMax != (default(int))) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(quoteRankMax, dest);
         }
         else {
@@ -261,7 +261,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         int num = obj.rank;
         // A rank of 0 is not written and reads back as the constructor default.
         if(num != (default(int))) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
         else {
@@ -274,7 +274,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
             // Written unpacked, so every element carries its own field 2 header; three elements
             // cost three headers. A null list and an empty list both write nothing.
             foreach (int item in items) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(item, dest);
             }
         }
@@ -320,7 +320,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                         global::ProtoBuf.SubItemToken _sub = ProtoBuf.ProtoReader.StartSubItem(source);
                         // Reads varints until the end of the length-delimited block opened by
                         // StartSubItem.
-                        while(ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                             int newItem = source.ReadInt32();
                             list.Add(newItem);
                         }
@@ -441,91 +441,91 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         // of this method. On read, a missing field 1 leaves name as a new Skill holds it.
         // Persuasion therefore survives a round trip only if a fresh instance starts with that
         // value.
-        if(skillName != global::LorriTra.DataModel.SkillType.Persuasion) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        if(skillName != global::LorriTra.DataModel.SkillType.Serve) {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::LorriTra.DataModel.SkillType skillType = skillName;
             // Each member has a fixed wire number that need not follow declaration order or be
             // contiguous. Attraction is 26 while ArtDePersuasion is 22, and 6 to 8 are not used.
             // These numbers must match the read switch exactly; renumbering one side makes stored
             // data decode to a different skill or throw.
             switch(skillType) {
-                case global::LorriTra.DataModel.SkillType.Persuasion: {
+                case global::LorriTra.DataModel.SkillType.Serve: {
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Search: {
+                case global::LorriTra.DataModel.SkillType.Return: {
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Psychology: {
+                case global::LorriTra.DataModel.SkillType.Forehand: {
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Suspiciousness: {
+                case global::LorriTra.DataModel.SkillType.Backhand: {
                     ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Spot: {
+                case global::LorriTra.DataModel.SkillType.Technique: {
                     ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Advantage: {
+                case global::LorriTra.DataModel.SkillType.Volley: {
                     ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Quality: {
+                case global::LorriTra.DataModel.SkillType.Power: {
                     ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Affluence: {
+                case global::LorriTra.DataModel.SkillType.Speed: {
                     ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Series: {
+                case global::LorriTra.DataModel.SkillType.Endurance: {
                     ProtoBuf.ProtoWriter.WriteInt32(14, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Speed: {
+                case global::LorriTra.DataModel.SkillType.Footwork: {
                     ProtoBuf.ProtoWriter.WriteInt32(15, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.FinalJournee: {
+                case global::LorriTra.DataModel.SkillType.Recovery: {
                     ProtoBuf.ProtoWriter.WriteInt32(17, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.TournoiQB: {
+                case global::LorriTra.DataModel.SkillType.Explosiveness: {
                     ProtoBuf.ProtoWriter.WriteInt32(18, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Attraction: {
+                case global::LorriTra.DataModel.SkillType.Focus: {
                     ProtoBuf.ProtoWriter.WriteInt32(26, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.ArtDePersuasion: {
+                case global::LorriTra.DataModel.SkillType.FightingSpirit: {
                     ProtoBuf.ProtoWriter.WriteInt32(22, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.ArtDeChercher: {
+                case global::LorriTra.DataModel.SkillType.Momentum: {
                     ProtoBuf.ProtoWriter.WriteInt32(23, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.Cruelty: {
+                case global::LorriTra.DataModel.SkillType.PressureControl: {
                     ProtoBuf.ProtoWriter.WriteInt32(27, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.InterviewVoiceExpressivness: {
+                case global::LorriTra.DataModel.SkillType.HardWorker: {
                     ProtoBuf.ProtoWriter.WriteInt32(25, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.InterviewVoiceSensitivity: {
+                case global::LorriTra.DataModel.SkillType.EagerForPlaying: {
                     ProtoBuf.ProtoWriter.WriteInt32(28, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.VoiceRiskHigh: {
+                case global::LorriTra.DataModel.SkillType._NEGATIVE_STATES: {
                     ProtoBuf.ProtoWriter.WriteInt32(50, dest);
                     break;
                 }
-                case global::LorriTra.DataModel.SkillType.VoiceRiskVerySenstive: {
+                case global::LorriTra.DataModel.SkillType._POSITIVE_STATES: {
                     ProtoBuf.ProtoWriter.WriteInt32(51, dest);
                     break;
                 }
@@ -571,83 +571,83 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                     // example 6 or 24, throws instead of leaving name unchanged.
                     switch(tmp) {
                         case 1: {
-                            __value = global::LorriTra.DataModel.SkillType.Persuasion;
+                            __value = global::LorriTra.DataModel.SkillType.Serve;
                             break;
                         }
                         case 2: {
-                            __value = global::LorriTra.DataModel.SkillType.Search;
+                            __value = global::LorriTra.DataModel.SkillType.Return;
                             break;
                         }
                         case 3: {
-                            __value = global::LorriTra.DataModel.SkillType.Psychology;
+                            __value = global::LorriTra.DataModel.SkillType.Forehand;
                             break;
                         }
                         case 4: {
-                            __value = global::LorriTra.DataModel.SkillType.Suspiciousness;
+                            __value = global::LorriTra.DataModel.SkillType.Backhand;
                             break;
                         }
                         case 5: {
-                            __value = global::LorriTra.DataModel.SkillType.Spot;
+                            __value = global::LorriTra.DataModel.SkillType.Technique;
                             break;
                         }
                         case 9: {
-                            __value = global::LorriTra.DataModel.SkillType.Advantage;
+                            __value = global::LorriTra.DataModel.SkillType.Volley;
                             break;
                         }
                         case 12: {
-                            __value = global::LorriTra.DataModel.SkillType.Quality;
+                            __value = global::LorriTra.DataModel.SkillType.Power;
                             break;
                         }
                         case 13: {
-                            __value = global::LorriTra.DataModel.SkillType.Affluence;
-                            break;
-                        }
-                        case 14: {
-                            __value = global::LorriTra.DataModel.SkillType.Series;
-                            break;
-                        }
-                        case 15: {
                             __value = global::LorriTra.DataModel.SkillType.Speed;
                             break;
                         }
+                        case 14: {
+                            __value = global::LorriTra.DataModel.SkillType.Endurance;
+                            break;
+                        }
+                        case 15: {
+                            __value = global::LorriTra.DataModel.SkillType.Footwork;
+                            break;
+                        }
                         case 17: {
-                            __value = global::LorriTra.DataModel.SkillType.FinalJournee;
+                            __value = global::LorriTra.DataModel.SkillType.Recovery;
                             break;
                         }
                         case 18: {
-                            __value = global::LorriTra.DataModel.SkillType.TournoiQB;
+                            __value = global::LorriTra.DataModel.SkillType.Explosiveness;
                             break;
                         }
                         case 26: {
-                            __value = global::LorriTra.DataModel.SkillType.Attraction;
+                            __value = global::LorriTra.DataModel.SkillType.Focus;
                             break;
                         }
                         case 22: {
-                            __value = global::LorriTra.DataModel.SkillType.ArtDePersuasion;
+                            __value = global::LorriTra.DataModel.SkillType.FightingSpirit;
                             break;
                         }
                         case 23: {
-                            __value = global::LorriTra.DataModel.SkillType.ArtDeChercher;
+                            __value = global::LorriTra.DataModel.SkillType.Momentum;
                             break;
                         }
                         case 27: {
-                            __value = global::LorriTra.DataModel.SkillType.Cruelty;
+                            __value = global::LorriTra.DataModel.SkillType.PressureControl;
                             break;
                         }
                         case 25: {
-                            __value = global::LorriTra.DataModel.SkillType.InterviewVoiceExpressivness;
+                            __value = global::LorriTra.DataModel.SkillType.HardWorker;
                             break;
                         }
                         case 28: {
-                            __value = global::LorriTra.DataModel.SkillType.InterviewVoiceSensitivity;
+                            __value = global::LorriTra.DataModel.SkillType.EagerForPlaying;
                             break;
                         }
                         case 50: {
-                            __value = global::LorriTra.DataModel.SkillType.VoiceRiskHigh;
+                            __value = global::LorriTra.DataModel.SkillType._NEGATIVE_STATES;
                             break;
                         }
                         case 51: {
-                            __value = global::LorriTra.DataModel.SkillType.VoiceRiskVerySenstive;
+                            __value = global::LorriTra.DataModel.SkillType._POSITIVE_STATES;
                             break;
                         }
                         default: {

@@ -19,7 +19,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 			// Zero is never written, so after a read the field keeps its constructed value. A
 			// negative rank still costs a 10-byte varint because WriteInt32 sign-extends it.
 			if (val != 0) {
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}
 		}
@@ -27,7 +27,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 			int val;
 			val = obj.minRank;
 			if (val != 0) {
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}
 		}
@@ -55,50 +55,50 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 			foreach (SkillType loopval in obj.skills) {
 				// Each element gets its own varint header. For example, [blade, cleaving] becomes
 				// 0x28 0x02 0x28 0x05, since (5<<3)|0 = 40 = 0x28.
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 				// Wire numbers do not follow declaration order and leave gaps, such as 6 to 8, 10,
 				// 11 and 16. This table must stay identical to the ones in both Read paths and in
 				// Write(SkillType), or values will change meaning across a round trip.
 				switch(loopval) {
-					case SkillType.none:ProtoWriter.WriteInt32(1, dest);
+					case SkillType.Serve:ProtoWriter.WriteInt32(1, dest);
 						break;
-					case SkillType.blade:ProtoWriter.WriteInt32(2, dest);
+					case SkillType.Return:ProtoWriter.WriteInt32(2, dest);
 						break;
-					case SkillType.blunt:ProtoWriter.WriteInt32(3, dest);
+					case SkillType.Forehand:ProtoWriter.WriteInt32(3, dest);
 						break;
-					case SkillType.piercing:ProtoWriter.WriteInt32(4, dest);
+					case SkillType.Backhand:ProtoWriter.WriteInt32(4, dest);
 						break;
-					case SkillType.cleaving:ProtoWriter.WriteInt32(5, dest);
+					case SkillType.Technique:ProtoWriter.WriteInt32(5, dest);
 						break;
-					case SkillType.unarmed:ProtoWriter.WriteInt32(9, dest);
+					case SkillType.Volley:ProtoWriter.WriteInt32(9, dest);
 						break;
-					case SkillType.spearthrowing:ProtoWriter.WriteInt32(12, dest);
+					case SkillType.Power:ProtoWriter.WriteInt32(12, dest);
 						break;
-					case SkillType.nomadic:ProtoWriter.WriteInt32(13, dest);
+					case SkillType.Speed:ProtoWriter.WriteInt32(13, dest);
 						break;
-					case SkillType.cowboy:ProtoWriter.WriteInt32(14, dest);
+					case SkillType.Endurance:ProtoWriter.WriteInt32(14, dest);
 						break;
-					case SkillType.windmaking:ProtoWriter.WriteInt32(15, dest);
+					case SkillType.Footwork:ProtoWriter.WriteInt32(15, dest);
 						break;
-					case SkillType.scholar:ProtoWriter.WriteInt32(17, dest);
+					case SkillType.Recovery:ProtoWriter.WriteInt32(17, dest);
 						break;
-					case SkillType.alchemy:ProtoWriter.WriteInt32(18, dest);
+					case SkillType.Explosiveness:ProtoWriter.WriteInt32(18, dest);
 						break;
-					case SkillType.mjolnirsspark:ProtoWriter.WriteInt32(26, dest);
+					case SkillType.Focus:ProtoWriter.WriteInt32(26, dest);
 						break;
-					case SkillType.shield:ProtoWriter.WriteInt32(22, dest);
+					case SkillType.FightingSpirit:ProtoWriter.WriteInt32(22, dest);
 						break;
-					case SkillType.armourer:ProtoWriter.WriteInt32(23, dest);
+					case SkillType.Momentum:ProtoWriter.WriteInt32(23, dest);
 						break;
-					case SkillType.shieldmaiden:ProtoWriter.WriteInt32(27, dest);
+					case SkillType.PressureControl:ProtoWriter.WriteInt32(27, dest);
 						break;
-					case SkillType.yanchuter:ProtoWriter.WriteInt32(28, dest);
+					case SkillType.EagerForPlaying:ProtoWriter.WriteInt32(28, dest);
 						break;
-					case SkillType.bounty:ProtoWriter.WriteInt32(25, dest);
+					case SkillType.HardWorker:ProtoWriter.WriteInt32(25, dest);
 						break;
-					case SkillType.hardenedskin:ProtoWriter.WriteInt32(50, dest);
+					case SkillType._NEGATIVE_STATES:ProtoWriter.WriteInt32(50, dest);
 						break;
-					case SkillType.hardenedbones:ProtoWriter.WriteInt32(51, dest);
+					case SkillType._POSITIVE_STATES:ProtoWriter.WriteInt32(51, dest);
 						break;
 					// A value outside the table makes the whole write fail rather than being
 					// skipped.
@@ -203,51 +203,51 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						if (source.WireType == WireType.String) {
 							SubItemToken token;
 							token = ProtoReader.StartSubItem(source);
-							while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+							while (ProtoReader.HasSubValue(WireType.Variant, source)) {
 								List<SkillType> lstValLoop;
 								lstValLoop = lstVal;
 								int enumVal;
 								enumVal = source.ReadInt32();
 								switch(enumVal) {
-									case 1:lstValLoop.Add(SkillType.none);
+									case 1:lstValLoop.Add(SkillType.Serve);
 										break;
-									case 2:lstValLoop.Add(SkillType.blade);
+									case 2:lstValLoop.Add(SkillType.Return);
 										break;
-									case 3:lstValLoop.Add(SkillType.blunt);
+									case 3:lstValLoop.Add(SkillType.Forehand);
 										break;
-									case 4:lstValLoop.Add(SkillType.piercing);
+									case 4:lstValLoop.Add(SkillType.Backhand);
 										break;
-									case 5:lstValLoop.Add(SkillType.cleaving);
+									case 5:lstValLoop.Add(SkillType.Technique);
 										break;
-									case 9:lstValLoop.Add(SkillType.unarmed);
+									case 9:lstValLoop.Add(SkillType.Volley);
 										break;
-									case 12:lstValLoop.Add(SkillType.spearthrowing);
+									case 12:lstValLoop.Add(SkillType.Power);
 										break;
-									case 13:lstValLoop.Add(SkillType.nomadic);
+									case 13:lstValLoop.Add(SkillType.Speed);
 										break;
-									case 14:lstValLoop.Add(SkillType.cowboy);
+									case 14:lstValLoop.Add(SkillType.Endurance);
 										break;
-									case 15:lstValLoop.Add(SkillType.windmaking);
+									case 15:lstValLoop.Add(SkillType.Footwork);
 										break;
-									case 17:lstValLoop.Add(SkillType.scholar);
+									case 17:lstValLoop.Add(SkillType.Recovery);
 										break;
-									case 18:lstValLoop.Add(SkillType.alchemy);
+									case 18:lstValLoop.Add(SkillType.Explosiveness);
 										break;
-									case 26:lstValLoop.Add(SkillType.mjolnirsspark);
+									case 26:lstValLoop.Add(SkillType.Focus);
 										break;
-									case 22:lstValLoop.Add(SkillType.shield);
+									case 22:lstValLoop.Add(SkillType.FightingSpirit);
 										break;
-									case 23:lstValLoop.Add(SkillType.armourer);
+									case 23:lstValLoop.Add(SkillType.Momentum);
 										break;
-									case 27:lstValLoop.Add(SkillType.shieldmaiden);
+									case 27:lstValLoop.Add(SkillType.PressureControl);
 										break;
-									case 25:lstValLoop.Add(SkillType.bounty);
+									case 25:lstValLoop.Add(SkillType.HardWorker);
 										break;
-									case 28:lstValLoop.Add(SkillType.yanchuter);
+									case 28:lstValLoop.Add(SkillType.EagerForPlaying);
 										break;
-									case 50:lstValLoop.Add(SkillType.hardenedskin);
+									case 50:lstValLoop.Add(SkillType._NEGATIVE_STATES);
 										break;
-									case 51:lstValLoop.Add(SkillType.hardenedbones);
+									case 51:lstValLoop.Add(SkillType._POSITIVE_STATES);
 										break;
 									default: source.ThrowEnumException(typeof(SkillType), enumVal); break;
 								}
@@ -263,45 +263,45 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 								int enumVal;
 								enumVal = source.ReadInt32();
 								switch(enumVal) {
-									case 1:lstVal.Add(SkillType.none);
+									case 1:lstVal.Add(SkillType.Serve);
 										break;
-									case 2:lstVal.Add(SkillType.blade);
+									case 2:lstVal.Add(SkillType.Return);
 										break;
-									case 3:lstVal.Add(SkillType.blunt);
+									case 3:lstVal.Add(SkillType.Forehand);
 										break;
-									case 4:lstVal.Add(SkillType.piercing);
+									case 4:lstVal.Add(SkillType.Backhand);
 										break;
-									case 5:lstVal.Add(SkillType.cleaving);
+									case 5:lstVal.Add(SkillType.Technique);
 										break;
-									case 9:lstVal.Add(SkillType.unarmed);
+									case 9:lstVal.Add(SkillType.Volley);
 										break;
-									case 12:lstVal.Add(SkillType.spearthrowing);
+									case 12:lstVal.Add(SkillType.Power);
 										break;
-									case 13:lstVal.Add(SkillType.nomadic);
+									case 13:lstVal.Add(SkillType.Speed);
 										break;
-									case 14:lstVal.Add(SkillType.cowboy);
+									case 14:lstVal.Add(SkillType.Endurance);
 										break;
-									case 15:lstVal.Add(SkillType.windmaking);
+									case 15:lstVal.Add(SkillType.Footwork);
 										break;
-									case 17:lstVal.Add(SkillType.scholar);
+									case 17:lstVal.Add(SkillType.Recovery);
 										break;
-									case 18:lstVal.Add(SkillType.alchemy);
+									case 18:lstVal.Add(SkillType.Explosiveness);
 										break;
-									case 26:lstVal.Add(SkillType.mjolnirsspark);
+									case 26:lstVal.Add(SkillType.Focus);
 										break;
-									case 22:lstVal.Add(SkillType.shield);
+									case 22:lstVal.Add(SkillType.FightingSpirit);
 										break;
-									case 23:lstVal.Add(SkillType.armourer);
+									case 23:lstVal.Add(SkillType.Momentum);
 										break;
-									case 27:lstVal.Add(SkillType.shieldmaiden);
+									case 27:lstVal.Add(SkillType.PressureControl);
 										break;
-									case 25:lstVal.Add(SkillType.bounty);
+									case 25:lstVal.Add(SkillType.HardWorker);
 										break;
-									case 28:lstVal.Add(SkillType.yanchuter);
+									case 28:lstVal.Add(SkillType.EagerForPlaying);
 										break;
-									case 50:lstVal.Add(SkillType.hardenedskin);
+									case 50:lstVal.Add(SkillType._NEGATIVE_STATES);
 										break;
-									case 51:lstVal.Add(SkillType.hardenedbones);
+									case 51:lstVal.Add(SkillType._POSITIVE_STATES);
 										break;
 									default: source.ThrowEnumException(typeof(SkillType), enumVal); break;
 								}
@@ -407,47 +407,47 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	/// produces a byte (1).
 	/// </summary>
 	private static void Write(SkillType obj, ProtoBuf.ProtoWriter dest) {
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch(obj) {
-			case SkillType.none:ProtoWriter.WriteInt32(1, dest);
+			case SkillType.Serve:ProtoWriter.WriteInt32(1, dest);
 				break;
-			case SkillType.blade:ProtoWriter.WriteInt32(2, dest);
+			case SkillType.Return:ProtoWriter.WriteInt32(2, dest);
 				break;
-			case SkillType.blunt:ProtoWriter.WriteInt32(3, dest);
+			case SkillType.Forehand:ProtoWriter.WriteInt32(3, dest);
 				break;
-			case SkillType.piercing:ProtoWriter.WriteInt32(4, dest);
+			case SkillType.Backhand:ProtoWriter.WriteInt32(4, dest);
 				break;
-			case SkillType.cleaving:ProtoWriter.WriteInt32(5, dest);
+			case SkillType.Technique:ProtoWriter.WriteInt32(5, dest);
 				break;
-			case SkillType.unarmed:ProtoWriter.WriteInt32(9, dest);
+			case SkillType.Volley:ProtoWriter.WriteInt32(9, dest);
 				break;
-			case SkillType.spearthrowing:ProtoWriter.WriteInt32(12, dest);
+			case SkillType.Power:ProtoWriter.WriteInt32(12, dest);
 				break;
-			case SkillType.nomadic:ProtoWriter.WriteInt32(13, dest);
+			case SkillType.Speed:ProtoWriter.WriteInt32(13, dest);
 				break;
-			case SkillType.cowboy:ProtoWriter.WriteInt32(14, dest);
+			case SkillType.Endurance:ProtoWriter.WriteInt32(14, dest);
 				break;
-			case SkillType.windmaking:ProtoWriter.WriteInt32(15, dest);
+			case SkillType.Footwork:ProtoWriter.WriteInt32(15, dest);
 				break;
-			case SkillType.scholar:ProtoWriter.WriteInt32(17, dest);
+			case SkillType.Recovery:ProtoWriter.WriteInt32(17, dest);
 				break;
-			case SkillType.alchemy:ProtoWriter.WriteInt32(18, dest);
+			case SkillType.Explosiveness:ProtoWriter.WriteInt32(18, dest);
 				break;
-			case SkillType.mjolnirsspark:ProtoWriter.WriteInt32(26, dest);
+			case SkillType.Focus:ProtoWriter.WriteInt32(26, dest);
 				break;
-			case SkillType.shield:ProtoWriter.WriteInt32(22, dest);
+			case SkillType.FightingSpirit:ProtoWriter.WriteInt32(22, dest);
 				break;
-			case SkillType.armourer:ProtoWriter.WriteInt32(23, dest);
+			case SkillType.Momentum:ProtoWriter.WriteInt32(23, dest);
 				break;
-			case SkillType.shieldmaiden:ProtoWriter.WriteInt32(27, dest);
+			case SkillType.PressureControl:ProtoWriter.WriteInt32(27, dest);
 				break;
-			case SkillType.bounty:ProtoWriter.WriteInt32(25, dest);
+			case SkillType.HardWorker:ProtoWriter.WriteInt32(25, dest);
 				break;
-			case SkillType.yanchuter:ProtoWriter.WriteInt32(28, dest);
+			case SkillType.EagerForPlaying:ProtoWriter.WriteInt32(28, dest);
 				break;
-			case SkillType.hardenedskin:ProtoWriter.WriteInt32(50, dest);
+			case SkillType._NEGATIVE_STATES:ProtoWriter.WriteInt32(50, dest);
 				break;
-			case SkillType.hardenedbones:ProtoWriter.WriteInt32(51, dest);
+			case SkillType._POSITIVE_STATES:ProtoWriter.WriteInt32(51, dest);
 				break;
 			default:ProtoWriter.ThrowEnumException(dest, obj);
 				break;
@@ -461,45 +461,45 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		int num;
 		num = source.ReadInt32();
 		switch(num) {
-			case 1:obj = SkillType.none;
+			case 1:obj = SkillType.Serve;
 				break;
-			case 2:obj = SkillType.blade;
+			case 2:obj = SkillType.Return;
 				break;
-			case 3:obj = SkillType.blunt;
+			case 3:obj = SkillType.Forehand;
 				break;
-			case 4:obj = SkillType.piercing;
+			case 4:obj = SkillType.Backhand;
 				break;
-			case 5:obj = SkillType.cleaving;
+			case 5:obj = SkillType.Technique;
 				break;
-			case 9:obj = SkillType.unarmed;
+			case 9:obj = SkillType.Volley;
 				break;
-			case 12:obj = SkillType.spearthrowing;
+			case 12:obj = SkillType.Power;
 				break;
-			case 13:obj = SkillType.nomadic;
+			case 13:obj = SkillType.Speed;
 				break;
-			case 14:obj = SkillType.cowboy;
+			case 14:obj = SkillType.Endurance;
 				break;
-			case 15:obj = SkillType.windmaking;
+			case 15:obj = SkillType.Footwork;
 				break;
-			case 17:obj = SkillType.scholar;
+			case 17:obj = SkillType.Recovery;
 				break;
-			case 18:obj = SkillType.alchemy;
+			case 18:obj = SkillType.Explosiveness;
 				break;
-			case 26:obj = SkillType.mjolnirsspark;
+			case 26:obj = SkillType.Focus;
 				break;
-			case 22:obj = SkillType.shield;
+			case 22:obj = SkillType.FightingSpirit;
 				break;
-			case 23:obj = SkillType.armourer;
+			case 23:obj = SkillType.Momentum;
 				break;
-			case 27:obj = SkillType.shieldmaiden;
+			case 27:obj = SkillType.PressureControl;
 				break;
-			case 25:obj = SkillType.bounty;
+			case 25:obj = SkillType.HardWorker;
 				break;
-			case 28:obj = SkillType.yanchuter;
+			case 28:obj = SkillType.EagerForPlaying;
 				break;
-			case 50:obj = SkillType.hardenedskin;
+			case 50:obj = SkillType._NEGATIVE_STATES;
 				break;
-			case 51:obj = SkillType.hardenedbones;
+			case 51:obj = SkillType._POSITIVE_STATES;
 				break;
 			default: source.ThrowEnumException(typeof(SkillType), num); break;
 		}

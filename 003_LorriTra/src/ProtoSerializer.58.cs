@@ -12,29 +12,29 @@ public sealed partial class ProtoSerializer : TypeModel {
 	private static void Write(LorriTra.DataModel.SlotPortrait value, ProtoBuf.ProtoWriter dest) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch(value) {
-		case LorriTra.DataModel.SlotPortrait.ItemBitcoinLuckySpin3x3: ProtoWriter.WriteInt32((int)0, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemChristmasMini: ProtoWriter.WriteInt32((int)1, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemClassic7: ProtoWriter.WriteInt32((int)2, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemDJSoundClub: ProtoWriter.WriteInt32((int)3, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemFairyForest: ProtoWriter.WriteInt32((int)4, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemGoldenPalace: ProtoWriter.WriteInt32((int)5, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemHighWater: ProtoWriter.WriteInt32((int)6, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemLittleRiding: ProtoWriter.WriteInt32((int)7, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemMafia5Line: ProtoWriter.WriteInt32((int)8, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemMagicalPotion3x3: ProtoWriter.WriteInt32((int)9, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemMarvelous4x4: ProtoWriter.WriteInt32((int)10, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemMermaid5Line: ProtoWriter.WriteInt32((int)11, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemMiningD5Line: ProtoWriter.WriteInt32((int)12, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemMoneyBinLite: ProtoWriter.WriteInt32((int)13, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemMoonlightMini: ProtoWriter.WriteInt32((int)14, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemNightLine: ProtoWriter.WriteInt32((int)15, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemNovemberMini: ProtoWriter.WriteInt32((int)16, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemOnlyOneMini: ProtoWriter.WriteInt32((int)17, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemOnlyOneSuper: ProtoWriter.WriteInt32((int)18, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemPokerPrime: ProtoWriter.WriteInt32((int)19, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemSpookyMini: ProtoWriter.WriteInt32((int)20, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemStuffedMini: ProtoWriter.WriteInt32((int)21, dest); break;
-		case LorriTra.DataModel.SlotPortrait.ItemSweetsParadise: ProtoWriter.WriteInt32((int)22, dest); break;
+		case LorriTra.DataModel.SlotPortrait.NOSLOT: ProtoWriter.WriteInt32((int)0, dest); break;
+		case LorriTra.DataModel.SlotPortrait.FACE: ProtoWriter.WriteInt32((int)1, dest); break;
+		case LorriTra.DataModel.SlotPortrait.EYES: ProtoWriter.WriteInt32((int)2, dest); break;
+		case LorriTra.DataModel.SlotPortrait.NOSE: ProtoWriter.WriteInt32((int)3, dest); break;
+		case LorriTra.DataModel.SlotPortrait.MOUTH: ProtoWriter.WriteInt32((int)4, dest); break;
+		case LorriTra.DataModel.SlotPortrait.FACIAL_HAIR: ProtoWriter.WriteInt32((int)5, dest); break;
+		case LorriTra.DataModel.SlotPortrait.HAIR_BACK: ProtoWriter.WriteInt32((int)6, dest); break;
+		case LorriTra.DataModel.SlotPortrait.HAIR_FRONT: ProtoWriter.WriteInt32((int)7, dest); break;
+		case LorriTra.DataModel.SlotPortrait.MORPHOLOGY: ProtoWriter.WriteInt32((int)8, dest); break;
+		case LorriTra.DataModel.SlotPortrait.EARS: ProtoWriter.WriteInt32((int)9, dest); break;
+		case LorriTra.DataModel.SlotPortrait.JAW: ProtoWriter.WriteInt32((int)10, dest); break;
+		case LorriTra.DataModel.SlotPortrait.JERSEY: ProtoWriter.WriteInt32((int)11, dest); break;
+		case LorriTra.DataModel.SlotPortrait.HEADBAND: ProtoWriter.WriteInt32((int)12, dest); break;
+		case LorriTra.DataModel.SlotPortrait.SUNGLASSES: ProtoWriter.WriteInt32((int)13, dest); break;
+		case LorriTra.DataModel.SlotPortrait.NECKLACE: ProtoWriter.WriteInt32((int)14, dest); break;
+		case LorriTra.DataModel.SlotPortrait.FACIAL_TATOO: ProtoWriter.WriteInt32((int)15, dest); break;
+		case LorriTra.DataModel.SlotPortrait.NECK_TATOO: ProtoWriter.WriteInt32((int)16, dest); break;
+		case LorriTra.DataModel.SlotPortrait.EYEBROWS: ProtoWriter.WriteInt32((int)17, dest); break;
+		case LorriTra.DataModel.SlotPortrait.TENNIS_CAP: ProtoWriter.WriteInt32((int)18, dest); break;
+		case LorriTra.DataModel.SlotPortrait.EARRINGS: ProtoWriter.WriteInt32((int)19, dest); break;
+		case LorriTra.DataModel.SlotPortrait.MASK: ProtoWriter.WriteInt32((int)20, dest); break;
+		case LorriTra.DataModel.SlotPortrait.EAR_ACCESSORIES: ProtoWriter.WriteInt32((int)21, dest); break;
+		case LorriTra.DataModel.SlotPortrait.HEADPHONES: ProtoWriter.WriteInt32((int)22, dest); break;
 		default: ProtoWriter.ThrowEnumException(dest, value); break;
 		}
 	}
@@ -49,29 +49,29 @@ public sealed partial class ProtoSerializer : TypeModel {
 		int wireValue = source.ReadInt32();
 		switch(wireValue)
 		{
-			case 0: newValue = LorriTra.DataModel.SlotPortrait.ItemBitcoinLuckySpin3x3; break;
-			case 1: newValue = LorriTra.DataModel.SlotPortrait.ItemChristmasMini; break;
-			case 2: newValue = LorriTra.DataModel.SlotPortrait.ItemClassic7; break;
-			case 3: newValue = LorriTra.DataModel.SlotPortrait.ItemDJSoundClub; break;
-			case 4: newValue = LorriTra.DataModel.SlotPortrait.ItemFairyForest; break;
-			case 5: newValue = LorriTra.DataModel.SlotPortrait.ItemGoldenPalace; break;
-			case 6: newValue = LorriTra.DataModel.SlotPortrait.ItemHighWater; break;
-			case 7: newValue = LorriTra.DataModel.SlotPortrait.ItemLittleRiding; break;
-			case 8: newValue = LorriTra.DataModel.SlotPortrait.ItemMafia5Line; break;
-			case 9: newValue = LorriTra.DataModel.SlotPortrait.ItemMagicalPotion3x3; break;
-			case 10: newValue = LorriTra.DataModel.SlotPortrait.ItemMarvelous4x4; break;
-			case 11: newValue = LorriTra.DataModel.SlotPortrait.ItemMermaid5Line; break;
-			case 12: newValue = LorriTra.DataModel.SlotPortrait.ItemMiningD5Line; break;
-			case 13: newValue = LorriTra.DataModel.SlotPortrait.ItemMoneyBinLite; break;
-			case 14: newValue = LorriTra.DataModel.SlotPortrait.ItemMoonlightMini; break;
-			case 15: newValue = LorriTra.DataModel.SlotPortrait.ItemNightLine; break;
-			case 16: newValue = LorriTra.DataModel.SlotPortrait.ItemNovemberMini; break;
-			case 17: newValue = LorriTra.DataModel.SlotPortrait.ItemOnlyOneMini; break;
-			case 18: newValue = LorriTra.DataModel.SlotPortrait.ItemOnlyOneSuper; break;
-			case 19: newValue = LorriTra.DataModel.SlotPortrait.ItemPokerPrime; break;
-			case 20: newValue = LorriTra.DataModel.SlotPortrait.ItemSpookyMini; break;
-			case 21: newValue = LorriTra.DataModel.SlotPortrait.ItemStuffedMini; break;
-			case 22: newValue = LorriTra.DataModel.SlotPortrait.ItemSweetsParadise; break;
+			case 0: newValue = LorriTra.DataModel.SlotPortrait.NOSLOT; break;
+			case 1: newValue = LorriTra.DataModel.SlotPortrait.FACE; break;
+			case 2: newValue = LorriTra.DataModel.SlotPortrait.EYES; break;
+			case 3: newValue = LorriTra.DataModel.SlotPortrait.NOSE; break;
+			case 4: newValue = LorriTra.DataModel.SlotPortrait.MOUTH; break;
+			case 5: newValue = LorriTra.DataModel.SlotPortrait.FACIAL_HAIR; break;
+			case 6: newValue = LorriTra.DataModel.SlotPortrait.HAIR_BACK; break;
+			case 7: newValue = LorriTra.DataModel.SlotPortrait.HAIR_FRONT; break;
+			case 8: newValue = LorriTra.DataModel.SlotPortrait.MORPHOLOGY; break;
+			case 9: newValue = LorriTra.DataModel.SlotPortrait.EARS; break;
+			case 10: newValue = LorriTra.DataModel.SlotPortrait.JAW; break;
+			case 11: newValue = LorriTra.DataModel.SlotPortrait.JERSEY; break;
+			case 12: newValue = LorriTra.DataModel.SlotPortrait.HEADBAND; break;
+			case 13: newValue = LorriTra.DataModel.SlotPortrait.SUNGLASSES; break;
+			case 14: newValue = LorriTra.DataModel.SlotPortrait.NECKLACE; break;
+			case 15: newValue = LorriTra.DataModel.SlotPortrait.FACIAL_TATOO; break;
+			case 16: newValue = LorriTra.DataModel.SlotPortrait.NECK_TATOO; break;
+			case 17: newValue = LorriTra.DataModel.SlotPortrait.EYEBROWS; break;
+			case 18: newValue = LorriTra.DataModel.SlotPortrait.TENNIS_CAP; break;
+			case 19: newValue = LorriTra.DataModel.SlotPortrait.EARRINGS; break;
+			case 20: newValue = LorriTra.DataModel.SlotPortrait.MASK; break;
+			case 21: newValue = LorriTra.DataModel.SlotPortrait.EAR_ACCESSORIES; break;
+			case 22: newValue = LorriTra.DataModel.SlotPortrait.HEADPHONES; break;
 			default: source.ThrowEnumException(typeof(LorriTra.DataModel.SlotPortrait), wireValue); break;
 		}
 		return newValue;
@@ -143,16 +143,16 @@ public sealed partial class ProtoSerializer : TypeModel {
 	private static void Write(LorriTra.DataModel.SocialconfigurationID value, ProtoBuf.ProtoWriter dest) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch(value) {
-		case LorriTra.DataModel.SocialconfigurationID.JackpotPopupDaysBeforeCheck: ProtoWriter.WriteInt32((int)0, dest); break;
-		case LorriTra.DataModel.SocialconfigurationID.JackpotPopupEveryXDays: ProtoWriter.WriteInt32((int)1, dest); break;
-		case LorriTra.DataModel.SocialconfigurationID.JackpotPopupTimeBeforeLoop: ProtoWriter.WriteInt32((int)2, dest); break;
-		case LorriTra.DataModel.SocialconfigurationID.JackpotQuickInvitePrizeMax: ProtoWriter.WriteInt32((int)3, dest); break;
-		case LorriTra.DataModel.SocialconfigurationID.JackpotQuickInvitePrizeMin: ProtoWriter.WriteInt32((int)4, dest); break;
-		case LorriTra.DataModel.SocialconfigurationID.MaxLevelFreeGift: ProtoWriter.WriteInt32((int)5, dest); break;
-		case LorriTra.DataModel.SocialconfigurationID.MaxLevelFreeGiftNew: ProtoWriter.WriteInt32((int)6, dest); break;
-		case LorriTra.DataModel.SocialconfigurationID.MaxSocialHistoryDisplay: ProtoWriter.WriteInt32((int)7, dest); break;
-		case LorriTra.DataModel.SocialconfigurationID.MaxxDelayLoadPhotoFromUrl: ProtoWriter.WriteInt32((int)8, dest); break;
-		case LorriTra.DataModel.SocialconfigurationID.MaxxDelayPushPhoto: ProtoWriter.WriteInt32((int)9, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_COLLECT_COOLDOWN: ProtoWriter.WriteInt32((int)0, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_REMIND_FRIEND_COOLDOWN: ProtoWriter.WriteInt32((int)1, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_ENCOURAGE_COOLDOWN: ProtoWriter.WriteInt32((int)2, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_HC_PERCENT_CHANCE: ProtoWriter.WriteInt32((int)3, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_CLUB_CREATION_COST: ProtoWriter.WriteInt32((int)4, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_TENNIS_CLUB_LEVEL_AVAILABLE: ProtoWriter.WriteInt32((int)5, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_CLUB_REFRESH_COOLDOWN: ProtoWriter.WriteInt32((int)6, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_ENCOURAGE_REFRESH_COOLDOWN: ProtoWriter.WriteInt32((int)7, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_LEAVEMESSAGE_REFRESH_COOLDOWN: ProtoWriter.WriteInt32((int)8, dest); break;
+		case LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_NOTIFICATION_REFRESH_RATE: ProtoWriter.WriteInt32((int)9, dest); break;
 		default: ProtoWriter.ThrowEnumException(dest, value); break;
 		}
 	}
@@ -164,16 +164,16 @@ public sealed partial class ProtoSerializer : TypeModel {
 		int wireValue = source.ReadInt32();
 		switch(wireValue)
 		{
-			case 0: newValue = LorriTra.DataModel.SocialconfigurationID.JackpotPopupDaysBeforeCheck; break;
-			case 1: newValue = LorriTra.DataModel.SocialconfigurationID.JackpotPopupEveryXDays; break;
-			case 2: newValue = LorriTra.DataModel.SocialconfigurationID.JackpotPopupTimeBeforeLoop; break;
-			case 3: newValue = LorriTra.DataModel.SocialconfigurationID.JackpotQuickInvitePrizeMax; break;
-			case 4: newValue = LorriTra.DataModel.SocialconfigurationID.JackpotQuickInvitePrizeMin; break;
-			case 5: newValue = LorriTra.DataModel.SocialconfigurationID.MaxLevelFreeGift; break;
-			case 6: newValue = LorriTra.DataModel.SocialconfigurationID.MaxLevelFreeGiftNew; break;
-			case 7: newValue = LorriTra.DataModel.SocialconfigurationID.MaxSocialHistoryDisplay; break;
-			case 8: newValue = LorriTra.DataModel.SocialconfigurationID.MaxxDelayLoadPhotoFromUrl; break;
-			case 9: newValue = LorriTra.DataModel.SocialconfigurationID.MaxxDelayPushPhoto; break;
+			case 0: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_COLLECT_COOLDOWN; break;
+			case 1: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_REMIND_FRIEND_COOLDOWN; break;
+			case 2: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_ENCOURAGE_COOLDOWN; break;
+			case 3: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_HC_PERCENT_CHANCE; break;
+			case 4: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_CLUB_CREATION_COST; break;
+			case 5: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_TENNIS_CLUB_LEVEL_AVAILABLE; break;
+			case 6: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_CLUB_REFRESH_COOLDOWN; break;
+			case 7: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_ENCOURAGE_REFRESH_COOLDOWN; break;
+			case 8: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_LEAVEMESSAGE_REFRESH_COOLDOWN; break;
+			case 9: newValue = LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_NOTIFICATION_REFRESH_RATE; break;
 			default: source.ThrowEnumException(typeof(LorriTra.DataModel.SocialconfigurationID), wireValue); break;
 		}
 		return newValue;

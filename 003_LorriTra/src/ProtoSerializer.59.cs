@@ -890,37 +890,37 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             // wire numbers 0–10 stay fixed even if the enum's underlying values change.
             switch (effectTypes)
             {
-                case LorriTra.DataModel.EffectTypes.None:
+                case LorriTra.DataModel.EffectTypes.HC:
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.TIMER_BONUS:
+                case LorriTra.DataModel.EffectTypes.SC:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.MAGIC_MATCH:
+                case LorriTra.DataModel.EffectTypes.ENERGY_DRINK:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.MAX_AMOUNT:
+                case LorriTra.DataModel.EffectTypes.UNLIMITED_ENERGY:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.CHEST_SPECIAL_INSTANT:
+                case LorriTra.DataModel.EffectTypes.SPECIAL_OFFER_EFFECT:
                     ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.CHEST_WOOD_INSTANT:
+                case LorriTra.DataModel.EffectTypes.SPECIAL_COACH:
                     ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.CHEST_GOLD_INSTANT:
+                case LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS:
                     ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.CHEST_BONUS_INSTANT:
+                case LorriTra.DataModel.EffectTypes.SPORT_AGENT:
                     ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.CHEST_LOOT_INSTANT:
+                case LorriTra.DataModel.EffectTypes.CHEST:
                     ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.SPECIAL_NEEDNESS:
+                case LorriTra.DataModel.EffectTypes.RANDOM_CHEST:
                     ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                     break;
-                case LorriTra.DataModel.EffectTypes.TOURNAMENT_TITLE:
+                case LorriTra.DataModel.EffectTypes.NEW_CURRENCY:
                     ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                     break;
                 default:
@@ -1053,37 +1053,37 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 switch (num)
                 {
                     case 0:
-                        typeItem = LorriTra.DataModel.EffectTypes.None;
+                        typeItem = LorriTra.DataModel.EffectTypes.HC;
                         break;
                     case 1:
-                        typeItem = LorriTra.DataModel.EffectTypes.TIMER_BONUS;
+                        typeItem = LorriTra.DataModel.EffectTypes.SC;
                         break;
                     case 2:
-                        typeItem = LorriTra.DataModel.EffectTypes.MAGIC_MATCH;
+                        typeItem = LorriTra.DataModel.EffectTypes.ENERGY_DRINK;
                         break;
                     case 3:
-                        typeItem = LorriTra.DataModel.EffectTypes.MAX_AMOUNT;
+                        typeItem = LorriTra.DataModel.EffectTypes.UNLIMITED_ENERGY;
                         break;
                     case 4:
-                        typeItem = LorriTra.DataModel.EffectTypes.CHEST_SPECIAL_INSTANT;
+                        typeItem = LorriTra.DataModel.EffectTypes.SPECIAL_OFFER_EFFECT;
                         break;
                     case 5:
-                        typeItem = LorriTra.DataModel.EffectTypes.CHEST_WOOD_INSTANT;
+                        typeItem = LorriTra.DataModel.EffectTypes.SPECIAL_COACH;
                         break;
                     case 6:
-                        typeItem = LorriTra.DataModel.EffectTypes.CHEST_GOLD_INSTANT;
+                        typeItem = LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS;
                         break;
                     case 7:
-                        typeItem = LorriTra.DataModel.EffectTypes.CHEST_BONUS_INSTANT;
+                        typeItem = LorriTra.DataModel.EffectTypes.SPORT_AGENT;
                         break;
                     case 8:
-                        typeItem = LorriTra.DataModel.EffectTypes.CHEST_LOOT_INSTANT;
+                        typeItem = LorriTra.DataModel.EffectTypes.CHEST;
                         break;
                     case 9:
-                        typeItem = LorriTra.DataModel.EffectTypes.SPECIAL_NEEDNESS;
+                        typeItem = LorriTra.DataModel.EffectTypes.RANDOM_CHEST;
                         break;
                     case 10:
-                        typeItem = LorriTra.DataModel.EffectTypes.TOURNAMENT_TITLE;
+                        typeItem = LorriTra.DataModel.EffectTypes.NEW_CURRENCY;
                         break;
                     default:
                         source.ThrowEnumException(typeof(LorriTra.DataModel.EffectTypes), num);

@@ -55,15 +55,15 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         global::LorriTra.DataModel.AudioType val8 = obj.type;
         // Loop is never written. A reader that finds no field 7 leaves type untouched, so Loop
         // only reads back as Loop if the object already holds it.
-        if (val8 != global::LorriTra.DataModel.AudioType.Loop) {
+        if (val8 != global::LorriTra.DataModel.AudioType.MUSIC) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             // Members map to fixed wire numbers 0, 1 and 2, independent of their numeric values in
             // code, so renumbering the enum does not change the format. Crossfade is written as
             // 0x38 0x02. Any value outside the three members throws.
             switch (val8) {
-                case global::LorriTra.DataModel.AudioType.Loop: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                case global::LorriTra.DataModel.AudioType.Single: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                case global::LorriTra.DataModel.AudioType.Crossfade: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                case global::LorriTra.DataModel.AudioType.MUSIC: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                case global::LorriTra.DataModel.AudioType.SFX: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                case global::LorriTra.DataModel.AudioType.SFX_AMBIANCE: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val8); break;
             }
         }
@@ -127,9 +127,9 @@ private static global::LorriTra.DataModel.AudioConfiguration Read(global::LorriT
                     // Wire numbers outside 0–2 throw rather than being cast. A type value these
                     // members do not cover makes the whole read fail.
                     switch (val13) {
-                        case 0: val12 = global::LorriTra.DataModel.AudioType.Loop; break;
-                        case 1: val12 = global::LorriTra.DataModel.AudioType.Single; break;
-                        case 2: val12 = global::LorriTra.DataModel.AudioType.Crossfade; break;
+                        case 0: val12 = global::LorriTra.DataModel.AudioType.MUSIC; break;
+                        case 1: val12 = global::LorriTra.DataModel.AudioType.SFX; break;
+                        case 2: val12 = global::LorriTra.DataModel.AudioType.SFX_AMBIANCE; break;
                         default: source.ThrowEnumException(typeof(global::LorriTra.DataModel.AudioType), val13); break;
                     }
                     // A valid field 7 always assigns val12 in the switch above before it is
@@ -159,9 +159,9 @@ private static global::LorriTra.DataModel.AudioConfiguration Read(global::LorriT
         // Loop as 0.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj) {
-            case global::LorriTra.DataModel.AudioType.Loop: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case global::LorriTra.DataModel.AudioType.Single: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-            case global::LorriTra.DataModel.AudioType.Crossfade: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+            case global::LorriTra.DataModel.AudioType.MUSIC: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case global::LorriTra.DataModel.AudioType.SFX: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+            case global::LorriTra.DataModel.AudioType.SFX_AMBIANCE: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
         }
     }
@@ -174,9 +174,9 @@ private static global::LorriTra.DataModel.AudioType Read(global::LorriTra.DataMo
         // Any other number throws before a value is returned.
         int num = source.ReadInt32();
         switch (num) {
-            case 0: result = global::LorriTra.DataModel.AudioType.Loop; break;
-            case 1: result = global::LorriTra.DataModel.AudioType.Single; break;
-            case 2: result = global::LorriTra.DataModel.AudioType.Crossfade; break;
+            case 0: result = global::LorriTra.DataModel.AudioType.MUSIC; break;
+            case 1: result = global::LorriTra.DataModel.AudioType.SFX; break;
+            case 2: result = global::LorriTra.DataModel.AudioType.SFX_AMBIANCE; break;
             default: source.ThrowEnumException(typeof(global::LorriTra.DataModel.AudioType), num); break;
         }
         return result;

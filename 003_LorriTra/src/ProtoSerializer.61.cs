@@ -42,15 +42,15 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		LorriTra.DataModel.Gender tmp15 = obj.gender;
 		// Male is treated as the default and never written. The wire codes are fixed (Male 1,
 		// Female 2), so the enum's own numeric values can change without breaking stored data.
-		if (tmp15 != LorriTra.DataModel.Gender.Male)
+		if (tmp15 != LorriTra.DataModel.Gender.MALE)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 			LorriTra.DataModel.Gender tmp16 = tmp15;
 			// Any Gender value other than the two listed aborts the whole write with an enum
 			// exception.
-			if (tmp16 == LorriTra.DataModel.Gender.Male)
+			if (tmp16 == LorriTra.DataModel.Gender.MALE)
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-			else if (tmp16 == LorriTra.DataModel.Gender.Female)
+			else if (tmp16 == LorriTra.DataModel.Gender.FEMALE)
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			else ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp16);
 		}
@@ -100,21 +100,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		LorriTra.DataModel.StaffCategory tmp24 = obj.category;
 		// Quantitative is the omitted default for category.
-		if (tmp24 != LorriTra.DataModel.StaffCategory.Quantitative)
+		if (tmp24 != LorriTra.DataModel.StaffCategory.TENNIS_COACH)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
 			LorriTra.DataModel.StaffCategory tmp25 = tmp24;
 			// Category wire codes are single powers of two (1, 2, 4, 8, 16). A combined value such
 			// as 3 matches none of them and throws rather than being written.
-			if (tmp25 == LorriTra.DataModel.StaffCategory.Quantitative)
+			if (tmp25 == LorriTra.DataModel.StaffCategory.TENNIS_COACH)
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-			else if (tmp25 == LorriTra.DataModel.StaffCategory.Qualitative)
+			else if (tmp25 == LorriTra.DataModel.StaffCategory.FITNESS_TRAINER)
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
-			else if (tmp25 == LorriTra.DataModel.StaffCategory.Logistical)
+			else if (tmp25 == LorriTra.DataModel.StaffCategory.MASSEUR)
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
-			else if (tmp25 == LorriTra.DataModel.StaffCategory.Financial)
+			else if (tmp25 == LorriTra.DataModel.StaffCategory.PSYCHOLOGIST)
 				ProtoBuf.ProtoWriter.WriteInt32(8, dest);
-			else if (tmp25 == LorriTra.DataModel.StaffCategory.Social)
+			else if (tmp25 == LorriTra.DataModel.StaffCategory.DOCTOR)
 				ProtoBuf.ProtoWriter.WriteInt32(16, dest);
 			else ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp25);
 		}
@@ -132,7 +132,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		LorriTra.DataModel.UniqueBonusCategory tmp28 = obj.uniqueBonusType;
 		// MatchControlAccuracyReduction is the omitted default for the bonus type.
-		if (tmp28 != LorriTra.DataModel.UniqueBonusCategory.MatchControlAccuracyReduction)
+		if (tmp28 != LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_ALL_COURTS)
 		{
 			// From field 16 on, the header takes two bytes, because (16 << 3) | 0 = 128 no longer
 			// fits in one varint byte.
@@ -140,33 +140,33 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			LorriTra.DataModel.UniqueBonusCategory tmp29 = tmp28;
 			// Bonus wire codes run 1 to 9 and then 16 to 20. Codes 10 to 15 are not mapped, so the
 			// reader rejects them.
-			if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.MatchControlAccuracyReduction)
+			if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_ALL_COURTS)
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.MatchControlSpeedIncrease)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_CLAY)
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.StaffMotivationDecayReduction)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_HARD)
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.AuraDecayReduction)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_GRASS)
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.CardThrowTokenIncrease)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_INDOOR)
 				ProtoBuf.ProtoWriter.WriteInt32(5, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.ControllerAimingSpeedAndPrecisionIncrease)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK)
 				ProtoBuf.ProtoWriter.WriteInt32(6, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.SpecialGameSystemTokenIncrease)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET)
 				ProtoBuf.ProtoWriter.WriteInt32(7, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.AuraCapacityIncrease)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.TACTIC_POSITIVE_EFFECT)
 				ProtoBuf.ProtoWriter.WriteInt32(8, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.OfferIncomeIncrease)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.ENERGY_LOSE_MATCHES)
 				ProtoBuf.ProtoWriter.WriteInt32(9, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.PvpRematchCoinCostReduction)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.ENERGY_RECOVERY)
 				ProtoBuf.ProtoWriter.WriteInt32(16, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.IngameFreeReinforcementExtraCharge)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.ENERGY_GAIN_TACTIC_PLAYED)
 				ProtoBuf.ProtoWriter.WriteInt32(17, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.KnowledgeAccessTokenCost)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_SC)
 				ProtoBuf.ProtoWriter.WriteInt32(18, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.CardUpgradeCost)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_HC)
 				ProtoBuf.ProtoWriter.WriteInt32(19, dest);
-			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.CardMobilityIncrease)
+			else if (tmp29 == LorriTra.DataModel.UniqueBonusCategory.NO_UNIQUE_BONUS)
 				ProtoBuf.ProtoWriter.WriteInt32(20, dest);
 			else ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp29);
 		}
@@ -297,9 +297,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				// the object.
 				int tmp6 = source.ReadInt32();
 				if (tmp6 == 1)
-					tmp10 = LorriTra.DataModel.Gender.Male;
+					tmp10 = LorriTra.DataModel.Gender.MALE;
 				else if (tmp6 == 2)
-					tmp10 = LorriTra.DataModel.Gender.Female;
+					tmp10 = LorriTra.DataModel.Gender.FEMALE;
 				else source.ThrowEnumException(typeof(LorriTra.DataModel.Gender), tmp6);
 				LorriTra.DataModel.Gender tmp12 = tmp10;
 				obj.gender = tmp12;
@@ -383,15 +383,15 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				// Only the five single power-of-two codes are accepted. Anything else, including
 				// 0, throws.
 				if (tmp11 == 1)
-					tmp13 = LorriTra.DataModel.StaffCategory.Quantitative;
+					tmp13 = LorriTra.DataModel.StaffCategory.TENNIS_COACH;
 				else if (tmp11 == 2)
-					tmp13 = LorriTra.DataModel.StaffCategory.Qualitative;
+					tmp13 = LorriTra.DataModel.StaffCategory.FITNESS_TRAINER;
 				else if (tmp11 == 4)
-					tmp13 = LorriTra.DataModel.StaffCategory.Logistical;
+					tmp13 = LorriTra.DataModel.StaffCategory.MASSEUR;
 				else if (tmp11 == 8)
-					tmp13 = LorriTra.DataModel.StaffCategory.Financial;
+					tmp13 = LorriTra.DataModel.StaffCategory.PSYCHOLOGIST;
 				else if (tmp11 == 16)
-					tmp13 = LorriTra.DataModel.StaffCategory.Social;
+					tmp13 = LorriTra.DataModel.StaffCategory.DOCTOR;
 				else source.ThrowEnumException(typeof(LorriTra.DataModel.StaffCategory), tmp11);
 				LorriTra.DataModel.StaffCategory tmp15 = tmp13;
 				obj.category = tmp15;
@@ -424,33 +424,33 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				int tmp14 = source.ReadInt32();
 				// Codes 10 to 15 and anything above 20 throw here.
 				if (tmp14 == 1)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.MatchControlAccuracyReduction;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_ALL_COURTS;
 				else if (tmp14 == 2)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.MatchControlSpeedIncrease;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_CLAY;
 				else if (tmp14 == 3)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.StaffMotivationDecayReduction;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_HARD;
 				else if (tmp14 == 4)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.AuraDecayReduction;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_GRASS;
 				else if (tmp14 == 5)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.CardThrowTokenIncrease;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_INDOOR;
 				else if (tmp14 == 6)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.ControllerAimingSpeedAndPrecisionIncrease;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK;
 				else if (tmp14 == 7)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.SpecialGameSystemTokenIncrease;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET;
 				else if (tmp14 == 8)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.AuraCapacityIncrease;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.TACTIC_POSITIVE_EFFECT;
 				else if (tmp14 == 9)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.OfferIncomeIncrease;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.ENERGY_LOSE_MATCHES;
 				else if (tmp14 == 16)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.PvpRematchCoinCostReduction;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.ENERGY_RECOVERY;
 				else if (tmp14 == 17)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.IngameFreeReinforcementExtraCharge;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.ENERGY_GAIN_TACTIC_PLAYED;
 				else if (tmp14 == 18)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.KnowledgeAccessTokenCost;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_SC;
 				else if (tmp14 == 19)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.CardUpgradeCost;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_HC;
 				else if (tmp14 == 20)
-					tmp16 = LorriTra.DataModel.UniqueBonusCategory.CardMobilityIncrease;
+					tmp16 = LorriTra.DataModel.UniqueBonusCategory.NO_UNIQUE_BONUS;
 				else source.ThrowEnumException(typeof(LorriTra.DataModel.UniqueBonusCategory), tmp14);
 				LorriTra.DataModel.UniqueBonusCategory tmp18 = tmp16;
 				obj.uniqueBonusType = tmp18;
@@ -602,13 +602,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		LorriTra.DataModel.Gender tmp12 = obj.gender;
 		// Gender uses field 6 here, with the same Male-default rule and the same wire codes as
 		// StaffClass.
-		if (tmp12 != LorriTra.DataModel.Gender.Male)
+		if (tmp12 != LorriTra.DataModel.Gender.MALE)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 			LorriTra.DataModel.Gender tmp13 = tmp12;
-			if (tmp13 == LorriTra.DataModel.Gender.Male)
+			if (tmp13 == LorriTra.DataModel.Gender.MALE)
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-			else if (tmp13 == LorriTra.DataModel.Gender.Female)
+			else if (tmp13 == LorriTra.DataModel.Gender.FEMALE)
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			else ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp13);
 		}
@@ -696,9 +696,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				int tmp5 = source.ReadInt32();
 				// Any code other than 1 or 2 throws before gender is assigned.
 				if (tmp5 == 1)
-					tmp6 = LorriTra.DataModel.Gender.Male;
+					tmp6 = LorriTra.DataModel.Gender.MALE;
 				else if (tmp5 == 2)
-					tmp6 = LorriTra.DataModel.Gender.Female;
+					tmp6 = LorriTra.DataModel.Gender.FEMALE;
 				else source.ThrowEnumException(typeof(LorriTra.DataModel.Gender), tmp5);
 				LorriTra.DataModel.Gender tmp7 = tmp6;
 				obj.gender = tmp7;

@@ -17,17 +17,17 @@ public sealed partial class ProtoSerializer :
     // DAYS is the default and is not written. On read, a missing field 1 leaves the instance's
     // current type unchanged, so DAYS must stay the model's initial value or saved data would load
     // differently.
-    if (obj.type != LorriTra.DataModel.StaffContractEconomicsType.DAYS)
+    if (obj.type != LorriTra.DataModel.StaffContractEconomicsType.Terminate)
     {
       ProtoWriter.WriteFieldHeader((int) 1, WireType.Variant, dest);
       // The wire numbers here (DAYS=0, WEEKS=1) must match both Read methods for this enum.
       // Renumbering breaks loading of existing saves.
       switch (obj.type)
       {
-        case LorriTra.DataModel.StaffContractEconomicsType.DAYS:
+        case LorriTra.DataModel.StaffContractEconomicsType.Terminate:
           ProtoWriter.WriteInt32(0, dest);
           break;
-        case LorriTra.DataModel.StaffContractEconomicsType.WEEKS:
+        case LorriTra.DataModel.StaffContractEconomicsType.Extend:
           ProtoWriter.WriteInt32(1, dest);
           break;
         default:
@@ -71,10 +71,10 @@ public sealed partial class ProtoSerializer :
           switch (i)
           {
             case 0:
-              contractEconomicsType = LorriTra.DataModel.StaffContractEconomicsType.DAYS;
+              contractEconomicsType = LorriTra.DataModel.StaffContractEconomicsType.Terminate;
               break;
             case 1:
-              contractEconomicsType = LorriTra.DataModel.StaffContractEconomicsType.WEEKS;
+              contractEconomicsType = LorriTra.DataModel.StaffContractEconomicsType.Extend;
               break;
             // Rejects any number other than 0 or 1, so an unknown enum value fails the whole read
             // instead of mapping to a default.
@@ -116,10 +116,10 @@ public sealed partial class ProtoSerializer :
     ProtoWriter.WriteFieldHeader((int) 1, WireType.Variant, dest);
     switch (value)
     {
-      case LorriTra.DataModel.StaffContractEconomicsType.DAYS:
+      case LorriTra.DataModel.StaffContractEconomicsType.Terminate:
         ProtoWriter.WriteInt32(0, dest);
         break;
-      case LorriTra.DataModel.StaffContractEconomicsType.WEEKS:
+      case LorriTra.DataModel.StaffContractEconomicsType.Extend:
         ProtoWriter.WriteInt32(1, dest);
         break;
       default:
@@ -137,10 +137,10 @@ public sealed partial class ProtoSerializer :
     switch (i)
     {
       case 0:
-        contractEconomicsType = LorriTra.DataModel.StaffContractEconomicsType.DAYS;
+        contractEconomicsType = LorriTra.DataModel.StaffContractEconomicsType.Terminate;
         break;
       case 1:
-        contractEconomicsType = LorriTra.DataModel.StaffContractEconomicsType.WEEKS;
+        contractEconomicsType = LorriTra.DataModel.StaffContractEconomicsType.Extend;
         break;
       default:
         source.ThrowEnumException(typeof (LorriTra.DataModel.StaffContractEconomicsType), i);
@@ -171,23 +171,23 @@ public sealed partial class ProtoSerializer :
     }
     // WORKING is skipped as the default. Its wire number is 1, not 0, so the skip is tied to the
     // enum member, not to a zero on the wire.
-    if (obj.status != LorriTra.DataModel.StaffInstance.Status.WORKING)
+    if (obj.status != LorriTra.DataModel.StaffInstance.Status.Unavailable)
     {
       ProtoWriter.WriteFieldHeader((int) 3, WireType.Variant, dest);
       // Status uses wire numbers 1, 2, 4, 8. These are not contiguous and must match the Status
       // Read methods exactly.
       switch (obj.status)
       {
-        case LorriTra.DataModel.StaffInstance.Status.WORKING:
+        case LorriTra.DataModel.StaffInstance.Status.Unavailable:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case LorriTra.DataModel.StaffInstance.Status.HIRING:
+        case LorriTra.DataModel.StaffInstance.Status.OffDuty:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case LorriTra.DataModel.StaffInstance.Status.INACTIVE:
+        case LorriTra.DataModel.StaffInstance.Status.HiringInProcess:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case LorriTra.DataModel.StaffInstance.Status.NEGOCIATING:
+        case LorriTra.DataModel.StaffInstance.Status.Hired:
           ProtoWriter.WriteInt32(8, dest);
           break;
         default:
@@ -197,26 +197,26 @@ public sealed partial class ProtoSerializer :
     }
     // BASIC is the skipped default, while NONE has wire number 16. A NONE category is therefore
     // always written explicitly.
-    if (obj.category != LorriTra.DataModel.StaffCategory.BASIC)
+    if (obj.category != LorriTra.DataModel.StaffCategory.TENNIS_COACH)
     {
       ProtoWriter.WriteFieldHeader((int) 4, WireType.Variant, dest);
       // Category uses wire numbers 1, 2, 4, 8, 16. They must stay in sync with the category read
       // in the Read method below.
       switch (obj.category)
       {
-        case LorriTra.DataModel.StaffCategory.BASIC:
+        case LorriTra.DataModel.StaffCategory.TENNIS_COACH:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case LorriTra.DataModel.StaffCategory.INTERMEDIATE:
+        case LorriTra.DataModel.StaffCategory.FITNESS_TRAINER:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case LorriTra.DataModel.StaffCategory.ADVANCED:
+        case LorriTra.DataModel.StaffCategory.MASSEUR:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case LorriTra.DataModel.StaffCategory.STAR:
+        case LorriTra.DataModel.StaffCategory.PSYCHOLOGIST:
           ProtoWriter.WriteInt32(8, dest);
           break;
-        case LorriTra.DataModel.StaffCategory.NONE:
+        case LorriTra.DataModel.StaffCategory.DOCTOR:
           ProtoWriter.WriteInt32(16, dest);
           break;
         default:
@@ -306,16 +306,16 @@ public sealed partial class ProtoSerializer :
           switch (i1)
           {
             case 1:
-              status = LorriTra.DataModel.StaffInstance.Status.WORKING;
+              status = LorriTra.DataModel.StaffInstance.Status.Unavailable;
               break;
             case 2:
-              status = LorriTra.DataModel.StaffInstance.Status.HIRING;
+              status = LorriTra.DataModel.StaffInstance.Status.OffDuty;
               break;
             case 4:
-              status = LorriTra.DataModel.StaffInstance.Status.INACTIVE;
+              status = LorriTra.DataModel.StaffInstance.Status.HiringInProcess;
               break;
             case 8:
-              status = LorriTra.DataModel.StaffInstance.Status.NEGOCIATING;
+              status = LorriTra.DataModel.StaffInstance.Status.Hired;
               break;
             default:
               source.ThrowEnumException(typeof (LorriTra.DataModel.StaffInstance.Status), i1);
@@ -331,19 +331,19 @@ public sealed partial class ProtoSerializer :
           switch (i2)
           {
             case 1:
-              category = LorriTra.DataModel.StaffCategory.BASIC;
+              category = LorriTra.DataModel.StaffCategory.TENNIS_COACH;
               break;
             case 2:
-              category = LorriTra.DataModel.StaffCategory.INTERMEDIATE;
+              category = LorriTra.DataModel.StaffCategory.FITNESS_TRAINER;
               break;
             case 4:
-              category = LorriTra.DataModel.StaffCategory.ADVANCED;
+              category = LorriTra.DataModel.StaffCategory.MASSEUR;
               break;
             case 8:
-              category = LorriTra.DataModel.StaffCategory.STAR;
+              category = LorriTra.DataModel.StaffCategory.PSYCHOLOGIST;
               break;
             case 16:
-              category = LorriTra.DataModel.StaffCategory.NONE;
+              category = LorriTra.DataModel.StaffCategory.DOCTOR;
               break;
             default:
               source.ThrowEnumException(typeof (LorriTra.DataModel.StaffCategory), i2);
@@ -412,13 +412,13 @@ public sealed partial class ProtoSerializer :
     ProtoWriter.WriteFieldHeader((int) 1, WireType.Variant, dest);
     switch (value)
     {
-      case LorriTra.DataModel.StaffInstance.NotificationStatus.NOT_SEEN:
+      case LorriTra.DataModel.StaffInstance.NotificationStatus.None:
         ProtoWriter.WriteInt32(0, dest);
         break;
-      case LorriTra.DataModel.StaffInstance.NotificationStatus.SEEN:
+      case LorriTra.DataModel.StaffInstance.NotificationStatus.CloseToEnd:
         ProtoWriter.WriteInt32(1, dest);
         break;
-      case LorriTra.DataModel.StaffInstance.NotificationStatus.CHECKED_ON_STAFF_SCREEN:
+      case LorriTra.DataModel.StaffInstance.NotificationStatus.Ended:
         ProtoWriter.WriteInt32(2, dest);
         break;
       default:
@@ -439,13 +439,13 @@ public sealed partial class ProtoSerializer :
     switch (i)
     {
       case 0:
-        notificationStatus = LorriTra.DataModel.StaffInstance.NotificationStatus.NOT_SEEN;
+        notificationStatus = LorriTra.DataModel.StaffInstance.NotificationStatus.None;
         break;
       case 1:
-        notificationStatus = LorriTra.DataModel.StaffInstance.NotificationStatus.SEEN;
+        notificationStatus = LorriTra.DataModel.StaffInstance.NotificationStatus.CloseToEnd;
         break;
       case 2:
-        notificationStatus = LorriTra.DataModel.StaffInstance.NotificationStatus.CHECKED_ON_STAFF_SCREEN;
+        notificationStatus = LorriTra.DataModel.StaffInstance.NotificationStatus.Ended;
         break;
       default:
         source.ThrowEnumException(typeof (LorriTra.DataModel.StaffInstance.NotificationStatus), i);
@@ -465,16 +465,16 @@ public sealed partial class ProtoSerializer :
     ProtoWriter.WriteFieldHeader((int) 1, WireType.Variant, dest);
     switch (value)
     {
-      case LorriTra.DataModel.StaffInstance.Status.WORKING:
+      case LorriTra.DataModel.StaffInstance.Status.Unavailable:
         ProtoWriter.WriteInt32(1, dest);
         break;
-      case LorriTra.DataModel.StaffInstance.Status.HIRING:
+      case LorriTra.DataModel.StaffInstance.Status.OffDuty:
         ProtoWriter.WriteInt32(2, dest);
         break;
-      case LorriTra.DataModel.StaffInstance.Status.INACTIVE:
+      case LorriTra.DataModel.StaffInstance.Status.HiringInProcess:
         ProtoWriter.WriteInt32(4, dest);
         break;
-      case LorriTra.DataModel.StaffInstance.Status.NEGOCIATING:
+      case LorriTra.DataModel.StaffInstance.Status.Hired:
         ProtoWriter.WriteInt32(8, dest);
         break;
       default:
@@ -492,16 +492,16 @@ public sealed partial class ProtoSerializer :
     switch (i)
     {
       case 1:
-        status = LorriTra.DataModel.StaffInstance.Status.WORKING;
+        status = LorriTra.DataModel.StaffInstance.Status.Unavailable;
         break;
       case 2:
-        status = LorriTra.DataModel.StaffInstance.Status.HIRING;
+        status = LorriTra.DataModel.StaffInstance.Status.OffDuty;
         break;
       case 4:
-        status = LorriTra.DataModel.StaffInstance.Status.INACTIVE;
+        status = LorriTra.DataModel.StaffInstance.Status.HiringInProcess;
         break;
       case 8:
-        status = LorriTra.DataModel.StaffInstance.Status.NEGOCIATING;
+        status = LorriTra.DataModel.StaffInstance.Status.Hired;
         break;
       default:
         source.ThrowEnumException(typeof (LorriTra.DataModel.StaffInstance.Status), i);

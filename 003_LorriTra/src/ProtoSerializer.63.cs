@@ -285,7 +285,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		// instance already holds.
 		if (contextTriggerType != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			// Wire numbers are fixed here, independent of the enum's declared values, so
 			// renumbering the enum does not change stored data. For example, PotHigh is stored as
 			// header 0x08 followed by 0x04. A member added to the enum must also be added to this
@@ -293,25 +293,25 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			// ThrowEnumException.
 			switch (contextTriggerType)
 			{
-			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SkillLockCounter:
+			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.None:
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SkillLockTime:
+			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.Surface:
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
-			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SkillLockWorldrix:
+			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.TieBreak:
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
-			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.PotLow:
+			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.FinalSet:
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
-			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.PotHigh:
+			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowEnergy:
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
-			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.ComputerCounterCardTactic:
+			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowTL:
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
-			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.ComputerPlaySkill:
+			case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.HighTL:
 				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 				break;
 			default:
@@ -345,7 +345,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		// was created with.
 		if (obj.energyLevel != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(obj.energyLevel, writer);
 		}
 		if (obj.target != null && !(obj.target == ""))
@@ -383,27 +383,27 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					// carrying a trigger type this code does not list cannot be loaded.
 					if (num2 == 1)
 					{
-						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SkillLockTime;
+						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.Surface;
 					}
 					else if (num2 == 2)
 					{
-						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SkillLockWorldrix;
+						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.TieBreak;
 					}
 					else if (num2 == 3)
 					{
-						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.PotLow;
+						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.FinalSet;
 					}
 					else if (num2 == 4)
 					{
-						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.PotHigh;
+						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowEnergy;
 					}
 					else if (num2 == 5)
 					{
-						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.ComputerCounterCardTactic;
+						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowTL;
 					}
 					else if (num2 == 6)
 					{
-						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.ComputerPlaySkill;
+						reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.HighTL;
 					}
 					else
 					{
@@ -412,7 +412,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				}
 				else
 				{
-					reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SkillLockCounter;
+					reference = LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.None;
 				}
 				obj.type = reference;
 				continue;
@@ -522,7 +522,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		var nbSecondsDisplayPickingTactic = obj.nbSecondsDisplayPickingTactic;
 		if (nbSecondsDisplayPickingTactic != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(nbSecondsDisplayPickingTactic, writer);
 		}
 		var reference = obj.npcPickingRules;
@@ -547,25 +547,25 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		var playerWeightTacticSameFamilySameLevelMax = obj.playerWeightTacticSameFamilySameLevelMax;
 		if (playerWeightTacticSameFamilySameLevelMax != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(playerWeightTacticSameFamilySameLevelMax, writer);
 		}
 		var playerWeightTacticSameFamilySameLevelMin = obj.playerWeightTacticSameFamilySameLevelMin;
 		if (playerWeightTacticSameFamilySameLevelMin != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(playerWeightTacticSameFamilySameLevelMin, writer);
 		}
 		var playerWeightTacticOtherFamilySameLevelMax = obj.playerWeightTacticOtherFamilySameLevelMax;
 		if (playerWeightTacticOtherFamilySameLevelMax != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(playerWeightTacticOtherFamilySameLevelMax, writer);
 		}
 		var playerWeightTacticOtherFamilySameLevelMin = obj.playerWeightTacticOtherFamilySameLevelMin;
 		if (playerWeightTacticOtherFamilySameLevelMin != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(playerWeightTacticOtherFamilySameLevelMin, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -703,7 +703,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		var count = obj.count;
 		if (count != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(count, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -782,7 +782,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			while (enumerator.MoveNext())
 			{
 				var num = enumerator.Current;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 			}
 		}
@@ -845,7 +845,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					var token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					// Reads varints until the block's declared length is used up, then EndSubItem
 					// closes the block before the next header is read.
-					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 					{
 						rankByLevel.Add(reader.ReadInt32());
 					}

@@ -106,7 +106,7 @@ public sealed partial class ProtoSerializer : TypeModel
 global::LorriTra.DataModel.Time2CurrencyConfigurationType effectiveValue1 = val1;
 switch(effectiveValue1)
 {
-    case global::LorriTra.DataModel.Time2CurrencyConfigurationType.NONE:
+    case global::LorriTra.DataModel.Time2CurrencyConfigurationType.HCSpeedUp:
         ProtoWriter.WriteInt32((Int32)0, dest);
     break;
     default:
@@ -160,7 +160,7 @@ ProtoWriter.WriteInt32(val3, dest);
                                   switch(effectiveValue2)
                                   {
                                     case 0:
-                                      tmpIVal = global::LorriTra.DataModel.Time2CurrencyConfigurationType.NONE;
+                                      tmpIVal = global::LorriTra.DataModel.Time2CurrencyConfigurationType.HCSpeedUp;
                                     break;
                                     default:
                                       // ThrowEnumException throws. The assignment that follows
@@ -213,7 +213,7 @@ ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 global::LorriTra.DataModel.Time2CurrencyConfigurationType effectiveValue1 = val1;
 switch(effectiveValue1)
 {
-    case global::LorriTra.DataModel.Time2CurrencyConfigurationType.NONE:
+    case global::LorriTra.DataModel.Time2CurrencyConfigurationType.HCSpeedUp:
         ProtoWriter.WriteInt32((Int32)0, dest);
     break;
     default:
@@ -234,7 +234,7 @@ switch(effectiveValue1)
               switch(effectiveValue2)
               {
                 case 0:
-                  tmpIVal = global::LorriTra.DataModel.Time2CurrencyConfigurationType.NONE;
+                  tmpIVal = global::LorriTra.DataModel.Time2CurrencyConfigurationType.HCSpeedUp;
                 break;
                 default:
                   source.ThrowEnumException(typeof(global::LorriTra.DataModel.Time2CurrencyConfigurationType), effectiveValue2);
@@ -293,20 +293,20 @@ ProtoWriter.WriteString(val3, dest);
                // LEVEL is treated as the default and never written, even though it has wire value
                // 1. A reader must therefore take an absent field 4 to mean LEVEL. The wire values
                // here start at 1, so 0 is never produced.
-               if(val4 != global::LorriTra.DataModel.TopSeedAchievement.AchievementType.LEVEL)
+               if(val4 != global::LorriTra.DataModel.TopSeedAchievement.AchievementType.Incremental)
                {
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 //BCL:WriteValue
 global::LorriTra.DataModel.TopSeedAchievement.AchievementType effectiveValue4 = val4;
 switch(effectiveValue4)
 {
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementType.LEVEL:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementType.Incremental:
         ProtoWriter.WriteInt32((Int32)1, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementType.ENERGY:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementType.DailyChallenge:
         ProtoWriter.WriteInt32((Int32)2, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementType.SCRIPT:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementType.ShortLived:
         ProtoWriter.WriteInt32((Int32)3, dest);
     break;
     default:
@@ -335,7 +335,7 @@ ProtoWriter.WriteInt32(val6, dest);
               
                global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup val7 = instance.validationGroup;
                // NONE is omitted in the same way, even though it maps to wire value 1.
-               if(val7 != global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.NONE)
+               if(val7 != global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches)
                {
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 //BCL:WriteValue
@@ -345,121 +345,121 @@ global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup effecti
 // need new numbers, after 39.
 switch(effectiveValue7)
 {
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.NONE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches:
         ProtoWriter.WriteInt32((Int32)1, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.QUEST_EVENT_M_COMPLETE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakThroughRank:
         ProtoWriter.WriteInt32((Int32)2, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.QUEST_EVENT_N_COMPLETE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement:
         ProtoWriter.WriteInt32((Int32)3, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.FIRST_CHARGE_SM_COMPLETE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ServeSpeed:
         ProtoWriter.WriteInt32((Int32)4, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.FIRST_CHARGE_LG_COMPLETE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinSetWithoutLosingGame:
         ProtoWriter.WriteInt32((Int32)5, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.FIRST_CHARGE_SM:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinMatchesInStraightSet:
         ProtoWriter.WriteInt32((Int32)6, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.FIRST_CHARGE_LG:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSet:
         ProtoWriter.WriteInt32((Int32)7, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EXPLORE_NODES_M_COMPLETE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSetTop10:
         ProtoWriter.WriteInt32((Int32)8, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EXPLORE_NODES_N_COMPLETE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSet:
         ProtoWriter.WriteInt32((Int32)9, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.FIVESTAR_TEMP_MODULE_REVIEW_COMPLETE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSetTop10:
         ProtoWriter.WriteInt32((Int32)10, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.RATING_COMPLETE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTieBreakInTournamentMatches:
         ProtoWriter.WriteInt32((Int32)11, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.TITLE_UNCLAIM:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge:
         ProtoWriter.WriteInt32((Int32)12, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.TITLE_UNCLAIM_RANDOM:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge:
         ProtoWriter.WriteInt32((Int32)13, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ANTHOLOGY_CLAIM_FORMAT:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentOnSurfaceType:
         ProtoWriter.WriteInt32((Int32)14, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ANTHOLOGY_UNLOCK_FORMAT:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentOnTournamentId:
         ProtoWriter.WriteInt32((Int32)15, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.HINT_ADDON_WEEK_1:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIds:
         ProtoWriter.WriteInt32((Int32)16, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.HINT_ADDON_WEEK_4:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIdsInTheSameYear:
         ProtoWriter.WriteInt32((Int32)17, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.LEVEL_CUMULATIVE_ADDON:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAnyTournamentIdsNumberOfTime:
         ProtoWriter.WriteInt32((Int32)18, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.CHAPTER_CUMULATIVE_ADDON:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinCareerTitleNumberOfTime:
         ProtoWriter.WriteInt32((Int32)19, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ACT_CUMULATIVE_ADDON:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason:
         ProtoWriter.WriteInt32((Int32)20, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.LEVEL_MILESTONE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ActivateFacebookAutoSave:
         ProtoWriter.WriteInt32((Int32)21, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.CHAPTER_MILESTONE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GetMoneyFromNumberOfTimeDifferentFriends:
         ProtoWriter.WriteInt32((Int32)22, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ENERGY_CUMULATIVE_ADDON:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.CompleteNumberOfTimeWeeksOfSponsorship:
         ProtoWriter.WriteInt32((Int32)23, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ENERGY_MILESTONE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.AssembleFullStaffOfLevel:
         ProtoWriter.WriteInt32((Int32)24, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.CHAIN_MATCH_MILESTONE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge:
         ProtoWriter.WriteInt32((Int32)25, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PIECE_MATCH_MILESTONE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel:
         ProtoWriter.WriteInt32((Int32)26, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_1:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BecomeNumber1WithNumberOfTimeDifferentPlayers:
         ProtoWriter.WriteInt32((Int32)27, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_2:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ShareInterviewNumberOfTime:
         ProtoWriter.WriteInt32((Int32)28, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_3:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinMatchesOnSurfaceType:
         ProtoWriter.WriteInt32((Int32)29, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_4:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BeatHigherRankedPlayer:
         ProtoWriter.WriteInt32((Int32)30, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_5:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayGrindingWithDifferentOpponents:
         ProtoWriter.WriteInt32((Int32)31, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_6:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayTacticsFavorableContext:
         ProtoWriter.WriteInt32((Int32)32, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_7:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayGrinding:
         ProtoWriter.WriteInt32((Int32)33, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_8:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.QualifyMtfNumberOfTimes:
         ProtoWriter.WriteInt32((Int32)34, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_9:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentNumberOfTimes:
         ProtoWriter.WriteInt32((Int32)35, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GEM_CLAIM_WEEK_10:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsGetReputationXFromEvent:
         ProtoWriter.WriteInt32((Int32)36, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.TRACK_EVENT_MILESTONE:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsCollectXRewardFromEvent:
         ProtoWriter.WriteInt32((Int32)37, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.TRACK_EVENT_CUMULATIVE_ADDON:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsWinAllEventsFromList:
         ProtoWriter.WriteInt32((Int32)38, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.SPIN_MACHINE_CUMULATIVE_ADDON:
+    case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinXTournamentsFromEvents:
         ProtoWriter.WriteInt32((Int32)39, dest);
     break;
     default:
@@ -504,38 +504,38 @@ ProtoWriter.WriteInt32(val10, dest);
                global::LorriTra.DataModel.TopSeedAchievement.DisplayType val11 = instance.displayType;
                // IN_APPLICATION_TOAST is the value left out, although it is sent as 1 when written
                // through this switch.
-               if(val11 != global::LorriTra.DataModel.TopSeedAchievement.DisplayType.IN_APPLICATION_TOAST)
+               if(val11 != global::LorriTra.DataModel.TopSeedAchievement.DisplayType.ProgressBar)
                {
                 ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
 //BCL:WriteValue
 global::LorriTra.DataModel.TopSeedAchievement.DisplayType effectiveValue16 = val11;
 switch(effectiveValue16)
 {
-    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.IN_APPLICATION_TOAST:
+    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.ProgressBar:
         ProtoWriter.WriteInt32((Int32)1, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.NOTIFICATION:
+    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Tournaments:
         ProtoWriter.WriteInt32((Int32)2, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.POPUP:
+    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.BigServe:
         ProtoWriter.WriteInt32((Int32)3, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.PROGRESSION_POPUP:
+    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Rank:
         ProtoWriter.WriteInt32((Int32)4, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.EVENT_POPUP:
+    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Opponent:
         ProtoWriter.WriteInt32((Int32)5, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.REWARD_ALERT:
+    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Staff:
         ProtoWriter.WriteInt32((Int32)6, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.REWARD_ALERT_CLAIMED:
+    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Trainings:
         ProtoWriter.WriteInt32((Int32)7, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.TRACK_EVENT_MILESTONE:
+    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Surfaces:
         ProtoWriter.WriteInt32((Int32)8, dest);
     break;
-    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.TRACK_EVENT_ADDON:
+    case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Reputation:
         ProtoWriter.WriteInt32((Int32)9, dest);
     break;
     default:
@@ -597,44 +597,44 @@ ProtoWriter.WriteString(val16, dest);
                global::LorriTra.DataModel.EffectTypes val17 = instance.rewardType;
                // Unlike the achievement enums, EffectTypes numbers its wire values from 0.
                // popupMessage (0) is the default and is omitted.
-               if(val17 != global::LorriTra.DataModel.EffectTypes.popupMessage)
+               if(val17 != global::LorriTra.DataModel.EffectTypes.HC)
                {
                 ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
 //BCL:WriteValue
 global::LorriTra.DataModel.EffectTypes effectiveValue17 = val17;
 switch(effectiveValue17)
 {
-    case global::LorriTra.DataModel.EffectTypes.popupMessage:
+    case global::LorriTra.DataModel.EffectTypes.HC:
         ProtoWriter.WriteInt32((Int32)0, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.livesChange:
+    case global::LorriTra.DataModel.EffectTypes.SC:
         ProtoWriter.WriteInt32((Int32)1, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.coinsChange:
+    case global::LorriTra.DataModel.EffectTypes.ENERGY_DRINK:
         ProtoWriter.WriteInt32((Int32)2, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.skillAChange:
+    case global::LorriTra.DataModel.EffectTypes.UNLIMITED_ENERGY:
         ProtoWriter.WriteInt32((Int32)3, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.skillBChange:
+    case global::LorriTra.DataModel.EffectTypes.SPECIAL_OFFER_EFFECT:
         ProtoWriter.WriteInt32((Int32)4, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.skillCChange:
+    case global::LorriTra.DataModel.EffectTypes.SPECIAL_COACH:
         ProtoWriter.WriteInt32((Int32)5, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.skillDChange:
+    case global::LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS:
         ProtoWriter.WriteInt32((Int32)6, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.gemsChange:
+    case global::LorriTra.DataModel.EffectTypes.SPORT_AGENT:
         ProtoWriter.WriteInt32((Int32)7, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.itemGrant:
+    case global::LorriTra.DataModel.EffectTypes.CHEST:
         ProtoWriter.WriteInt32((Int32)8, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.energyChange:
+    case global::LorriTra.DataModel.EffectTypes.RANDOM_CHEST:
         ProtoWriter.WriteInt32((Int32)9, dest);
     break;
-    case global::LorriTra.DataModel.EffectTypes.freeSpinsChange:
+    case global::LorriTra.DataModel.EffectTypes.NEW_CURRENCY:
         ProtoWriter.WriteInt32((Int32)10, dest);
     break;
     default:

@@ -65,9 +65,9 @@ public sealed partial class ProtoSerializer : TypeModel
           // The wire carries 1, 2 or 3 for AchievementType, not the enum's underlying values. Any
           // other number, including 0, makes the whole read fail.
           switch(tmp0 = reader.ReadInt32()) {
-            case 1: toValue0 = LorriTra.DataModel.TopSeedAchievement.AchievementType.Reputation; break;
-            case 2: toValue0 = LorriTra.DataModel.TopSeedAchievement.AchievementType.Communications; break;
-            case 3: toValue0 = LorriTra.DataModel.TopSeedAchievement.AchievementType.Dailies; break;
+            case 1: toValue0 = LorriTra.DataModel.TopSeedAchievement.AchievementType.Incremental; break;
+            case 2: toValue0 = LorriTra.DataModel.TopSeedAchievement.AchievementType.DailyChallenge; break;
+            case 3: toValue0 = LorriTra.DataModel.TopSeedAchievement.AchievementType.ShortLived; break;
             default: reader.ThrowEnumException(typeof(LorriTra.DataModel.TopSeedAchievement.AchievementType), tmp0); break;
           }
           obj.achievementType = toValue0;
@@ -101,45 +101,45 @@ public sealed partial class ProtoSerializer : TypeModel
           // needs a new case here and in the matching writer; otherwise data holding it cannot be
           // read back.
           switch(tmp1 = reader.ReadInt32()) {
-            case 1: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.None; break;
-            case 2: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Specific_Family_Reputation_Reached; break;
-            case 3: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Any_Family_Reputation_Reached; break;
-            case 4: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ALL_Families_Reputation_Reached; break;
-            case 5: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Number_CareerNodes_Reached; break;
-            case 6: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Tier_CareerNodes_Reached; break;
-            case 7: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Specific_CareerNodes_Reached; break;
-            case 8: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Player_Level_Reached; break;
-            case 9: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Favorite_Friend_Reached; break;
-            case 10: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Explorer_awarded; break;
-            case 11: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Collector_With_Chest_Awarded; break;
-            case 12: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Collector_With_Item_Awarded; break;
-            case 13: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Quest_Completed_With_Rank; break;
-            case 14: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Achievement_Collector; break;
-            case 15: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Daily_Completed; break;
-            case 16: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Family_Quest_Completed; break;
-            case 17: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Messages_Sent; break;
-            case 18: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Messages_Received; break;
-            case 19: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Loved_Inchantments_Received; break;
-            case 20: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Wishes_Inchantments_Received; break;
-            case 21: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.All_Inchantments_Received; break;
-            case 22: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Female_Friend_Reached; break;
-            case 23: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Male_Friend_Reached; break;
-            case 24: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Total_Friends_Reached; break;
-            case 25: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Ascended_Card_Awarded; break;
-            case 26: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.HealFamilies_Reached; break;
-            case 27: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GarageBoost_Reached; break;
-            case 28: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Daily_Bonus_Count_Reached; break;
-            case 29: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Family_Dailies_Count_Reached; break;
-            case 30: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Family_Reputation_Delta_Reached; break;
-            case 31: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Mod_Reputation_Delta_Reached; break;
-            case 32: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Favorite_Friend_Reached_Inverted; break;
-            case 33: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.REP_And_LVL_Specific_Family; break;
-            case 34: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Play_A_Game_DailyAchievement; break;
-            case 35: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Play_N_Games_DailyAchievement; break;
-            case 36: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Play_N_Games_In_Row_DailyAchievement; break;
-            case 37: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Claim_Reward_N_Times_DailyAchievement; break;
-            case 38: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Spend_Energy_DailyAchievement; break;
-            case 39: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Any_Inchantments_Received; break;
+            case 1: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches; break;
+            case 2: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakThroughRank; break;
+            case 3: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement; break;
+            case 4: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ServeSpeed; break;
+            case 5: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinSetWithoutLosingGame; break;
+            case 6: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinMatchesInStraightSet; break;
+            case 7: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSet; break;
+            case 8: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSetTop10; break;
+            case 9: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSet; break;
+            case 10: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSetTop10; break;
+            case 11: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTieBreakInTournamentMatches; break;
+            case 12: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge; break;
+            case 13: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge; break;
+            case 14: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentOnSurfaceType; break;
+            case 15: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentOnTournamentId; break;
+            case 16: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIds; break;
+            case 17: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIdsInTheSameYear; break;
+            case 18: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAnyTournamentIdsNumberOfTime; break;
+            case 19: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinCareerTitleNumberOfTime; break;
+            case 20: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason; break;
+            case 21: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ActivateFacebookAutoSave; break;
+            case 22: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GetMoneyFromNumberOfTimeDifferentFriends; break;
+            case 23: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.CompleteNumberOfTimeWeeksOfSponsorship; break;
+            case 24: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.AssembleFullStaffOfLevel; break;
+            case 25: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge; break;
+            case 26: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel; break;
+            case 27: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BecomeNumber1WithNumberOfTimeDifferentPlayers; break;
+            case 28: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ShareInterviewNumberOfTime; break;
+            case 29: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinMatchesOnSurfaceType; break;
+            case 30: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BeatHigherRankedPlayer; break;
+            case 31: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayGrindingWithDifferentOpponents; break;
+            case 32: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayTacticsFavorableContext; break;
+            case 33: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayGrinding; break;
+            case 34: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.QualifyMtfNumberOfTimes; break;
+            case 35: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentNumberOfTimes; break;
+            case 36: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsGetReputationXFromEvent; break;
+            case 37: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsCollectXRewardFromEvent; break;
+            case 38: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsWinAllEventsFromList; break;
+            case 39: toValue1 = LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinXTournamentsFromEvents; break;
             default: reader.ThrowEnumException(typeof(LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup), tmp1); break;
           }
           obj.validationGroup = toValue1;
@@ -192,15 +192,15 @@ public sealed partial class ProtoSerializer : TypeModel
           int tmp2;
           // DisplayType is numbered from 1 to 9 on the wire; any other value throws.
           switch(tmp2 = reader.ReadInt32()) {
-            case 1: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Not_displayed; break;
-            case 2: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Display_name; break;
-            case 3: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Display_description; break;
-            case 4: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Display_progressLocaId; break;
-            case 5: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Display_progressBar; break;
-            case 6: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Display_image; break;
-            case 7: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Display_reward; break;
-            case 8: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Display_done; break;
-            case 9: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Display_namePlayerCardReplace; break;
+            case 1: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.ProgressBar; break;
+            case 2: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Tournaments; break;
+            case 3: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.BigServe; break;
+            case 4: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Rank; break;
+            case 5: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Opponent; break;
+            case 6: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Staff; break;
+            case 7: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Trainings; break;
+            case 8: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Surfaces; break;
+            case 9: toValue2 = LorriTra.DataModel.TopSeedAchievement.DisplayType.Reputation; break;
             default: reader.ThrowEnumException(typeof(LorriTra.DataModel.TopSeedAchievement.DisplayType), tmp2); break;
           }
           obj.displayType = toValue2;
@@ -261,17 +261,17 @@ public sealed partial class ProtoSerializer : TypeModel
           // desing_time_boost and 10 maps to ascended, so 0 is a valid reward type and not a
           // missing value.
           switch(tmp3 = reader.ReadInt32()) {
-            case 0: toValue3 = LorriTra.DataModel.EffectTypes.desing_time_boost; break;
-            case 1: toValue3 = LorriTra.DataModel.EffectTypes.time_boost; break;
-            case 2: toValue3 = LorriTra.DataModel.EffectTypes.energy; break;
-            case 3: toValue3 = LorriTra.DataModel.EffectTypes.gold; break;
-            case 4: toValue3 = LorriTra.DataModel.EffectTypes.black_market; break;
-            case 5: toValue3 = LorriTra.DataModel.EffectTypes.score; break;
-            case 6: toValue3 = LorriTra.DataModel.EffectTypes.ribbon; break;
-            case 7: toValue3 = LorriTra.DataModel.EffectTypes.badge; break;
-            case 8: toValue3 = LorriTra.DataModel.EffectTypes.influence; break;
-            case 9: toValue3 = LorriTra.DataModel.EffectTypes.influence_nar; break;
-            case 10: toValue3 = LorriTra.DataModel.EffectTypes.ascended; break;
+            case 0: toValue3 = LorriTra.DataModel.EffectTypes.HC; break;
+            case 1: toValue3 = LorriTra.DataModel.EffectTypes.SC; break;
+            case 2: toValue3 = LorriTra.DataModel.EffectTypes.ENERGY_DRINK; break;
+            case 3: toValue3 = LorriTra.DataModel.EffectTypes.UNLIMITED_ENERGY; break;
+            case 4: toValue3 = LorriTra.DataModel.EffectTypes.SPECIAL_OFFER_EFFECT; break;
+            case 5: toValue3 = LorriTra.DataModel.EffectTypes.SPECIAL_COACH; break;
+            case 6: toValue3 = LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS; break;
+            case 7: toValue3 = LorriTra.DataModel.EffectTypes.SPORT_AGENT; break;
+            case 8: toValue3 = LorriTra.DataModel.EffectTypes.CHEST; break;
+            case 9: toValue3 = LorriTra.DataModel.EffectTypes.RANDOM_CHEST; break;
+            case 10: toValue3 = LorriTra.DataModel.EffectTypes.NEW_CURRENCY; break;
             default: reader.ThrowEnumException(typeof(LorriTra.DataModel.EffectTypes), tmp3); break;
           }
           obj.rewardType = toValue3;
@@ -514,11 +514,11 @@ public sealed partial class ProtoSerializer : TypeModel
   /// value outside these three throws after the header has already been written.
   /// </summary>
   private static void Write(LorriTra.DataModel.TopSeedAchievement.AchievementType obj, ProtoWriter writer) {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch(obj) {
-      case LorriTra.DataModel.TopSeedAchievement.AchievementType.Reputation: ProtoWriter.WriteInt32(1, writer); break;
-      case LorriTra.DataModel.TopSeedAchievement.AchievementType.Communications: ProtoWriter.WriteInt32(2, writer); break;
-      case LorriTra.DataModel.TopSeedAchievement.AchievementType.Dailies: ProtoWriter.WriteInt32(3, writer); break;
+      case LorriTra.DataModel.TopSeedAchievement.AchievementType.Incremental: ProtoWriter.WriteInt32(1, writer); break;
+      case LorriTra.DataModel.TopSeedAchievement.AchievementType.DailyChallenge: ProtoWriter.WriteInt32(2, writer); break;
+      case LorriTra.DataModel.TopSeedAchievement.AchievementType.ShortLived: ProtoWriter.WriteInt32(3, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, obj); break;
     }
   }
@@ -529,9 +529,9 @@ public sealed partial class ProtoSerializer : TypeModel
   private static LorriTra.DataModel.TopSeedAchievement.AchievementType Read(LorriTra.DataModel.TopSeedAchievement.AchievementType value, ProtoReader reader) {
     int tmp0;
     switch(tmp0 = reader.ReadInt32()) {
-      case 1: return LorriTra.DataModel.TopSeedAchievement.AchievementType.Reputation;
-      case 2: return LorriTra.DataModel.TopSeedAchievement.AchievementType.Communications;
-      case 3: return LorriTra.DataModel.TopSeedAchievement.AchievementType.Dailies;
+      case 1: return LorriTra.DataModel.TopSeedAchievement.AchievementType.Incremental;
+      case 2: return LorriTra.DataModel.TopSeedAchievement.AchievementType.DailyChallenge;
+      case 3: return LorriTra.DataModel.TopSeedAchievement.AchievementType.ShortLived;
       default:
         reader.ThrowEnumException(typeof(LorriTra.DataModel.TopSeedAchievement.AchievementType), tmp0);
         // This line is reached only if ThrowEnumException returns; it keeps the compiler satisfied

@@ -20,45 +20,45 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         {
             // No member maps to wire value 0. Each case returns immediately, so only members
             // without a case fall through to the enum exception below.
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.None: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page1: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page2: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page3: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page4: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page5: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page6: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page7: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page8: global::ProtoBuf.ProtoWriter.WriteInt32(9, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page9: global::ProtoBuf.ProtoWriter.WriteInt32(10, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page10: global::ProtoBuf.ProtoWriter.WriteInt32(11, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page11: global::ProtoBuf.ProtoWriter.WriteInt32(12, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page12: global::ProtoBuf.ProtoWriter.WriteInt32(13, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page13: global::ProtoBuf.ProtoWriter.WriteInt32(14, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page14: global::ProtoBuf.ProtoWriter.WriteInt32(15, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page15: global::ProtoBuf.ProtoWriter.WriteInt32(16, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page16: global::ProtoBuf.ProtoWriter.WriteInt32(17, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page17: global::ProtoBuf.ProtoWriter.WriteInt32(18, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page18: global::ProtoBuf.ProtoWriter.WriteInt32(19, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page19: global::ProtoBuf.ProtoWriter.WriteInt32(20, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page20: global::ProtoBuf.ProtoWriter.WriteInt32(21, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page21: global::ProtoBuf.ProtoWriter.WriteInt32(22, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page22: global::ProtoBuf.ProtoWriter.WriteInt32(23, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page23: global::ProtoBuf.ProtoWriter.WriteInt32(24, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page24: global::ProtoBuf.ProtoWriter.WriteInt32(25, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page25: global::ProtoBuf.ProtoWriter.WriteInt32(26, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page26: global::ProtoBuf.ProtoWriter.WriteInt32(27, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page27: global::ProtoBuf.ProtoWriter.WriteInt32(28, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page28: global::ProtoBuf.ProtoWriter.WriteInt32(29, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page29: global::ProtoBuf.ProtoWriter.WriteInt32(30, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page30: global::ProtoBuf.ProtoWriter.WriteInt32(31, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page31: global::ProtoBuf.ProtoWriter.WriteInt32(32, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page32: global::ProtoBuf.ProtoWriter.WriteInt32(33, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page33: global::ProtoBuf.ProtoWriter.WriteInt32(34, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page34: global::ProtoBuf.ProtoWriter.WriteInt32(35, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page35: global::ProtoBuf.ProtoWriter.WriteInt32(36, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page36: global::ProtoBuf.ProtoWriter.WriteInt32(37, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page37: global::ProtoBuf.ProtoWriter.WriteInt32(38, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page38: global::ProtoBuf.ProtoWriter.WriteInt32(39, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakThroughRank: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ServeSpeed: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinSetWithoutLosingGame: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinMatchesInStraightSet: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSet: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSetTop10: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSet: global::ProtoBuf.ProtoWriter.WriteInt32(9, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSetTop10: global::ProtoBuf.ProtoWriter.WriteInt32(10, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTieBreakInTournamentMatches: global::ProtoBuf.ProtoWriter.WriteInt32(11, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge: global::ProtoBuf.ProtoWriter.WriteInt32(12, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge: global::ProtoBuf.ProtoWriter.WriteInt32(13, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentOnSurfaceType: global::ProtoBuf.ProtoWriter.WriteInt32(14, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentOnTournamentId: global::ProtoBuf.ProtoWriter.WriteInt32(15, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIds: global::ProtoBuf.ProtoWriter.WriteInt32(16, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIdsInTheSameYear: global::ProtoBuf.ProtoWriter.WriteInt32(17, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAnyTournamentIdsNumberOfTime: global::ProtoBuf.ProtoWriter.WriteInt32(18, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinCareerTitleNumberOfTime: global::ProtoBuf.ProtoWriter.WriteInt32(19, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason: global::ProtoBuf.ProtoWriter.WriteInt32(20, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ActivateFacebookAutoSave: global::ProtoBuf.ProtoWriter.WriteInt32(21, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GetMoneyFromNumberOfTimeDifferentFriends: global::ProtoBuf.ProtoWriter.WriteInt32(22, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.CompleteNumberOfTimeWeeksOfSponsorship: global::ProtoBuf.ProtoWriter.WriteInt32(23, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.AssembleFullStaffOfLevel: global::ProtoBuf.ProtoWriter.WriteInt32(24, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge: global::ProtoBuf.ProtoWriter.WriteInt32(25, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel: global::ProtoBuf.ProtoWriter.WriteInt32(26, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BecomeNumber1WithNumberOfTimeDifferentPlayers: global::ProtoBuf.ProtoWriter.WriteInt32(27, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ShareInterviewNumberOfTime: global::ProtoBuf.ProtoWriter.WriteInt32(28, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinMatchesOnSurfaceType: global::ProtoBuf.ProtoWriter.WriteInt32(29, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BeatHigherRankedPlayer: global::ProtoBuf.ProtoWriter.WriteInt32(30, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayGrindingWithDifferentOpponents: global::ProtoBuf.ProtoWriter.WriteInt32(31, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayTacticsFavorableContext: global::ProtoBuf.ProtoWriter.WriteInt32(32, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayGrinding: global::ProtoBuf.ProtoWriter.WriteInt32(33, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.QualifyMtfNumberOfTimes: global::ProtoBuf.ProtoWriter.WriteInt32(34, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentNumberOfTimes: global::ProtoBuf.ProtoWriter.WriteInt32(35, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsGetReputationXFromEvent: global::ProtoBuf.ProtoWriter.WriteInt32(36, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsCollectXRewardFromEvent: global::ProtoBuf.ProtoWriter.WriteInt32(37, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsWinAllEventsFromList: global::ProtoBuf.ProtoWriter.WriteInt32(38, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinXTournamentsFromEvents: global::ProtoBuf.ProtoWriter.WriteInt32(39, writer); return;
         }
 
         // This is reached only by a value that matches none of the 39 members, such as a numeric
@@ -78,45 +78,45 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int number = reader.ReadInt32();
         switch (number)
         {
-            case 1: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.None; break;
-            case 2: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page1; break;
-            case 3: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page2; break;
-            case 4: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page3; break;
-            case 5: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page4; break;
-            case 6: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page5; break;
-            case 7: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page6; break;
-            case 8: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page7; break;
-            case 9: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page8; break;
-            case 10: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page9; break;
-            case 11: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page10; break;
-            case 12: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page11; break;
-            case 13: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page12; break;
-            case 14: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page13; break;
-            case 15: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page14; break;
-            case 16: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page15; break;
-            case 17: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page16; break;
-            case 18: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page17; break;
-            case 19: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page18; break;
-            case 20: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page19; break;
-            case 21: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page20; break;
-            case 22: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page21; break;
-            case 23: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page22; break;
-            case 24: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page23; break;
-            case 25: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page24; break;
-            case 26: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page25; break;
-            case 27: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page26; break;
-            case 28: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page27; break;
-            case 29: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page28; break;
-            case 30: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page29; break;
-            case 31: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page30; break;
-            case 32: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page31; break;
-            case 33: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page32; break;
-            case 34: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page33; break;
-            case 35: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page34; break;
-            case 36: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page35; break;
-            case 37: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page36; break;
-            case 38: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page37; break;
-            case 39: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Page38; break;
+            case 1: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches; break;
+            case 2: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakThroughRank; break;
+            case 3: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement; break;
+            case 4: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ServeSpeed; break;
+            case 5: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinSetWithoutLosingGame; break;
+            case 6: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinMatchesInStraightSet; break;
+            case 7: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSet; break;
+            case 8: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSetTop10; break;
+            case 9: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSet; break;
+            case 10: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSetTop10; break;
+            case 11: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTieBreakInTournamentMatches; break;
+            case 12: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge; break;
+            case 13: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge; break;
+            case 14: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentOnSurfaceType; break;
+            case 15: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentOnTournamentId; break;
+            case 16: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIds; break;
+            case 17: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIdsInTheSameYear; break;
+            case 18: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinAnyTournamentIdsNumberOfTime; break;
+            case 19: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinCareerTitleNumberOfTime; break;
+            case 20: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason; break;
+            case 21: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ActivateFacebookAutoSave; break;
+            case 22: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.GetMoneyFromNumberOfTimeDifferentFriends; break;
+            case 23: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.CompleteNumberOfTimeWeeksOfSponsorship; break;
+            case 24: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.AssembleFullStaffOfLevel; break;
+            case 25: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge; break;
+            case 26: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel; break;
+            case 27: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BecomeNumber1WithNumberOfTimeDifferentPlayers; break;
+            case 28: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ShareInterviewNumberOfTime; break;
+            case 29: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinMatchesOnSurfaceType; break;
+            case 30: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.BeatHigherRankedPlayer; break;
+            case 31: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayGrindingWithDifferentOpponents; break;
+            case 32: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayTacticsFavorableContext; break;
+            case 33: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.PlayGrinding; break;
+            case 34: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.QualifyMtfNumberOfTimes; break;
+            case 35: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinTournamentNumberOfTimes; break;
+            case 36: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsGetReputationXFromEvent; break;
+            case 37: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsCollectXRewardFromEvent; break;
+            case 38: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.EventsWinAllEventsFromList; break;
+            case 39: result = global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.WinXTournamentsFromEvents; break;
             // Zero, negative numbers and numbers above 39 are rejected rather than mapped to a
             // fallback member, so data with a member added later fails to load here.
             default: reader.ThrowEnumException(typeof(global::LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup), number); break;
@@ -135,15 +135,15 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Unknown: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.AchvClone: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.AchvEst144: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top25: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top200: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top500k: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top1000k: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.TopBetweenCountries1000: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); return;
-            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top50k: global::ProtoBuf.ProtoWriter.WriteInt32(9, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.ProgressBar: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Tournaments: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.BigServe: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Rank: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Opponent: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Staff: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Trainings: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Surfaces: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); return;
+            case global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Reputation: global::ProtoBuf.ProtoWriter.WriteInt32(9, writer); return;
         }
 
         // This is reached only for DisplayType values outside the nine listed members.
@@ -160,15 +160,15 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int number = reader.ReadInt32();
         switch (number)
         {
-            case 1: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Unknown; break;
-            case 2: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.AchvClone; break;
-            case 3: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.AchvEst144; break;
-            case 4: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top25; break;
-            case 5: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top200; break;
-            case 6: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top500k; break;
-            case 7: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top1000k; break;
-            case 8: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.TopBetweenCountries1000; break;
-            case 9: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Top50k; break;
+            case 1: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.ProgressBar; break;
+            case 2: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Tournaments; break;
+            case 3: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.BigServe; break;
+            case 4: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Rank; break;
+            case 5: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Opponent; break;
+            case 6: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Staff; break;
+            case 7: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Trainings; break;
+            case 8: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Surfaces; break;
+            case 9: result = global::LorriTra.DataModel.TopSeedAchievement.DisplayType.Reputation; break;
             default: reader.ThrowEnumException(typeof(global::LorriTra.DataModel.TopSeedAchievement.DisplayType), number); break;
         }
 
@@ -377,17 +377,17 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType giftType = value.communityGiftType;
         // None is left out entirely, so after a round trip a gift type of None comes from the
         // member's initial value, not from the data.
-        if (giftType != global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.None)
+        if (giftType != global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.StaffHireScPriceReduction)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
             // The gift type is numbered by position plus one, as with the enums above: AchvClone
             // is 2, AchvEst144 is 3 and Top25 is 4.
             switch (giftType)
             {
-                case global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.None: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                case global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.AchvClone: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                case global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.AchvEst144: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-                case global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.Top25: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+                case global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.StaffHireScPriceReduction: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.TrainingScPriceReduction: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                case global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.MatchScBonus: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                case global::LorriTra.DataModel.TopSeedAchievements.CommunityGiftType.Any: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
                 // Only the four listed gift types can be written. Any other value goes to the enum
                 // exception after the field 13 header.
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, giftType); break;

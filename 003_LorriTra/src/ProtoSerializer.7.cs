@@ -66,7 +66,7 @@ public sealed partial class ProtoSerializer : TypeModel
         {
             // Zero is never written. A negative value goes out as a ten-byte varint, because
             // WriteInt32 sign-extends it: -1 takes 10 bytes, while 1 takes 1.
-            int tmp = (obj.productType); if(tmp != 0) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.productType); if(tmp != 0) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
@@ -88,7 +88,7 @@ public sealed partial class ProtoSerializer : TypeModel
             // 0 to 10. Adding an EffectTypes member requires a new case here and in the matching
             // read switch, or writing it throws.
             if(tmp != (LorriTra.DataModel.EffectTypes)0) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 switch(tmp) {
                     case (LorriTra.DataModel.EffectTypes)0: ProtoWriter.WriteInt32((int)0,dest); break;
                     case (LorriTra.DataModel.EffectTypes)1: ProtoWriter.WriteInt32((int)1,dest); break;
@@ -110,17 +110,17 @@ public sealed partial class ProtoSerializer : TypeModel
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.effectValue1); if(tmp != 0) { ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.effectValue1); if(tmp != 0) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.bankCategory); if(tmp != 0) { ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.bankCategory); if(tmp != 0) { ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.bankIndex); if(tmp != 0) { ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.bankIndex); if(tmp != 0) { ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
@@ -137,7 +137,7 @@ public sealed partial class ProtoSerializer : TypeModel
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.productPrice); if(tmp != 0) { ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.productPrice); if(tmp != 0) { ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
@@ -148,7 +148,7 @@ public sealed partial class ProtoSerializer : TypeModel
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.bestDeal); if(tmp != 0) { ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.bestDeal); if(tmp != 0) { ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
@@ -159,7 +159,7 @@ public sealed partial class ProtoSerializer : TypeModel
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.confirmPopup); if(tmp != 0) { ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.confirmPopup); if(tmp != 0) { ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
@@ -171,12 +171,12 @@ public sealed partial class ProtoSerializer : TypeModel
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.sendToAnalytics); if(tmp != 0) { ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.sendToAnalytics); if(tmp != 0) { ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.bestDealColor); if(tmp != 0) { ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.bestDealColor); if(tmp != 0) { ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
@@ -199,7 +199,7 @@ public sealed partial class ProtoSerializer : TypeModel
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.effectValue2); if(tmp != 0) { ProtoWriter.WriteFieldHeader(22, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.effectValue2); if(tmp != 0) { ProtoWriter.WriteFieldHeader(22, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
@@ -376,27 +376,27 @@ public sealed partial class ProtoSerializer : TypeModel
         if(obj.GetType()!= typeof(LorriTra.DataModel.BaseAppRatingProbability)) { TypeModel.ThrowUnexpectedSubtype(typeof(LorriTra.DataModel.BaseAppRatingProbability), obj.GetType());  }
         #pragma warning disable CS0612
         {
-            int tmp = (obj.minimumCumulativeTimePlayed); if(tmp != 0) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.minimumCumulativeTimePlayed); if(tmp != 0) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.minimumNumberOfMatches); if(tmp != 0) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.minimumNumberOfMatches); if(tmp != 0) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.minimumTimeBetweenTwoDisplays); if(tmp != 0) { ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.minimumTimeBetweenTwoDisplays); if(tmp != 0) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.minimumNumberOfMatchesBetweenTwoDisplays); if(tmp != 0) { ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.minimumNumberOfMatchesBetweenTwoDisplays); if(tmp != 0) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
         #pragma warning disable CS0612
         {
-            int tmp = (obj.baseProbabilityToDisplay); if(tmp != 0) { ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+            int tmp = (obj.baseProbabilityToDisplay); if(tmp != 0) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         }
         #pragma warning restore CS0612
        ProtoWriter.AppendExtensionData(obj, dest);
@@ -451,11 +451,11 @@ public sealed partial class ProtoSerializer : TypeModel
         valueList = (obj.tournamentStars);
         // Each element gets its own header, so the list order is kept. A null list and an empty
         // list both write nothing and cannot be told apart on the wire.
-        if(valueList != null) foreach(int tmp in valueList) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+        if(valueList != null) foreach(int tmp in valueList) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
         valueList = (obj.tournamentRounds);
         // Because the field numbers differ, stars and rounds stay in separate lists even if their
         // elements are interleaved.
-        if(valueList != null) foreach(int tmp in valueList) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest); ProtoWriter.WriteInt32(tmp,dest); }
+        if(valueList != null) foreach(int tmp in valueList) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(tmp,dest); }
        // Unknown fields held on the object are written last, after both lists.
        ProtoWriter.AppendExtensionData(obj, dest);
     }

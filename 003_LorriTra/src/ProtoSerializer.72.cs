@@ -91,7 +91,7 @@ public sealed partial class ProtoSerializer
 	/// </summary>
 	private static void Write(LorriTra.DataModel.TrainingCategory value, pb::ProtoWriter dest)
 	{
-		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
 		switch((int)value)
 		{
 		case 1:
@@ -165,7 +165,7 @@ public sealed partial class ProtoSerializer
 				int __fieldValue = value.level;
 				if(__fieldValue != default(int))
 				{
-					pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, dest);
+					pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, dest);
 					pb::ProtoWriter.WriteInt32(__fieldValue, dest);
 				}
 			}
@@ -196,7 +196,7 @@ public sealed partial class ProtoSerializer
 				int __fieldValue = value.softCurrencyCost;
 				if(__fieldValue != default(int))
 				{
-					pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Varint, dest);
+					pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Variant, dest);
 					pb::ProtoWriter.WriteInt32(__fieldValue, dest);
 				}
 			}
@@ -204,7 +204,7 @@ public sealed partial class ProtoSerializer
 				int __fieldValue = value.trainingTime;
 				if(__fieldValue != default(int))
 				{
-					pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Varint, dest);
+					pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Variant, dest);
 					pb::ProtoWriter.WriteInt32(__fieldValue, dest);
 				}
 			}
@@ -224,7 +224,7 @@ public sealed partial class ProtoSerializer
 				int __fieldValue = value.experienceEarningOnStart;
 				if(__fieldValue != default(int))
 				{
-					pb::ProtoWriter.WriteFieldHeader(8, pb::WireType.Varint, dest);
+					pb::ProtoWriter.WriteFieldHeader(8, pb::WireType.Variant, dest);
 					pb::ProtoWriter.WriteInt32(__fieldValue, dest);
 				}
 			}
@@ -250,7 +250,7 @@ public sealed partial class ProtoSerializer
 				{
 					// The header is one byte, (10 << 3) | 0 = 80. The value that follows is a
 					// single byte, 1 to 3.
-					pb::ProtoWriter.WriteFieldHeader(10, pb::WireType.Varint, dest);
+					pb::ProtoWriter.WriteFieldHeader(10, pb::WireType.Variant, dest);
 					switch((int)__fieldValue)
 					{
 					case 1:
@@ -297,7 +297,7 @@ public sealed partial class ProtoSerializer
 				int __fieldValue = value.seen;
 				if(__fieldValue != default(int))
 				{
-					pb::ProtoWriter.WriteFieldHeader(13, pb::WireType.Varint, dest);
+					pb::ProtoWriter.WriteFieldHeader(13, pb::WireType.Variant, dest);
 					pb::ProtoWriter.WriteInt32(__fieldValue, dest);
 				}
 			}
@@ -307,7 +307,7 @@ public sealed partial class ProtoSerializer
 				int __fieldValue = value.trainingSlotsDelta;
 				if(__fieldValue != default(int))
 				{
-					pb::ProtoWriter.WriteFieldHeader(14, pb::WireType.Varint, dest);
+					pb::ProtoWriter.WriteFieldHeader(14, pb::WireType.Variant, dest);
 					pb::ProtoWriter.WriteInt32(__fieldValue, dest);
 				}
 			}
@@ -335,7 +335,7 @@ public sealed partial class ProtoSerializer
 				{
 					// Field numbers above 15 need a two-byte header. Here (17 << 3) = 136, which
 					// is more than 127.
-					pb::ProtoWriter.WriteFieldHeader(17, pb::WireType.Varint, dest);
+					pb::ProtoWriter.WriteFieldHeader(17, pb::WireType.Variant, dest);
 					switch((int)__fieldValue)
 					{
 					case 1:
@@ -752,7 +752,7 @@ public sealed partial class ProtoSerializer
 				// throws, even one lying between listed values such as 6.
 				if((int)__fieldValue != (int)(1))
 				{
-					pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+					pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
 					switch((int)__fieldValue)
 					{
 					case 1:

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using ProtoBuf.Serializers;
 
 public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
     /// <summary>
@@ -318,9 +317,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // Only the three listed members are accepted. Any other number cast to this enum throws
         // instead of being written, so a new member needs a branch here.
-        if (val == global::LorriTra.DataModel.TypeStartingDatePushNotification.DEFAULT) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.TypeStartingDatePushNotification.DEFAULT, dest); }
-        else if (val == global::LorriTra.DataModel.TypeStartingDatePushNotification.INTRADAY) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.TypeStartingDatePushNotification.INTRADAY, dest); }
-        else if (val == global::LorriTra.DataModel.TypeStartingDatePushNotification.FULL_DAY) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.TypeStartingDatePushNotification.FULL_DAY, dest); }
+        if (val == global::LorriTra.DataModel.TypeStartingDatePushNotification.NO_TYPE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.TypeStartingDatePushNotification.NO_TYPE, dest); }
+        else if (val == global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_LIVEOPS) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_LIVEOPS, dest); }
+        else if (val == global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_IRL) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_IRL, dest); }
         else ProtoWriter.ThrowEnumException(dest, val);
     }
     /// <summary>
@@ -331,9 +330,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         // The caller has already consumed the field header, so only the number is read here.
         int raw = source.ReadInt32();
         switch (raw) {
-            case (int)global::LorriTra.DataModel.TypeStartingDatePushNotification.DEFAULT: val = global::LorriTra.DataModel.TypeStartingDatePushNotification.DEFAULT; break;
-            case (int)global::LorriTra.DataModel.TypeStartingDatePushNotification.INTRADAY: val = global::LorriTra.DataModel.TypeStartingDatePushNotification.INTRADAY; break;
-            case (int)global::LorriTra.DataModel.TypeStartingDatePushNotification.FULL_DAY: val = global::LorriTra.DataModel.TypeStartingDatePushNotification.FULL_DAY; break;
+            case (int)global::LorriTra.DataModel.TypeStartingDatePushNotification.NO_TYPE: val = global::LorriTra.DataModel.TypeStartingDatePushNotification.NO_TYPE; break;
+            case (int)global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_LIVEOPS: val = global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_LIVEOPS; break;
+            case (int)global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_IRL: val = global::LorriTra.DataModel.TypeStartingDatePushNotification.EVENT_IRL; break;
             default: source.ThrowEnumException(typeof(global::LorriTra.DataModel.TypeStartingDatePushNotification), raw); break;
         }
         return val;
@@ -380,10 +379,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
     { global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context val = obj.context; if (val != default(global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // Reached only when context differs from the enum's default, so the default member never
         // appears in this message. Any value outside the four members throws.
-        if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.NONE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.NONE, dest); }
-        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.BEFORE_STARTING_TIME) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.BEFORE_STARTING_TIME, dest); }
-        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TOURNAMENT_TIMER) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TOURNAMENT_TIMER, dest); }
-        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.SPEED_CLOCK) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.SPEED_CLOCK, dest); }
+        if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.None) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.None, dest); }
+        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft, dest); }
+        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull, dest); }
+        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftHoursMax) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftHoursMax, dest); }
         else ProtoWriter.ThrowEnumException(dest, val);
     } }
     { int val = obj.threshold; if (val != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest); } }
@@ -403,10 +402,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(obj, source);
                 }
                 { global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context tmp; int raw = source.ReadInt32(); switch (raw) {
-                    case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.NONE: tmp = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.NONE; break;
-                    case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.BEFORE_STARTING_TIME: tmp = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.BEFORE_STARTING_TIME; break;
-                    case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TOURNAMENT_TIMER: tmp = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TOURNAMENT_TIMER; break;
-                    case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.SPEED_CLOCK: tmp = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.SPEED_CLOCK; break;
+                    case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.None: tmp = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.None; break;
+                    case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft: tmp = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft; break;
+                    case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull: tmp = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull; break;
+                    case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftHoursMax: tmp = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftHoursMax; break;
                     // The assignment after the throw is there for C# definite assignment, because
                     // tmp must be set on every path before it is stored.
                     default: source.ThrowEnumException(typeof(global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context), raw); tmp = default(global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context); break;
@@ -455,10 +454,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
     /// </summary>
     static void Write(global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context val, ProtoWriter dest) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.NONE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.NONE, dest); }
-        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.BEFORE_STARTING_TIME) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.BEFORE_STARTING_TIME, dest); }
-        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TOURNAMENT_TIMER) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TOURNAMENT_TIMER, dest); }
-        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.SPEED_CLOCK) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.SPEED_CLOCK, dest); }
+        if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.None) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.None, dest); }
+        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft, dest); }
+        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull, dest); }
+        else if (val == global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftHoursMax) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftHoursMax, dest); }
         else ProtoWriter.ThrowEnumException(dest, val);
     }
     /// <summary>
@@ -467,10 +466,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
     static global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context Read(global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context val, ProtoReader source) {
         int raw = source.ReadInt32();
         switch (raw) {
-            case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.NONE: val = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.NONE; break;
-            case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.BEFORE_STARTING_TIME: val = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.BEFORE_STARTING_TIME; break;
-            case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TOURNAMENT_TIMER: val = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TOURNAMENT_TIMER; break;
-            case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.SPEED_CLOCK: val = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.SPEED_CLOCK; break;
+            case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.None: val = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.None; break;
+            case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft: val = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft; break;
+            case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull: val = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull; break;
+            case (int)global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftHoursMax: val = global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftHoursMax; break;
             default: source.ThrowEnumException(typeof(global::LorriTra.DataModel.UIConfiguration.TimeDisplayConfiguration.Context), raw); break;
         }
         return val;
@@ -482,20 +481,20 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
     /// </summary>
     static void Write(global::LorriTra.DataModel.UniqueBonusCategory val, ProtoWriter dest) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        if (val == global::LorriTra.DataModel.UniqueBonusCategory.HP) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.HP, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.MP) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.MP, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.STRENGTH) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.STRENGTH, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.DEFENSE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.DEFENSE, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.MAGIC) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.MAGIC, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.MAGIC_DEFENSE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.MAGIC_DEFENSE, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.ATTACK_SPEED) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.ATTACK_SPEED, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.CAST_SPEED) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.CAST_SPEED, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.CRITICAL_RATE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.CRITICAL_RATE, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.SPLASH_DAMAGE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.SPLASH_DAMAGE, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.GOLD_RATE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.GOLD_RATE, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.EXPERIENCE_RATE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.EXPERIENCE_RATE, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.DROP_RATE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.DROP_RATE, dest); }
-        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.SKILL_ATTACK_RATE) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.SKILL_ATTACK_RATE, dest); }
+        if (val == global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_ALL_COURTS) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_ALL_COURTS, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_CLAY) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_CLAY, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_HARD) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_HARD, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_GRASS) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_GRASS, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_INDOOR) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_INDOOR, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.TACTIC_POSITIVE_EFFECT) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.TACTIC_POSITIVE_EFFECT, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.ENERGY_LOSE_MATCHES) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.ENERGY_LOSE_MATCHES, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.ENERGY_RECOVERY) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.ENERGY_RECOVERY, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.ENERGY_GAIN_TACTIC_PLAYED) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.ENERGY_GAIN_TACTIC_PLAYED, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_SC) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_SC, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_HC) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_HC, dest); }
+        else if (val == global::LorriTra.DataModel.UniqueBonusCategory.NO_UNIQUE_BONUS) { ProtoWriter.WriteInt32((int)global::LorriTra.DataModel.UniqueBonusCategory.NO_UNIQUE_BONUS, dest); }
         else ProtoWriter.ThrowEnumException(dest, val);
     }
 }

@@ -13,7 +13,6 @@ using ProtoBuf.Meta;
 #pragma warning disable IDE0060 // unused arguments
 public sealed partial class ProtoSerializer : TypeModel
 {
-    private static readonly Dictionary<Type, int> knownTypes;
     private static LorriTra.DataModel.UniqueBonusCategory Read(LorriTra.DataModel.UniqueBonusCategory obj, ProtoReader reader)
     {
         // Defaults to the enum's zero value, but that value is never returned because every

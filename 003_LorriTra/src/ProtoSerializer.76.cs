@@ -6,7 +6,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     /// record does not carry its type name. Renumbering, removing or inserting a case in the middle
     /// sends stored records to the wrong reader.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
     {
         // Keys run from 0 to 364 with no gaps, one per type in the model. Most keys follow the
         // alphabetical order of the type names, with nested types placed right after the type that

@@ -1,22 +1,22 @@
 using ProtoBuf;
 using ProtoBuf.Meta;
 using LorriTra.DataModel;
-using LorriTra.DataModel.GameState;
-using LorriTra.DataModel.EventLog;
-using LorriTra.DataModel.UIConfiguration;
-using LorriTra.DataModel.GameLog;
-using LorriTra.DataModel.PlayerProfile;
-using LorriTra.DataModel.PlayerProfile.Inventory;
-using LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory;
-using LorriTra.DataModel.PlayerProfile.PersonalInformation;
-using LorriTra.DataModel.TopSeedAchievements;
-using LorriTra.DataModel.PlayerStatistic;
-using LorriTra.DataModel.MatchTacticCardClass;
-using LorriTra.DataModel.CommunityGift;
-using LorriTra.DataModel.StaffInstance;
-using LorriTra.DataModel.GameStateLogs.Log;
-using LorriTra.DataModel.TopSeedAchievement;
-using LorriTra.DataModel.TrainingInstance;
+using static LorriTra.DataModel.GameState;
+using static LorriTra.DataModel.EventLog;
+using static LorriTra.DataModel.UIConfiguration;
+using static LorriTra.DataModel.GameLog;
+using static LorriTra.DataModel.PlayerProfile;
+using static LorriTra.DataModel.PlayerProfile.Inventory;
+using static LorriTra.DataModel.PlayerProfile.Inventory.CommunityGiftHistory;
+using static LorriTra.DataModel.PlayerProfile.PersonalInformation;
+using static LorriTra.DataModel.TopSeedAchievements;
+using static LorriTra.DataModel.PlayerStatistic;
+using static LorriTra.DataModel.MatchTacticCardClass;
+using static LorriTra.DataModel.CommunityGift;
+using static LorriTra.DataModel.StaffInstance;
+using static LorriTra.DataModel.GameStateLogs.Log;
+using static LorriTra.DataModel.TopSeedAchievement;
+using static LorriTra.DataModel.TrainingInstance;
 
 public sealed partial class ProtoSerializer : TypeModel {
 

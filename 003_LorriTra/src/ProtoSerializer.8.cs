@@ -691,13 +691,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         // meaning.
         switch(instance)
         {
-            case global::LorriTra.DataModel.BodyItemState.DontKnow: 
+            case global::LorriTra.DataModel.BodyItemState.IS_UNLOCK: 
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); 
                 break;
-            case global::LorriTra.DataModel.BodyItemState.OwnIt: 
+            case global::LorriTra.DataModel.BodyItemState.IS_LOCK: 
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); 
                 break;
-            case global::LorriTra.DataModel.BodyItemState.DontOwnIt: 
+            case global::LorriTra.DataModel.BodyItemState.IS_HIDE: 
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); 
                 break;
             // Any value outside the three named members, such as a cast integer, throws rather
@@ -720,13 +720,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         switch (value)
         {
             case 0: 
-                result = global::LorriTra.DataModel.BodyItemState.DontKnow; 
+                result = global::LorriTra.DataModel.BodyItemState.IS_UNLOCK; 
                 break;
             case 1: 
-                result = global::LorriTra.DataModel.BodyItemState.OwnIt; 
+                result = global::LorriTra.DataModel.BodyItemState.IS_LOCK; 
                 break;
             case 2: 
-                result = global::LorriTra.DataModel.BodyItemState.DontOwnIt; 
+                result = global::LorriTra.DataModel.BodyItemState.IS_HIDE; 
                 break;
             default: 
                 source.ThrowEnumException(typeof(global::LorriTra.DataModel.BodyItemState), value); 

@@ -11,22 +11,22 @@ public sealed partial class ProtoSerializer : TypeModel
   /// </summary>
   private static void Write(global::LorriTra.DataModel.ChestCondition value, ProtoWriter dest)
   {
-    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     switch (value)
     {
-      case global::LorriTra.DataModel.ChestCondition.LevelDeath:
+      case global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_CLAY:
         ProtoWriter.WriteInt32(0, dest);
         break;
-      case global::LorriTra.DataModel.ChestCondition.RankReach:
+      case global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_GRASS:
         ProtoWriter.WriteInt32(1, dest);
         break;
-      case global::LorriTra.DataModel.ChestCondition.LevelComplete:
+      case global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_INDOOR:
         ProtoWriter.WriteInt32(2, dest);
         break;
-      case global::LorriTra.DataModel.ChestCondition.UnlockSingleCoin:
+      case global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_HARD:
         ProtoWriter.WriteInt32(3, dest);
         break;
-      case global::LorriTra.DataModel.ChestCondition.UnlockMultipleCoins:
+      case global::LorriTra.DataModel.ChestCondition.CURRENT_COLLECTIBLE_EVENT:
         ProtoWriter.WriteInt32(4, dest);
         break;
       default:
@@ -46,43 +46,43 @@ public sealed partial class ProtoSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			val = global::LorriTra.DataModel.ChestCondition.LevelDeath;
+			val = global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_CLAY;
 			break;
 		case 1:
-			val = global::LorriTra.DataModel.ChestCondition.RankReach;
+			val = global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_GRASS;
 			break;
 		case 2:
-			val = global::LorriTra.DataModel.ChestCondition.LevelComplete;
+			val = global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_INDOOR;
 			break;
 		case 3:
-			val = global::LorriTra.DataModel.ChestCondition.UnlockSingleCoin;
+			val = global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_HARD;
 			break;
 		case 4:
-			val = global::LorriTra.DataModel.ChestCondition.UnlockMultipleCoins;
+			val = global::LorriTra.DataModel.ChestCondition.CURRENT_COLLECTIBLE_EVENT;
 			break;
 		default:
 			// ThrowEnumException is expected to throw; the assignment on the next line only
 			// satisfies definite assignment for the compiler.
 			source.ThrowEnumException(typeof(global::LorriTra.DataModel.ChestCondition), num);
-			val = global::LorriTra.DataModel.ChestCondition.LevelDeath;
+			val = global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_CLAY;
 			break;
 		}
 		return val;
   }
   
   /// <summary>
-  /// Writes ChestConditionAndOR as field 1, with OR as 0 and AND as 1. These numbers must match the
+  /// Writes ChestConditionAndOR as field 1, with AND as 0 and OR as 1. These numbers must match the
   /// Read below and the field 22 encoding in ChestInBank.
   /// </summary>
   private static void Write(global::LorriTra.DataModel.ChestConditionAndOR value, ProtoWriter dest)
   {
-    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     switch (value)
     {
-      case global::LorriTra.DataModel.ChestConditionAndOR.OR:
+      case global::LorriTra.DataModel.ChestConditionAndOR.AND:
         ProtoWriter.WriteInt32(0, dest);
         break;
-      case global::LorriTra.DataModel.ChestConditionAndOR.AND:
+      case global::LorriTra.DataModel.ChestConditionAndOR.OR:
         ProtoWriter.WriteInt32(1, dest);
         break;
       default:
@@ -102,14 +102,14 @@ public sealed partial class ProtoSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			val = global::LorriTra.DataModel.ChestConditionAndOR.OR;
+			val = global::LorriTra.DataModel.ChestConditionAndOR.AND;
 			break;
 		case 1:
-			val = global::LorriTra.DataModel.ChestConditionAndOR.AND;
+			val = global::LorriTra.DataModel.ChestConditionAndOR.OR;
 			break;
 		default:
 			source.ThrowEnumException(typeof(global::LorriTra.DataModel.ChestConditionAndOR), num);
-			val = global::LorriTra.DataModel.ChestConditionAndOR.OR;
+			val = global::LorriTra.DataModel.ChestConditionAndOR.AND;
 			break;
 		}
 		return val;  
@@ -137,7 +137,7 @@ public sealed partial class ProtoSerializer : TypeModel
     bool flag1 = value.isChestNormal;
     if (flag1)
     {
-      ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       ProtoWriter.WriteBoolean(flag1, dest);
     }
     // Zero is treated as unset for the rank and for fields 4 to 7, so a real zero cannot be told
@@ -145,31 +145,31 @@ public sealed partial class ProtoSerializer : TypeModel
     int num1 = value.minimumRank;
     if (num1 != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
       ProtoWriter.WriteInt32(num1, dest);
     }
     int num2 = value.maxNumberPurchasable;
     if (num2 != 0)
     {
-      ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
       ProtoWriter.WriteInt32(num2, dest);
     }
     int num3 = value.resetDay;
     if (num3 != 0)
     {
-      ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
       ProtoWriter.WriteInt32(num3, dest);
     }
     int num4 = value.resetTime;
     if (num4 != 0)
     {
-      ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
       ProtoWriter.WriteInt32(num4, dest);
     }
     int num5 = value.resetTimeReference;
     if (num5 != 0)
     {
-      ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
       ProtoWriter.WriteInt32(num5, dest);
     }
     string str2 = value.bankLayoutBackgroundSpriteID;
@@ -201,45 +201,45 @@ public sealed partial class ProtoSerializer : TypeModel
     // TopLeft is the default and is never written, so a reader that finds no field 12 must fall
     // back to TopLeft; changing which member maps to 0 would silently move every image stored at
     // its default.
-    if (chestThematicImage1 != global::LorriTra.DataModel.PositionChestThematicImage.TopLeft)
+    if (chestThematicImage1 != global::LorriTra.DataModel.PositionChestThematicImage.NO_CHEST_POPUP_THEMATIC_POSITION)
     {
-      ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
       chestThematicImage2 = chestThematicImage1;
       switch (chestThematicImage2)
       {
         // This case cannot be reached, since TopLeft is filtered out by the check above; it
         // remains to keep the value-to-number table complete.
-        case global::LorriTra.DataModel.PositionChestThematicImage.TopLeft:
+        case global::LorriTra.DataModel.PositionChestThematicImage.NO_CHEST_POPUP_THEMATIC_POSITION:
           ProtoWriter.WriteInt32(0, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.TopCenter:
+        case global::LorriTra.DataModel.PositionChestThematicImage.TOP_LEFT_POPUP_CHEST:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.TopRight:
+        case global::LorriTra.DataModel.PositionChestThematicImage.LEFT_BUTTON_CHEST:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.MiddleLeft:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_LEFT_POPUP_CHEST:
           ProtoWriter.WriteInt32(3, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.MiddleCenter:
+        case global::LorriTra.DataModel.PositionChestThematicImage.MIDDLE_BUTTON_CHEST:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.MiddleRight:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_LEFT_POPUP_CHEST:
           ProtoWriter.WriteInt32(5, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.BottomLeft:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_MIDDLE_POPUP_CHEST:
           ProtoWriter.WriteInt32(6, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.BottomCenter:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_RIGHT_POPUP_CHEST:
           ProtoWriter.WriteInt32(7, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.BottomRight:
+        case global::LorriTra.DataModel.PositionChestThematicImage.TOP_RIGHT_POPUP_CHEST:
           ProtoWriter.WriteInt32(8, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.FullImage:
+        case global::LorriTra.DataModel.PositionChestThematicImage.RIGHT_BUTTON_CHEST:
           ProtoWriter.WriteInt32(9, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.NoImage:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_RIGHT_POPUP_CHEST:
           ProtoWriter.WriteInt32(10, dest);
           break;
         default:
@@ -291,45 +291,45 @@ public sealed partial class ProtoSerializer : TypeModel
     }
     global::LorriTra.DataModel.PositionChestThematicImage chestThematicImage3 = value.popupThematicImagePosition;
     // As with field 12, TopLeft is omitted and a missing field 20 must be read as TopLeft.
-    if (chestThematicImage3 != global::LorriTra.DataModel.PositionChestThematicImage.TopLeft)
+    if (chestThematicImage3 != global::LorriTra.DataModel.PositionChestThematicImage.NO_CHEST_POPUP_THEMATIC_POSITION)
     {
-      ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, dest);
       // The local from the bank position is reused here; only the popup value assigned on this
       // line is switched on.
       chestThematicImage2 = chestThematicImage3;
       switch (chestThematicImage2)
       {
-        case global::LorriTra.DataModel.PositionChestThematicImage.TopLeft:
+        case global::LorriTra.DataModel.PositionChestThematicImage.NO_CHEST_POPUP_THEMATIC_POSITION:
           ProtoWriter.WriteInt32(0, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.TopCenter:
+        case global::LorriTra.DataModel.PositionChestThematicImage.TOP_LEFT_POPUP_CHEST:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.TopRight:
+        case global::LorriTra.DataModel.PositionChestThematicImage.LEFT_BUTTON_CHEST:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.MiddleLeft:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_LEFT_POPUP_CHEST:
           ProtoWriter.WriteInt32(3, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.MiddleCenter:
+        case global::LorriTra.DataModel.PositionChestThematicImage.MIDDLE_BUTTON_CHEST:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.MiddleRight:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_LEFT_POPUP_CHEST:
           ProtoWriter.WriteInt32(5, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.BottomLeft:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_MIDDLE_POPUP_CHEST:
           ProtoWriter.WriteInt32(6, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.BottomCenter:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_RIGHT_POPUP_CHEST:
           ProtoWriter.WriteInt32(7, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.BottomRight:
+        case global::LorriTra.DataModel.PositionChestThematicImage.TOP_RIGHT_POPUP_CHEST:
           ProtoWriter.WriteInt32(8, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.FullImage:
+        case global::LorriTra.DataModel.PositionChestThematicImage.RIGHT_BUTTON_CHEST:
           ProtoWriter.WriteInt32(9, dest);
           break;
-        case global::LorriTra.DataModel.PositionChestThematicImage.NoImage:
+        case global::LorriTra.DataModel.PositionChestThematicImage.BOT_RIGHT_POPUP_CHEST:
           ProtoWriter.WriteInt32(10, dest);
           break;
         default:
@@ -348,22 +348,22 @@ public sealed partial class ProtoSerializer : TypeModel
         // Each condition is written as its own tagged field 21 value, not as a packed block, and
         // list order is kept on the wire. An unknown enum value throws partway through, after
         // earlier entries have already gone to the stream.
-        ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, dest);
         switch (current)
         {
-          case global::LorriTra.DataModel.ChestCondition.LevelDeath:
+          case global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_CLAY:
             ProtoWriter.WriteInt32(0, dest);
             continue;
-          case global::LorriTra.DataModel.ChestCondition.RankReach:
+          case global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_GRASS:
             ProtoWriter.WriteInt32(1, dest);
             continue;
-          case global::LorriTra.DataModel.ChestCondition.LevelComplete:
+          case global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_INDOOR:
             ProtoWriter.WriteInt32(2, dest);
             continue;
-          case global::LorriTra.DataModel.ChestCondition.UnlockSingleCoin:
+          case global::LorriTra.DataModel.ChestCondition.CURRENT_TOURNAMENT_HARD:
             ProtoWriter.WriteInt32(3, dest);
             continue;
-          case global::LorriTra.DataModel.ChestCondition.UnlockMultipleCoins:
+          case global::LorriTra.DataModel.ChestCondition.CURRENT_COLLECTIBLE_EVENT:
             ProtoWriter.WriteInt32(4, dest);
             continue;
           default:
@@ -373,18 +373,18 @@ public sealed partial class ProtoSerializer : TypeModel
       }
     }
     global::LorriTra.DataModel.ChestConditionAndOR conditionAndOr = value.chestConditionAndOr;
-    // OR is the default and is skipped, so an absent field 22 means OR. A list of conditions with
-    // no field 22 is therefore combined with OR.
-    if (conditionAndOr != global::LorriTra.DataModel.ChestConditionAndOR.OR)
+    // AND is the default and is skipped, so an absent field 22 means AND. A list of conditions with
+    // no field 22 is therefore combined with AND.
+    if (conditionAndOr != global::LorriTra.DataModel.ChestConditionAndOR.AND)
     {
-      ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, dest);
       global::LorriTra.DataModel.ChestConditionAndOR conditionAndOr1 = conditionAndOr;
       switch (conditionAndOr1)
       {
-        case global::LorriTra.DataModel.ChestConditionAndOR.OR:
+        case global::LorriTra.DataModel.ChestConditionAndOR.AND:
           ProtoWriter.WriteInt32(0, dest);
           break;
-        case global::LorriTra.DataModel.ChestConditionAndOR.AND:
+        case global::LorriTra.DataModel.ChestConditionAndOR.OR:
           ProtoWriter.WriteInt32(1, dest);
           break;
         default:

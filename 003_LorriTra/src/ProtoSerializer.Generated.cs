@@ -91,7 +91,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int tmp0 = obj.ranking;
         if (tmp0 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(tmp0, writer);
         }
         float tmp1 = obj.weight;
@@ -398,13 +398,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int tmp0 = obj.startDeck;
         if (tmp0 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(tmp0, writer);
         }
         int tmp1 = obj.pickableTactics;
         if (tmp1 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -441,7 +441,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int tmp0 = obj.numberWinningSets;
         if (tmp0 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(tmp0, writer);
         }
         List<global::LorriTra.DataModel.NPCPickableTactics> tmp1 = obj.items;

@@ -1,5 +1,4 @@
 using ProtoBuf.Meta;
-using ProtoData;
 using System;
 using System.Collections.Generic;
 

@@ -440,10 +440,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             switch (val)
             {
-                case LorriTra.DataModel.TennisLevelModifierContext.PLAYER:
+                case LorriTra.DataModel.TennisLevelModifierContext.CONSTANT:
                     ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case LorriTra.DataModel.TennisLevelModifierContext.OPPONENT:
+                case LorriTra.DataModel.TennisLevelModifierContext.GAMEPOINT:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
                 default:
@@ -508,10 +508,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         switch (tmp)
                         {
                             case 0:
-                                val = LorriTra.DataModel.TennisLevelModifierContext.PLAYER;
+                                val = LorriTra.DataModel.TennisLevelModifierContext.CONSTANT;
                                 break;
                             case 1:
-                                val = LorriTra.DataModel.TennisLevelModifierContext.OPPONENT;
+                                val = LorriTra.DataModel.TennisLevelModifierContext.GAMEPOINT;
                                 break;
                             default:
                                 // Any wire value other than 0 or 1 throws. The assignment after it
@@ -561,10 +561,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case LorriTra.DataModel.TennisLevelModifierContext.PLAYER:
+            case LorriTra.DataModel.TennisLevelModifierContext.CONSTANT:
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case LorriTra.DataModel.TennisLevelModifierContext.OPPONENT:
+            case LorriTra.DataModel.TennisLevelModifierContext.GAMEPOINT:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
             default:
@@ -581,9 +581,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         switch (tmp)
         {
             case 0:
-                return LorriTra.DataModel.TennisLevelModifierContext.PLAYER;
+                return LorriTra.DataModel.TennisLevelModifierContext.CONSTANT;
             case 1:
-                return LorriTra.DataModel.TennisLevelModifierContext.OPPONENT;
+                return LorriTra.DataModel.TennisLevelModifierContext.GAMEPOINT;
             default:
                 reader.ThrowEnumException(typeof(LorriTra.DataModel.TennisLevelModifierContext), tmp);
                 return default(LorriTra.DataModel.TennisLevelModifierContext);

@@ -509,9 +509,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     // here.
                     switch (num18)
                     {
-                        case 1: nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.RestoAndPractice; break;
-                        case 2: nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.Won3with15; break;
-                        case 3: nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.LostTutorial; break;
+                        case 1: nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.NoNTUE; break;
+                        case 2: nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.NTUEBegan; break;
+                        case 3: nTUECheckPoint = LorriTra.DataModel.GameState.NTUECheckPoint.PlayerCreated; break;
                         default: source.ThrowEnumException(typeof(LorriTra.DataModel.GameState.NTUECheckPoint), num18); break;
                     }
                     value.currentNTUEStep = nTUECheckPoint;

@@ -26,65 +26,65 @@ public sealed partial class ProtoSerializer: ProtoBuf.Meta.TypeModel {
         // An unknown colour number throws rather than being ignored or stored as None. Add new
         // ColorPortrait members here before any save can contain them.
         switch (value) {
-          case (int)global::LorriTra.DataModel.ColorPortrait.None:
-            color = global::LorriTra.DataModel.ColorPortrait.None;
+          case (int)global::LorriTra.DataModel.ColorPortrait.NOCOLOR:
+            color = global::LorriTra.DataModel.ColorPortrait.NOCOLOR;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Skin:
-            color = global::LorriTra.DataModel.ColorPortrait.Skin;
+          case (int)global::LorriTra.DataModel.ColorPortrait.YELLOWSKIN:
+            color = global::LorriTra.DataModel.ColorPortrait.YELLOWSKIN;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Eyes:
-            color = global::LorriTra.DataModel.ColorPortrait.Eyes;
+          case (int)global::LorriTra.DataModel.ColorPortrait.WHITESKIN:
+            color = global::LorriTra.DataModel.ColorPortrait.WHITESKIN;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Lips:
-            color = global::LorriTra.DataModel.ColorPortrait.Lips;
+          case (int)global::LorriTra.DataModel.ColorPortrait.REDSKIN:
+            color = global::LorriTra.DataModel.ColorPortrait.REDSKIN;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Hair:
-            color = global::LorriTra.DataModel.ColorPortrait.Hair;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BROWNSKIN:
+            color = global::LorriTra.DataModel.ColorPortrait.BROWNSKIN;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.HairAccessory:
-            color = global::LorriTra.DataModel.ColorPortrait.HairAccessory;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BLACKSKIN:
+            color = global::LorriTra.DataModel.ColorPortrait.BLACKSKIN;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Eyebrow:
-            color = global::LorriTra.DataModel.ColorPortrait.Eyebrow;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BLONDLIGHTHAIR:
+            color = global::LorriTra.DataModel.ColorPortrait.BLONDLIGHTHAIR;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Scar:
-            color = global::LorriTra.DataModel.ColorPortrait.Scar;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BLONDHAIR:
+            color = global::LorriTra.DataModel.ColorPortrait.BLONDHAIR;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Freckle:
-            color = global::LorriTra.DataModel.ColorPortrait.Freckle;
+          case (int)global::LorriTra.DataModel.ColorPortrait.REDHAIR:
+            color = global::LorriTra.DataModel.ColorPortrait.REDHAIR;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Lines1:
-            color = global::LorriTra.DataModel.ColorPortrait.Lines1;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BROWNHAIR:
+            color = global::LorriTra.DataModel.ColorPortrait.BROWNHAIR;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Lines2:
-            color = global::LorriTra.DataModel.ColorPortrait.Lines2;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BLACKHAIR:
+            color = global::LorriTra.DataModel.ColorPortrait.BLACKHAIR;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Lines3:
-            color = global::LorriTra.DataModel.ColorPortrait.Lines3;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BLUEEYES:
+            color = global::LorriTra.DataModel.ColorPortrait.BLUEEYES;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Shape1:
-            color = global::LorriTra.DataModel.ColorPortrait.Shape1;
+          case (int)global::LorriTra.DataModel.ColorPortrait.GREENEYES:
+            color = global::LorriTra.DataModel.ColorPortrait.GREENEYES;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Shape2:
-            color = global::LorriTra.DataModel.ColorPortrait.Shape2;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BROWNEYES:
+            color = global::LorriTra.DataModel.ColorPortrait.BROWNEYES;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Shape3:
-            color = global::LorriTra.DataModel.ColorPortrait.Shape3;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BLACKEYES:
+            color = global::LorriTra.DataModel.ColorPortrait.BLACKEYES;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Shape4:
-            color = global::LorriTra.DataModel.ColorPortrait.Shape4;
+          case (int)global::LorriTra.DataModel.ColorPortrait.YELLOWACCESSORY:
+            color = global::LorriTra.DataModel.ColorPortrait.YELLOWACCESSORY;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Rectangle1:
-            color = global::LorriTra.DataModel.ColorPortrait.Rectangle1;
+          case (int)global::LorriTra.DataModel.ColorPortrait.GREENACCESSORY:
+            color = global::LorriTra.DataModel.ColorPortrait.GREENACCESSORY;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Rectangle2:
-            color = global::LorriTra.DataModel.ColorPortrait.Rectangle2;
+          case (int)global::LorriTra.DataModel.ColorPortrait.BLUEACCESSORY:
+            color = global::LorriTra.DataModel.ColorPortrait.BLUEACCESSORY;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Rectangle3:
-            color = global::LorriTra.DataModel.ColorPortrait.Rectangle3;
+          case (int)global::LorriTra.DataModel.ColorPortrait.ORANGEACCESSORY:
+            color = global::LorriTra.DataModel.ColorPortrait.ORANGEACCESSORY;
           break;
-          case (int)global::LorriTra.DataModel.ColorPortrait.Rectangle4:
-            color = global::LorriTra.DataModel.ColorPortrait.Rectangle4;
+          case (int)global::LorriTra.DataModel.ColorPortrait.REDACCESSORY:
+            color = global::LorriTra.DataModel.ColorPortrait.REDACCESSORY;
           break;
           default: reader.ThrowEnumException(typeof(global::LorriTra.DataModel.ColorPortrait), value); break;
         }
@@ -230,58 +230,58 @@ public sealed partial class ProtoSerializer: ProtoBuf.Meta.TypeModel {
 
     // None is never written. The case for None below writes 0 but cannot be reached from here, so
     // a missing field 1 must mean None on load.
-    if (slot != global::LorriTra.DataModel.SlotPortrait.None) {
+    if (slot != global::LorriTra.DataModel.SlotPortrait.NOSLOT) {
       ProtoBuf.ProtoWriter.WriteFieldHeader( 1, ProtoBuf.WireType.Variant, writer);
       // Wire numbers here are spelled out rather than cast from the enum. Read decodes field 1 by
       // casting the enum back to int, so the round trip only holds while SlotPortrait's underlying
       // values equal these numbers, e.g. Rectangle4 = 22. Renumbering or inserting an enum member
       // breaks old saves.
       switch (slot) {
-        case global::LorriTra.DataModel.SlotPortrait.None:
+        case global::LorriTra.DataModel.SlotPortrait.NOSLOT:
           ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Skin:
+        case global::LorriTra.DataModel.SlotPortrait.FACE:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Eyes:
+        case global::LorriTra.DataModel.SlotPortrait.EYES:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Lips:
+        case global::LorriTra.DataModel.SlotPortrait.NOSE:
           ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Hair:
+        case global::LorriTra.DataModel.SlotPortrait.MOUTH:
           ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.HairCustomizerPastille:
+        case global::LorriTra.DataModel.SlotPortrait.FACIAL_HAIR:
           ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.HairAccessory:
+        case global::LorriTra.DataModel.SlotPortrait.HAIR_BACK:
           ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Eyebrow:
+        case global::LorriTra.DataModel.SlotPortrait.HAIR_FRONT:
           ProtoBuf.ProtoWriter.WriteInt32(7, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Freckle:
+        case global::LorriTra.DataModel.SlotPortrait.MORPHOLOGY:
           ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Scar:
+        case global::LorriTra.DataModel.SlotPortrait.EARS:
           ProtoBuf.ProtoWriter.WriteInt32(9, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.ScarCustomizerPastille:
+        case global::LorriTra.DataModel.SlotPortrait.JAW:
           ProtoBuf.ProtoWriter.WriteInt32(10, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.TrollRings1:
+        case global::LorriTra.DataModel.SlotPortrait.JERSEY:
           ProtoBuf.ProtoWriter.WriteInt32(11, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.TrollRings2:
+        case global::LorriTra.DataModel.SlotPortrait.HEADBAND:
           ProtoBuf.ProtoWriter.WriteInt32(12, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.TrollRings3:
+        case global::LorriTra.DataModel.SlotPortrait.SUNGLASSES:
           ProtoBuf.ProtoWriter.WriteInt32(13, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.TrollRings4:
+        case global::LorriTra.DataModel.SlotPortrait.NECKLACE:
           ProtoBuf.ProtoWriter.WriteInt32(14, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Shape1:
+        case global::LorriTra.DataModel.SlotPortrait.FACIAL_TATOO:
           ProtoBuf.ProtoWriter.WriteInt32(15, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Shape2:
+        case global::LorriTra.DataModel.SlotPortrait.NECK_TATOO:
           ProtoBuf.ProtoWriter.WriteInt32(16, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Shape3:
+        case global::LorriTra.DataModel.SlotPortrait.EYEBROWS:
           ProtoBuf.ProtoWriter.WriteInt32(17, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Shape4:
+        case global::LorriTra.DataModel.SlotPortrait.TENNIS_CAP:
           ProtoBuf.ProtoWriter.WriteInt32(18, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Rectangle1:
+        case global::LorriTra.DataModel.SlotPortrait.EARRINGS:
           ProtoBuf.ProtoWriter.WriteInt32(19, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Rectangle2:
+        case global::LorriTra.DataModel.SlotPortrait.MASK:
           ProtoBuf.ProtoWriter.WriteInt32(20, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Rectangle3:
+        case global::LorriTra.DataModel.SlotPortrait.EAR_ACCESSORIES:
           ProtoBuf.ProtoWriter.WriteInt32(21, writer); break;
-        case global::LorriTra.DataModel.SlotPortrait.Rectangle4:
+        case global::LorriTra.DataModel.SlotPortrait.HEADPHONES:
           ProtoBuf.ProtoWriter.WriteInt32(22, writer); break;
         default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, slot); break;
       }
@@ -338,74 +338,74 @@ public sealed partial class ProtoSerializer: ProtoBuf.Meta.TypeModel {
         // save made with a newer enum member will fail to load here instead of being kept as
         // extension data.
         switch (value) {
-          case (int)global::LorriTra.DataModel.SlotPortrait.None:
-            slot = global::LorriTra.DataModel.SlotPortrait.None;
+          case (int)global::LorriTra.DataModel.SlotPortrait.NOSLOT:
+            slot = global::LorriTra.DataModel.SlotPortrait.NOSLOT;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Skin:
-            slot = global::LorriTra.DataModel.SlotPortrait.Skin;
+          case (int)global::LorriTra.DataModel.SlotPortrait.FACE:
+            slot = global::LorriTra.DataModel.SlotPortrait.FACE;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Eyes:
-            slot = global::LorriTra.DataModel.SlotPortrait.Eyes;
+          case (int)global::LorriTra.DataModel.SlotPortrait.EYES:
+            slot = global::LorriTra.DataModel.SlotPortrait.EYES;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Lips:
-            slot = global::LorriTra.DataModel.SlotPortrait.Lips;
+          case (int)global::LorriTra.DataModel.SlotPortrait.NOSE:
+            slot = global::LorriTra.DataModel.SlotPortrait.NOSE;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Hair:
-            slot = global::LorriTra.DataModel.SlotPortrait.Hair;
+          case (int)global::LorriTra.DataModel.SlotPortrait.MOUTH:
+            slot = global::LorriTra.DataModel.SlotPortrait.MOUTH;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.HairCustomizerPastille:
-            slot = global::LorriTra.DataModel.SlotPortrait.HairCustomizerPastille;
+          case (int)global::LorriTra.DataModel.SlotPortrait.FACIAL_HAIR:
+            slot = global::LorriTra.DataModel.SlotPortrait.FACIAL_HAIR;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.HairAccessory:
-            slot = global::LorriTra.DataModel.SlotPortrait.HairAccessory;
+          case (int)global::LorriTra.DataModel.SlotPortrait.HAIR_BACK:
+            slot = global::LorriTra.DataModel.SlotPortrait.HAIR_BACK;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Eyebrow:
-            slot = global::LorriTra.DataModel.SlotPortrait.Eyebrow;
+          case (int)global::LorriTra.DataModel.SlotPortrait.HAIR_FRONT:
+            slot = global::LorriTra.DataModel.SlotPortrait.HAIR_FRONT;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Freckle:
-            slot = global::LorriTra.DataModel.SlotPortrait.Freckle;
+          case (int)global::LorriTra.DataModel.SlotPortrait.MORPHOLOGY:
+            slot = global::LorriTra.DataModel.SlotPortrait.MORPHOLOGY;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Scar:
-            slot = global::LorriTra.DataModel.SlotPortrait.Scar;
+          case (int)global::LorriTra.DataModel.SlotPortrait.EARS:
+            slot = global::LorriTra.DataModel.SlotPortrait.EARS;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.ScarCustomizerPastille:
-            slot = global::LorriTra.DataModel.SlotPortrait.ScarCustomizerPastille;
+          case (int)global::LorriTra.DataModel.SlotPortrait.JAW:
+            slot = global::LorriTra.DataModel.SlotPortrait.JAW;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.TrollRings1:
-            slot = global::LorriTra.DataModel.SlotPortrait.TrollRings1;
+          case (int)global::LorriTra.DataModel.SlotPortrait.JERSEY:
+            slot = global::LorriTra.DataModel.SlotPortrait.JERSEY;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.TrollRings2:
-            slot = global::LorriTra.DataModel.SlotPortrait.TrollRings2;
+          case (int)global::LorriTra.DataModel.SlotPortrait.HEADBAND:
+            slot = global::LorriTra.DataModel.SlotPortrait.HEADBAND;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.TrollRings3:
-            slot = global::LorriTra.DataModel.SlotPortrait.TrollRings3;
+          case (int)global::LorriTra.DataModel.SlotPortrait.SUNGLASSES:
+            slot = global::LorriTra.DataModel.SlotPortrait.SUNGLASSES;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.TrollRings4:
-            slot = global::LorriTra.DataModel.SlotPortrait.TrollRings4;
+          case (int)global::LorriTra.DataModel.SlotPortrait.NECKLACE:
+            slot = global::LorriTra.DataModel.SlotPortrait.NECKLACE;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Shape1:
-            slot = global::LorriTra.DataModel.SlotPortrait.Shape1;
+          case (int)global::LorriTra.DataModel.SlotPortrait.FACIAL_TATOO:
+            slot = global::LorriTra.DataModel.SlotPortrait.FACIAL_TATOO;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Shape2:
-            slot = global::LorriTra.DataModel.SlotPortrait.Shape2;
+          case (int)global::LorriTra.DataModel.SlotPortrait.NECK_TATOO:
+            slot = global::LorriTra.DataModel.SlotPortrait.NECK_TATOO;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Shape3:
-            slot = global::LorriTra.DataModel.SlotPortrait.Shape3;
+          case (int)global::LorriTra.DataModel.SlotPortrait.EYEBROWS:
+            slot = global::LorriTra.DataModel.SlotPortrait.EYEBROWS;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Shape4:
-            slot = global::LorriTra.DataModel.SlotPortrait.Shape4;
+          case (int)global::LorriTra.DataModel.SlotPortrait.TENNIS_CAP:
+            slot = global::LorriTra.DataModel.SlotPortrait.TENNIS_CAP;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Rectangle1:
-            slot = global::LorriTra.DataModel.SlotPortrait.Rectangle1;
+          case (int)global::LorriTra.DataModel.SlotPortrait.EARRINGS:
+            slot = global::LorriTra.DataModel.SlotPortrait.EARRINGS;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Rectangle2:
-            slot = global::LorriTra.DataModel.SlotPortrait.Rectangle2;
+          case (int)global::LorriTra.DataModel.SlotPortrait.MASK:
+            slot = global::LorriTra.DataModel.SlotPortrait.MASK;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Rectangle3:
-            slot = global::LorriTra.DataModel.SlotPortrait.Rectangle3;
+          case (int)global::LorriTra.DataModel.SlotPortrait.EAR_ACCESSORIES:
+            slot = global::LorriTra.DataModel.SlotPortrait.EAR_ACCESSORIES;
           break;
-          case (int)global::LorriTra.DataModel.SlotPortrait.Rectangle4:
-            slot = global::LorriTra.DataModel.SlotPortrait.Rectangle4;
+          case (int)global::LorriTra.DataModel.SlotPortrait.HEADPHONES:
+            slot = global::LorriTra.DataModel.SlotPortrait.HEADPHONES;
           break;
           default: reader.ThrowEnumException(typeof(global::LorriTra.DataModel.SlotPortrait), value); break;
         }
@@ -593,14 +593,14 @@ public sealed partial class ProtoSerializer: ProtoBuf.Meta.TypeModel {
     // NPCWinTag is written shifted up by one (None as 1, Win as 2, Lost as 3), so the wire number
     // is never the enum's position. None is skipped entirely, which means a stored 1 only appears
     // if the skip test is changed. Any reader of field 27 has to undo the same shift.
-    if (npcWinTag != global::LorriTra.DataModel.NPCWinTag.None) {
+    if (npcWinTag != global::LorriTra.DataModel.NPCWinTag.NoNPCWinTag) {
       ProtoBuf.ProtoWriter.WriteFieldHeader( 27, ProtoBuf.WireType.Variant, writer);
       switch (npcWinTag) {
-        case global::LorriTra.DataModel.NPCWinTag.None:
+        case global::LorriTra.DataModel.NPCWinTag.NoNPCWinTag:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-        case global::LorriTra.DataModel.NPCWinTag.Win:
+        case global::LorriTra.DataModel.NPCWinTag.StraightsetWin_Against_Weaker:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-        case global::LorriTra.DataModel.NPCWinTag.Lost:
+        case global::LorriTra.DataModel.NPCWinTag.Win_Against_Weaker:
           ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
         default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, npcWinTag); break;
       }

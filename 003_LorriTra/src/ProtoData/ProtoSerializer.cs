@@ -1,8 +1,6 @@
 using ProtoBuf;
 
 
-namespace ProtoData
-{
     public sealed partial class ProtoSerializer
 		: ProtoBuf.Meta.TypeModel
 	{
@@ -19,135 +17,135 @@ namespace ProtoData
 			{
 				case 1:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.points;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.Ace;
 				}
 				case 2:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.pointWinningServes;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.DoubleFault;
 				}
 				case 3:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.pointsOnFirstServe;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.UnforcedError;
 				}
 				case 4:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.pointsWonOnFirstServe;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.PointWon;
 				}
 				case 5:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.firstServesIn;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.BreakPointPlayed;
 				}
 				case 6:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.firstServesInPercentage;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.BreakPointWon;
 				}
 				case 7:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.aces;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.GameWon;
 				}
 				case 8:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.pointsOnSecondServe;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.TieBreakWon;
 				}
 				case 9:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.pointsWonOnSecondServe;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.SetWon;
 				}
 				case 10:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.secondServesIn;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.MatchWon;
 				}
 				case 11:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.secondServesInPercentage;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.PointPlayed;
 				}
 				case 12:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.doubleFaults;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.BasicPointWon;
 				}
 				case 13:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.doubleFaultsPercentage;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.NormalServes;
 				}
 				case 14:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.breakPointsGenerated;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.FirstServe;
 				}
 				case 15:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.breakPointsWon;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.SecondServe;
 				}
 				case 16:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.breakPointsMissed;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.WinnerPoint;
 				}
 				case 17:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.breakPointsReceived;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.Serve;
 				}
 				case 18:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.breakPointsFaced;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.MatchPlayed;
 				}
 				case 19:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.breakPointsSaved;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.FirstServeWon;
 				}
 				case 20:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.pointsOnReturn;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.SecondServeWon;
 				}
 				case 21:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.pointsWonOnReturn;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.WinnerForehand;
 				}
 				case 22:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.firstServeReturnsMade;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.WinnerBackhand;
 				}
 				case 23:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.firstServeReturnsWon;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.WinnerVolley;
 				}
 				case 24:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.firstServeReceived;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.WinnerDropshot;
 				}
 				case 25:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.firstServeXXX;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.UnforcedErrorForehand;
 				}
 				case 26:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.secondServeReturnsMade;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.UnforcedErrorBackhand;
 				}
 				case 27:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.secondServeReturnsWon;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.UnforcedErrorVolley;
 				}
 				case 28:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.secondServeReceived;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.UnforcedErrorDropshot;
 				}
 				case 29:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.secondServeXXX;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.ServeWithoutTieBreak;
 				}
 				case 30:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.secondServeReturnsPercentage;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.NormalGamePlayed;
 				}
 				case 31:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.breakPointsConverted;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.TieBreakGamePlayed;
 				}
 				case 32:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.breakPointsConversionRate;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.NormalGameServed;
 				}
 				case 33:
 				{
-					return LorriTra.DataModel.PlayerStatistic.StatisticType.totalPointsWon;
+					return LorriTra.DataModel.PlayerStatistic.StatisticType.NormalPointPlayed;
 				}
 			}
 			// ThrowEnumException throws, so the return below exists only to satisfy the compiler.
@@ -305,22 +303,22 @@ namespace ProtoData
 				ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
 				switch (tmp25)
 				{
-					case LorriTra.DataModel.ServiceResult.serviceNone:
+					case LorriTra.DataModel.ServiceResult.Ace:
 					{
 						ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 						break;
 					}
-					case LorriTra.DataModel.ServiceResult.serviceIn:
+					case LorriTra.DataModel.ServiceResult.DoubleFault:
 					{
 						ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 						break;
 					}
-					case LorriTra.DataModel.ServiceResult.serviceOut:
+					case LorriTra.DataModel.ServiceResult.FirstService:
 					{
 						ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 						break;
 					}
-					case LorriTra.DataModel.ServiceResult.serviceFault:
+					case LorriTra.DataModel.ServiceResult.SecondService:
 					{
 						ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 						break;
@@ -480,16 +478,16 @@ namespace ProtoData
 							switch (tmp48)
 							{
 								case 0:
-									tmp_select50 = LorriTra.DataModel.ServiceResult.serviceNone;
+									tmp_select50 = LorriTra.DataModel.ServiceResult.Ace;
 									break;
 								case 1:
-									tmp_select50 = LorriTra.DataModel.ServiceResult.serviceIn;
+									tmp_select50 = LorriTra.DataModel.ServiceResult.DoubleFault;
 									break;
 								case 2:
-									tmp_select50 = LorriTra.DataModel.ServiceResult.serviceOut;
+									tmp_select50 = LorriTra.DataModel.ServiceResult.FirstService;
 									break;
 								case 3:
-									tmp_select50 = LorriTra.DataModel.ServiceResult.serviceFault;
+									tmp_select50 = LorriTra.DataModel.ServiceResult.SecondService;
 									break;
 								default:
 									source.ThrowEnumException(typeof(LorriTra.DataModel.ServiceResult), tmp48);
@@ -557,67 +555,67 @@ namespace ProtoData
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch (value)
 			{
-				case LorriTra.DataModel.PointLog.PointType.none:
+				case LorriTra.DataModel.PointLog.PointType.Normal:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.serviceWon:
+				case LorriTra.DataModel.PointLog.PointType.BreakPoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.receivingWon:
+				case LorriTra.DataModel.PointLog.PointType.GamePoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.ace:
+				case LorriTra.DataModel.PointLog.PointType.SetPoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.unreturnedServe:
+				case LorriTra.DataModel.PointLog.PointType.MatchPoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(8, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.unforcedError:
+				case LorriTra.DataModel.PointLog.PointType.DoubleBreakPoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(16, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.doubleFault:
+				case LorriTra.DataModel.PointLog.PointType.DoubleGamePoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(32, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.forcedError:
+				case LorriTra.DataModel.PointLog.PointType.DoubleSetPoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(64, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.winner:
+				case LorriTra.DataModel.PointLog.PointType.DoubleMatchPoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(128, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.opponentWon:
+				case LorriTra.DataModel.PointLog.PointType.TripleBreakPoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(256, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.opponentsError:
+				case LorriTra.DataModel.PointLog.PointType.TripleGamePoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(512, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.opponentAce:
+				case LorriTra.DataModel.PointLog.PointType.TripleSetPoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(1024, dest);
 					break;
 				}
-				case LorriTra.DataModel.PointLog.PointType.opponentDoubleFault:
+				case LorriTra.DataModel.PointLog.PointType.TripleMatchPoint:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(2048, dest);
 					break;
@@ -641,55 +639,55 @@ namespace ProtoData
 			{
 				case 0:
 				{
-					return LorriTra.DataModel.PointLog.PointType.none;
+					return LorriTra.DataModel.PointLog.PointType.Normal;
 				}
 				case 1:
 				{
-					return LorriTra.DataModel.PointLog.PointType.serviceWon;
+					return LorriTra.DataModel.PointLog.PointType.BreakPoint;
 				}
 				case 2:
 				{
-					return LorriTra.DataModel.PointLog.PointType.receivingWon;
+					return LorriTra.DataModel.PointLog.PointType.GamePoint;
 				}
 				case 4:
 				{
-					return LorriTra.DataModel.PointLog.PointType.ace;
+					return LorriTra.DataModel.PointLog.PointType.SetPoint;
 				}
 				case 8:
 				{
-					return LorriTra.DataModel.PointLog.PointType.unreturnedServe;
+					return LorriTra.DataModel.PointLog.PointType.MatchPoint;
 				}
 				case 16:
 				{
-					return LorriTra.DataModel.PointLog.PointType.unforcedError;
+					return LorriTra.DataModel.PointLog.PointType.DoubleBreakPoint;
 				}
 				case 32:
 				{
-					return LorriTra.DataModel.PointLog.PointType.doubleFault;
+					return LorriTra.DataModel.PointLog.PointType.DoubleGamePoint;
 				}
 				case 64:
 				{
-					return LorriTra.DataModel.PointLog.PointType.forcedError;
+					return LorriTra.DataModel.PointLog.PointType.DoubleSetPoint;
 				}
 				case 128:
 				{
-					return LorriTra.DataModel.PointLog.PointType.winner;
+					return LorriTra.DataModel.PointLog.PointType.DoubleMatchPoint;
 				}
 				case 256:
 				{
-					return LorriTra.DataModel.PointLog.PointType.opponentWon;
+					return LorriTra.DataModel.PointLog.PointType.TripleBreakPoint;
 				}
 				case 512:
 				{
-					return LorriTra.DataModel.PointLog.PointType.opponentsError;
+					return LorriTra.DataModel.PointLog.PointType.TripleGamePoint;
 				}
 				case 1024:
 				{
-					return LorriTra.DataModel.PointLog.PointType.opponentAce;
+					return LorriTra.DataModel.PointLog.PointType.TripleSetPoint;
 				}
 				case 2048:
 				{
-					return LorriTra.DataModel.PointLog.PointType.opponentDoubleFault;
+					return LorriTra.DataModel.PointLog.PointType.TripleMatchPoint;
 				}
 			}
 			source.ThrowEnumException(typeof(LorriTra.DataModel.PointLog.PointType), tmp0);
@@ -705,57 +703,57 @@ namespace ProtoData
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch (value)
 			{
-				case LorriTra.DataModel.PositionChestThematicImage.none:
+				case LorriTra.DataModel.PositionChestThematicImage.NO_CHEST_POPUP_THEMATIC_POSITION:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.serve:
+				case LorriTra.DataModel.PositionChestThematicImage.TOP_LEFT_POPUP_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.receive:
+				case LorriTra.DataModel.PositionChestThematicImage.LEFT_BUTTON_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.keepDown:
+				case LorriTra.DataModel.PositionChestThematicImage.BOT_LEFT_POPUP_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.prone:
+				case LorriTra.DataModel.PositionChestThematicImage.MIDDLE_BUTTON_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.serveVolley:
+				case LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_LEFT_POPUP_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.receiveVolley:
+				case LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_MIDDLE_POPUP_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.topRockerPosition:
+				case LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_RIGHT_POPUP_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(7, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.positionChest1:
+				case LorriTra.DataModel.PositionChestThematicImage.TOP_RIGHT_POPUP_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(8, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.positionChest2:
+				case LorriTra.DataModel.PositionChestThematicImage.RIGHT_BUTTON_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(9, dest);
 					break;
 				}
-				case LorriTra.DataModel.PositionChestThematicImage.positionChest3:
+				case LorriTra.DataModel.PositionChestThematicImage.BOT_RIGHT_POPUP_CHEST:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(10, dest);
 					break;
@@ -775,47 +773,47 @@ namespace ProtoData
 			{
 				case 0:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.none;
+					return LorriTra.DataModel.PositionChestThematicImage.NO_CHEST_POPUP_THEMATIC_POSITION;
 				}
 				case 1:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.serve;
+					return LorriTra.DataModel.PositionChestThematicImage.TOP_LEFT_POPUP_CHEST;
 				}
 				case 2:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.receive;
+					return LorriTra.DataModel.PositionChestThematicImage.LEFT_BUTTON_CHEST;
 				}
 				case 3:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.keepDown;
+					return LorriTra.DataModel.PositionChestThematicImage.BOT_LEFT_POPUP_CHEST;
 				}
 				case 4:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.prone;
+					return LorriTra.DataModel.PositionChestThematicImage.MIDDLE_BUTTON_CHEST;
 				}
 				case 5:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.serveVolley;
+					return LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_LEFT_POPUP_CHEST;
 				}
 				case 6:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.receiveVolley;
+					return LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_MIDDLE_POPUP_CHEST;
 				}
 				case 7:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.topRockerPosition;
+					return LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_RIGHT_POPUP_CHEST;
 				}
 				case 8:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.positionChest1;
+					return LorriTra.DataModel.PositionChestThematicImage.TOP_RIGHT_POPUP_CHEST;
 				}
 				case 9:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.positionChest2;
+					return LorriTra.DataModel.PositionChestThematicImage.RIGHT_BUTTON_CHEST;
 				}
 				case 10:
 				{
-					return LorriTra.DataModel.PositionChestThematicImage.positionChest3;
+					return LorriTra.DataModel.PositionChestThematicImage.BOT_RIGHT_POPUP_CHEST;
 				}
 			}
 			source.ThrowEnumException(typeof(LorriTra.DataModel.PositionChestThematicImage), tmp0);
@@ -938,4 +936,3 @@ namespace ProtoData
 			return value;
 		}
 	}
-}

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace LorriTra.DataModel
-{
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -674,20 +672,20 @@ namespace LorriTra.DataModel
                 // member without a case makes writing it throw.
                 switch(fieldValue1)
                 {
-                    case LorriTra.DataModel.EventLog.EventType.GameStart:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.GameStart, writer);
+                    case LorriTra.DataModel.EventLog.EventType.ChangeSide:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.ChangeSide, writer);
                         break;
-                    case LorriTra.DataModel.EventLog.EventType.PointWon:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.PointWon, writer);
+                    case LorriTra.DataModel.EventLog.EventType.PauseBetweenPoints:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.PauseBetweenPoints, writer);
                         break;
-                    case LorriTra.DataModel.EventLog.EventType.RoundBreak:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.RoundBreak, writer);
+                    case LorriTra.DataModel.EventLog.EventType.Ace:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.Ace, writer);
                         break;
-                    case LorriTra.DataModel.EventLog.EventType.GameEnd:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.GameEnd, writer);
+                    case LorriTra.DataModel.EventLog.EventType.DoubleFault:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.DoubleFault, writer);
                         break;
-                    case LorriTra.DataModel.EventLog.EventType.MatchEnd:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.MatchEnd, writer);
+                    case LorriTra.DataModel.EventLog.EventType.ClassicRally:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)LorriTra.DataModel.EventLog.EventType.ClassicRally, writer);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, fieldValue1);
@@ -719,5 +717,4 @@ namespace LorriTra.DataModel
             #pragma warning restore CS0162
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,5 +1,4 @@
 #pragma warning disable CS0612, CS0618, CS1591, CS3021
-namespace LorriTra.DataModel {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protogen", null)]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -280,5 +279,4 @@ namespace LorriTra.DataModel {
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}
 #pragma warning restore CS0612, CS0618, CS1591, CS3021

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace LorriTra.DataModel
-{
 
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     {        private static void Write(global::LorriTra.DataModel.BundleVersionMatch value, global::ProtoBuf.ProtoWriter dest)
@@ -445,5 +443,4 @@ return value;
         }
     }
 
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

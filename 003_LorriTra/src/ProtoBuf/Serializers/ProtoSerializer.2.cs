@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Serializers
-{
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     {
         private static LorriTra.DataModel.TrainingClass.SkillImpact Read(LorriTra.DataModel.TrainingClass.SkillImpact value, ProtoBuf.ProtoReader source)
@@ -25,64 +23,64 @@ namespace ProtoBuf.Serializers
                         switch (tmpEnumVal3)
                         {
                             case 1:
-                                value.skillType = LorriTra.DataModel.SkillType.Driving;
+                                value.skillType = LorriTra.DataModel.SkillType.Serve;
                                 break;
                             case 2:
-                                value.skillType = LorriTra.DataModel.SkillType.Stability;
+                                value.skillType = LorriTra.DataModel.SkillType.Return;
                                 break;
                             case 3:
-                                value.skillType = LorriTra.DataModel.SkillType.PersonalSkills;
+                                value.skillType = LorriTra.DataModel.SkillType.Forehand;
                                 break;
                             case 4:
-                                value.skillType = LorriTra.DataModel.SkillType.PetrolConsumption;
+                                value.skillType = LorriTra.DataModel.SkillType.Backhand;
                                 break;
                             case 5:
-                                value.skillType = LorriTra.DataModel.SkillType.DropOffAccuracyStart;
+                                value.skillType = LorriTra.DataModel.SkillType.Technique;
                                 break;
                             case 9:
-                                value.skillType = LorriTra.DataModel.SkillType.DropOffAccuracyMiddle;
+                                value.skillType = LorriTra.DataModel.SkillType.Volley;
                                 break;
                             case 12:
-                                value.skillType = LorriTra.DataModel.SkillType.DropOffAccuracyEnd;
+                                value.skillType = LorriTra.DataModel.SkillType.Power;
                                 break;
                             case 13:
-                                value.skillType = LorriTra.DataModel.SkillType.BriefingEffectiveness;
+                                value.skillType = LorriTra.DataModel.SkillType.Speed;
                                 break;
                             case 14:
-                                value.skillType = LorriTra.DataModel.SkillType.WebsearchEffectiveness;
+                                value.skillType = LorriTra.DataModel.SkillType.Endurance;
                                 break;
                             case 15:
-                                value.skillType = LorriTra.DataModel.SkillType.BusinessSkills;
+                                value.skillType = LorriTra.DataModel.SkillType.Footwork;
                                 break;
                             case 17:
-                                value.skillType = LorriTra.DataModel.SkillType.StatisticsAndOptimisation;
+                                value.skillType = LorriTra.DataModel.SkillType.Recovery;
                                 break;
                             case 18:
-                                value.skillType = LorriTra.DataModel.SkillType.TourismKnowledge;
+                                value.skillType = LorriTra.DataModel.SkillType.Explosiveness;
                                 break;
                             case 26:
-                                value.skillType = LorriTra.DataModel.SkillType.Motivation;
+                                value.skillType = LorriTra.DataModel.SkillType.Focus;
                                 break;
                             case 22:
-                                value.skillType = LorriTra.DataModel.SkillType.ContractPreservation;
+                                value.skillType = LorriTra.DataModel.SkillType.FightingSpirit;
                                 break;
                             case 23:
-                                value.skillType = LorriTra.DataModel.SkillType.DayEffectiveness;
+                                value.skillType = LorriTra.DataModel.SkillType.Momentum;
                                 break;
                             case 27:
-                                value.skillType = LorriTra.DataModel.SkillType.NightShiftEffectiveness;
+                                value.skillType = LorriTra.DataModel.SkillType.PressureControl;
                                 break;
                             case 25:
-                                value.skillType = LorriTra.DataModel.SkillType.HostessCareers;
+                                value.skillType = LorriTra.DataModel.SkillType.HardWorker;
                                 break;
                             case 28:
-                                value.skillType = LorriTra.DataModel.SkillType.HostessSales;
+                                value.skillType = LorriTra.DataModel.SkillType.EagerForPlaying;
                                 break;
                             case 50:
-                                value.skillType = LorriTra.DataModel.SkillType.OfficeCareers;
+                                value.skillType = LorriTra.DataModel.SkillType._NEGATIVE_STATES;
                                 break;
                             case 51:
-                                value.skillType = LorriTra.DataModel.SkillType.SalesIncrease;
+                                value.skillType = LorriTra.DataModel.SkillType._POSITIVE_STATES;
                                 break;
                             default:
                                 // Throws, so a partly filled object is never returned for an
@@ -119,27 +117,27 @@ namespace ProtoBuf.Serializers
             // never reached. When field 1 is absent, Read leaves staffCategory at the new object's
             // initial value. Baggage therefore round-trips only while that initial value is
             // Baggage.
-            if (tmpEnumVal5 != LorriTra.DataModel.StaffCategory.Baggage)
+            if (tmpEnumVal5 != LorriTra.DataModel.StaffCategory.TENNIS_COACH)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 // Wire values are written as explicit literals (1, 2, 4, 8, 16), not cast from the
                 // enum, and Read maps the same numbers back. A new StaffCategory member needs a
                 // case both here and in Read, otherwise writing it throws.
                 switch (tmpEnumVal5)
                 {
-                    case LorriTra.DataModel.StaffCategory.Baggage:
+                    case LorriTra.DataModel.StaffCategory.TENNIS_COACH:
                         ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case LorriTra.DataModel.StaffCategory.Cabin:
+                    case LorriTra.DataModel.StaffCategory.FITNESS_TRAINER:
                         ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case LorriTra.DataModel.StaffCategory.Drivers:
+                    case LorriTra.DataModel.StaffCategory.MASSEUR:
                         ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                         break;
-                    case LorriTra.DataModel.StaffCategory.Ground:
+                    case LorriTra.DataModel.StaffCategory.PSYCHOLOGIST:
                         ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                         break;
-                    case LorriTra.DataModel.StaffCategory.Office:
+                    case LorriTra.DataModel.StaffCategory.DOCTOR:
                         ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
                         break;
                     default:
@@ -151,7 +149,7 @@ namespace ProtoBuf.Serializers
             // A level of 0 is not written. A reader treats 0 and an absent field the same.
             if (num6 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
             }
             // Re-emits fields kept from an earlier read, after the known fields. Fields this
@@ -172,19 +170,19 @@ namespace ProtoBuf.Serializers
                         switch (tmpEnumVal3)
                         {
                             case 1:
-                                value.staffCategory = LorriTra.DataModel.StaffCategory.Baggage;
+                                value.staffCategory = LorriTra.DataModel.StaffCategory.TENNIS_COACH;
                                 break;
                             case 2:
-                                value.staffCategory = LorriTra.DataModel.StaffCategory.Cabin;
+                                value.staffCategory = LorriTra.DataModel.StaffCategory.FITNESS_TRAINER;
                                 break;
                             case 4:
-                                value.staffCategory = LorriTra.DataModel.StaffCategory.Drivers;
+                                value.staffCategory = LorriTra.DataModel.StaffCategory.MASSEUR;
                                 break;
                             case 8:
-                                value.staffCategory = LorriTra.DataModel.StaffCategory.Ground;
+                                value.staffCategory = LorriTra.DataModel.StaffCategory.PSYCHOLOGIST;
                                 break;
                             case 16:
-                                value.staffCategory = LorriTra.DataModel.StaffCategory.Office;
+                                value.staffCategory = LorriTra.DataModel.StaffCategory.DOCTOR;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(LorriTra.DataModel.StaffCategory), tmpEnumVal3);
@@ -226,13 +224,13 @@ namespace ProtoBuf.Serializers
             int num5 = value.ribbonTwoDecimalTrainingLevelMin;
             if (num5 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
             }
             int num6 = value.detailsTwoDecimalTrainingLevelMin;
             if (num6 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -283,19 +281,19 @@ namespace ProtoBuf.Serializers
         /// </summary>
         private static void Write(LorriTra.DataModel.TrainingEffectDisplay value, ProtoBuf.ProtoWriter dest)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case LorriTra.DataModel.TrainingEffectDisplay.Skills:
+                case LorriTra.DataModel.TrainingEffectDisplay.TennisLevel:
                     ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                     break;
-                case LorriTra.DataModel.TrainingEffectDisplay.Progress:
+                case LorriTra.DataModel.TrainingEffectDisplay.TrainingSlots:
                     ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                     break;
-                case LorriTra.DataModel.TrainingEffectDisplay.SecurityLevel:
+                case LorriTra.DataModel.TrainingEffectDisplay.EnergyGain:
                     ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                     break;
-                case LorriTra.DataModel.TrainingEffectDisplay.RaldaRen:
+                case LorriTra.DataModel.TrainingEffectDisplay.EnergyLoss:
                     ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                     break;
                 default:
@@ -312,16 +310,16 @@ namespace ProtoBuf.Serializers
             switch (tmpEnumVal1)
             {
                 case 1:
-                    value = LorriTra.DataModel.TrainingEffectDisplay.Skills;
+                    value = LorriTra.DataModel.TrainingEffectDisplay.TennisLevel;
                     break;
                 case 2:
-                    value = LorriTra.DataModel.TrainingEffectDisplay.Progress;
+                    value = LorriTra.DataModel.TrainingEffectDisplay.TrainingSlots;
                     break;
                 case 3:
-                    value = LorriTra.DataModel.TrainingEffectDisplay.SecurityLevel;
+                    value = LorriTra.DataModel.TrainingEffectDisplay.EnergyGain;
                     break;
                 case 4:
-                    value = LorriTra.DataModel.TrainingEffectDisplay.RaldaRen;
+                    value = LorriTra.DataModel.TrainingEffectDisplay.EnergyLoss;
                     break;
                 default:
                     source.ThrowEnumException(typeof(LorriTra.DataModel.TrainingEffectDisplay), tmpEnumVal1);
@@ -348,20 +346,20 @@ namespace ProtoBuf.Serializers
                 ProtoBuf.ProtoWriter.WriteString(tmpStrVal8, dest);
             }
             LorriTra.DataModel.TrainingInstance.Status tmpEnumVal3 = value.status;
-            // Same rule as staffCategory: Available is never written. An absent field 3 leaves
+            // Same rule as staffCategory: Unavailable is never written. An absent field 3 leaves
             // status at its initial value when read.
-            if (tmpEnumVal3 != LorriTra.DataModel.TrainingInstance.Status.Available)
+            if (tmpEnumVal3 != LorriTra.DataModel.TrainingInstance.Status.Unavailable)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 switch (tmpEnumVal3)
                 {
-                    case LorriTra.DataModel.TrainingInstance.Status.Available:
+                    case LorriTra.DataModel.TrainingInstance.Status.Unavailable:
                         ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case LorriTra.DataModel.TrainingInstance.Status.Running:
+                    case LorriTra.DataModel.TrainingInstance.Status.InProgress:
                         ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case LorriTra.DataModel.TrainingInstance.Status.Locked:
+                    case LorriTra.DataModel.TrainingInstance.Status.Available:
                         ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                         break;
                     default:
@@ -372,18 +370,18 @@ namespace ProtoBuf.Serializers
             LorriTra.DataModel.TrainingCategory tmpEnumVal8 = value.category;
             // Goa is skipped on write in the same way, so it comes back only as the initial value
             // of category.
-            if (tmpEnumVal8 != LorriTra.DataModel.TrainingCategory.Goa)
+            if (tmpEnumVal8 != LorriTra.DataModel.TrainingCategory.Physical)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 switch (tmpEnumVal8)
                 {
-                    case LorriTra.DataModel.TrainingCategory.Goa:
+                    case LorriTra.DataModel.TrainingCategory.Physical:
                         ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case LorriTra.DataModel.TrainingCategory.Skill:
+                    case LorriTra.DataModel.TrainingCategory.Technical:
                         ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case LorriTra.DataModel.TrainingCategory.Scu:
+                    case LorriTra.DataModel.TrainingCategory.Mental:
                         ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                         break;
                     default:
@@ -396,20 +394,20 @@ namespace ProtoBuf.Serializers
             long num9 = value.trainingStartTimestamp;
             if (num9 != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(num9, dest);
             }
             bool tmpBoolVal10 = value.justUnlocked;
             // Only true is written, so false is represented by the field's absence.
             if (tmpBoolVal10)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(tmpBoolVal10, dest);
             }
             bool tmpBoolVal11 = value.justUnlockedPopup;
             if (tmpBoolVal11)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(tmpBoolVal11, dest);
             }
             // Zero is skipped. A negative value takes ten bytes on the wire, because an int32
@@ -417,7 +415,7 @@ namespace ProtoBuf.Serializers
             int num12 = value.secondsToReduceTraining;
             if (num12 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num12, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -447,13 +445,13 @@ namespace ProtoBuf.Serializers
                         switch (tmpEnumVal7)
                         {
                             case 1:
-                                value.status = LorriTra.DataModel.TrainingInstance.Status.Available;
+                                value.status = LorriTra.DataModel.TrainingInstance.Status.Unavailable;
                                 break;
                             case 2:
-                                value.status = LorriTra.DataModel.TrainingInstance.Status.Running;
+                                value.status = LorriTra.DataModel.TrainingInstance.Status.InProgress;
                                 break;
                             case 4:
-                                value.status = LorriTra.DataModel.TrainingInstance.Status.Locked;
+                                value.status = LorriTra.DataModel.TrainingInstance.Status.Available;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(LorriTra.DataModel.TrainingInstance.Status), tmpEnumVal7);
@@ -466,13 +464,13 @@ namespace ProtoBuf.Serializers
                         switch (tmpEnumVal8)
                         {
                             case 1:
-                                value.category = LorriTra.DataModel.TrainingCategory.Goa;
+                                value.category = LorriTra.DataModel.TrainingCategory.Physical;
                                 break;
                             case 2:
-                                value.category = LorriTra.DataModel.TrainingCategory.Skill;
+                                value.category = LorriTra.DataModel.TrainingCategory.Technical;
                                 break;
                             case 3:
-                                value.category = LorriTra.DataModel.TrainingCategory.Scu;
+                                value.category = LorriTra.DataModel.TrainingCategory.Mental;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(LorriTra.DataModel.TrainingCategory), tmpEnumVal8);
@@ -512,16 +510,16 @@ namespace ProtoBuf.Serializers
         /// </summary>
         private static void Write(LorriTra.DataModel.TrainingInstance.Status value, ProtoBuf.ProtoWriter dest)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case LorriTra.DataModel.TrainingInstance.Status.Available:
+                case LorriTra.DataModel.TrainingInstance.Status.Unavailable:
                     ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                     break;
-                case LorriTra.DataModel.TrainingInstance.Status.Running:
+                case LorriTra.DataModel.TrainingInstance.Status.InProgress:
                     ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                     break;
-                case LorriTra.DataModel.TrainingInstance.Status.Locked:
+                case LorriTra.DataModel.TrainingInstance.Status.Available:
                     ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                     break;
                 default:
@@ -538,13 +536,13 @@ namespace ProtoBuf.Serializers
             switch (tmpEnumVal1)
             {
                 case 1:
-                    value = LorriTra.DataModel.TrainingInstance.Status.Available;
+                    value = LorriTra.DataModel.TrainingInstance.Status.Unavailable;
                     break;
                 case 2:
-                    value = LorriTra.DataModel.TrainingInstance.Status.Running;
+                    value = LorriTra.DataModel.TrainingInstance.Status.InProgress;
                     break;
                 case 4:
-                    value = LorriTra.DataModel.TrainingInstance.Status.Locked;
+                    value = LorriTra.DataModel.TrainingInstance.Status.Available;
                     break;
                 default:
                     source.ThrowEnumException(typeof(LorriTra.DataModel.TrainingInstance.Status), tmpEnumVal1);
@@ -577,7 +575,7 @@ namespace ProtoBuf.Serializers
                 // nothing, so the two cannot be told apart after reading.
                 foreach (int item in tmpMemberVal5)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                 }
             }
@@ -585,7 +583,7 @@ namespace ProtoBuf.Serializers
             int num6 = value.trainingMaxLevelReference;
             if (num6 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -628,7 +626,7 @@ namespace ProtoBuf.Serializers
                         if (source.WireType == ProtoBuf.WireType.String)
                         {
                             ProtoBuf.SubItemToken tmpSubTok3 = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 tmpInt32RepVal3.Add(source.ReadInt32());
                             }
@@ -661,4 +659,3 @@ namespace ProtoBuf.Serializers
 
         }
     }
-}

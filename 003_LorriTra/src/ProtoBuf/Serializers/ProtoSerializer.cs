@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 
-namespace ProtoBuf.Serializers {
   public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// Fills a MatchTacticCardClass from the reader. Fields may arrive in any order. A scalar or
@@ -216,15 +215,15 @@ namespace ProtoBuf.Serializers {
       // The header is written before the value is checked. An unmapped value therefore throws
       // after a header has already gone into the output.
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-      if(value == MatchTacticCardClass.ConditionType.EASY) {
+      if(value == MatchTacticCardClass.ConditionType.PlayerStateValue) {
         ProtoWriter.WriteInt32(1, dest);
-      } else if(value == MatchTacticCardClass.ConditionType.MEDIUM) {
+      } else if(value == MatchTacticCardClass.ConditionType.PlayerEnergyLevel) {
         ProtoWriter.WriteInt32(2, dest);
-      } else if(value == MatchTacticCardClass.ConditionType.EXPERT) {
+      } else if(value == MatchTacticCardClass.ConditionType.PlayerLeading) {
         ProtoWriter.WriteInt32(3, dest);
-      } else if(value == MatchTacticCardClass.ConditionType.TOP_EXPERT) {
+      } else if(value == MatchTacticCardClass.ConditionType.PlayerStatesCount) {
         ProtoWriter.WriteInt32(4, dest);
-      } else if(value == MatchTacticCardClass.ConditionType.CHOAMPIONSHIP_KNOCKOUT) {
+      } else if(value == MatchTacticCardClass.ConditionType.KeyTime) {
         ProtoWriter.WriteInt32(5, dest);
       } else {
         ProtoWriter.ThrowEnumException(dest, value);
@@ -238,11 +237,11 @@ namespace ProtoBuf.Serializers {
       LorriTra.DataModel.MatchTacticCardClass.ConditionType result = default;
       int raw = source.ReadInt32();
       switch(raw) {
-        case 1: result = MatchTacticCardClass.ConditionType.EASY; break;
-        case 2: result = MatchTacticCardClass.ConditionType.MEDIUM; break;
-        case 3: result = MatchTacticCardClass.ConditionType.EXPERT; break;
-        case 4: result = MatchTacticCardClass.ConditionType.TOP_EXPERT; break;
-        case 5: result = MatchTacticCardClass.ConditionType.CHOAMPIONSHIP_KNOCKOUT; break;
+        case 1: result = MatchTacticCardClass.ConditionType.PlayerStateValue; break;
+        case 2: result = MatchTacticCardClass.ConditionType.PlayerEnergyLevel; break;
+        case 3: result = MatchTacticCardClass.ConditionType.PlayerLeading; break;
+        case 4: result = MatchTacticCardClass.ConditionType.PlayerStatesCount; break;
+        case 5: result = MatchTacticCardClass.ConditionType.KeyTime; break;
         default:
           source.ThrowEnumException(typeof(LorriTra.DataModel.MatchTacticCardClass.ConditionType), raw);
           break;
@@ -262,21 +261,21 @@ namespace ProtoBuf.Serializers {
         var propertyValue = value.trigger;
         // Numbers 0 to 6 here must match the ContextTrigger Read overload and the standalone
         // ContextTriggerType Write/Read pair.
-        if(propertyValue != MatchTacticCardClass.ContextTriggerType._EMPTY) {
+        if(propertyValue != MatchTacticCardClass.ContextTriggerType.None) {
           ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-          if(propertyValue == MatchTacticCardClass.ContextTriggerType._EMPTY) {
+          if(propertyValue == MatchTacticCardClass.ContextTriggerType.None) {
             ProtoWriter.WriteInt32(0, dest);
-          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.MATCH_INIT) {
+          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.Surface) {
             ProtoWriter.WriteInt32(1, dest);
-          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.MATCH_START) {
+          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.TieBreak) {
             ProtoWriter.WriteInt32(2, dest);
-          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.MATCH_FINISH) {
+          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.FinalSet) {
             ProtoWriter.WriteInt32(3, dest);
-          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.SURFACE_CHANGE) {
+          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.LowEnergy) {
             ProtoWriter.WriteInt32(4, dest);
-          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.EVENT) {
+          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.LowTL) {
             ProtoWriter.WriteInt32(5, dest);
-          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.SERVE) {
+          } else if(propertyValue == MatchTacticCardClass.ContextTriggerType.HighTL) {
             ProtoWriter.WriteInt32(6, dest);
           } else {
             ProtoWriter.ThrowEnumException(dest, propertyValue);
@@ -350,13 +349,13 @@ namespace ProtoBuf.Serializers {
             // before trigger is touched.
             MatchTacticCardClass.ContextTriggerType __value_read_1_1_11_look_this_37 = default;
             switch(rawValue) {
-              case 0: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType._EMPTY; break;
-              case 1: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.MATCH_INIT; break;
-              case 2: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.MATCH_START; break;
-              case 3: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.MATCH_FINISH; break;
-              case 4: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.SURFACE_CHANGE; break;
-              case 5: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.EVENT; break;
-              case 6: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.SERVE; break;
+              case 0: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.None; break;
+              case 1: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.Surface; break;
+              case 2: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.TieBreak; break;
+              case 3: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.FinalSet; break;
+              case 4: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.LowEnergy; break;
+              case 5: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.LowTL; break;
+              case 6: __value_read_1_1_11_look_this_37 = MatchTacticCardClass.ContextTriggerType.HighTL; break;
               default:
                 source.ThrowEnumException(typeof(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType), rawValue);
                 break;
@@ -420,19 +419,19 @@ namespace ProtoBuf.Serializers {
     /// </summary>
     private static void Write(MatchTacticCardClass.ContextTriggerType value, ProtoWriter dest) {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-      if(value == MatchTacticCardClass.ContextTriggerType._EMPTY) {
+      if(value == MatchTacticCardClass.ContextTriggerType.None) {
         ProtoWriter.WriteInt32(0, dest);
-      } else if(value == MatchTacticCardClass.ContextTriggerType.MATCH_INIT) {
+      } else if(value == MatchTacticCardClass.ContextTriggerType.Surface) {
         ProtoWriter.WriteInt32(1, dest);
-      } else if(value == MatchTacticCardClass.ContextTriggerType.MATCH_START) {
+      } else if(value == MatchTacticCardClass.ContextTriggerType.TieBreak) {
         ProtoWriter.WriteInt32(2, dest);
-      } else if(value == MatchTacticCardClass.ContextTriggerType.MATCH_FINISH) {
+      } else if(value == MatchTacticCardClass.ContextTriggerType.FinalSet) {
         ProtoWriter.WriteInt32(3, dest);
-      } else if(value == MatchTacticCardClass.ContextTriggerType.SURFACE_CHANGE) {
+      } else if(value == MatchTacticCardClass.ContextTriggerType.LowEnergy) {
         ProtoWriter.WriteInt32(4, dest);
-      } else if(value == MatchTacticCardClass.ContextTriggerType.EVENT) {
+      } else if(value == MatchTacticCardClass.ContextTriggerType.LowTL) {
         ProtoWriter.WriteInt32(5, dest);
-      } else if(value == MatchTacticCardClass.ContextTriggerType.SERVE) {
+      } else if(value == MatchTacticCardClass.ContextTriggerType.HighTL) {
         ProtoWriter.WriteInt32(6, dest);
       } else {
         ProtoWriter.ThrowEnumException(dest, value);
@@ -445,13 +444,13 @@ namespace ProtoBuf.Serializers {
       LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType result = default;
       int raw = source.ReadInt32();
       switch(raw) {
-        case 0: result = MatchTacticCardClass.ContextTriggerType._EMPTY; break;
-        case 1: result = MatchTacticCardClass.ContextTriggerType.MATCH_INIT; break;
-        case 2: result = MatchTacticCardClass.ContextTriggerType.MATCH_START; break;
-        case 3: result = MatchTacticCardClass.ContextTriggerType.MATCH_FINISH; break;
-        case 4: result = MatchTacticCardClass.ContextTriggerType.SURFACE_CHANGE; break;
-        case 5: result = MatchTacticCardClass.ContextTriggerType.EVENT; break;
-        case 6: result = MatchTacticCardClass.ContextTriggerType.SERVE; break;
+        case 0: result = MatchTacticCardClass.ContextTriggerType.None; break;
+        case 1: result = MatchTacticCardClass.ContextTriggerType.Surface; break;
+        case 2: result = MatchTacticCardClass.ContextTriggerType.TieBreak; break;
+        case 3: result = MatchTacticCardClass.ContextTriggerType.FinalSet; break;
+        case 4: result = MatchTacticCardClass.ContextTriggerType.LowEnergy; break;
+        case 5: result = MatchTacticCardClass.ContextTriggerType.LowTL; break;
+        case 6: result = MatchTacticCardClass.ContextTriggerType.HighTL; break;
         default:
           source.ThrowEnumException(typeof(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType), raw);
           break;
@@ -486,11 +485,11 @@ namespace ProtoBuf.Serializers {
         var propertyValue = value.targetPlayer;
         // SELF is treated as the default and never written, so the reader receives no field 6 for
         // SELF. On the wire, OPPONENT is 2.
-        if(propertyValue != MatchPlayerTarget.SELF) {
+        if(propertyValue != MatchPlayerTarget.Self) {
           ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-          if(propertyValue == MatchPlayerTarget.SELF) {
+          if(propertyValue == MatchPlayerTarget.Self) {
             ProtoWriter.WriteInt32(1, dest);
-          } else if(propertyValue == MatchPlayerTarget.OPPONENT) {
+          } else if(propertyValue == MatchPlayerTarget.Other) {
             ProtoWriter.WriteInt32(2, dest);
           } else {
             ProtoWriter.ThrowEnumException(dest, propertyValue);
@@ -517,4 +516,3 @@ namespace ProtoBuf.Serializers {
       ProtoWriter.AppendExtensionData(value, dest);
     }
   }
-}
