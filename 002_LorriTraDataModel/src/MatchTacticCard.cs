@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ProtoBuf;
 using System.ComponentModel;
-using UnityEngine.Scripting;
 using System;
 using UnityEngine;
 
