@@ -956,7 +956,7 @@ namespace LorriTra {
       else {
         ResetState();
         // With the queue empty, the stored code data is cleared and the flow returns to settings.
-        Background.PersistentData.Instance.codeContentData = null;
+        PersistentData.Instance.codeContentData = null;
         Router.DispatchTo(new _Router.Request("/home/settings"), true);
       }
     }

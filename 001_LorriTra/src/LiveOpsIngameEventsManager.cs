@@ -371,7 +371,7 @@ namespace LorriTra
 			{
 				LogManager.DebugLog("LiveOpsIngameEventsManager> Audio dictionary loaded for type " + assetBundle.LiveOpsBundleType + "  - id : " + assetBundle.LiveOpsBundleIngameEventType, "LiveOps", true);
 				
-				LorriTra._Audio.Audio.LoadDictionary(dictionnaryAsset.dictionary);
+				LorriTra.Audio.LoadDictionary(dictionnaryAsset.dictionary);
 			}
 			else
 			{

@@ -1,6 +1,6 @@
 namespace LorriTra.DataModelView
 {
-	public struct CanSpeedUpTrainingResult
+	public struct CanSpeedUpTrainingResult : DataModelViewResult<DataModel.TrainingInstance>
 	{
 		[System.Flags]
 		public enum Reason

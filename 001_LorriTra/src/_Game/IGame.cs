@@ -27,7 +27,7 @@ namespace LorriTra._Game
     /// </summary>
     public interface IGame
     {
-        GameState currentGameState { get; }
+        DataModel.GameState currentGameState { get; }
         IGameState gameState { get; }
         IGameLogs gameLogs { get; }
 
@@ -40,8 +40,8 @@ namespace LorriTra._Game
         /// The double underscore marks a direct injection of state and logs, which bypasses the
         /// loading that LoadGameState does.
         /// </summary>
-        void __SetGameState(string saveGameId, GameState gameState, GameStateLogs gameStateLogs);
-        void NewGameState(string saveGameId, PlayerProfile player);
+        void __SetGameState(string saveGameId, DataModel.GameState gameState, DataModel.GameStateLogs gameStateLogs);
+        void NewGameState(string saveGameId, DataModel.PlayerProfile player);
         void ForceImmediatelySavePushNotifs();
         void PrepareNewGameState();
         /// <summary>

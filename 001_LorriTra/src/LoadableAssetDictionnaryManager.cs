@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using LorriTra._Audio;
 using LorriTra._Sprites;
 using LorriTra.DataModel;
 using UnityEngine;
@@ -10,17 +11,17 @@ using UnityEngine.SceneManagement;
 namespace LorriTra
 {
     /// <summary>
-    /// Lazily created singleton that tracks one sprite dictionary per DictionnaryType and swaps
-    /// them as play moves between tournament, events and matches.
+    /// Lazily created singleton that tracks one sprite dictionary, and one audio dictionary, per
+    /// DictionnaryType and swaps them as play moves between tournament, events and matches.
     /// </summary>
-    public class LoadableSpriteDictionnaryManager
+    public class LoadableAssetDictionnaryManager
     {
 
         #region enum/typedef
 
         public enum ContextLoadDictionnary
         {
-            None = 0,
+            none = 0,
             LaunchEvent = 1,
             EndEvent = 2,
             LaunchMatch = 3,
@@ -40,27 +41,28 @@ namespace LorriTra
 
         #region Variables
 
-        private static LoadableSpriteDictionnaryManager m_Instance = null;
+        private static LoadableAssetDictionnaryManager m_Instance = null;
 
         private Dictionary<DictionnaryType, SpriteDictionaryObject> m_CurrentlyLoadedDictionnary = new Dictionary<DictionnaryType, SpriteDictionaryObject>();
+        private Dictionary<DictionnaryType, AudioDictionaryObject> m_CurrentlyLoadedAudioDictionnary = new Dictionary<DictionnaryType, AudioDictionaryObject>();
         public bool m_IsEventLoaded;
         public int m_NbDicoLoaded;
         public bool m_IsLoading;
         #endregion
 
-        public LoadableSpriteDictionnaryManager()
+        public LoadableAssetDictionnaryManager()
         {
 
         }
 
         #region Accesseurs
 
-        public static LoadableSpriteDictionnaryManager Instance
+        public static LoadableAssetDictionnaryManager Instance
         {
             get
             {
                 // Not thread-safe; creation relies on being called from the Unity main thread.
-                if (m_Instance == null) { m_Instance = new LoadableSpriteDictionnaryManager(); }
+                if (m_Instance == null) { m_Instance = new LoadableAssetDictionnaryManager(); }
                 return m_Instance;
             }
         }
@@ -82,6 +84,15 @@ namespace LorriTra
             {
                 m_CurrentlyLoadedDictionnary.Add(typeDico, loadedDico);
             }
+        }
+
+        /// <summary>
+        /// The audio counterpart: the clips stay playable until the type is unloaded or replaced.
+        /// </summary>
+        public void AddDictionnaryAsLoaded(AudioDictionaryObject loadedDico, DictionnaryType typeDico)
+        {
+            UnloadAudiosBundle(typeDico);
+            m_CurrentlyLoadedAudioDictionnary[typeDico] = loadedDico;
         }
 
         public void Log()
@@ -169,6 +180,7 @@ namespace LorriTra
                     PersistentData.Instance.worldMapNeedToBeReloaded = true;
 
                     UnloadSpritesBundle(DictionnaryType.Event);
+                    UnloadAudiosBundle(DictionnaryType.Event);
 
                     brutPath = "testtournamentsprites_ANDROID";
                     path = GetBundlePathForLoadFromFile(brutPath);
@@ -210,6 +222,19 @@ namespace LorriTra
             else if (context == ContextLoadDictionnary.EndEvent)
             {
                 m_IsEventLoaded = false;
+            }
+        }
+
+        /// <summary>
+        /// Unloading a type with no audio loaded does nothing.
+        /// </summary>
+        void UnloadAudiosBundle(DictionnaryType typeToUnload)
+        {
+            AudioDictionaryObject audioDico;
+            if (m_CurrentlyLoadedAudioDictionnary.TryGetValue(typeToUnload, out audioDico) && audioDico != null)
+            {
+                Audio.UnloadDictionary(audioDico.dictionary);
+                m_CurrentlyLoadedAudioDictionnary[typeToUnload] = null;
             }
         }
 

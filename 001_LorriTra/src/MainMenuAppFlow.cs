@@ -1,0 +1,131 @@
+namespace LorriTra
+{
+    using UnityEngine;
+    using LorriTra._Router;
+
+    /// <summary>
+    /// The home hub: shows the main menu (header and navigation bar) and forwards each request to
+    /// the subflow that matches it. The navigation bar marks the section of that subflow.
+    /// </summary>
+    public class MainMenuAppFlow : AppFlow
+    {
+        /// <summary>
+        /// Sections of the navigation bar.
+        /// </summary>
+        internal enum State
+        {
+            None,
+            Worldmap,
+            Staff,
+            Training,
+            Tactics,
+            Equipment,
+        }
+
+        [Header("View")]
+        [SerializeField]
+        private MainMenuAppFlowView m_View;
+
+        [Header("Sections")]
+        [SerializeField]
+        private AppFlow m_WorldmapFlow;
+        [SerializeField]
+        private AppFlow m_StaffFlow;
+        [SerializeField]
+        private AppFlow m_TrainingFlow;
+        [SerializeField]
+        private AppFlow m_TacticsFlow;
+        [SerializeField]
+        private AppFlow m_EquipmentFlow;
+
+        private bool m_IsShown;
+
+        internal override void PrepareDispatch(Request request)
+        {
+            var subflow = GetSubflowForRequest(request);
+            if (subflow)
+            {
+                subflow.PrepareDispatch(request);
+            }
+        }
+
+        /// <summary>
+        /// The menu is shown on the first request and refreshed on each; a subflow outside the
+        /// sections leaves the navigation bar as it is.
+        /// </summary>
+        internal override void Dispatch(Request request)
+        {
+            var subflow = GetSubflowForRequest(request);
+
+            if (m_View)
+            {
+                if (!m_IsShown)
+                {
+                    m_View.Show();
+                    m_IsShown = true;
+                }
+                m_View.UpdateDisplay(true);
+
+                var state = GetState(subflow);
+                if (state != State.None)
+                {
+                    m_View.SetNavigationBarState(state);
+                }
+            }
+
+            ForwardToSubflow(subflow, request);
+        }
+
+        internal override void InitialDismiss()
+        {
+            base.InitialDismiss();
+
+            if (m_View)
+            {
+                m_View.gameObject.SetActive(false);
+            }
+            m_IsShown = false;
+        }
+
+        internal override void Dismiss()
+        {
+            base.Dismiss();
+            DismissSubflows();
+
+            if (m_View && m_IsShown)
+            {
+                m_View.Dismiss();
+            }
+            m_IsShown = false;
+        }
+
+        private State GetState(AppFlow subflow)
+        {
+            if (!subflow)
+            {
+                return State.None;
+            }
+            if (subflow == m_WorldmapFlow)
+            {
+                return State.Worldmap;
+            }
+            if (subflow == m_StaffFlow)
+            {
+                return State.Staff;
+            }
+            if (subflow == m_TrainingFlow)
+            {
+                return State.Training;
+            }
+            if (subflow == m_TacticsFlow)
+            {
+                return State.Tactics;
+            }
+            if (subflow == m_EquipmentFlow)
+            {
+                return State.Equipment;
+            }
+            return State.None;
+        }
+    }
+}
