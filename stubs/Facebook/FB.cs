@@ -1,0 +1,132 @@
+// Stand-in for Facebook SDK's Facebook.Unity.FB: an offline client; login succeeds with a local user, Graph calls and dialogs answer with a network error.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Facebook.Unity
+{
+    /// <summary>
+    /// Every answer reaches its callback on a later frame, as the SDK's do. A login makes a local user with an access
+    /// token of its own; whatever needs Facebook's servers (Graph API, requests, shares, token refresh) fails as an
+    /// offline device does.
+    /// </summary>
+    public static class FB
+    {
+        const string LocalUserId = "100000000000001";
+        const string OfflineError = "The Internet connection appears to be offline.";
+
+        static AccessToken s_AccessToken;
+
+        public static bool IsInitialized { get; private set; }
+
+        public static bool IsLoggedIn
+        {
+            get { return s_AccessToken != null; }
+        }
+
+        /// <summary>onHideUnity is never called: no Facebook dialog is shown over the game.</summary>
+        public static void Init(InitDelegate onInitComplete = null, HideUnityDelegate onHideUnity = null)
+        {
+            FacebookGameObject.Answer(() =>
+            {
+                IsInitialized = true;
+                if (onInitComplete != null)
+                {
+                    onInitComplete();
+                }
+            });
+        }
+
+        public static void ActivateApp()
+        {
+            Debug.Log("Facebook> app activated");
+        }
+
+        public static void LogInWithReadPermissions(IEnumerable<string> permissions = null, FacebookDelegate<ILoginResult> callback = null)
+        {
+            LogIn(permissions, callback);
+        }
+
+        public static void LogInWithPublishPermissions(IEnumerable<string> permissions = null, FacebookDelegate<ILoginResult> callback = null)
+        {
+            LogIn(permissions, callback);
+        }
+
+        public static void LogOut()
+        {
+            s_AccessToken = null;
+        }
+
+        public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, WWWForm formData = null)
+        {
+            Answer(callback, FacebookResult.Failure(OfflineError));
+        }
+
+        public static void AppRequest(string message, IEnumerable<string> to = null, IEnumerable<object> filters = null, IEnumerable<string> excludeIds = null,
+            int? maxRecipients = null, string data = "", string title = "", FacebookDelegate<IAppRequestResult> callback = null)
+        {
+            Answer(callback, FacebookResult.Failure(OfflineError));
+        }
+
+        public static void FeedShare(string toId = "", Uri link = null, string linkName = "", string linkCaption = "", string linkDescription = "",
+            Uri picture = null, string mediaSource = "", FacebookDelegate<IShareResult> callback = null)
+        {
+            Answer(callback, FacebookResult.Failure(OfflineError));
+        }
+
+        public static void LogAppEvent(string logEvent, float? valueToSum = null, Dictionary<string, object> parameters = null)
+        {
+            Debug.Log("Facebook> app event " + logEvent + (parameters != null ? " " + MiniJSON.Json.Serialize(parameters) : string.Empty));
+        }
+
+        public static class Mobile
+        {
+            /// <summary>A refresh needs Facebook's servers: it fails and gives no token.</summary>
+            public static void RefreshCurrentAccessToken(FacebookDelegate<IAccessTokenRefreshResult> callback = null)
+            {
+                Answer(callback, FacebookResult.Failure(OfflineError));
+            }
+        }
+
+        /// <summary>Logs the local user in with the asked permissions, once Init has been called.</summary>
+        static void LogIn(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
+        {
+            if (!IsInitialized)
+            {
+                Answer(callback, FacebookResult.Failure("FB.Init() has not been called"));
+                return;
+            }
+            List<object> granted = new List<object>();
+            if (permissions != null)
+            {
+                granted.AddRange(permissions);
+            }
+            AccessToken token = new AccessToken(Guid.NewGuid().ToString("N"), LocalUserId, DateTime.Now.AddDays(60));
+            FacebookResult result = FacebookResult.Success(new Dictionary<string, object>
+            {
+                { "user_id", token.UserId },
+                { "access_token", token.TokenString },
+                { "expiration_timestamp", (long)(token.ExpirationTime.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds },
+                { "granted_permissions", granted },
+                { "declined_permissions", new List<object>() },
+            });
+            result.AccessToken = token;
+            FacebookGameObject.Answer(() =>
+            {
+                s_AccessToken = token;
+                if (callback != null)
+                {
+                    callback(result);
+                }
+            });
+        }
+
+        static void Answer<T>(FacebookDelegate<T> callback, T result) where T : IResult
+        {
+            if (callback != null)
+            {
+                FacebookGameObject.Answer(() => callback(result));
+            }
+        }
+    }
+}
