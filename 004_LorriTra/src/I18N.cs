@@ -20,6 +20,19 @@ namespace LorriTra
 			return default(string);
 		}
 
+		/// <summary>
+		/// Format without the fix that reshapes Arabic text, for text that leaves the game's own
+		/// views (push notifications, shared text, file names).
+		/// </summary>
+		public static string FormatWithoutFix (string key, params object[] values) {
+			if(instance != null) {
+				return instance.FormatWithoutFix (key, values);
+			}
+
+			Debug.LogWarning ("Access to unavailable service: I18N");
+			return default(string);
+		}
+
 		public static string GetFormat (string key) {
 			if(instance != null) {
 				return instance.GetFormat (key);
@@ -55,6 +68,24 @@ namespace LorriTra
 			if(instance != null) {
 				instance.LoadDictionariesFromBundle (m_Bundle);
 			}
+		}
+
+		/// <summary>
+		/// The dictionaries are taken from the bundle only when loadFromBundle is set.
+		/// </summary>
+		public static void LoadBundle (AssetBundle bundle, bool loadFromBundle) {
+			if(instance != null) {
+				instance.LoadBundle (bundle, loadFromBundle);
+			}
+		}
+
+		public static bool IsArabic () {
+			if(instance != null) {
+				return instance.IsArabic ();
+			}
+
+			Debug.LogWarning ("Access to unavailable service: I18N");
+			return false;
 		}
 
 		public static string GetCurrentLanguage () {

@@ -38,11 +38,11 @@ namespace LorriTra
             return false;
         }
 
-        public static void LoadDictionary(LorriTra._Sprites.SpriteDictionary dictionary)
+        public static void LoadDictionary(LorriTra._Sprites.SpriteDictionary dictionary, bool replaceOldDictionary = false)
         {
             if (instance != null)
             {
-                instance.LoadDictionary(dictionary);
+                instance.LoadDictionary(dictionary, replaceOldDictionary);
             }
         }
 

@@ -74,6 +74,19 @@ namespace LorriTra._I18N
         }
 
         /// <summary>
+        /// Format without the Arabic text fix.
+        /// </summary>
+        public string FormatWithoutFix(string key, params object[] values)
+        {
+            return key != null ? string.Format(GetFormat(key), values) : string.Empty;
+        }
+
+        public bool IsArabic()
+        {
+            return m_CurrentLanguage == "ar";
+        }
+
+        /// <summary>
         /// Keeps the same list instance, so dictionaries loaded later for this language still show
         /// up. A language with nothing loaded yields a null list and every lookup misses.
         /// </summary>
@@ -111,6 +124,18 @@ namespace LorriTra._I18N
                 {
                     LoadDictionary(dictObject.dictionary.language, dictObject.dictionary);
                 }
+            }
+        }
+
+        /// <summary>
+        /// loadFromBundle is set when the bundle holds a newer configuration than the one the game
+        /// has; otherwise the dictionaries already loaded stay.
+        /// </summary>
+        public void LoadBundle(AssetBundle bundle, bool loadFromBundle)
+        {
+            if(loadFromBundle)
+            {
+                LoadDictionariesFromBundle(bundle);
             }
         }
 

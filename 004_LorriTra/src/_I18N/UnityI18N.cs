@@ -1,5 +1,4 @@
 using UnityEngine;
-using LorriTra._DontDestroy;
 
 namespace LorriTra._I18N
 {

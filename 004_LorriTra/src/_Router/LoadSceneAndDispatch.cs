@@ -41,7 +41,10 @@ namespace LorriTra._Router
             }
         }
 
-        private IEnumerator Start()
+        /// <summary>
+        /// Run by the boot (BootApplication) once its checks are done.
+        /// </summary>
+        public IEnumerator StartGame()
         {
             // Captured before the additive load, while the old scene is still active.
             Scene previousScene = SceneManager.GetActiveScene();

@@ -18,10 +18,17 @@ namespace LorriTra._Sprites
 
         private List<LorriTra._Sprites.SpriteDictionary> m_Dictionaries = new List<LorriTra._Sprites.SpriteDictionary>();
 
-        public void LoadDictionary(LorriTra._Sprites.SpriteDictionary dictionary)
+        /// <summary>
+        /// With replaceOldDictionary the dictionary goes first, so its sprites replace those of the
+        /// dictionaries loaded before on a shared key.
+        /// </summary>
+        public void LoadDictionary(LorriTra._Sprites.SpriteDictionary dictionary, bool replaceOldDictionary = false)
         {
             // The same dictionary can be added twice; Remove then removes only one copy.
-            m_Dictionaries.Add(dictionary);
+            if (replaceOldDictionary)
+                m_Dictionaries.Insert(0, dictionary);
+            else
+                m_Dictionaries.Add(dictionary);
         }
 
         public void UnloadDictionary(LorriTra._Sprites.SpriteDictionary dictionary)

@@ -1,0 +1,10 @@
+namespace LorriTra.UISkin
+{
+    /// <summary>
+    /// Kind of element a skin applies to.
+    /// </summary>
+    public enum SkinType
+    {
+        Text,
+    }
+}
