@@ -5,6 +5,7 @@ using LorriTra._I18N;
 using LorriTra._Router;
 using LorriTra._Scheduler;
 using LorriTra._Sprites;
+using LorriTra._UIUX;
 using UnityEngine;
 
 namespace LorriTra.Start
@@ -23,6 +24,7 @@ namespace LorriTra.Start
             GameObject boot = new GameObject("Boot");
             boot.AddComponent<UnitySprites>();
             boot.AddComponent<UnityI18N>();
+            boot.AddComponent<UnityUIUX>();
             boot.AddComponent<UnityScheduler>();
             boot.AddComponent<UnityRouter>();
             boot.AddComponent<UnityDevTools>();

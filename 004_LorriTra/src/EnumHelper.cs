@@ -30,8 +30,8 @@ namespace LorriTra
 		}
 
 		/// <summary>
-		/// Only the exact names Physical, Technical and Mental match. Anything else yields Unknown
-		/// and false.
+		/// Only the exact names Physical, Technical and Mental match. Anything else yields the unset
+		/// value 0 and false.
 		/// </summary>
 		public static bool TryParseTrainingCategoryEnum(string inValue, out TrainingCategory outResult)
 		{
@@ -43,7 +43,7 @@ namespace LorriTra
 				outResult = TrainingCategory.Mental;
 			else
 			{
-				outResult = TrainingCategory.Unknown;
+				outResult = default(TrainingCategory);
 				return false;
 			}
 
