@@ -1,0 +1,69 @@
+using LorriTra.DataModel;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace LorriTra
+{
+	/// <summary>
+	/// One item of the bank's extra category (store products kept for good, such as the special
+	/// coach or the unlimited chests): its title, icon, description and store price, and its
+	/// purchase button.
+	/// </summary>
+	public class BankExtraItem : MonoBehaviour
+	{
+		[SerializeField]
+		private Text m_Title = null;
+		[SerializeField]
+		private Image m_ItemIcon = null;
+		[SerializeField]
+		private Text m_DescriptionText = null;
+		[SerializeField]
+		private Text m_PriceInAppText = null;
+
+		private BankPurchasesDefinition m_LinkedItemPurchaseDefinition = null;
+
+		public void Initialize(BankPurchasesDefinition bankItem)
+		{
+			m_LinkedItemPurchaseDefinition = bankItem;
+			InitializeContent();
+			if (m_PriceInAppText != null)
+			{
+				m_PriceInAppText.text = BankManager.Instance.GetPurchasePrice(BankManager.GetStoreId(bankItem));
+			}
+		}
+
+		/// <summary>
+		/// Fills only the content, without the price: the item is already paid.
+		/// </summary>
+		public void InitializeForIAPRestore(BankPurchasesDefinition bankItem)
+		{
+			m_LinkedItemPurchaseDefinition = bankItem;
+			InitializeContent();
+		}
+
+		/// <summary>
+		/// Purchasing must be initialized first; otherwise it is started, the wait popup shown and
+		/// this tap dropped.
+		/// </summary>
+		public void OnItemPurchaseRequested()
+		{
+			if (!BankManager.Instance.InAppManager.IsInitialized())
+			{
+				BankManager.Instance.InAppManager.InitializePurchasing(false);
+				BankManager.Instance.DisplayPopUpWait();
+				return;
+			}
+			BankManager.Instance.CanBuy(m_LinkedItemPurchaseDefinition, PlayerHelpers.GetManagedPlayerProfile(), false, false);
+		}
+
+		private void InitializeContent()
+		{
+			m_Title.text = I18N.GetFormat(m_LinkedItemPurchaseDefinition.titleId);
+			m_ItemIcon.sprite = Sprites.GetSprite(m_LinkedItemPurchaseDefinition.spriteId);
+			if (m_DescriptionText != null)
+			{
+				m_DescriptionText.text = I18N.Format(m_LinkedItemPurchaseDefinition.descriptionId, m_LinkedItemPurchaseDefinition.effectValue1);
+			}
+		}
+	}
+}
