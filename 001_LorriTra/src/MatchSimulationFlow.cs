@@ -1,0 +1,170 @@
+using System.Collections;
+using LorriTra._Router;
+using LorriTra.DataModel;
+using LorriTra.Tennis;
+using UnityEngine;
+using UnityEngine.Events;
+
+namespace LorriTra
+{
+	/// <summary>
+	/// Plays a match on its view: shows the tournament and both players, runs the simulation,
+	/// and once it ends sends the match with its log to the post match route. A match resumed by
+	/// the anti-cheat starts from its saved log and energies.
+	/// </summary>
+	public class MatchSimulationFlow : AppFlow
+	{
+		[SerializeField]
+		private MatchSimulationFlowView m_View = null;
+
+		[Header("Posts")]
+		[SerializeField]
+		private string m_PostKey_Match = "match";
+		[SerializeField]
+		private string m_PostKey_Tournament = "tournament";
+		[SerializeField]
+		private string m_PostKey_FTUE = "FTUE";
+		[SerializeField]
+		private string m_PostKey_Anticheat = "Anticheat";
+
+		[Header("Actions")]
+		[SerializeField]
+		private string m_ActionRoute_PostMatch = string.Empty;
+
+		[SerializeField]
+		private UnityEvent m_OnEnergyDrinkConsumed = new UnityEvent();
+
+		private TournamentMatch m_Match;
+		private Tournament m_Tournament;
+		private bool m_IsFTUE;
+		private AnticheatMatchInfos m_AnticheatInfos;
+
+		public UnityEvent onEnergyDrinkConsumed { get { return m_OnEnergyDrinkConsumed; } }
+
+		internal override void PrepareDispatch(Request request)
+		{
+		}
+
+		/// <summary>
+		/// Each post replaces the value from an earlier dispatch only when it is present; the
+		/// anti-cheat infos are dropped when absent.
+		/// </summary>
+		internal override void Dispatch(Request request)
+		{
+			if (!IsURLMatching(request.baseURL) || !m_View)
+			{
+				return;
+			}
+
+			if (request.HasPostValue<TournamentMatch>(m_PostKey_Match))
+			{
+				m_Match = request.GetPost<TournamentMatch>(m_PostKey_Match, null);
+			}
+			if (request.HasPostValue<Tournament>(m_PostKey_Tournament))
+			{
+				m_Tournament = request.GetPost<Tournament>(m_PostKey_Tournament, null);
+			}
+			m_IsFTUE = request.HasPostValue<bool>(m_PostKey_FTUE) && request.GetPost<bool>(m_PostKey_FTUE, false);
+			m_AnticheatInfos = request.HasPostValue<AnticheatMatchInfos>(m_PostKey_Anticheat) ? request.GetPost<AnticheatMatchInfos>(m_PostKey_Anticheat, null) : null;
+
+			if (m_Match == null)
+			{
+				Debug.LogError("MatchSimulationFlow> No match to play");
+				return;
+			}
+
+			m_View.owner = this;
+			m_View.gameObject.SetActive(true);
+			m_View.DisplayTournament(m_Tournament);
+			for (int i = 0; i < m_Match.participants.Count; i++)
+			{
+				m_View.DisplayPlayer(Game.currentGameState.playerProfileDB.GetPlayerProfile(m_Match.participants[i].profileId), i == 0);
+			}
+			m_View.DisplayEventSprite();
+			m_View.SeMatchBegingsText(m_AnticheatInfos != null);
+			m_View.Show();
+			m_View.StartMatch();
+		}
+
+		internal override void Dismiss()
+		{
+			if (m_View)
+			{
+				m_View.Dismiss();
+			}
+			base.Dismiss();
+		}
+
+		/// <summary>
+		/// Run by the view: sets the runner up for this match and starts it one frame later, once
+		/// the view is showing.
+		/// </summary>
+		public IEnumerator StartMatch()
+		{
+			SimulationRunner runner = m_View.simulationRunner;
+			runner.participants.Clear();
+			runner.participants.AddRange(m_Match.participants);
+			runner.IsFTUE = m_IsFTUE;
+			runner.StartingMatchLogs = m_AnticheatInfos != null ? m_AnticheatInfos.matchLog : null;
+			runner.onSimulationEnd.RemoveListener(OnSimulationEnd);
+			runner.onSimulationEnd.AddListener(OnSimulationEnd);
+
+			yield return null;
+
+			runner.StartSimulation();
+			if (m_AnticheatInfos != null)
+			{
+				LorriTra.DataModel.PlayerProfile player = runner.GetFirstProfileOf(Game.currentGameState.playerProfileDB.player.id.type);
+				LorriTra.DataModel.PlayerProfile opponent = player ? runner.GetFirstOtherPlayerProfile(player.id) : null;
+				if (player && opponent)
+				{
+					runner.SetPlayerEnergyLevelInMatchSimulator(player.id, m_AnticheatInfos.playerEnergy);
+					runner.SetPlayerEnergyLevelInMatchSimulator(opponent.id, m_AnticheatInfos.opponentEnergy);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The player drinks an energy drink during the match: one drink less, energy up to the
+		/// maximum, in the save and in the running simulation.
+		/// </summary>
+		public void ConsumeEnergyDrink(LorriTra.DataModel.PlayerProfile playerProfile, MatchSimulator.StepLog logs)
+		{
+			if (playerProfile == null || GameConfiguration.energyConfiguration == null)
+			{
+				return;
+			}
+			LorriTra.DataModel.PlayerProfile savedProfile = Game.currentGameState.playerProfileDB.GetPlayerProfile(playerProfile.id);
+			if (savedProfile == null || savedProfile.inventory.energyDrinkCount <= 0 || savedProfile.gameplay.energy >= GameConfiguration.energyConfiguration.maxEnergy)
+			{
+				return;
+			}
+
+			savedProfile.inventory.energyDrinkCount--;
+			savedProfile.inventory.totalNumberOfDrinkUsed++;
+			savedProfile.gameplay.energy = Mathf.Min(savedProfile.gameplay.energy + GameConfiguration.energyConfiguration.energyGainedPerEnergyDrink,
+				GameConfiguration.energyConfiguration.maxEnergy);
+			m_View.simulationRunner.SetPlayerEnergyLevelInMatchSimulator(playerProfile.id, savedProfile.gameplay.energy);
+
+			GlobalEvents.PushEvent(GlobalEventsIds.GEVENT_PLAYER_ENERGY_CHANGED, savedProfile.gameplay.energy);
+			m_OnEnergyDrinkConsumed.Invoke();
+		}
+
+		/// <summary>
+		/// The match is over: its log goes with it to the post match route. The anti-cheat data
+		/// is dropped once the result is saved.
+		/// </summary>
+		private void OnSimulationEnd()
+		{
+			SimulationRunner runner = m_View.simulationRunner;
+			runner.onSimulationEnd.RemoveListener(OnSimulationEnd);
+			m_Match.matchLog = runner.GetMatchLog();
+
+			GlobalEvents.AddListener<bool>(GlobalEventsIds.GEVENT_SAVE_END, AntiCheatMatchManager.Instance.OnSaveEndingResetAnticheatInfos);
+			Router.DispatchTo(new Request(m_ActionRoute_PostMatch)
+				.SetPost(m_PostKey_Match, m_Match)
+				.SetPost(m_PostKey_Tournament, m_Tournament)
+				.SetPost(m_PostKey_FTUE, m_IsFTUE));
+		}
+	}
+}
