@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.IO;
 using LorriTra;
@@ -68,8 +69,8 @@ public class AntiCheatMatchManager
 
 		AnticheatMatchInfos infos = new AnticheatMatchInfos();
 		infos.matchLog = LoadMatchLog();
-		infos.playerEnergy = PlayerPrefs.GetFloat(m_KeyPlayerEnergy);
-		infos.opponentEnergy = PlayerPrefs.GetFloat(m_KeyOpponentEnergy);
+		infos.playerEnergy = GetStoredFloat(m_KeyPlayerEnergy);
+		infos.opponentEnergy = GetStoredFloat(m_KeyOpponentEnergy);
 		foreach (string typeName in GetStoredList(m_KeyTypes))
 		{
 			ProfileType type = (ProfileType)Enum.Parse(typeof(ProfileType), typeName);
@@ -92,8 +93,8 @@ public class AntiCheatMatchManager
 			new ProtoSerializer().Serialize(stream, matchLog);
 			PlayerPrefs.SetString(m_KeyMatchLog, Convert.ToBase64String(stream.ToArray()));
 		}
-		PlayerPrefs.SetFloat(m_KeyPlayerEnergy, playerEnergy);
-		PlayerPrefs.SetFloat(m_KeyOpponentEnergy, opponentEnergy);
+		PlayerPrefs.SetString(m_KeyPlayerEnergy, playerEnergy.ToString("R", CultureInfo.InvariantCulture));
+		PlayerPrefs.SetString(m_KeyOpponentEnergy, opponentEnergy.ToString("R", CultureInfo.InvariantCulture));
 		PlayerPrefs.Save();
 	}
 
@@ -163,9 +164,22 @@ public class AntiCheatMatchManager
 		}
 	}
 
+	/// <summary>
+	/// Energies are kept as invariant-culture strings, so a missing or unreadable value reads as 0.
+	/// </summary>
+	private float GetStoredFloat(string key)
+	{
+		float value;
+		if (PlayerPrefs.HasKey(key) && float.TryParse(PlayerPrefs.GetString(key), NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+		{
+			return value;
+		}
+		return 0f;
+	}
+
 	private List<string> GetStoredList(string key)
 	{
-		string stored = PlayerPrefs.GetString(key, string.Empty);
+		string stored = PlayerPrefs.HasKey(key) ? PlayerPrefs.GetString(key) : string.Empty;
 		return string.IsNullOrEmpty(stored) ? new List<string>() : new List<string>(stored.Split(';'));
 	}
 }

@@ -55,7 +55,7 @@ namespace LorriTra
 		/// </summary>
 		public int NumberTimeCrahsedSinceSentSave
 		{
-			get { return PlayerPrefs.GetInt(m_KeyNumberTimeCrashed, 0); }
+			get { return PlayerPrefs.HasKey(m_KeyNumberTimeCrashed) ? PlayerPrefs.GetInt(m_KeyNumberTimeCrashed) : 0; }
 			set { PlayerPrefs.SetInt(m_KeyNumberTimeCrashed, value); PlayerPrefs.Save(); }
 		}
 
@@ -64,7 +64,7 @@ namespace LorriTra
 		/// </summary>
 		public int NumberTimePlayerSentSave
 		{
-			get { return PlayerPrefs.GetInt(m_KeyNumberTimeSent, 0); }
+			get { return PlayerPrefs.HasKey(m_KeyNumberTimeSent) ? PlayerPrefs.GetInt(m_KeyNumberTimeSent) : 0; }
 			set { PlayerPrefs.SetInt(m_KeyNumberTimeSent, value); PlayerPrefs.Save(); }
 		}
 
