@@ -58,13 +58,13 @@ namespace LorriTra
 			// earlier day are cleared.
 			m_States.Clear();
 			m_Day = DateTime.Now.Date;
-			SetState(AdsUnitType.Peon, data.indexStaff, data.ticksStaffTimerStart, data.ticksStaff, data.nbViewsForDayStaff);
-			SetState(AdsUnitType.Training, data.indexTraining, data.ticksTrainingTimerStart, data.ticksTraining, data.nbViewsForDayTraining);
-			SetState(AdsUnitType.AdsUnit_Energy, data.indexEnergy, data.ticksEnergyTimerStart, data.ticksEnergy, data.nbViewsForDayEnergy);
-			SetState(AdsUnitType.BankHard, data.indexHardCurrency, data.ticksHardCurrencyTimerStart, data.ticksHardCurrency, data.nbViewsForDayHardCurrency);
-			SetState(AdsUnitType.BankSoft, data.indexSoftCurrency, data.ticksSoftCurrencyTimerStart, data.ticksSoftCurrency, data.nbViewsForDaySoftCurrency);
-			GetState(AdsUnitType.RemovalTokensHomeScreen).viewsToday = data.nbViewsForDayInterWordMap;
-			GetState(AdsUnitType.TokensInSearchDealer).viewsToday = data.nbViewsForDayInterPostMatch;
+			SetState(AdsUnitType.RVStaff, data.indexStaff, data.ticksStaffTimerStart, data.ticksStaff, data.nbViewsForDayStaff);
+			SetState(AdsUnitType.RVTraining, data.indexTraining, data.ticksTrainingTimerStart, data.ticksTraining, data.nbViewsForDayTraining);
+			SetState(AdsUnitType.RVEnergy, data.indexEnergy, data.ticksEnergyTimerStart, data.ticksEnergy, data.nbViewsForDayEnergy);
+			SetState(AdsUnitType.RVHardCurrency, data.indexHardCurrency, data.ticksHardCurrencyTimerStart, data.ticksHardCurrency, data.nbViewsForDayHardCurrency);
+			SetState(AdsUnitType.RVSoftCurrency, data.indexSoftCurrency, data.ticksSoftCurrencyTimerStart, data.ticksSoftCurrency, data.nbViewsForDaySoftCurrency);
+			GetState(AdsUnitType.InterWorldMap).viewsToday = data.nbViewsForDayInterWordMap;
+			GetState(AdsUnitType.InterPostMatch).viewsToday = data.nbViewsForDayInterPostMatch;
 			m_Day = new DateTime(data.lastDayTicks).Date;
 			CheckNewDay();
 		}
@@ -87,18 +87,18 @@ namespace LorriTra
 			GameState.AdsUnitData data = Game.currentGameState.adsUnitData;
 			data.lastDayTicks = m_Day.Ticks;
 
-			AdsUnitState state = GetState(AdsUnitType.Peon);
+			AdsUnitState state = GetState(AdsUnitType.RVStaff);
 			data.indexStaff = state.index; data.ticksStaffTimerStart = state.start.Ticks; data.ticksStaff = state.end.Ticks; data.nbViewsForDayStaff = state.viewsToday;
-			state = GetState(AdsUnitType.Training);
+			state = GetState(AdsUnitType.RVTraining);
 			data.indexTraining = state.index; data.ticksTrainingTimerStart = state.start.Ticks; data.ticksTraining = state.end.Ticks; data.nbViewsForDayTraining = state.viewsToday;
-			state = GetState(AdsUnitType.AdsUnit_Energy);
+			state = GetState(AdsUnitType.RVEnergy);
 			data.indexEnergy = state.index; data.ticksEnergyTimerStart = state.start.Ticks; data.ticksEnergy = state.end.Ticks; data.nbViewsForDayEnergy = state.viewsToday;
-			state = GetState(AdsUnitType.BankHard);
+			state = GetState(AdsUnitType.RVHardCurrency);
 			data.indexHardCurrency = state.index; data.ticksHardCurrencyTimerStart = state.start.Ticks; data.ticksHardCurrency = state.end.Ticks; data.nbViewsForDayHardCurrency = state.viewsToday;
-			state = GetState(AdsUnitType.BankSoft);
+			state = GetState(AdsUnitType.RVSoftCurrency);
 			data.indexSoftCurrency = state.index; data.ticksSoftCurrencyTimerStart = state.start.Ticks; data.ticksSoftCurrency = state.end.Ticks; data.nbViewsForDaySoftCurrency = state.viewsToday;
-			data.nbViewsForDayInterWordMap = GetState(AdsUnitType.RemovalTokensHomeScreen).viewsToday;
-			data.nbViewsForDayInterPostMatch = GetState(AdsUnitType.TokensInSearchDealer).viewsToday;
+			data.nbViewsForDayInterWordMap = GetState(AdsUnitType.InterWorldMap).viewsToday;
+			data.nbViewsForDayInterPostMatch = GetState(AdsUnitType.InterPostMatch).viewsToday;
 
 			Game.SaveGameStateNoFeedback();
 		}
@@ -224,12 +224,12 @@ namespace LorriTra
 		/// </summary>
 		public int GetEnergyGrantedForCurrentIndexVideo()
 		{
-			AdsUnitConfig config = GameConfiguration.adsUnitObject != null ? GameConfiguration.adsUnitObject.GetConfigVideos(AdsUnitType.AdsUnit_Energy) : null;
+			AdsUnitConfig config = GameConfiguration.adsUnitObject != null ? GameConfiguration.adsUnitObject.GetConfigVideos(AdsUnitType.RVEnergy) : null;
 			if (config == null || config.energyGranted.Count == 0)
 			{
 				return 0;
 			}
-			return config.energyGranted[Math.Min(GetIndexByType(AdsUnitType.AdsUnit_Energy), config.energyGranted.Count - 1)];
+			return config.energyGranted[Math.Min(GetIndexByType(AdsUnitType.RVEnergy), config.energyGranted.Count - 1)];
 		}
 
 		private void SetState(AdsUnitType type, int index, long startTicks, long endTicks, int viewsToday)

@@ -126,7 +126,7 @@ namespace LorriTra
 		public void BuyProductAfterWaitDisplayed()
 		{
 			Product product = GetIAPProduct(m_PendingStoreId);
-			if (product == null || !product.availableToPurchase)
+			if (product == null)
 			{
 				m_PendingStoreId = string.Empty;
 				ShowError();

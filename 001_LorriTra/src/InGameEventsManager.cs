@@ -290,7 +290,7 @@ namespace LorriTra
 
 		public bool IsThisTournamentFromEvent(Tournament.TournamentType tournamentType)
 		{
-			return tournamentType == Tournament.TournamentType.Event;
+			return tournamentType == Tournament.TournamentType.EventTournament;
 		}
 
 		/// <summary>

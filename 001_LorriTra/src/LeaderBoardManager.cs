@@ -114,7 +114,7 @@ namespace LorriTra
 		/// Opens the platform leaderboards. A player not signed in gets the sign-in popup first;
 		/// the callback runs once the leaderboards were asked for, or the popup closed.
 		/// </summary>
-		public void ShowLeaderBoard(LeaderBoards leaderBoard, string source, Action callback)
+		public void ShowLeaderBoard(LeaderBoards leaderBoard, string source, Action callback = null)
 		{
 			string platform = IsAndroidLeaderBoard() ? "Android" : "iOS";
 			if (Social.localUser.authenticated)

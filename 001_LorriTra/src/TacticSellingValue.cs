@@ -29,7 +29,7 @@ namespace LorriTra
 			{
 				m_ValueText.text = reward.value.ToString();
 			}
-			bool hardCurrency = reward.typeMoney == EffectTypes.Cash;
+			bool hardCurrency = reward.typeMoney == EffectTypes.HC;
 			if (m_HardCurrencyIcon != null)
 			{
 				m_HardCurrencyIcon.SetActive(hardCurrency);
