@@ -154,7 +154,7 @@ namespace LorriTra
         public void DisplayAdsUnit(AdsUnitType type)
         {
             if ((!m_DisplayAdsUnitSoftCurrency && type == AdsUnitType.BankSoft) || (!m_DisplayAdsUnitHardCurrency && type == AdsUnitType.BankHard) ||
-                (!AdsUnitTimerManager.Instance.PlayerCanSpeedUp(type) || !PlayerHelpers.WasFtuePerformed(FTUEType.FTUE_AdsUnit, true)))
+                (!AdsUnitTimerManager.Instance.PlayerCanSpeedUp(type) || !PlayerHelpers.WasFtuePerformed(FTUEType.FTUECompleted, true)))
             {
                 switch (type)
                 {

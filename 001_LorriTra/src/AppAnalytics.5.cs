@@ -252,17 +252,17 @@ namespace LorriTra
 				eventParams.Add(new EventParam(ParamName.userNbMatches, PlayerHelpers.GetUserNbMatches(won: false)));
 				eventParams.Add(new EventParam(ParamName.userNbVictories, PlayerHelpers.GetUserNbMatches(won:true)));
 				eventParams.Add(new EventParam(ParamName.userNbCareerTitles, PlayerHelpers.GetUserAllCareerTitles()));
-				eventParams.Add(new EventParam(ParamName.userNb1StarTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Career, 1)));
-				eventParams.Add(new EventParam(ParamName.userNb2StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Career, 2)));
-				eventParams.Add(new EventParam(ParamName.userNb3StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Career, 3)));
-				eventParams.Add(new EventParam(ParamName.userNb4StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Career, 4)));
-				eventParams.Add(new EventParam(ParamName.userNb5StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Career, 5)));
-				eventParams.Add(new EventParam(ParamName.userNb6StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Career, 6)));
-				eventParams.Add(new EventParam(ParamName.userNb7StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Career, 7)));
+				eventParams.Add(new EventParam(ParamName.userNb1StarTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Normal, 1)));
+				eventParams.Add(new EventParam(ParamName.userNb2StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Normal, 2)));
+				eventParams.Add(new EventParam(ParamName.userNb3StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Normal, 3)));
+				eventParams.Add(new EventParam(ParamName.userNb4StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Normal, 4)));
+				eventParams.Add(new EventParam(ParamName.userNb5StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Normal, 5)));
+				eventParams.Add(new EventParam(ParamName.userNb6StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Normal, 6)));
+				eventParams.Add(new EventParam(ParamName.userNb7StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Normal, 7)));
 				// Star value 0 is what is passed for the two finals tournament types, unlike the 1
 				// to 7 star counts for career titles.
-				eventParams.Add(new EventParam(ParamName.userNbMTFFinalsMasters, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Mtf, 0)));
-				eventParams.Add(new EventParam(ParamName.userNbMTFFinalsNextGen, PlayerHelpers.GetUserNbCareerTitles(TournamentType.MtfNextGen, 0)));
+				eventParams.Add(new EventParam(ParamName.userNbMTFFinalsMasters, PlayerHelpers.GetUserNbCareerTitles(TournamentType.FinalsNormal, 0)));
+				eventParams.Add(new EventParam(ParamName.userNbMTFFinalsNextGen, PlayerHelpers.GetUserNbCareerTitles(TournamentType.FinalsNextGen, 0)));
 			}
 			catch( Exception exception ) {
 				Debug.LogException(exception);

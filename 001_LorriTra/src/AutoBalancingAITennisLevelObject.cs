@@ -25,8 +25,8 @@ namespace LorriTra
         public float GetAutoBalancingAITennisLevelForDifference(float differencePercent)
         {
             // No balancing is applied until both item-gain tutorials have been completed.
-            if (!PlayerHelpers.WasFtuePerformed(FTUEType.M_GAIN_CONSUMMABLE_ITEM) ||
-                !PlayerHelpers.WasFtuePerformed(FTUEType.M_GAIN_UNCONSUMMABLE_ITEM))
+            if (!PlayerHelpers.WasFtuePerformed(FTUEType.FTUECompleted) ||
+                !PlayerHelpers.WasFtuePerformed(FTUEType.MatchCompleted))
             {
                 return 0;
             }

@@ -63,7 +63,7 @@ namespace LorriTra
         {
             // Every handler in this folder checks this tutorial step first, so the back key does
             // nothing until it is recorded.
-            if (!PlayerHelpers.WasFtuePerformed(FTUEType.UI_BACK_BUTTON, true))
+            if (!PlayerHelpers.WasFtuePerformed(FTUEType.FTUECompleted, true))
                 return;
 
             // Any open bank, twister or Facebook overlay, or a cloud save being loaded, takes the

@@ -53,7 +53,7 @@ namespace LorriTra
 			if (!BackButtonTimeoutDone())
 				return;
 
-			if (!PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.UI_BACK_BUTTON, true))
+			if (!PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.FTUECompleted, true))
                 return;
 
             if (BackButtonAndroidTwisterInvokeButton.TwisterBackButtonEnable())

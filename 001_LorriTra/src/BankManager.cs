@@ -1191,7 +1191,7 @@ namespace LorriTra
 			if(currentPlayerProfile != null)
 			{
 				// Owned coaches are re-hired only after the payment tutorial has run.
-				if (PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.Payment, true) == false)
+				if (PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.FTUECompleted, true) == false)
 				{
 					return;
 				}
@@ -1296,7 +1296,7 @@ namespace LorriTra
             // The very first week of the first season and career, before the payment tutorial, is
             // held back from external IAP.
             if( Game.currentGameState.currentCareer == 1 && Game.currentGameState.currentWeek == 1 && Game.currentGameState.currentSeason == 1 
-                && PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.Payment, true) == false)
+                && PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.FTUECompleted, true) == false)
             {
                 return false;
             }

@@ -35,7 +35,7 @@ namespace LorriTra
         public void HandleEvent()
         {
            
-            Tournament activeTournament = Tournaments.GetActiveTournament(Tournament.TournamentType.TOURNAMENT_EVENT);
+            Tournament activeTournament = Tournaments.GetActiveTournament(Tournament.TournamentType.EventTournament);
 
             if (activeTournament != null)
             {
@@ -129,7 +129,7 @@ namespace LorriTra
                             // The instance is read separately from the definition; the winner
                             // check assumes an active instance exists whenever the active
                             // tournament does.
-                            LorriTra.DataModelView.TournamentInstance instance = Tournaments.GetActiveTournamentInstance(Tournament.TournamentType.TOURNAMENT_EVENT);
+                            LorriTra.DataModelView.TournamentInstance instance = Tournaments.GetActiveTournamentInstance(Tournament.TournamentType.EventTournament);
                             // The winner text is shown only when the winner's profile type is
                             // PLAY; no winner yet, or another winner, shows the current round name
                             // instead.

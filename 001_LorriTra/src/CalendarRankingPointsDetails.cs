@@ -168,7 +168,7 @@ namespace LorriTra
             else
             {
                 // Active tournament: the result is still open, so it cannot count as a win yet.
-                turns = Tournaments.GetActiveTournament(Tournament.TournamentType.Tennis).turns;
+                turns = Tournaments.GetActiveTournament(Tournament.TournamentType.Normal).turns;
                 hasWinTheTournament = false;
                 turnCount = tournament.turnCount;
                 totalTurn = turns.Count;

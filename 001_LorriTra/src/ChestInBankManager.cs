@@ -99,19 +99,19 @@ namespace LorriTra
         switch (current)
         {
           case ChestCondition.SURFACE_CLAY:
-            if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Classic, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Classic, (GameState) null).definition.surfaceId == "id_SURFACE_CLAY")
+            if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null).definition.surfaceId == "id_SURFACE_CLAY")
               chestConditionList.Add(current);
             break;
           case ChestCondition.SURFACE_GRASS:
-            if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Classic, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Classic, (GameState) null).definition.surfaceId == "id_SURFACE_GRASS")
+            if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null).definition.surfaceId == "id_SURFACE_GRASS")
               chestConditionList.Add(current);
             break;
           case ChestCondition.SURFACE_HARD:
-            if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Classic, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Classic, (GameState) null).definition.surfaceId == "id_SURFACE_HARD")
+            if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null).definition.surfaceId == "id_SURFACE_HARD")
               chestConditionList.Add(current);
             break;
           case ChestCondition.SURFACE_INDOOR:
-            if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Classic, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Classic, (GameState) null).definition.surfaceId == "id_SURFACE_INDOOR")
+            if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null).definition.surfaceId == "id_SURFACE_INDOOR")
               chestConditionList.Add(current);
             break;
           case ChestCondition.Event:

@@ -410,7 +410,7 @@ namespace LorriTra
         public string GetToDisplayCommunityGiftId() {
             string communityGiftId = string.Empty;
             // No popup is offered until the first game is finished.
-            if (PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.IS_FIRST_GAME_FINISHED, true)) {
+            if (PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.MatchCompleted, true)) {
                 //and I have availble community gift incentive
                 foreach (KeyValuePair<string, CommunityGiftHistory> item in CommunityGifts) {
                     string rawCommunityGiftId = item.Value.idCommunityGift;

@@ -93,11 +93,11 @@ public class DiscountBankManager {
     }
 
     /// <summary>
-    /// Shown only after the Flow_20 tutorial step and only until the pop-up has been marked seen
+    /// Shown only after the FTUECompleted tutorial step and only until the pop-up has been marked seen
     /// for the current campaign occurrence.
     /// </summary>
     public DiscountHC GetToDisplayDiscountDefinition(bool checkTime = true) {
-        if (PlayerHelpers.WasFtuePerformed(FTUEType.Flow_20, true)) {
+        if (PlayerHelpers.WasFtuePerformed(FTUEType.FTUECompleted, true)) {
             DiscountHC discountHC = GetCurrentAppliableDiscountDefinition();
             if (discountHC == null) {
                 return null;

@@ -283,16 +283,16 @@ namespace LorriTra
 				// Best cup is the highest subtype tournament won
 				TournamentCategory[]	m_Definitions = Tournaments.GetAllTournamentsCategory();
 				// Lower unlock rank means a better category. 1001 starts above any real rank, so
-				// the first non-Grand Slam win is always taken.
+				// the first non-FinalsNormal win is always taken.
 				int rank = 1001;
 				foreach (TournamentCalendarSave tournament in Game.currentGameState.calendarTournaments)
 				{
 					TournamentDefinition tournamentDefinition = Tournaments.GetTournament(tournament.seasonNumber, tournament.tournamentDefinitionId);
 					if (PlayerHelpers.HasPlayerWonTheTournament(tournament, tournamentDefinition))
 					{
-						// A Grand Slam win ends the search immediately because no category ranks
+						// A FinalsNormal win ends the search immediately because no category ranks
 						// higher.
-						if(Tournaments.GetTournamentType(tournamentDefinition.categoryId) == LorriTra.DataModel.Tournament.TournamentType.GrandSlam)
+						if(Tournaments.GetTournamentType(tournamentDefinition.categoryId) == LorriTra.DataModel.Tournament.TournamentType.FinalsNormal)
 						{
 							// STOP!
 							id = Tournaments.GetTournamentCategoryConfiguration(tournamentDefinition).trophyIconId;

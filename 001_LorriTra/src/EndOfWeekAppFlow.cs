@@ -124,7 +124,7 @@ namespace LorriTra
                         // The event tournament must be cleared only after
                         // OnInGameEventTournamentEnded has read it, because that method uses
                         // m_ActiveTournament.
-                        Tournaments.SetActiveTournament ( null, Tournament.TournamentType.InGameEventTournament );
+                        Tournaments.SetActiveTournament ( null, Tournament.TournamentType.EventTournament );
                         m_DismissOnExit = true;
                     }
                     else if (Tournaments.IsNormalTournament())
@@ -330,16 +330,16 @@ namespace LorriTra
 
         public static void CalculateAndUpdateRankingLogs()
         {
-            Tournament.TournamentType tournamentType = Tournament.TournamentType.Basic;
+            Tournament.TournamentType tournamentType = Tournament.TournamentType.FinalsNormal;
             if (Game.hasActiveTournament && Tournaments.GetActiveTournament() != null)
             {
                 tournamentType = Tournaments.GetTournamentType(Tournaments.GetActiveTournament().definition.categoryId);
             }
 
-            bool IsCalendarSaveTournament = (tournamentType == Tournament.TournamentType.Basic ||
-                                              tournamentType == Tournament.TournamentType.Major);
+            bool IsCalendarSaveTournament = (tournamentType == Tournament.TournamentType.FinalsNormal ||
+                                              tournamentType == Tournament.TournamentType.FinalsNextGen);
 
-            // Basic and Major tournaments are guarded by the calendar-save log, and other types by
+            // FinalsNormal and FinalsNextGen tournaments are guarded by the calendar-save log, and other types by
             // the per-week ranking flag. This stops the ranking being applied twice for the same
             // week when the screen is shown again.
             if (Game.hasOfficialActiveTournament && Game.isOfficialActiveTournamentOver
@@ -481,7 +481,7 @@ namespace LorriTra
             {
                 if (weekTournamentDefinitions[i].tournamentDefinitionId != activeTournament.definition.tournamentDefinitionId)
                 {
-                    if (Tournaments.GetTournamentType(weekTournamentDefinitions[i].categoryId) == Tournament.TournamentType.Major)
+                    if (Tournaments.GetTournamentType(weekTournamentDefinitions[i].categoryId) == Tournament.TournamentType.FinalsNextGen)
                     {
 
                         // A knockout draw of turnCount rounds holds 2^turnCount players, plus the
@@ -659,7 +659,7 @@ namespace LorriTra
         {
             // Winners are logged for the week that is ending, before the week counter moves on.
             AddPreviousWinners();            
-            Tournaments.SetActiveTournament(null, Tournament.TournamentType.None);
+            Tournaments.SetActiveTournament(null, Tournament.TournamentType.Normal);
 
             ++Game.currentGameState.currentWeek;
             int lastWeekOfCurrentSeason = Tournaments.GetSeasonMaxWeek(Game.currentGameState.currentSeason);

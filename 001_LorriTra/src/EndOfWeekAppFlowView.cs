@@ -66,17 +66,17 @@ namespace LorriTra
                 // passes true to HandleEvent and shows the particles.
                 switch (activeCType)
                 {
-                    case Tournament.TournamentType.ActiveBonusMatchCategory:
+                    case Tournament.TournamentType.FinalsNormal:
                         animator.SetTrigger("IsMTFFinalsCategory");
                         HandleEvent(false);
                         break;
 
-                    case Tournament.TournamentType.ActiveBonusMatchNGCategory:
+                    case Tournament.TournamentType.FinalsNextGen:
                         animator.SetTrigger("IsMTFFinalsNextGenCategory");
                         HandleEvent(false);
                         break;
 
-                    case Tournament.TournamentType.EventCategory:
+                    case Tournament.TournamentType.EventTournament:
                         animator.SetTrigger("IsEventCategory");
                         ParticleSystemManager.Instance.DisplayParticles("EndOfWeek");
                         HandleEvent(true);

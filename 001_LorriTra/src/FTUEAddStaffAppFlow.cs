@@ -6,7 +6,7 @@ namespace LorriTra
     using UnityEngine;
 
     /// <summary>
-    /// Shows the hire-a-coach tutorial popup until the AddStaff tutorial has been performed.
+    /// Shows the hire-a-coach tutorial popup until the StaffHiringNegociationStarted tutorial step has been performed.
     /// </summary>
     public class FTUEAddStaffAppFlow : SimplePrefabAppFlow<bool, FTUEAddStaffAppFlowView>
     {
@@ -57,7 +57,7 @@ namespace LorriTra
 
 		private static bool ShouldPerformFTUE()
 		{
-			return !PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.AddStaff, true);
+			return !PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.StaffHiringNegociationStarted, true);
 		}
 
         /// <summary>

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 namespace LorriTra
 {
 	/// <summary>
-	/// Routes the first-training step: only while the AddTraining tutorial is not done and the
+	/// Routes the first-training step: only while the TrainingStarted tutorial step is not done and the
 	/// player owns staff of the required category.
 	/// </summary>
 	public class FTUEAddTrainingAppFlow : SimplePrefabAppFlow<bool, FTUEAddTrainingAppFlowView>
@@ -116,7 +116,7 @@ namespace LorriTra
 
 		private static bool WasFTUEPerformed()
 		{
-			return PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.AddTraining, true);
+			return PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.TrainingStarted, true);
 		}
 
 		private RequestMatch ParseRequest(_Router.Request request)

@@ -168,7 +168,7 @@ namespace LorriTra
 
 		private static bool WasFTUEPerformed()
 		{
-			return PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.AddTraining, true);
+			return PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.TrainingStarted, true);
 		}
 
 		private RequestMatch ParseRequest(_Router.Request request)
@@ -202,11 +202,11 @@ namespace LorriTra
 
 				ITriggerable triggerable = Rx.Triggerable(delegate {});
 
-				// Waits two frames before marking AddTraining done and re-dispatching the last
+				// Waits two frames before marking TrainingStarted done and re-dispatching the last
 				// history entry, so that route is evaluated again with the tutorial finished.
 				triggerable.WaitForEndOfFrame(2).Select(delegate(bool doTrigger)
 				{
-					Game.currentGameState.appStatistics.ftue.performedActions |= DataModel.AppStatistics.FTUE.FTUEType.AddTraining;
+					Game.currentGameState.appStatistics.ftue.performedActions |= DataModel.AppStatistics.FTUE.FTUEType.TrainingStarted;
 
 					// An empty history skips the re-dispatch; the flag is still set.
 					if(Router.history.Count > 0)

@@ -124,7 +124,7 @@ public class FTUECompleteHireStaffAppFlow : SimplePrefabAppFlow<bool, FTUEComple
 	/// </summary>
 	private void OnStaffHiringComplete(DataModel.StaffInstance obj) {
 		if (Game.currentGameState && Game.currentGameState.appStatistics && Game.currentGameState.appStatistics.ftue) {
-			Game.currentGameState.appStatistics.ftue.performedActions |= DataModel.AppStatistics.FTUE.FTUEType.StaffHired;
+			Game.currentGameState.appStatistics.ftue.performedActions |= DataModel.AppStatistics.FTUE.FTUEType.StaffHiringNegociationCompleted;
 		}
 
 		ExitFlow(true);
@@ -136,7 +136,7 @@ public class FTUECompleteHireStaffAppFlow : SimplePrefabAppFlow<bool, FTUEComple
 	}
 	
 	private bool ShouldPerformFTUE() {
-		return !PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.StaffHired);
+		return !PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.StaffHiringNegociationCompleted);
 	}
 
 	/// <summary>

@@ -120,7 +120,7 @@ public class FTUECompleteTrainingProgressAppFlow : SimplePrefabAppFlow<bool, FTU
 		Audio.Play("ID_SFX_COMPLETED_TRAINING_FTUE");
 
 		if (Game.currentGameState && Game.currentGameState.appStatistics && Game.currentGameState.appStatistics.ftue) {
-			Game.currentGameState.appStatistics.ftue.performedActions |= DataModel.AppStatistics.FTUE.FTUEType.PlayerTrainingInProgress;
+			Game.currentGameState.appStatistics.ftue.performedActions |= DataModel.AppStatistics.FTUE.FTUEType.TrainingCompleted;
 		}
 
 		ExitFlow(true);
@@ -134,7 +134,7 @@ public class FTUECompleteTrainingProgressAppFlow : SimplePrefabAppFlow<bool, FTU
 	}
 	
 	private bool ShouldPerformFTUE() {
-		return !PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.PlayerTrainingInProgress);
+		return !PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.TrainingCompleted);
 	}
 
 	/// <summary>

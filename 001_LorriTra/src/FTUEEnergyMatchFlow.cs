@@ -36,7 +36,7 @@ namespace LorriTra
             }
         }
 
-        private bool performed{ get { return PlayerHelpers.WasFtuePerformed(FTUEType.MatchEnergyRefillDisplayed, false); } }
+        private bool performed{ get { return PlayerHelpers.WasFtuePerformed(FTUEType.MatchEnergyDrinkUsed, false); } }
 
         [UnityEngine.Header("Configuration")]
         [UnityEngine.SerializeField]
@@ -202,7 +202,7 @@ namespace LorriTra
                 return;
             }
             //Stores the action in the right place
-            Game.currentGameState.appStatistics.ftue.performedActions |= FTUEType.MatchEnergyRefillDisplayed;
+            Game.currentGameState.appStatistics.ftue.performedActions |= FTUEType.MatchEnergyDrinkUsed;
 
             //Save game ...
             Game.SaveGameState();

@@ -24,7 +24,7 @@ namespace LorriTra
                 // Records the first match as completed before the popup shows, even if the
                 // analytics or base steps are skipped.
                 Game.currentGameState.appStatistics.ftue.performedActions |= 
-                    AppStatistics.FTUE.FTUEType.FIRST_MATCH_COMPLETED;
+                    AppStatistics.FTUE.FTUEType.MatchCompleted;
 
                 // The navigation bar arrow is turned on only when a bar with this tag exists in
                 // the scene.
@@ -72,8 +72,8 @@ namespace LorriTra
         /// </summary>
         private bool ShouldPerformFTUE()
         {
-            return PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.CONGRATS_FIRST_MATCH, true)
-                   && !PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.CITIES_SELECTOR, true);
+            return PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.MatchCompleted, true)
+                   && !PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.StaffHiringNegociationStarted, true);
         }
     }
 }

@@ -53,7 +53,7 @@ namespace LorriTra {
 		/// The flow runs only while the tactics help step has not been recorded as performed.
 		/// </summary>
 		internal override bool Match (LorriTra._Router.Request request) {
-			bool performed = PlayerHelpers.WasFtuePerformed(FTUEType.FIRST_MATCH_HELP_TACTICS, true);
+			bool performed = PlayerHelpers.WasFtuePerformed(FTUEType.MatchTacticUsed, true);
 			return !performed;
 		}
 		
@@ -108,7 +108,7 @@ namespace LorriTra {
 				Debug.LogWarning("Game state is invalid");
 			} else {
 				// The bit flag is ORed in, so any FTUE actions already recorded are kept.
-				Game.currentGameState.appStatistics.ftue.performedActions |= FTUEType.FIRST_MATCH_HELP_TACTICS;
+				Game.currentGameState.appStatistics.ftue.performedActions |= FTUEType.MatchTacticUsed;
 			}
 			// The flow exits even when the game state is invalid and nothing could be saved.
 			ExitFlow(true);

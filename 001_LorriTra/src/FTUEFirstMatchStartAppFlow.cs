@@ -123,7 +123,7 @@ namespace LorriTra
             }
 
             // Sets a flag bit, so saving more than once has no further effect.
-            Game.currentGameState.appStatistics.ftue.performedActions |= FTUEType.TBRACKET_PLAY_1ST_MATCH;
+            Game.currentGameState.appStatistics.ftue.performedActions |= FTUEType.TournamentMatchStarted;
         }
 
         internal override void Dismiss()
@@ -182,7 +182,7 @@ namespace LorriTra
 
 		private static bool WasFTUEPerformed()
 		{
-			return PlayerHelpers.WasFtuePerformed(FTUEType.TBRACKET_PLAY_1ST_MATCH, true);
+			return PlayerHelpers.WasFtuePerformed(FTUEType.TournamentMatchStarted, true);
 		}
 
         private static bool IsGameStateValid()

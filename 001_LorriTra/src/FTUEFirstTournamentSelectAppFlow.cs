@@ -209,7 +209,7 @@ namespace LorriTra
             else
             {
                 Game.currentGameState.appStatistics.ftue.performedActions
-                    |= AppStatistics.FTUE.FTUEType.ENTER_FIRST_TOURNAMENT;
+                    |= AppStatistics.FTUE.FTUEType.TournamentSelectedOnWorldMap;
             }
         }
 
@@ -308,7 +308,7 @@ namespace LorriTra
         private static bool WasFTUEPerformed()
         {
             return PlayerHelpers.WasFtuePerformed(
-                AppStatistics.FTUE.FTUEType.ENTER_FIRST_TOURNAMENT,
+                AppStatistics.FTUE.FTUEType.TournamentSelectedOnWorldMap,
                 true
             );
         }

@@ -116,7 +116,7 @@ namespace LorriTra
             else
             {
                 Game.currentGameState.appStatistics.ftue.performedActions
-                    |= AppStatistics.FTUE.FTUEType.RUN_FIRST_TOURNAMENT;
+                    |= AppStatistics.FTUE.FTUEType.TournamentStarted;
             }
         }
 
@@ -198,7 +198,7 @@ namespace LorriTra
         private static bool WasFTUEPerformed()
         {
             return PlayerHelpers.WasFtuePerformed(
-                AppStatistics.FTUE.FTUEType.RUN_FIRST_TOURNAMENT,
+                AppStatistics.FTUE.FTUEType.TournamentStarted,
                 true
             );
         }

@@ -5,7 +5,7 @@ using LorriTra.DataModel;
 namespace LorriTra
 {
 	/// <summary>
-	/// Flow that shows the first-match tutorial step when its URL matches and the OnFirstMatch step
+	/// Flow that shows the first-match tutorial step when its URL matches and the StaffAndTrainingCompletedPopupRead step
 	/// has not been performed.
 	/// </summary>
 	public sealed class FTUEGetFirstMatchAppFlow : SimplePrefabAppFlow<bool, FTUEGetFirstMatchAppFlowView>
@@ -63,7 +63,7 @@ namespace LorriTra
 					{
 						// Both flags are set together, so either check later treats the first ball
 						// and the first match as done.
-						Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.OnGetFirstBall | AppStatistics.FTUE.FTUEType.OnGetFirstMatch;
+						Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.TrainingCompleted | AppStatistics.FTUE.FTUEType.StaffAndTrainingCompletedPopupRead;
 					}
 		
 					break;
@@ -84,7 +84,7 @@ namespace LorriTra
 		
 		private static bool ShouldPerformFTUE()
 		{
-			bool wasFtuePerformed = PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.OnFirstMatch, true);
+			bool wasFtuePerformed = PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.StaffAndTrainingCompletedPopupRead, true);
 			
 			return !wasFtuePerformed;
 		}

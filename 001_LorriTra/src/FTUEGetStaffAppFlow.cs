@@ -85,7 +85,7 @@ namespace LorriTra
 			// step even if the flag is unset.
 			bool hasStaff = player && player.inventory && (player.inventory.inventoryStaff.Count != 0);
 
-			bool wasFtuePerformed = PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.OnFirstStaffItemReceived, true);
+			bool wasFtuePerformed = PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.StaffHiringNegociationStarted, true);
 
 			// The step shows only when both are false, so either a hire or the saved flag ends it.
 			return wasFtuePerformed == false && hasStaff == false;

@@ -86,7 +86,7 @@ namespace LorriTra
 			// Owning any training ends this step, even if the flag was never set.
 			bool hasTraining = player && player.inventory && player.inventory.inventoryTrainings.Count != 0;
 
-			bool wasFtuePerformed = PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.OnFirstTrainingReceived, true);
+			bool wasFtuePerformed = PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.TrainingStarted, true);
 
 			return wasFtuePerformed == false && hasTraining == false;
 		}

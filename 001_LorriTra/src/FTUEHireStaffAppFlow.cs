@@ -106,7 +106,7 @@ namespace LorriTra
 		
 		private static bool ShouldPerformFTUE()
 		{
-			bool wasFtuePerformed = PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.OnFirstStaffItemReceived, true);
+			bool wasFtuePerformed = PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.StaffHiringNegociationStarted, true);
 
 			return wasFtuePerformed == false;
 		}
@@ -129,7 +129,7 @@ namespace LorriTra
 		{
 			if (Game.currentGameState && Game.currentGameState.appStatistics && Game.currentGameState.appStatistics.ftue)
 			{
-				Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.OnFirstStaffItemReceived;
+				Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.StaffHiringNegociationStarted;
 			}
 		}
 

@@ -50,7 +50,7 @@ namespace LorriTra
 
             if (isfinalset && !m_HasShownBanner)
             {
-                if (PlayerHelpers.WasFtuePerformed(FTUEType.PickTactics130x, true))
+                if (PlayerHelpers.WasFtuePerformed(FTUEType.MatchTacticUsed, true))
                 {
                     bool displayed = m_PickableTacticsHandler.InitializeAndGetIsDisplayed(participants);
 

@@ -410,11 +410,11 @@ namespace LorriTra
             // category array makes the next line throw.
             int categoryIndex = UnityEngine.Random.Range(0, categories.Length);
             string categoryId = categories[categoryIndex].tournamentCategoryId;
-            if (Tournaments.GetTournamentType(categoryId) == Tournament.TournamentType.CHALLENGE
-                || Tournaments.GetTournamentType(categoryId) == Tournament.TournamentType.GRAND_EVENT
+            if (Tournaments.GetTournamentType(categoryId) == Tournament.TournamentType.FinalsNormal
+                || Tournaments.GetTournamentType(categoryId) == Tournament.TournamentType.FinalsNextGen
                 || InGameEventsManager.Instance.IsThisTournamentFromEvent(categoryId))
             {
-                // Challenge, grand event and event categories are replaced by the last category.
+                // FinalsNormal, FinalsNextGen and event categories are replaced by the last category.
                 // The last one is not checked again, so if it is one of those types it is still
                 // used.
                 categoryIndex = categories.Length - 1;
@@ -1063,8 +1063,8 @@ namespace LorriTra
 
             // The active type is set before the tournament itself. The state is then saved so a
             // restart comes back into this event tournament.
-            Tournaments.SetCurrentActiveTournamentType(Tournament.TournamentType.INGAME_EVENT);
-            Tournaments.SetActiveTournament(newEventTournament, Tournament.TournamentType.INGAME_EVENT);
+            Tournaments.SetCurrentActiveTournamentType(Tournament.TournamentType.EventTournament);
+            Tournaments.SetActiveTournament(newEventTournament, Tournament.TournamentType.EventTournament);
             Game.currentGameState.isAchievementCreditedForActiveEventTournament = false;
             // The name seed is reset to 0, so group names are generated the same way on each test.
             Game.currentGameState.tournamentGroupNamesSeed = 0;
@@ -1399,7 +1399,7 @@ namespace LorriTra
             // The active event tournament is cleared first, then currencies, unlocked items,
             // results, achievements and tactics. This sends the event test state back to a fresh
             // start.
-            Tournaments.SetActiveTournament(null, Tournament.TournamentType.INGAME_EVENT);
+            Tournaments.SetActiveTournament(null, Tournament.TournamentType.EventTournament);
             Game.currentGameState.currentTournamentInProgressTypeKey = string.Empty;
 
             Game.currentGameState.playerProfileDB.player.currency.inGameEventCurrencies.Clear();

@@ -90,10 +90,10 @@ namespace LorriTra
 
         private bool IsFTUE()
         {
-            // The FTUE counts as ongoing until both the ChoiceFtue and the GameBeginning steps are
+            // The FTUE counts as ongoing until both the FTUECompleted and the MatchCompleted steps are
             // performed.
-            return !PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.ChoiceFtue, true)
-                || !PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.GameBeginning, true);
+            return !PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.FTUECompleted, true)
+                || !PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.MatchCompleted, true);
         }
 
         private bool IsGameBeginning()

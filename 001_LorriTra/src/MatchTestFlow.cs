@@ -90,7 +90,7 @@ namespace LorriTra
 					{						
                         AppAnalytics.SendShowScreenEvent(AppAnalytics.ScreenName.LoadingPrematch);
 						m_MatchLoadingFlow.Dispatch(new Request(m_MatchLoadingFlow.mainRoute));
-						if (!PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.FTUE_MATCH_BEGINNER, true) )
+						if (!PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.MatchTacticUsed, true) )
 							{
 							AppAnalytics.FtueShowStep(AppAnalytics.StepName.ftuePrematchLoadingStarted);
 							KeepAliveAnalytics.Instance.m_CurrentFtueStepName = AppAnalytics.StepName.ftuePrematchLoadingStarted;

@@ -61,9 +61,9 @@ namespace LorriTra {
 					// contiguous while j walks the full array.
 					int i=0;
 					for(int j = 0; j < tournamentsCategories.Length; ++j) {
-						// Training, ace training and event tournaments are never shown, so they
+						// FinalsNormal, FinalsNextGen and event tournaments are never shown, so they
 						// take no slot and no index.
-						if(Tournaments.GetTournamentType(tournamentsCategories[j].tournamentCategoryId) == Tournament.TournamentType.Training || Tournaments.GetTournamentType(tournamentsCategories[j].tournamentCategoryId) == Tournament.TournamentType.AceTraining ||  InGameEventsManager.Instance.IsThisTournamentFromEvent(tournamentsCategories[j].tournamentCategoryId))  {
+						if(Tournaments.GetTournamentType(tournamentsCategories[j].tournamentCategoryId) == Tournament.TournamentType.FinalsNormal || Tournaments.GetTournamentType(tournamentsCategories[j].tournamentCategoryId) == Tournament.TournamentType.FinalsNextGen ||  InGameEventsManager.Instance.IsThisTournamentFromEvent(tournamentsCategories[j].tournamentCategoryId))  {
 							continue;
 						}
 						// Categories past the list capacity still advance i but get no view, so

@@ -146,7 +146,7 @@ namespace LorriTra {
 		internal override bool Match(_Router.Request request) {
 			try {
 				if(Game.isAvailable && Game.currentGameState != null && Game.currentGameState.appStatistics != null && Game.currentGameState.appStatistics.ftue != null) { 
-					Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.NOTIFICATION;
+					Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.NotificationRequestAnswered;
 				}
 				return false;	
 			}
@@ -170,7 +170,7 @@ namespace LorriTra {
 		
 		protected virtual void PerfomAccept(_Router.Request request) {
 			if(Game.currentGameState != null && Game.currentGameState.appStatistics != null && Game.currentGameState.appStatistics.ftue != null) { 
-				Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.NOTIFICATION;
+				Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.NotificationRequestAnswered;
 			}
 			// Once set, MustShowNotificationPopupAgain never returns true again.
 			Game.currentGameState.notificationPopupStatus.hasAcceptedNotifications = true;
@@ -180,7 +180,7 @@ namespace LorriTra {
 		
 		protected virtual void PerfomDeny(_Router.Request request) {
 			if(Game.currentGameState != null && Game.currentGameState.appStatistics != null && Game.currentGameState.appStatistics.ftue != null) { 
-				Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.NOTIFICATION;
+				Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.NotificationRequestAnswered;
 			}
 			// According sent route, forward the request to the desired AppFlow.
 			Router.ForwardTo(new _Router.Request(m_DispatchRouteForDeny));
@@ -206,7 +206,7 @@ namespace LorriTra {
 			else if(IsMainRequest(matching, request, urlMatch) && MustShowNotificationPopupAgain()) {
 				return new RequestMatch(RequestMatch.Type.Main);	
 			}
-			else if(!PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.NOTIFICATION) && IsMainRequest(matching, request, urlMatch)) {
+			else if(!PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.NotificationRequestAnswered) && IsMainRequest(matching, request, urlMatch)) {
 				return new RequestMatch(RequestMatch.Type.Main);
 			}
 			else {

@@ -70,8 +70,8 @@ namespace LorriTra
                 return false;
             }
 
-            // No reward is counted until the Ads1 tutorial step has been done.
-            if (!PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.Ads1, true))
+            // No reward is counted until the FTUECompleted tutorial step has been done.
+            if (!PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.FTUECompleted, true))
             {
                 return false;
             }

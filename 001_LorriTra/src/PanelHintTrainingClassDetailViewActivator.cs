@@ -31,7 +31,7 @@ namespace LorriTra
                 return;
             }
 
-            if (PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.TacticalAdvice, true) == false)
+            if (PlayerHelpers.WasFtuePerformed(DataModel.AppStatistics.FTUE.FTUEType.MatchTacticUsed, true) == false)
             {
                 m_PanelHints.SetActive(false);
                 return;

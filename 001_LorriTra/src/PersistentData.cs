@@ -1406,11 +1406,11 @@ namespace LorriTra
                         if (definition != null)
                         {
                             Tournament.TournamentType tournamentType = Tournaments.GetTournamentType(definition.categoryId);
-                            if (tournamentType == Tournament.TournamentType.MTFFinalsNextGen)
+                            if (tournamentType == Tournament.TournamentType.FinalsNextGen)
                             {
                                 m_tournamentResultsMTFFinalsNextGen++;
                             }
-                            else if (tournamentType == Tournament.TournamentType.MTFFinals)
+                            else if (tournamentType == Tournament.TournamentType.FinalsNormal)
                             {
                                 m_tournamentResultsMTFFinals++;
                             }

@@ -285,8 +285,8 @@ namespace LorriTra
             //Add the active tournaments
             if (Game.hasOfficialActiveTournament)
             {
-                numberOfMatches += Math.Max(0, Tournaments.GetActiveTournament(Tournament.TournamentType.Official).GetLastTurnOf(mPlayer._source.id) - 1);
-                numberOfMatches += Math.Max(0, Tournaments.GetActiveTournament(Tournament.TournamentType.Official).GetLastTurnOf(mPlayer._source.id) - 1);
+                numberOfMatches += Math.Max(0, Tournaments.GetActiveTournament(Tournament.TournamentType.Normal).GetLastTurnOf(mPlayer._source.id) - 1);
+                numberOfMatches += Math.Max(0, Tournaments.GetActiveTournament(Tournament.TournamentType.Normal).GetLastTurnOf(mPlayer._source.id) - 1);
             }
 
             return numberOfMatches;
@@ -1058,7 +1058,7 @@ namespace LorriTra
 
         public static PlayerProfile GetOfficialTournamentCurrentOpponentProfile()
         {
-            TournamentInstance ti = Tournaments.GetActiveTournamentInstance(Tournament.TournamentType.Official);
+            TournamentInstance ti = Tournaments.GetActiveTournamentInstance(Tournament.TournamentType.Normal);
             PlayerProfile mPlayer = Game.gameState.players.firstPlayer;
 
             TournamentMatch tmatch = ti._source.GetNextMatchToPlayFor(mPlayer._source.id);
@@ -1602,7 +1602,7 @@ namespace LorriTra
             {
                 TournamentDefinition[] tournaments = Tournaments.GetTournaments(seasonNumber, weekNumber);
                 // Only the first tournament of each week decides whether the week is skipped.
-                if (tournaments[0].weekPlayable == 0 || Tournaments.GetTournamentType(tournaments[0].categoryId) != Tournament.TournamentType.Official)
+                if (tournaments[0].weekPlayable == 0 || Tournaments.GetTournamentType(tournaments[0].categoryId) != Tournament.TournamentType.Normal)
                 {
                     weekNumber++;
                 }
@@ -1630,7 +1630,7 @@ namespace LorriTra
             while (weekNumber > 1)
             {
                 TournamentDefinition[] tournaments = Tournaments.GetTournaments(seasonNumber, weekNumber);
-                if (tournaments[0].weekPlayable == 0 || Tournaments.GetTournamentType(tournaments[0].categoryId) != Tournament.TournamentType.Official)
+                if (tournaments[0].weekPlayable == 0 || Tournaments.GetTournamentType(tournaments[0].categoryId) != Tournament.TournamentType.Normal)
                 {
                     weekNumber--;
                 }
@@ -3430,7 +3430,7 @@ namespace LorriTra
                     }
 
                     //FTUE CHECK FOR SERVICE TRAINING CATEGORY UPDATE
-                    if (WasFtuePerformed(AppStatistics.FTUE.FTUEType.BIWeekFireballStanding) || WasFtuePerformed(AppStatistics.FTUE.FTUEType.BIWeekFireballPlaying))
+                    if (WasFtuePerformed(AppStatistics.FTUE.FTUEType.FTUECompleted) || WasFtuePerformed(AppStatistics.FTUE.FTUEType.MatchCompleted))
                     {
                         HasPlayerCompletedFTUEWithPlayerPref = true;
                     }
@@ -3680,11 +3680,11 @@ namespace LorriTra
                 PersistentData.Instance.InitTournamentsStats();
             }
 
-            if (tournamentType == Tournament.TournamentType.MasterFinals)
+            if (tournamentType == Tournament.TournamentType.FinalsNormal)
             {
                 return PersistentData.Instance.m_tournamentResultsMTFFinals;
             }
-            else if (tournamentType == Tournament.TournamentType.NextGenFinals)
+            else if (tournamentType == Tournament.TournamentType.FinalsNextGen)
             {
                 return PersistentData.Instance.m_tournamentResultsMTFFinalsNextGen;
             }

@@ -131,11 +131,11 @@ namespace LorriTra
             // recorded, so the continue step is saved once; the local copy is updated too so later
             // reads in this method see the same bits.
             int postMatchPerformedVideoRewardResult = Game.currentGameState.appStatistics.ftue.intPerformedFTUEs;
-            if (((postMatchPerformedVideoRewardResult & (int)AppStatistics.FTUE.FTUEType.POSTMATCHCONTINUE) == 0) && ((postMatchPerformedVideoRewardResult & (int)AppStatistics.FTUE.FTUEType.POSTMATCHWATCHAD) == 0))
+            if (((postMatchPerformedVideoRewardResult & (int)AppStatistics.FTUE.FTUEType.MatchCompleted) == 0) && ((postMatchPerformedVideoRewardResult & (int)AppStatistics.FTUE.FTUEType.FTUECompleted) == 0))
             {
-                Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.POSTMATCHCONTINUE;
+                Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.MatchCompleted;
                 Game.SaveGameStateNoFeedback();
-                postMatchPerformedVideoRewardResult |= (int)AppStatistics.FTUE.FTUEType.POSTMATCHCONTINUE;
+                postMatchPerformedVideoRewardResult |= (int)AppStatistics.FTUE.FTUEType.MatchCompleted;
 
                 PlayerHelpers.HasPlayerCompletedFTUEWithPlayerPref = true;
             }
@@ -170,11 +170,11 @@ namespace LorriTra
 
                     switch (_TypeOfCurrentTournament)
                     {
-                        case LorriTra.DataModel.Tournament.TournamentType.TOURNAMENT_MTFFinals:
+                        case LorriTra.DataModel.Tournament.TournamentType.FinalsNormal:
                             m_StateAnimator.SetTrigger("IsMTFFinalsCategory");
                             UpdateMTFFinalsElements();
                             break;
-                        case LorriTra.DataModel.Tournament.TournamentType.TOURNAMENT_MTFFinalsNextGen:
+                        case LorriTra.DataModel.Tournament.TournamentType.FinalsNextGen:
                             m_StateAnimator.SetTrigger("IsMTFFinalsNextGenCategory");
                             UpdateMTFFinalsElements();
                             break;
@@ -436,10 +436,10 @@ namespace LorriTra
                 if (Game.hasActiveTournament)   { 
                     switch (Tournaments.GetTournamentType(Tournaments.GetActiveTournament().definition.categoryId))
                         {
-                            case LorriTra.DataModel.Tournament.TournamentType.TOURNAMENT_MTFFinals:
+                            case LorriTra.DataModel.Tournament.TournamentType.FinalsNormal:
                                m_Animator.SetTrigger("IsMTFFinalsCategory");
                                 break;
-                            case LorriTra.DataModel.Tournament.TournamentType.TOURNAMENT_MTFFinalsNextGen:
+                            case LorriTra.DataModel.Tournament.TournamentType.FinalsNextGen:
                                 m_Animator.SetTrigger("IsMTFFinalsNextGenCategory");
                                 break;
                             default:

@@ -133,19 +133,19 @@ namespace LorriTra
                 // their name and location texts filled.
                 switch (tournamentType)
                 {
-                    case Tournament.TournamentType.MTFFinalsCategory:
+                    case Tournament.TournamentType.FinalsNormal:
                         {
                             animator.SetTrigger("IsMTFFinalsCategory");
                             UpdateMTFFinalsElements();
                             break;
                         }
-                    case Tournament.TournamentType.MTFFinalsNextGenCategory:
+                    case Tournament.TournamentType.FinalsNextGen:
                         {
                             animator.SetTrigger("IsMTFFinalsNextGenCategory");
                             UpdateMTFFinalsElements();
                             break;
                         }
-                    case Tournament.TournamentType.EventCategory:
+                    case Tournament.TournamentType.EventTournament:
                         {
                             animator.SetTrigger("IsEventCategory");
                             ParticleSystemManager.Instance.DisplayParticles("Match");

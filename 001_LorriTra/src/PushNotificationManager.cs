@@ -1533,10 +1533,10 @@ namespace LorriTra
             {
                 tournament = Tournaments.GetActiveTournamentInstance();
 
-                // During a tiebreak tournament, come-back reminders are only scheduled when the
+                // During an event tournament, come-back reminders are only scheduled when the
                 // first in-game event targets this same tournament. If there is no event, or it
                 // belongs to another tournament, none are scheduled.
-                if (tournament != null && tournament._source != null && tournament._source.definition != null && Tournaments.GetTournamentType(tournament._source.definition.categoryId) == Tournament.TournamentType.TIEBREAK)
+                if (tournament != null && tournament._source != null && tournament._source.definition != null && Tournaments.GetTournamentType(tournament._source.definition.categoryId) == Tournament.TournamentType.EventTournament)
                 {
                     InGameEvent ingameEvent = InGameEventsManager.Instance.GetFirstInGameEvent();
                     if (ingameEvent != null)

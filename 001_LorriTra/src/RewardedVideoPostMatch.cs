@@ -114,7 +114,7 @@ namespace LorriTra
             // Locked feature, FTUE not done or a grinding match: no offer, and the video button is
             // hidden too.
             if (!GameConfiguration.sectionUnlockPlaythrough.IsUnlocked("ID_AD_REWARD_POST_MATCH") ||
-                !PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.RewardedVideoPostMatch, true) ||
+                !PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.FTUECompleted, true) ||
                 PersistentData.Instance.GrindingMatchStarted)
             {
                 SetTriggerAnimation("ShowWithoutReward");

@@ -201,9 +201,9 @@ namespace LorriTra
 			{
 				string idTournamentCategory = tournamentsCategory[i].tournamentCategoryId;
 				
-				// Simulator and tutorial categories never trigger an interview.
-				if (Tournaments.GetTournamentType(idTournamentCategory) == Tournament.TournamentType.SIMULATEUR || 
-				    Tournaments.GetTournamentType(idTournamentCategory) == Tournament.TournamentType.TUTORIAL)
+				// FinalsNormal and FinalsNextGen categories never trigger an interview.
+				if (Tournaments.GetTournamentType(idTournamentCategory) == Tournament.TournamentType.FinalsNormal || 
+				    Tournaments.GetTournamentType(idTournamentCategory) == Tournament.TournamentType.FinalsNextGen)
 					continue;
 
 				int rank = Tournaments.instance.GetRankToUnlockTournamentCategory(idTournamentCategory);

@@ -123,7 +123,7 @@ namespace LorriTra
                 }
 
                 // If you are in the FTUE and the user is now unlocking a staff and you are in the tutorial scene
-                if (!PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.HireFirst))
+                if (!PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.StaffHiringNegociationStarted))
                 {
                     break;
                 }

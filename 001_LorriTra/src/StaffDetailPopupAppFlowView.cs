@@ -318,7 +318,7 @@ namespace LorriTra
 		/// </summary>
 		private string SelectTriggerHiring()
 		{
-			if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.Peon) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.ShortenPeonCooldown, true))
+			if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.Peon) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.StaffHiringNegociationCompleted, true))
 			{
 				SetTextButtonTimeToReduce();
 				ShowProgressBarOrSpeedUpButton();

@@ -122,7 +122,7 @@ namespace LorriTra
                             PlayerHasEnoughTimeRemaining() &&
                             //Feature unlock is necessary for first video(The rest of videos can't have this feature locked)
                             (PlayerHelpers.WasFtuePerformed(
-                            DataModel.AppStatistics.FTUE.FTUEType.ADS_FEATURE_CLOSE_HIRING_PROCESS, true)))
+                            DataModel.AppStatistics.FTUE.FTUEType.StaffHiringNegociationCompleted, true)))
                         {
                             if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(DataModel.AdsUnitType.STAFF_FINALIZE))
                             {

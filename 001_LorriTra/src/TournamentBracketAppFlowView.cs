@@ -118,12 +118,12 @@ namespace LorriTra
         // Handle the TournamentBracketSceneAnimator for Next Gen tournaments
         switch (Tournaments.GetTournamentType( tournamentCategoryConfiguration.tournamentCategoryId ))
         {
-          case Tournament.TournamentType.MTFFinals:
+          case Tournament.TournamentType.FinalsNormal:
             // These triggers are set without the isActiveAndEnabled guard used above, so they run
             // even when the animator is inactive.
             animator.SetTrigger("IsMTFFinalsCategory");
             break;
-          case Tournament.TournamentType.MTFFinalsNextGen:
+          case Tournament.TournamentType.FinalsNextGen:
             animator.SetTrigger("IsMTFFinalsNextGenCategory");
             break;
           default:

@@ -139,11 +139,11 @@ namespace LorriTra
    DataModel.Tournament tournamentPlayed = null;
    if (Tournaments.IsEventTournament())
    {
-    tournamentPlayed = Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Event);
+    tournamentPlayed = Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.EventTournament);
    }
    else if (Game.hasOfficialActiveTournament)
    {
-    tournamentPlayed = Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Official);
+    tournamentPlayed = Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Normal);
    }
    else if (PersistentData.Instance.lastActiveTournament != null)
    {
@@ -203,8 +203,8 @@ namespace LorriTra
    }
 
    var category = Tournaments.GetTournamentType(tournamentPlayed.definition.categoryId);
-   bool isMasterFinalsType = category == DataModel.Tournament.TournamentType.MasterFinals;
-   bool isNextGenFinalsType = category == DataModel.Tournament.TournamentType.NextGenFinals;
+   bool isMasterFinalsType = category == DataModel.Tournament.TournamentType.FinalsNormal;
+   bool isNextGenFinalsType = category == DataModel.Tournament.TournamentType.FinalsNextGen;
 
    // A NextGen finals card plays its finals animation only when the player qualified; otherwise it
    // falls back to the base-category trigger.
@@ -363,8 +363,8 @@ namespace LorriTra
    }
 
    var category = Tournaments.GetTournamentType(tournament.categoryId);
-   bool isMasterFinalsType = category == DataModel.Tournament.TournamentType.MasterFinals;
-   bool isNextGenFinalsType = category == DataModel.Tournament.TournamentType.NextGenFinals;
+   bool isMasterFinalsType = category == DataModel.Tournament.TournamentType.FinalsNormal;
+   bool isNextGenFinalsType = category == DataModel.Tournament.TournamentType.FinalsNextGen;
 
    // Base-category tournaments set this trigger before any other state so the finals styling is
    // not used.
@@ -423,10 +423,10 @@ namespace LorriTra
       m_Animator.SetTrigger("IsMTFMasterAvailable");
      }
     }
-    else if( tournament.tournamentDefinitionId == Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Official).definition.tournamentDefinitionId)
+    else if( tournament.tournamentDefinitionId == Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Normal).definition.tournamentDefinitionId)
     {
-     m_ThisWeekTournamentPlayed = Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Official).definition;
-     SetTournamentGenericInformations(Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Official).definition);
+     m_ThisWeekTournamentPlayed = Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Normal).definition;
+     SetTournamentGenericInformations(Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Normal).definition);
      SetCurrentTournament();
      m_Animator.SetTrigger("TournementInProgress");
 
@@ -594,8 +594,8 @@ namespace LorriTra
   {
    var weWonTournament = PlayerHelpers.HasPlayerWonTheTournament(tournament, tournamentInConfig);
    var category = Tournaments.GetTournamentType(tournamentInConfig.categoryId);
-   bool isMasterFinalsType = category == DataModel.Tournament.TournamentType.MasterFinals;
-   bool isNextGenFinalsType = category == DataModel.Tournament.TournamentType.NextGenFinals;
+   bool isMasterFinalsType = category == DataModel.Tournament.TournamentType.FinalsNormal;
+   bool isNextGenFinalsType = category == DataModel.Tournament.TournamentType.FinalsNextGen;
 
    // Unlike ForceActualTournamentEnded, this does not check for a null category configuration or
    // trophy image.
@@ -635,9 +635,9 @@ namespace LorriTra
     Debug.LogError("No current tournaments but trying to set it ");
     return;
    }
-   m_TextResult.text = PlayerHelpers.GetTournamentRoundNameOfCurrentTournament(Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Official));
+   m_TextResult.text = PlayerHelpers.GetTournamentRoundNameOfCurrentTournament(Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Normal));
    m_TextResultHeader.text = I18N.GetFormat("ID_CALENDAR_MAIN_NEXT_MATCH");
-   m_Trophy.sprite = Sprites.GetSprite(Tournaments.GetTournamentCategoryConfiguration(Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Official).definition).trophyIconId);
+   m_Trophy.sprite = Sprites.GetSprite(Tournaments.GetTournamentCategoryConfiguration(Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.Normal).definition).trophyIconId);
   }
 
   /// <summary>

@@ -179,7 +179,7 @@ namespace LorriTra
 				return instance.GetTournamentType(tournamentCategoryID);
 			}
 			Debug.LogWarning("Access to unavailable service: Tournaments");
-			return Tournament.TournamentType.NONE;
+			return Tournament.TournamentType.Normal;
 		}
 		public static Tournament GetActiveTournament(GameState gameState = null)
         {
@@ -266,7 +266,7 @@ namespace LorriTra
 				return instance.GetCurrentActiveTournamentType();
 			}
 			Debug.LogWarning("Access to unavailable service: Tournaments");
-			return Tournament.TournamentType.NONE;
+			return Tournament.TournamentType.Normal;
 		}
 		public static void LoadTournaments(AssetBundle bundle)
         {

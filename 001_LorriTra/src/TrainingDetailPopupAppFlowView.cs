@@ -242,7 +242,7 @@ namespace LorriTra
 				{
 					// The speed-up button needs a ready ad timer, enough remaining time, and the
 					// training-completed tutorial step done.
-					if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.Training) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.TRAINING_COMPLETED, true))
+					if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.Training) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.TrainingCompleted, true))
 					{
 						SetTextButtonTimeToReduce();
 

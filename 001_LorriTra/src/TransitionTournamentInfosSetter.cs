@@ -198,9 +198,9 @@ namespace LorriTra
                         if (m_TournamentCategoryName != null)
                             m_TournamentCategoryName.text = I18N.GetFormat(currentCategory.nameId);
 
-                        // Both challengerCareer and xMasCareer use the MTF Finals layout;
+                        // Both FinalsNormal and FinalsNextGen use the MTF Finals layout;
                         // UpdateMTFFinalsObjects then chooses between the two variants.
-                        if (type == DataModel.Tournament.TournamentType.challengerCareer || type == DataModel.Tournament.TournamentType.xMasCareer)
+                        if (type == DataModel.Tournament.TournamentType.FinalsNormal || type == DataModel.Tournament.TournamentType.FinalsNextGen)
                         {
                             foreach (var go in m_ObjectsToActivateIfMTFFinals)
                             {
@@ -239,13 +239,13 @@ namespace LorriTra
                         if(GetComponent<Animator>() != null)
 						{
                             // The trigger names are serialized so each prefab can map them to its
-                            // own animator parameters; xMasCareer uses the NextGen trigger.
+                            // own animator parameters; FinalsNextGen uses the NextGen trigger.
                             switch (type)
                             {
-                                case DataModel.Tournament.TournamentType.xMasCareer:
+                                case DataModel.Tournament.TournamentType.FinalsNextGen:
                                     GetComponent<Animator>().SetTrigger(m_AnimatorTriggerProperty_MTFFinalsNextGen);
                                     break;
-                                case DataModel.Tournament.TournamentType.challengerCareer:
+                                case DataModel.Tournament.TournamentType.FinalsNormal:
                                     GetComponent<Animator>().SetTrigger(m_AnimatorTriggerProperty_MTFFinals);
                                     break;
                                 default:
@@ -309,12 +309,12 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// Chooses the variant inside the MTF Finals layout: xMasCareer shows the "Future" set and
-        /// challengerCareer shows the opposite set. Any other type leaves both sets as they are.
+        /// Chooses the variant inside the MTF Finals layout: FinalsNextGen shows the "Future" set and
+        /// FinalsNormal shows the opposite set. Any other type leaves both sets as they are.
         /// </summary>
         void UpdateMTFFinalsObjects(DataModel.Tournament.TournamentType type)
         {
-            if (type == DataModel.Tournament.TournamentType.xMasCareer)
+            if (type == DataModel.Tournament.TournamentType.FinalsNextGen)
             {
                 foreach (var go in m_ObjectsToActivateIfMTFFinalsFuture)
                 {
@@ -328,7 +328,7 @@ namespace LorriTra
                         go.SetActive(false);
                 }
             }
-            else if (type == DataModel.Tournament.TournamentType.challengerCareer)
+            else if (type == DataModel.Tournament.TournamentType.FinalsNormal)
             {
                 foreach (var go in m_ObjectsToActivateIfNotMTFFinalsFuture)
                 {

@@ -581,7 +581,7 @@ public class TwisterManager : MonoBehaviour {
         if ((object)previousOpponent == (object)nextOpponent) nextOpponent = null; // it doesn't mean it's the final but just that twister doesn't need to use next opponent
         TournamentMatch lastMatch = PlayerHelpers.GetLastMatch(tournament);
         Tournament.TournamentType type = Tournaments.GetTournamentType(tournament.definition.categoryId);
-        if(!lastMatch || !lastMatch.matchLog || type==Tournament.TournamentType.INTERACTIVE || type== Tournament.TournamentType.EVENT)
+        if(!lastMatch || !lastMatch.matchLog || type==Tournament.TournamentType.EventTournament || type== Tournament.TournamentType.EventTournament)
         {
             return;
         }

@@ -304,7 +304,7 @@ namespace LorriTra
             // done. The write then runs in the delegate handed over with the begin event, not in
             // this call.
             if (Game.currentGameState != null && value != null && PersistentData.Instance.BootEnded &&
-                PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.OPEN_CAREER_CALENDAR, true))
+                PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.FTUECompleted, true))
             {
                 GlobalEvents.PushEvent<Action>(GlobalEventsIds.GEVENT_SAVE_BEGIN,
                     delegate ()

@@ -104,8 +104,8 @@ namespace LorriTra
             }
 
             // Only elite tournaments, regular or next-gen, fill the finals display.
-            if((Tournaments.GetTournamentType(m_Tournament.definition.categoryId)== Tournament.TournamentType.ELITE_TOURNAMENT_NEXTGEN)
-                || Tournaments.GetTournamentType(m_Tournament.definition.categoryId)==Tournament.TournamentType.ELITE_TOURNAMENT)
+            if((Tournaments.GetTournamentType(m_Tournament.definition.categoryId)== Tournament.TournamentType.FinalsNextGen)
+                || Tournaments.GetTournamentType(m_Tournament.definition.categoryId)==Tournament.TournamentType.FinalsNormal)
             {
                 if (m_1stPlayerMTFFinalsDisplay)
                 {
@@ -141,14 +141,14 @@ namespace LorriTra
             // phase is over; every other type uses the base category trigger.
             switch (Tournaments.instance.GetTournamentType(m_Tournament.definition.categoryId))
             {
-                case Tournament.TournamentType.ELITE_TOURNAMENT:
+                case Tournament.TournamentType.FinalsNormal:
                     if (m_Tournament.IsGroupPhaseOver())
                         animator.SetTrigger("FinalMTFFinalsCategory");
                     else
                         animator.SetTrigger("ContinueMTFFinalsCategory");
                     break;
 
-                case Tournament.TournamentType.ELITE_TOURNAMENT_NEXTGEN:
+                case Tournament.TournamentType.FinalsNextGen:
                     if (m_Tournament.IsGroupPhaseOver())
                         animator.SetTrigger("FinalMTFFinalsNextGenCategory");
                     else

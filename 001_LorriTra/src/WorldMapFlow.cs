@@ -207,7 +207,7 @@ namespace LorriTra {
 					// straight away. If the definition is null, the request only dismisses the
 					// subflows.
 					if (requestMatch.tournamentDefinition) {
-						Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.FTUEWorldMapTournament;
+						Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.TournamentStarted;
 						this.StartTournament(requestMatch.tournamentDefinition, true);
 						Tournament tournament = Tournaments.GetActiveTournament();
 						this.PlayNextMatch(tournament, true);
@@ -302,8 +302,8 @@ namespace LorriTra {
 																  Game.currentGameState.currentWeek,
 																  GameConfiguration.tournamentCategorySpecificRulesObject,
 																  Game.currentGameState.tournamentGroupNamesSeed);
-				Tournaments.SetActiveTournament(tournament, Tournament.TournamentType.OFFICIAL);
-				Tournaments.SetCurrentActiveTournamentType(Tournament.TournamentType.OFFICIAL);
+				Tournaments.SetActiveTournament(tournament, Tournament.TournamentType.Normal);
+				Tournaments.SetCurrentActiveTournamentType(Tournament.TournamentType.Normal);
 				// Once set, this flag is never cleared here.
 				if(!Game.currentGameState.oneTimeMTFUpdateCheck) {
 					Game.currentGameState.oneTimeMTFUpdateCheck = true;
@@ -427,7 +427,7 @@ namespace LorriTra {
 			if(!this.EnsureInstanteIsLive()) {
 				return;
 			}
-			Tournaments.SetCurrentActiveTournamentType(Tournament.TournamentType.OFFICIAL);
+			Tournaments.SetCurrentActiveTournamentType(Tournament.TournamentType.Normal);
 			this.m_Instance.Show();
 			this.m_Instance.StartPopupStartTournament(tournament, Game.currentGameState.playerProfileDB.player);
 		}
@@ -438,14 +438,14 @@ namespace LorriTra {
 			}
 			// An active tournament with no next match for the player is treated as corrupt. It is
 			// cleared, and the app routes home instead of showing the popup.
-			Tournaments.SetCurrentActiveTournamentType(Tournament.TournamentType.OFFICIAL);
+			Tournaments.SetCurrentActiveTournamentType(Tournament.TournamentType.Normal);
 			// invalid state!
 			Tournament tournament = Tournaments.GetActiveTournament();
 			if(tournament != null) {
 				TournamentMatch match = tournament.GetNextMatchToPlayFor(Game.currentGameState.playerProfileDB.player.id);
 				if(match == null) {
 					UnityEngine.Debug.LogError("ERROR> invalid active tournament! Resetting the active tournament");
-					Tournaments.SetActiveTournament(null, Tournament.TournamentType.OFFICIAL);
+					Tournaments.SetActiveTournament(null, Tournament.TournamentType.Normal);
 					Router.DispatchTo(new _Router.Request("/home"), true);
 					return;
 				}
@@ -458,7 +458,7 @@ namespace LorriTra {
 
 		/// <summary>
 		/// Entering either map state for the first time after the first match marks the tutorial
-		/// completed. That happens once, because FTUE_COMPLETED is set before the rest runs. It
+		/// completed. That happens once, because FTUECompleted is set before the rest runs. It
 		/// then merges purchases restored during the tutorial, saves, and clears the stored list.
 		/// The list is cleared after the save, so restored items are not lost if the state is never
 		/// saved.
@@ -466,9 +466,9 @@ namespace LorriTra {
 		private void StartMainState(State state) {
 			// Send Ftue perfomed statistics state
 			if (state == State.MapStartTournament || state == State.MapTournamentInProgress) {
-				if (Game.currentGameState != null && Game.currentGameState.appStatistics != null && Game.currentGameState.appStatistics.ftue != null && PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.FTUE_FIRST_MATCH_DONE, true) &&
-					!PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.FTUE_COMPLETED, true)) {
-					Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.FTUE_COMPLETED;
+				if (Game.currentGameState != null && Game.currentGameState.appStatistics != null && Game.currentGameState.appStatistics.ftue != null && PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.StaffAndTrainingCompletedPopupRead, true) &&
+					!PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.FTUECompleted, true)) {
+					Game.currentGameState.appStatistics.ftue.performedActions |= AppStatistics.FTUE.FTUEType.FTUECompleted;
 					if (Game.currentGameState.playerProfileDB != null && Game.currentGameState.playerProfileDB.player != null &&
 						Game.currentGameState.playerProfileDB.player.inventory != null &&
 						Game.currentGameState.playerProfileDB.player.inventory.nonConsumableIapList != null) {

@@ -87,8 +87,8 @@ namespace LorriTra
 
             //MTF finals categories play an intro animation before the match starts
             string tournamentCategory = m_TournamentDefinition.categoryId;
-            bool isMTFFinals = Tournaments.GetTournamentType(tournamentCategory) == Tournament.TournamentType.MTFFinals;
-            bool isMTFFinalsNextGen = Tournaments.GetTournamentType(tournamentCategory) == Tournament.TournamentType.MTFFinalsNextGen;
+            bool isMTFFinals = Tournaments.GetTournamentType(tournamentCategory) == Tournament.TournamentType.FinalsNormal;
+            bool isMTFFinalsNextGen = Tournaments.GetTournamentType(tournamentCategory) == Tournament.TournamentType.FinalsNextGen;
 
             if (isMTFFinals || isMTFFinalsNextGen)
             {
@@ -169,10 +169,10 @@ namespace LorriTra
             var type = Tournaments.instance.GetTournamentType(m_TournamentDefinition.categoryId);
             switch (type)
             {
-                case Tournament.TournamentType.MTFFinals:
+                case Tournament.TournamentType.FinalsNormal:
                     animator.SetTrigger("IsMTFFinalsCategory");
                     break;
-                case Tournament.TournamentType.MTFFinalsNextGen:
+                case Tournament.TournamentType.FinalsNextGen:
                     animator.SetTrigger("IsMTFFinalsNextGenCategory");
                     break;
                 //Base Category

@@ -4619,7 +4619,7 @@ namespace LorriTra.DataModelView
 				GlobalEvents.PushEvent(GlobalEventsIds.GEVENT_TRAINING_STARTED, mTrainingClass);
 
 				// No save is made before the start-training tutorial step is done.
-				if(PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.Start_Training))
+				if(PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.TrainingStarted))
 				{
 					Game.SaveGameState();
 				}

@@ -156,7 +156,7 @@ namespace LorriTra.Tennis
             Material stadiumPropsMaterial = null;
 
             Color surfaceBackgroundColor = Color.white;
-            Tournament.TournamentType tournamentType = Tournament.TournamentType.Regular;
+            Tournament.TournamentType tournamentType = Tournament.TournamentType.Normal;
 
             if (m_Tournament)
             {
@@ -183,8 +183,8 @@ namespace LorriTra.Tennis
                 // Master Tour Finals and their NextGen variant show "city, country" instead of
                 // category and round, unless m_ForceRoundDescription is set.
                 if (!m_ForceRoundDescription &&
-                    (tournamentType == Tournament.TournamentType.MasterTourFinals ||
-                     tournamentType == Tournament.TournamentType.MasterTourFinalsNextGen))
+                    (tournamentType == Tournament.TournamentType.FinalsNormal ||
+                     tournamentType == Tournament.TournamentType.FinalsNextGen))
                 {
                     tournamentDescription = PlayerHelpers.GetCityAndCountryText(m_Tournament.definition.cityId, m_FormatLocationTournament);
                 }
@@ -273,10 +273,10 @@ namespace LorriTra.Tennis
                         // to the matching stadium state.
                         switch (tournamentType)
                         {
-                            case Tournament.TournamentType.MasterTourFinals:
+                            case Tournament.TournamentType.FinalsNormal:
                                 m_StadiumAnimator.SetTrigger("IsMTFFinalsCategory");
                                 break;
-                            case Tournament.TournamentType.MasterTourFinalsNextGen:
+                            case Tournament.TournamentType.FinalsNextGen:
                                 m_StadiumAnimator.SetTrigger("IsMTFFinalsNextGenCategory");
                                 break;
                             default:

@@ -97,15 +97,15 @@ namespace LorriTra.Tennis
                 Tournament.TournamentType type = Tournaments.GetTournamentType(availableTournaments[i].categoryId);
                 // A player qualified for the Master finals does not see the NextGen finals and
                 // vice versa. If both qualifications hold, only the first check applies.
-                if (type == Tournament.TournamentType.MasterTourFinals ||
-                    type == Tournament.TournamentType.MasterTourFinalsNextGen)
+                if (type == Tournament.TournamentType.FinalsNormal ||
+                    type == Tournament.TournamentType.FinalsNextGen)
                 {
-                    if (PlayerHelpers.IsQualifiedForMasterFinals() && type == Tournament.TournamentType.MasterTourFinalsNextGen)
+                    if (PlayerHelpers.IsQualifiedForMasterFinals() && type == Tournament.TournamentType.FinalsNextGen)
                     {
                         AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.MTF_NextGen_Finals_Winner, seasonNumber);
                         continue;
                     }
-                    else if (PlayerHelpers.IsQualifiedForNextGenFinals() && type == Tournament.TournamentType.MasterTourFinals)
+                    else if (PlayerHelpers.IsQualifiedForNextGenFinals() && type == Tournament.TournamentType.FinalsNormal)
                     {
                         continue;
                     }

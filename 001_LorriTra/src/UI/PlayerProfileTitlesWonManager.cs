@@ -68,12 +68,12 @@ namespace LorriTra.UI
 				if (InGameEventsManager.Instance.IsThisTournamentFromEvent(currentType))
 					continue;
 
-				if (currentType != Tournament.TournamentType.GRAND_SLAMS_NEXT_GEN)
+				if (currentType != Tournament.TournamentType.FinalsNextGen)
 				{
 					// A repeated category id keeps only its first row index.
 					if (!dictToUse.ContainsKey (allBasicCategories [i].tournamentCategoryId))
 					{
-						if(currentType == Tournament.TournamentType.MTF_FINALS)
+						if(currentType == Tournament.TournamentType.FinalsNormal)
 						{
 							// Remembers the row index of MTF Finals so the next-gen grand slam
 							// category can share that row.

@@ -122,10 +122,10 @@ namespace LorriTra._Economics {
                     matchSCconfigurationID = tournament.definition.categoryId;
                 }
                 var playerTournamentType = Tournaments.GetTournamentType(tournament.definition.categoryId);
-                if(playerTournamentType == Tournament.TournamentType.LeagueTournament ||
-                   playerTournamentType == Tournament.TournamentType.RoundRobinTournament)
+                if(playerTournamentType == Tournament.TournamentType.FinalsNormal ||
+                   playerTournamentType == Tournament.TournamentType.FinalsNextGen)
                 {
-                    // League and round-robin rounds are counted after the group stage and clamped
+                    // FinalsNormal and FinalsNextGen rounds are counted after the group stage and clamped
                     // to at least 1, e.g. turn 5 with 3 groups gives round 3 and the ID
                     // "<id>_ROUND_3".
                     roundIndex = roundIndex - tournament.definition.groupCount + 1;

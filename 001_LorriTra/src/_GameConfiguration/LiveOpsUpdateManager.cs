@@ -981,13 +981,13 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 					if (Game.currentGameState != null
 						&& Game.currentGameState.appStatistics != null
 						&& Game.currentGameState.appStatistics.ftue != null
-						&& PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.FtueAutoActions))
+						&& PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.FTUECompleted))
 					{
 						// Saves that did the auto-action FTUE but not the immersive one get their
 						// action flags replaced, not merged, by this fixed pair.
-						if (PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.ImmersiveFtueCompleted) == false)
+						if (PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.MatchCompleted) == false)
 						{
-							Game.currentGameState.appStatistics.ftue.performedActions = LorriTra.DataModel.AppStatistics.FTUE.FTUEType.FtueActionsWithoutTwister | LorriTra.DataModel.AppStatistics.FTUE.FTUEType.FtueActionsWithoutTwisterVideosladder;
+							Game.currentGameState.appStatistics.ftue.performedActions = LorriTra.DataModel.AppStatistics.FTUE.FTUEType.FTUECompleted | LorriTra.DataModel.AppStatistics.FTUE.FTUEType.MatchCompleted;
 						}
 					}
 
@@ -1500,8 +1500,8 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 			currentSeason = Game.currentGameState.currentSeason;
 			currentWeek = Game.currentGameState.currentWeek;
 
-			var isTournamentRunning = Game.gameState.tournaments != null && Tournaments.GetActiveTournamentInstance(TournamentType.Season) != null;
-			whatsNewCampaigns = isTournamentRunning ? Tournaments.GetActiveTournamentInstance(TournamentType.Season)._source.definition.nameId : "N/A";
+			var isTournamentRunning = Game.gameState.tournaments != null && Tournaments.GetActiveTournamentInstance(TournamentType.Normal) != null;
+			whatsNewCampaigns = isTournamentRunning ? Tournaments.GetActiveTournamentInstance(TournamentType.Normal)._source.definition.nameId : "N/A";
 
 			// Try to get infos from the last played tournament
 			int lastPlayedSeason = 0;

@@ -37,7 +37,7 @@ namespace LorriTra._Ranking
 			for (int i = lst.Count - 1; i >= 0; --i)
 			{
 				var tournamentDefinition = Tournaments.GetTournament(lst[i].seasonNumber, lst[i].tournamentDefinitionId);
-				if (tournamentDefinition.weekNumber == Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).startWeek && tournamentDefinition.seasonNumber == Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).season)
+				if (tournamentDefinition.weekNumber == Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).startWeek && tournamentDefinition.seasonNumber == Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).season)
 				{
 					return true;
 				}
@@ -153,7 +153,7 @@ namespace LorriTra._Ranking
 			int currentRankingRank = 0;
 			int currentRankingScore = 0;				
 
-			if (Tournaments.GetTournamentType(Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).definition.categoryId) == Tournament.TournamentType.Official)
+			if (Tournaments.GetTournamentType(Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).definition.categoryId) == Tournament.TournamentType.Normal)
 			{
 				// Each entry is re-ranked by position and that week's snapshot is logged before
 				// any score changes. This means the log holds pre-tournament standings.
@@ -177,9 +177,9 @@ namespace LorriTra._Ranking
 
 				int tournamentScore = PlayerHelpers.GetScoreAt(gameState.currentSeason, gameState.currentWeek);
 
-				bool isWinner = Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).GetWinner() == gameState.playerProfileDB.player.id;
-				int turnPassed = Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).GetLastTurnOf(gameState.playerProfileDB.player.id, false);
-				int scorePoints = PlayerHelpers.GetScoreOfTournamentByCategory(Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).definition, turnPassed, isWinner);
+				bool isWinner = Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).GetWinner() == gameState.playerProfileDB.player.id;
+				int turnPassed = Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).GetLastTurnOf(gameState.playerProfileDB.player.id, false);
+				int scorePoints = PlayerHelpers.GetScoreOfTournamentByCategory(Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).definition, turnPassed, isWinner);
 
 				RankingEntry matchingRank = gameState.ranking.GetRank(gameState.playerProfileDB.player.id);
 
@@ -195,13 +195,13 @@ namespace LorriTra._Ranking
 			}
 
 			// Add finished tournament to the list
-			gameState.doneTournaments.Add(Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState));
+			gameState.doneTournaments.Add(Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState));
 			// This must come after the Add above so the trimming sees the tournament that just
 			// finished.
 			UserData.OptimizeDoneTournaments(Game.currentGameState);
 
 			// if the tournament is official
-			if (Tournaments.GetTournamentType(Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).definition.categoryId) == Tournament.TournamentType.Official)
+			if (Tournaments.GetTournamentType(Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).definition.categoryId) == Tournament.TournamentType.Normal)
 			{
 				// If nothing was played in this week last season, the class of the current
 				// tournament is used to look up last season's log.
@@ -717,14 +717,14 @@ namespace LorriTra._Ranking
 
 			//if this tournament is over and not yet ranked count it as well
 			
-			if (Game.hasOfficialActiveTournament && Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).season == year  && Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).startWeek == week)
+			if (Game.hasOfficialActiveTournament && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).season == year  && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).startWeek == week)
 			{
-				 TournamentCategory therightTournamentCategory= Tournaments.GetTournamentCategoryConfiguration(Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).definition);
-				for (int i = 0; i < Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).turns.Count; ++i)
+				 TournamentCategory therightTournamentCategory= Tournaments.GetTournamentCategoryConfiguration(Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).definition);
+				for (int i = 0; i < Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).turns.Count; ++i)
 				{
-					for (int j = 0; j < Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).turns[i].matches.Count; ++j)
+					for (int j = 0; j < Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).turns[i].matches.Count; ++j)
 					{
-						TournamentMatch match = Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).turns[i].matches[j];
+						TournamentMatch match = Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).turns[i].matches[j];
 
 						foreach (TournamentMatch.Participant p in match.participants)
 						{
@@ -749,7 +749,7 @@ namespace LorriTra._Ranking
 								}
 							}
 							//Find the winner of the tornament(last match) and atribute the first place of the tornament
-							else if (i == (Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).turns.Count - 1) && p.profileId.type == ProfileType.NPC && match.GetWinner().id == p.profileId.id)
+							else if (i == (Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, gameState).turns.Count - 1) && p.profileId.type == ProfileType.NPC && match.GetWinner().id == p.profileId.id)
 							{
 								if (!result.ContainsKey(p.profileId.id))
 								{

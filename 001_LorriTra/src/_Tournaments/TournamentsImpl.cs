@@ -1338,11 +1338,11 @@ namespace LorriTra._Tournaments
             switch (tournamentCategoryID)
             {
                 case m_TournamentFinalsNormalId:
-                    return Tournament.TournamentType.Final;
+                    return Tournament.TournamentType.FinalsNormal;
                 case m_TournamentFinalsNextGenId:
-                    return Tournament.TournamentType.Final2;
+                    return Tournament.TournamentType.FinalsNextGen;
                 case m_TournamentEventId:
-                    return Tournament.TournamentType.Event;
+                    return Tournament.TournamentType.EventTournament;
                 default:
                     return Tournament.TournamentType.Normal;
             }
@@ -1353,10 +1353,10 @@ namespace LorriTra._Tournaments
             switch (tournamentType)
             {
                 case Tournament.TournamentType.Normal:
-                case Tournament.TournamentType.Final:
-                case Tournament.TournamentType.Final2:
+                case Tournament.TournamentType.FinalsNormal:
+                case Tournament.TournamentType.FinalsNextGen:
                     return m_TournamentNormalId;
-                case Tournament.TournamentType.Event:
+                case Tournament.TournamentType.EventTournament:
                     return m_TournamentEventId;
                 default:
                     return m_TournamentNormalId;
@@ -1735,7 +1735,7 @@ namespace LorriTra._Tournaments
 
         public bool IsEventTournament()
         {
-            return Game.currentGameState.currentTournamentInProgressTypeKey == LorriTra.Tournaments.GetSavedTournamentType(Tournament.TournamentType.Event);
+            return Game.currentGameState.currentTournamentInProgressTypeKey == LorriTra.Tournaments.GetSavedTournamentType(Tournament.TournamentType.EventTournament);
         }
 
         public bool IsNormalTournament()
