@@ -328,19 +328,19 @@ namespace LorriTra
 					var itemStaff = playerProfile._source.inventory.inventoryStaff[index];
 					var staff = new LorriTra.DataModelView.StaffInstance(itemStaff);
 
-					if(itemStaff.category == DataModel.StaffCategory.Coach)
+					if(itemStaff.category == DataModel.StaffCategory.FITNESS_TRAINER)
 					{
 						staffIndex = 1;
 					}
-					else if(itemStaff.category == DataModel.StaffCategory.Fitness)
+					else if(itemStaff.category == DataModel.StaffCategory.MASSEUR)
 					{
 						staffIndex = 2;
 					}
-					else if(itemStaff.category == DataModel.StaffCategory.Masseur)
+					else if(itemStaff.category == DataModel.StaffCategory.PSYCHOLOGIST)
 					{
 						staffIndex = 3;
 					}
-					else if(itemStaff.category == DataModel.StaffCategory.Psychologist)
+					else if(itemStaff.category == DataModel.StaffCategory.DOCTOR)
 					{
 						staffIndex = 4;
 					}
@@ -353,11 +353,11 @@ namespace LorriTra
 
 				// Max levels come from the unlocked-level lookup per category, independent of what
 				// the inventory holds, so a slot can have a max level while its total is 0.
-				staffMaxLvl[0] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.Player);
-				staffMaxLvl[1] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.Coach);
-				staffMaxLvl[2] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.Fitness);
-				staffMaxLvl[3] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.Masseur);
-				staffMaxLvl[4] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.Psychologist);
+				staffMaxLvl[0] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.TENNIS_COACH);
+				staffMaxLvl[1] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.FITNESS_TRAINER);
+				staffMaxLvl[2] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.MASSEUR);
+				staffMaxLvl[3] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.PSYCHOLOGIST);
+				staffMaxLvl[4] = PlayerHelpers.GetStaffMaxUnlockedLevel(DataModel.StaffCategory.DOCTOR);
 
 				eventParams.Add(new EventParam(ParamName.infoStaffCoachTotal, staffTotal[0]));
 				// The guard reports 0 for an empty slot instead of dividing by zero, which for

@@ -748,9 +748,9 @@ namespace LorriTra {
     private bool OnClickReductionsTraining() {
       try {
         var category = (TrainingCategory)Enum.Parse(typeof(TrainingCategory), m_CurrentCodeContent.reward_item_id);
-        // reward_item_id must name a TrainingCategory. The StaffCategory.team argument only fills
+        // reward_item_id must name a TrainingCategory. The StaffCategory.NONE argument only fills
         // a position that the staff flag false leaves unused.
-        CommunityGiftManager.Instance.CommunityGiftHasBeenUsed(m_CurrentCodeContent.configuration.reductionCommunityGiftID, Convert.ToInt32(m_CurrentCodeContent.reward_duration * 3600f), Convert.ToInt32(m_CurrentCodeContent.reward_value), false, StaffCategory.team, true, category);
+        CommunityGiftManager.Instance.CommunityGiftHasBeenUsed(m_CurrentCodeContent.configuration.reductionCommunityGiftID, Convert.ToInt32(m_CurrentCodeContent.reward_duration * 3600f), Convert.ToInt32(m_CurrentCodeContent.reward_value), false, StaffCategory.NONE, true, category);
         return true;
       }
       catch (Exception e) {

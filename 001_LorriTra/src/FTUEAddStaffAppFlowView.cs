@@ -25,7 +25,7 @@ namespace LorriTra
 
 		[Header("Hand anchors")]
 		[SerializeField]
-		private DataModel.StaffCategory	m_AnchoringStaffCategory	= DataModel.StaffCategory.Junior;
+		private DataModel.StaffCategory	m_AnchoringStaffCategory	= DataModel.StaffCategory.TENNIS_COACH;
 		[SerializeField]
 		private int 						m_ButtonSortOrder = 200;
 

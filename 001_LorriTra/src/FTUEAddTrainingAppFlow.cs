@@ -15,7 +15,7 @@ namespace LorriTra
 		[SerializeField]
 		private DataModel.TrainingCategory	m_SpecificTrainingCategory	= DataModel.TrainingCategory.Mid;
 		[SerializeField]
-		private DataModel.StaffCategory		m_RequiredStaffCategory		= DataModel.StaffCategory.Junior;
+		private DataModel.StaffCategory		m_RequiredStaffCategory		= DataModel.StaffCategory.TENNIS_COACH;
 
 		/// <summary>
 		/// Format argument 0 is the training category name, giving e.g. "/home/training/Mid" with

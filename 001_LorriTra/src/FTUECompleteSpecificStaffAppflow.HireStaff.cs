@@ -17,7 +17,7 @@ namespace LorriTra
 public class FTUECompleteHireStaffAppFlow : SimplePrefabAppFlow<bool, FTUECompleteHireStaffAppFlowView> {
 	
 	[Header("Configuration")]
-	[SerializeField] private StaffCategory m_StaffCategoryInHiring = StaffCategory.Staff;
+	[SerializeField] private StaffCategory m_StaffCategoryInHiring = StaffCategory.TENNIS_COACH;
 	
 	
 	[Header("Routing")]

@@ -69,7 +69,7 @@ namespace LorriTra
             StaffInstanceStatusMap.Add(StaffInstance.Status.WaitForClick, 2);
         }
 
-        private StaffCategory m_Category = StaffCategory.None;
+        private StaffCategory m_Category = StaffCategory.NONE;
         public StaffCategory category
         {
             get { return m_Category; }

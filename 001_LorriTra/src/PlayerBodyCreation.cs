@@ -29,12 +29,12 @@ namespace LorriTra
 		/// </summary>
 		private static readonly Dictionary<DataModel.ColorPortrait, string> ArmsSpritesId = new Dictionary<DataModel.ColorPortrait, string>()
 		{
-				{ DataModel.ColorPortrait.COLOR_1, "ID_PLAYER_ARMS_WHITE"},
-				{ DataModel.ColorPortrait.COLOR_2, "ID_PLAYER_ARMS_YELLOW"},
-				{ DataModel.ColorPortrait.COLOR_3, "ID_PLAYER_ARMS_WHITE"},
-				{ DataModel.ColorPortrait.COLOR_4, "ID_PLAYER_ARMS_RED"},
-				{ DataModel.ColorPortrait.COLOR_5, "ID_PLAYER_ARMS_BROWN"},
-				{ DataModel.ColorPortrait.COLOR_6, "ID_PLAYER_ARMS_BLACK"}
+				{ DataModel.ColorPortrait.NOCOLOR, "ID_PLAYER_ARMS_WHITE"},
+				{ DataModel.ColorPortrait.YELLOWSKIN, "ID_PLAYER_ARMS_YELLOW"},
+				{ DataModel.ColorPortrait.WHITESKIN, "ID_PLAYER_ARMS_WHITE"},
+				{ DataModel.ColorPortrait.REDSKIN, "ID_PLAYER_ARMS_RED"},
+				{ DataModel.ColorPortrait.BROWNSKIN, "ID_PLAYER_ARMS_BROWN"},
+				{ DataModel.ColorPortrait.BLACKSKIN, "ID_PLAYER_ARMS_BLACK"}
 		};
 
 		private static readonly List<string> RacketSpritesId = new List<string>()
@@ -112,14 +112,14 @@ namespace LorriTra
 
 		private void SetJerseySprite(List<string> bodyPartsIds)
 		{
-			// Stays empty when no KIT part is found, which yields just "_PREMATCH" and normally
+			// Stays empty when no JERSEY part is found, which yields just "_PREMATCH" and normally
 			// falls back to the default jersey below.
 			string playerKit = string.Empty;
 			List<DataModel.PlayerBodyPart> currentPart = PlayerCustomizationManager.GetBodyPartsFromIDSortedBySlot(bodyPartsIds);
 
 			foreach(DataModel.PlayerBodyPart item in currentPart)
 			{
-				if( item != null && item.playerPortraitSlot == DataModel.SlotPortrait.KIT)
+				if( item != null && item.playerPortraitSlot == DataModel.SlotPortrait.JERSEY)
 				{
 					playerKit = item.playerPortraitSpriteName;
 					break;

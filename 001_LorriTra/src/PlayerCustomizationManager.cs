@@ -235,7 +235,7 @@ namespace LorriTra
                 m_ListSlotsFirstSpriteHideColors.Clear();
                 foreach (PlayerPortraitSlotInfos info in GameConfiguration.playerPortraitSlotInformationsObject.definitions)
                 {
-                    if (info.playerPortraitSlot == SlotPortrait.General) continue;
+                    if (info.playerPortraitSlot == SlotPortrait.NOSLOT) continue;
                     m_SlotDependantColor.Add(info.playerPortraitSlot, info.dependanceColor);
                     m_SlotDependantShape.Add(info.playerPortraitSlot, info.dependanceShape);
                     if (info.needEmpty == 1)
@@ -361,11 +361,11 @@ namespace LorriTra
 
             PlayerSlotCustomizationButton[] arraySlots = m_ParentSlotButton.GetComponentsInChildren<PlayerSlotCustomizationButton>(true);
             List<SlotPortrait> listTempOrderSlot = new List<SlotPortrait>();
-            // One entry per enum value, filled with General, which serves as the "empty position"
+            // One entry per enum value, filled with NOSLOT, which serves as the "empty position"
             // marker. buttonOrder values must be below the enum count, or indexing throws.
             for (int i = 0; i < System.Enum.GetNames(typeof(SlotPortrait)).Length; i++)
             {
-                listTempOrderSlot.Add(SlotPortrait.General);
+                listTempOrderSlot.Add(SlotPortrait.NOSLOT);
             }
             foreach (PlayerSlotCustomizationButton slotButton in arraySlots)
             {
@@ -388,7 +388,7 @@ namespace LorriTra
             // badge is refreshed with its unseen count, or 0.
             for (int i = listTempOrderSlot.Count - 1; i >= 0; i--)
             {
-                if (listTempOrderSlot[i] != SlotPortrait.General)
+                if (listTempOrderSlot[i] != SlotPortrait.NOSLOT)
                 {
                     bool hasBeenSet = false;
                     foreach (PlayerSlotCustomizationButton slot in arraySlots)
@@ -465,13 +465,13 @@ namespace LorriTra
             foreach (PlayerBodyPart first in currentSlotSpriteSelected)
             {
                 // Error the slot is unbelievable
-                if (first.playerPortraitSlot == SlotPortrait.General)
+                if (first.playerPortraitSlot == SlotPortrait.NOSLOT)
                 {
                     Debug.LogError("Random problem, check shapes of slots");
                 }
 
                 // Special case for skin color which have no shape
-                if (first.playerPortraitSlot == SlotPortrait.SkinColor) continue;
+                if (first.playerPortraitSlot == SlotPortrait.FACE) continue;
 
                 bool notGoodState = false;
                 int nbTryins = 0;
@@ -500,7 +500,7 @@ namespace LorriTra
                     randomColorIndex = listAvailableColors[RandomColor];
 
                     // m_ActualParts is indexed with (int)slot - 1, which assumes it holds one
-                    // entry per slot in enum order, General excluded. A list built from defaults
+                    // entry per slot in enum order, NOSLOT excluded. A list built from defaults
                     // in config order does not keep that order, and then this writes into a
                     // different slot.
                     m_ActualParts[(int)first.playerPortraitSlot - 1] = m_ListNamesSpritesBySlotColorShape[(int)first.playerPortraitSlot][randomColorIndex][Random.Range(0, m_ListNamesSpritesBySlotColorShape[(int)first.playerPortraitSlot][randomColorIndex].Count)];
@@ -509,7 +509,7 @@ namespace LorriTra
                     bool available = m_ActualParts[(int)first.playerPortraitSlot - 1].itemState == BodyItemState.STATE_ALWAYS_AVAILABLE
                         || (m_ActualParts[(int)first.playerPortraitSlot - 1].itemState == BodyItemState.STATE_AVAILABLE_ON_CONDITION && IsItemUnlocked(m_ActualParts[(int)first.playerPortraitSlot - 1].playerPortraitId));
 
-                    if (m_ActualParts[(int)first.playerPortraitSlot - 1].playerPortraitSlot != SlotPortrait.General && available)
+                    if (m_ActualParts[(int)first.playerPortraitSlot - 1].playerPortraitSlot != SlotPortrait.NOSLOT && available)
                     {
                         notGoodState = true;
                     }
@@ -742,7 +742,7 @@ namespace LorriTra
 
         private void UpdateNotifs(SlotPortrait currentSlot, int currentIndex)
         {
-            if (currentSlot >= SlotPortrait.General && m_ListNamesSpritesBySlotColorShape.Count > (int)currentSlot)
+            if (currentSlot >= SlotPortrait.NOSLOT && m_ListNamesSpritesBySlotColorShape.Count > (int)currentSlot)
             {
                 // I just need to update the value of selected color
                 // For color, I need to update all my colors
@@ -822,15 +822,15 @@ namespace LorriTra
                     nextIndex = 0;
                 }
 
-                // A General slot marks a padding placeholder, not a real item, so the step is
+                // A NOSLOT slot marks a padding placeholder, not a real item, so the step is
                 // repeated in the same direction until a real item comes up. The counter caps the
                 // loop at 10000 steps, for a list with no real item.
-                if (m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][nextIndex].playerPortraitSlot == SlotPortrait.General)
+                if (m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][nextIndex].playerPortraitSlot == SlotPortrait.NOSLOT)
                 {
                     nextIndex += isClickLeft ? -1 : 1;
                 }
             }
-            while (m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][nextIndex].playerPortraitSlot == SlotPortrait.General && counter < 10000);
+            while (m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][nextIndex].playerPortraitSlot == SlotPortrait.NOSLOT && counter < 10000);
 
             return nextIndex;
         }
@@ -846,7 +846,7 @@ namespace LorriTra
             // at index 2 show page 1.
             for (int i = 0; i <= m_ActualIndex; ++i)
             {
-                if (m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][i].playerPortraitSlot != SlotPortrait.General)
+                if (m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][i].playerPortraitSlot != SlotPortrait.NOSLOT)
                 {
                     paginationIndex++;
                 }
@@ -863,7 +863,7 @@ namespace LorriTra
             int nbItems = 0;
             for (int i = 0; i < m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor].Count; ++i)
             {
-                if (m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][i].playerPortraitSlot != SlotPortrait.General)
+                if (m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][i].playerPortraitSlot != SlotPortrait.NOSLOT)
                 {
                     nbItems++;
                 }
@@ -1099,7 +1099,7 @@ namespace LorriTra
             }
 
             // Error return the default
-            return ColorPortrait.Aluminium;
+            return ColorPortrait.NOCOLOR;
         }
 
         private void HideAllColors()
@@ -1148,7 +1148,7 @@ namespace LorriTra
                 // Büt refresh with available color
                 int nbColorsAvailable = 0;
                 // Set active color for next page
-                if (m_ActualSelectionSlot == SlotPortrait.SkinColor || m_SlotDependantColor[m_ActualSelectionSlot] != m_SlotDependantColor[SlotPortrait.SkinColor])
+                if (m_ActualSelectionSlot == SlotPortrait.FACE || m_SlotDependantColor[m_ActualSelectionSlot] != m_SlotDependantColor[SlotPortrait.FACE])
                 {
                     for (int i = 0; i < m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot].Count; i++)
                     {
@@ -1280,7 +1280,7 @@ namespace LorriTra
 
         public static List<PlayerBodyPart> GetBodyPartsFromIDSortedBySlot(List<string> bodyPartsIDs)
         {
-            // Size is the slot count minus one, because General takes no entry. Index (int)slot -
+            // Size is the slot count minus one, because NOSLOT takes no entry. Index (int)slot -
             // 1 then puts the first real slot at 0. For example, with 17 enum values there are 16
             // entries, and a slot whose value is 5 lands at index 4.
             List<PlayerBodyPart> result = new List<PlayerBodyPart>(new PlayerBodyPart[System.Enum.GetValues(typeof(SlotPortrait)).Length - 1]);
@@ -1409,9 +1409,9 @@ namespace LorriTra
                         {
                             // For Color dependance, is there an item with the same color 
                             SlotPortrait slotDependance = GetSlotThatDecideTheColorForThisSlot(element.playerPortraitSlot);
-                            if (slotDependance != SlotPortrait.General)
+                            if (slotDependance != SlotPortrait.NOSLOT)
                             {
-                                ColorPortrait colorSelected = ColorPortrait.Aluminium;
+                                ColorPortrait colorSelected = ColorPortrait.NOCOLOR;
                                 for (int j = 0; j < list.Count; ++j)
                                 {
                                     if (list[j] != null && list[j].playerPortraitSlot == slotDependance)
@@ -1422,7 +1422,7 @@ namespace LorriTra
                                 }
 
                                 // Use color selected for the dependance slot
-                                if (colorSelected != ColorPortrait.Aluminium)
+                                if (colorSelected != ColorPortrait.NOCOLOR)
                                 {
                                     // find the correct shape
                                     foreach (PlayerBodyPart repetitionEntries in GameConfiguration.playerPortraitObject.definitions)
@@ -1455,7 +1455,7 @@ namespace LorriTra
 
         private static SlotPortrait GetSlotThatDecideTheColorForThisSlot(SlotPortrait slot)
         {
-            SlotPortrait result = SlotPortrait.General;
+            SlotPortrait result = SlotPortrait.NOSLOT;
 
             if(GameConfiguration.playerPortraitSlotInformationsObject == null)
             {
@@ -1464,17 +1464,17 @@ namespace LorriTra
 
             foreach (PlayerPortraitSlotInfos element in GameConfiguration.playerPortraitSlotInformationsObject.definitions)
             {
-                // dependanceColor 1 ties to SkinColor and 2 to Color. Other values return General,
+                // dependanceColor 1 ties to FACE and 2 to HAIR_FRONT. Other values return NOSLOT,
                 // meaning no deciding slot.
                 if (element.playerPortraitSlot == slot && element.dependanceColor > 0)
                 {
                     if (element.dependanceColor == 1)
                     {
-                        result = SlotPortrait.SkinColor;
+                        result = SlotPortrait.FACE;
                     }
                     else if (element.dependanceColor == 2)
                     {
-                        result = SlotPortrait.Color;
+                        result = SlotPortrait.HAIR_FRONT;
                     }
                 }
             }
@@ -1650,22 +1650,22 @@ namespace LorriTra
 
 
             AppAnalytics.PlayerPortraitCloseConfirmPopupDisplayed(numberItemsChanged,
-                dicoChangedSlots[SlotPortrait.SkinColor],
-                dicoChangedSlots[SlotPortrait.Color],
-                dicoChangedSlots[SlotPortrait.Bottom],
-                dicoChangedSlots[SlotPortrait.Eyebrow],
-                dicoChangedSlots[SlotPortrait.Eyes],
-                dicoChangedSlots[SlotPortrait.Facial_Hair],
-                dicoChangedSlots[SlotPortrait.Hair],
-                dicoChangedSlots[SlotPortrait.Cheek],
-                dicoChangedSlots[SlotPortrait.Head],
-                dicoChangedSlots[SlotPortrait.Leg_Left],
-                dicoChangedSlots[SlotPortrait.Leg_Right],
-                dicoChangedSlots[SlotPortrait.Mouth],
-                dicoChangedSlots[SlotPortrait.Nose],
-                dicoChangedSlots[SlotPortrait.Tools],
-                dicoChangedSlots[SlotPortrait.Top],
-                dicoChangedSlots[SlotPortrait.Wristband]);
+                dicoChangedSlots[SlotPortrait.FACE],
+                dicoChangedSlots[SlotPortrait.HAIR_FRONT],
+                dicoChangedSlots[SlotPortrait.EYEBROWS],
+                dicoChangedSlots[SlotPortrait.EYES],
+                dicoChangedSlots[SlotPortrait.NOSE],
+                dicoChangedSlots[SlotPortrait.MOUTH],
+                dicoChangedSlots[SlotPortrait.FACIAL_HAIR],
+                dicoChangedSlots[SlotPortrait.JERSEY],
+                dicoChangedSlots[SlotPortrait.HEADBAND],
+                dicoChangedSlots[SlotPortrait.SUNGLASSES],
+                dicoChangedSlots[SlotPortrait.NECKLACE],
+                dicoChangedSlots[SlotPortrait.EARRINGS],
+                dicoChangedSlots[SlotPortrait.NECK_TATOO],
+                dicoChangedSlots[SlotPortrait.FACIAL_TATOO],
+                dicoChangedSlots[SlotPortrait.TENNIS_CAP],
+                dicoChangedSlots[SlotPortrait.MASK]);
         }
 
         public void SendPlayerPortraitCloseConfirmPopupClosed()

@@ -1334,19 +1334,19 @@ namespace LorriTra
 
             switch (staffCategory)
             {
-                case StaffCategory.TennisCoach:
+                case StaffCategory.TENNIS_COACH:
                     nameLocalized = I18N.GetFormat("ID_STAFF_TENNIS_COACH");
                     break;
-                case StaffCategory.FitnessTrainer:
+                case StaffCategory.FITNESS_TRAINER:
                     nameLocalized = I18N.GetFormat("ID_STAFF_FITNESS_TRAINER");
                     break;
-                case StaffCategory.Masseur:
+                case StaffCategory.MASSEUR:
                     nameLocalized = I18N.GetFormat("ID_STAFF_MASSEUR");
                     break;
-                case StaffCategory.Psychologist:
+                case StaffCategory.PSYCHOLOGIST:
                     nameLocalized = I18N.GetFormat("ID_STAFF_PSYCHOLOGIST");
                     break;
-                case StaffCategory.Doctor:
+                case StaffCategory.DOCTOR:
                     nameLocalized = I18N.GetFormat("ID_STAFF_DOCTOR");
                     break;
             }
@@ -3163,7 +3163,7 @@ namespace LorriTra
         {
             if (GameConfiguration.playerPortraitObject == null || GameConfiguration.playerPortraitObject.definitions == null)
             {
-                return ColorPortrait.None;
+                return ColorPortrait.NOCOLOR;
             }
 
             string skinId = GetIDElementSkin(bodyPartsIds);

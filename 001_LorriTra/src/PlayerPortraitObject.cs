@@ -65,7 +65,7 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// Linear search; the first row with a matching id wins, and COLOR_1 is returned when none
+        /// Linear search; the first row with a matching id wins, and NOCOLOR is returned when none
         /// matches.
         /// </summary>
         public ColorPortrait GetColorPortraitForIDElement(string IDElement)
@@ -78,7 +78,7 @@ namespace LorriTra
                 }   
             }
 
-            return ColorPortrait.COLOR_1;
+            return ColorPortrait.NOCOLOR;
         }
 
         public List<PlayerBodyPart> GetBodyPartsFromSlot(SlotPortrait slot)
@@ -97,31 +97,31 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// Expects the zero-based group; any value outside 0 to 4 falls back to COLOR_3.
+        /// Expects the zero-based group; any value outside 0 to 4 falls back to WHITESKIN.
         /// </summary>
         private ColorPortrait GetSkinByEthnicGroup(int ethnicGroup)
         {
-            ColorPortrait color = ColorPortrait.COLOR_3;
+            ColorPortrait color = ColorPortrait.WHITESKIN;
 
             switch (ethnicGroup)
             {
                 case 0:
-                    color = ColorPortrait.COLOR_2;
+                    color = ColorPortrait.YELLOWSKIN;
                     break;
                 case 1:
-                    color = ColorPortrait.COLOR_3;
+                    color = ColorPortrait.WHITESKIN;
                     break;
                 case 2:
-                    color = ColorPortrait.COLOR_4;
+                    color = ColorPortrait.REDSKIN;
                     break;
                 case 3:
-                    color = ColorPortrait.COLOR_5;
+                    color = ColorPortrait.BROWNSKIN;
                     break;
                 case 4:
-                    color = ColorPortrait.COLOR_6;
+                    color = ColorPortrait.BLACKSKIN;
                     break;
                 default:
-                    color = ColorPortrait.COLOR_3;
+                    color = ColorPortrait.WHITESKIN;
                     break;
             }
 
@@ -222,13 +222,13 @@ namespace LorriTra
             InitializeCacheForRandomBodyParts();
 
             // Callers pass one-based groups; the weight arrays and GetSkinByEthnicGroup use
-            // zero-based ones (e.g. 1 becomes 0, giving COLOR_2).
+            // zero-based ones (e.g. 1 becomes 0, giving YELLOWSKIN).
             ethnicGroup -= 1;
 
             ColorPortrait skinColorbyEthnicgroup = GetSkinByEthnicGroup(ethnicGroup);
-            // COLOR_1 means "no head-group colour chosen yet"; the first HEAD, BACK_HEAD or SKIN
+            // NOCOLOR means "no head-group colour chosen yet"; the first FACIAL_HAIR, HAIR_FRONT or EAR_ACCESSORIES
             // pick sets it and the later ones are matched to it.
-            ColorPortrait skinColorbyOthers = ColorPortrait.COLOR_1;
+            ColorPortrait skinColorbyOthers = ColorPortrait.NOCOLOR;
             string backColor = string.Empty;
             int nbSlotBack = -1;
 
@@ -251,20 +251,20 @@ namespace LorriTra
                 }
                 switch (currentSlot)
                 {
-                    case SlotPortrait.ARMS:
-                    case SlotPortrait.HAIRSTYLE:
+                    case SlotPortrait.MORPHOLOGY:
+                    case SlotPortrait.EARS:
                     case SlotPortrait.FACE:
-                    case SlotPortrait.DARKEN_SHIRT:
-                    case SlotPortrait.COLLAR:
-                    case SlotPortrait.BANDEAU:
-                    case SlotPortrait.SHADOW:
+                    case SlotPortrait.JAW:
+                    case SlotPortrait.NECK_TATOO:
+                    case SlotPortrait.FACIAL_TATOO:
+                    case SlotPortrait.MASK:
                         // These slots must follow the skin colour derived from the ethnic group.
                         newListPlayerBodyPart[i] = GetBodyPartColorDepedence(ethnicGroup, skinColorbyEthnicgroup, listSlots);
                         break;
-                    case SlotPortrait.HEAD:
-                    case SlotPortrait.BACK_HEAD:
-                    case SlotPortrait.SKIN:
-                        if (skinColorbyOthers == ColorPortrait.COLOR_1)
+                    case SlotPortrait.FACIAL_HAIR:
+                    case SlotPortrait.HAIR_FRONT:
+                    case SlotPortrait.EAR_ACCESSORIES:
+                        if (skinColorbyOthers == ColorPortrait.NOCOLOR)
                         {
                             newListPlayerBodyPart[i] = GetBodyPartByEthnicGroup(ethnicGroup, listSlots);
                             // Throws if the pick is null, which happens when the slot has no
@@ -276,7 +276,7 @@ namespace LorriTra
                             newListPlayerBodyPart[i] = GetBodyPartColorDepedence(ethnicGroup, skinColorbyOthers, listSlots);
                         }
 
-                        if (currentSlot == SlotPortrait.BACK_HEAD)
+                        if (currentSlot == SlotPortrait.HAIR_FRONT)
                         {
                             // Remembered so the hair-back part can be derived from this id after
                             // the loop.
@@ -284,15 +284,15 @@ namespace LorriTra
                         }
                         break;
                     case SlotPortrait.EYEBROWS:
-                    case SlotPortrait.KIT:
+                    case SlotPortrait.JERSEY:
                     case SlotPortrait.MOUTH:
                     case SlotPortrait.NOSE:
                     case SlotPortrait.EYES:
-                    case SlotPortrait.RACKET:
-                    case SlotPortrait.WRISTBAND:
-                    case SlotPortrait.BROW_PROTUBERANCE:
-                    case SlotPortrait.BEARD:
-                    case SlotPortrait.GLASSES:
+                    case SlotPortrait.TENNIS_CAP:
+                    case SlotPortrait.HEADBAND:
+                    case SlotPortrait.EARRINGS:
+                    case SlotPortrait.NECKLACE:
+                    case SlotPortrait.SUNGLASSES:
                         newListPlayerBodyPart[i] = GetBodyPartByEthnicGroup(ethnicGroup, listSlots);
                         break;
                     case SlotPortrait.HAIR_BACK:
@@ -306,7 +306,7 @@ namespace LorriTra
             }
 
             // The hair-back part is found by id by swapping "FRONT" for "BACK" in the back-head
-            // id. If no BACK_HEAD or HAIR_BACK slot is present, the index stays -1 and the
+            // id. If no HAIR_FRONT or HAIR_BACK slot is present, the index stays -1 and the
             // assignment throws.
             string modifyBackID = backColor.Replace("FRONT", "BACK");
             newListPlayerBodyPart[nbSlotBack] = GetBodyPartFromIDDico(modifyBackID);

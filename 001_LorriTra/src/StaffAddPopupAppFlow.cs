@@ -225,9 +225,9 @@ namespace LorriTra
             }
 
             Match match = null;
-            // Mitte is only a placeholder; an unparseable category from the URL yields no match at
+            // TENNIS_COACH is only a placeholder; an unparseable category from the URL yields no match at
             // all.
-            StaffCategory staffCategory = StaffCategory.Mitte;
+            StaffCategory staffCategory = StaffCategory.TENNIS_COACH;
             if (IsURLMatching(request.baseURL, out match) && match.Groups["staffCategory"] != null)
             {
                 try

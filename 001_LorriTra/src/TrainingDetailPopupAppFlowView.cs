@@ -355,7 +355,7 @@ namespace LorriTra
 
 			// When refreshCommunityOfferAndClear is false (cache-updated path), the offer is read
 			// without refreshing or clearing it.
-			float priceReduction = CommunityGiftManager.Instance.GetPriceReductionBonus(CommunityGift.CommunityGiftType.SOFT_COST, StaffCategory.Training, startableTrainingClass.category, refreshCommunityOfferAndClear);
+			float priceReduction = CommunityGiftManager.Instance.GetPriceReductionBonus(CommunityGift.CommunityGiftType.SOFT_COST, StaffCategory.NONE, startableTrainingClass.category, refreshCommunityOfferAndClear);
 			// The discount is a fraction. For example, a cost of 250 with a reduction of 0.2 gives
 			// Round(200) = 200.
 			int softCurrencyCostValueWithReduction = global::Util.Round(startableTrainingClass.softCurrencyCost * (1f - priceReduction));

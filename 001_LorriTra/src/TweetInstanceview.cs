@@ -142,8 +142,8 @@ public override void DoPerformUpdate()
                 // Each player part in one of these jersey slots is replaced by every default part
                 // for that slot. If there is no default for a slot, that slot is left out
                 // entirely.
-                List<SlotPortrait> elementToSetDefault = new List<SlotPortrait> { SlotPortrait.lowerHandJersey, SlotPortrait.lowerJersey, SlotPortrait.upperHandJersey,
-                                                                                    SlotPortrait.upperJersey, SlotPortrait.collar };
+                List<SlotPortrait> elementToSetDefault = new List<SlotPortrait> { SlotPortrait.HEADBAND, SlotPortrait.JERSEY, SlotPortrait.TENNIS_CAP,
+                                                                                    SlotPortrait.SUNGLASSES, SlotPortrait.MASK };
                 foreach (PlayerBodyPart element in dataPlayer)
                 {
                     if (element != null)
@@ -166,7 +166,7 @@ public override void DoPerformUpdate()
 
                 // The jersey shape is forced after SetNewBodyParts, so the body-part list does not
                 // override it.
-                p.ForceSetSprite(Sprites.GetSprite("ID_PLAYER_BROADCASTER_JERSEY_1_SHAPE_0"), SlotPortrait.jerseyInformationShape);
+                p.ForceSetSprite(Sprites.GetSprite("ID_PLAYER_BROADCASTER_JERSEY_1_SHAPE_0"), SlotPortrait.JERSEY);
 
                 if (m_Broadcast != null)
 				{
@@ -174,7 +174,7 @@ public override void DoPerformUpdate()
                     // with the index clamped at 0 when the mouth is the first child.
                     foreach (Transform t in p.transform)
                     {
-                        if(t.GetComponent<PlayerSlotIdentifier>() != null && t.GetComponent<PlayerSlotIdentifier>().bodyPart == SlotPortrait.mouth)
+                        if(t.GetComponent<PlayerSlotIdentifier>() != null && t.GetComponent<PlayerSlotIdentifier>().bodyPart == SlotPortrait.MOUTH)
                         {
                             m_Broadcast.transform.SetParent(p.transform);
                             int siblingIndex = t.GetSiblingIndex() - 1;

@@ -550,7 +550,11 @@ namespace LorriTra.DataModel
     PSYCHOLOGIST = 8,
     
     [ProtoEnum(Name=@"DOCTOR", Value=16)]
-    DOCTOR = 16
+    DOCTOR = 16,
+    
+    /// <summary>No category, the empty set of flags; callers use it for "any category".</summary>
+    [ProtoEnum(Name=@"NONE", Value=0)]
+    NONE = 0
   }
   
 	[ProtoContract(Name=@"StaffContractEconomicsType")]

@@ -520,7 +520,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 
         LorriTra.DataModel.StaffCategory local40 = instance.staffCategoryType;
         // Keyboard is the omitted default. The wire numbers are powers of two (1, 2, 4, 8, 16).
-        // Only these five members have one, so any other value, a bitwise combination included,
+        // Only these five members and NONE (0) have one, so any other value, a bitwise combination included,
         // throws below.
         if (local40 != LorriTra.DataModel.StaffCategory.TENNIS_COACH)
         {
@@ -546,6 +546,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             else if (local41 == LorriTra.DataModel.StaffCategory.DOCTOR)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(16, dest);
+            }
+            else if (local41 == LorriTra.DataModel.StaffCategory.NONE)
+            {
+                ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             }
             else
             {

@@ -148,6 +148,9 @@ public sealed partial class ProtoSerializer : TypeModel
                         case 16:
                             staffCategory = StaffCategory.DOCTOR;
                             break;
+                        case 0:
+                            staffCategory = StaffCategory.NONE;
+                            break;
                         default:
                             source.ThrowEnumException(typeof(StaffCategory), num);
                             break;

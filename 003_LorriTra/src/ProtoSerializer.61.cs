@@ -116,6 +116,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.WriteInt32(8, dest);
 			else if (tmp25 == LorriTra.DataModel.StaffCategory.DOCTOR)
 				ProtoBuf.ProtoWriter.WriteInt32(16, dest);
+			else if (tmp25 == LorriTra.DataModel.StaffCategory.NONE)
+				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			else ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp25);
 		}
 		int tmp26 = obj.contractWeekDuration;
@@ -380,8 +382,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(obj, source);
 				}
 				int tmp11 = source.ReadInt32();
-				// Only the five single power-of-two codes are accepted. Anything else, including
-				// 0, throws.
+				// Only the five single power-of-two codes and 0 (NONE) are accepted. Anything else
+				// throws.
 				if (tmp11 == 1)
 					tmp13 = LorriTra.DataModel.StaffCategory.TENNIS_COACH;
 				else if (tmp11 == 2)
@@ -392,6 +394,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					tmp13 = LorriTra.DataModel.StaffCategory.PSYCHOLOGIST;
 				else if (tmp11 == 16)
 					tmp13 = LorriTra.DataModel.StaffCategory.DOCTOR;
+				else if (tmp11 == 0)
+					tmp13 = LorriTra.DataModel.StaffCategory.NONE;
 				else source.ThrowEnumException(typeof(LorriTra.DataModel.StaffCategory), tmp11);
 				LorriTra.DataModel.StaffCategory tmp15 = tmp13;
 				obj.category = tmp15;

@@ -219,6 +219,9 @@ public sealed partial class ProtoSerializer :
         case LorriTra.DataModel.StaffCategory.DOCTOR:
           ProtoWriter.WriteInt32(16, dest);
           break;
+        case LorriTra.DataModel.StaffCategory.NONE:
+          ProtoWriter.WriteInt32(0, dest);
+          break;
         default:
           ProtoWriter.ThrowEnumException(dest, (object) obj.category);
           break;
@@ -326,7 +329,7 @@ public sealed partial class ProtoSerializer :
         case 4:
           if (obj == null)
             ProtoReader.NoteObject((object) (obj = new LorriTra.DataModel.StaffInstance()), source);
-          // Accepts 1, 2, 4, 8 and 16. Zero and any other value are rejected.
+          // Accepts 1, 2, 4, 8, 16 and 0 (NONE). Any other value is rejected.
           int i2 = source.ReadInt32();
           switch (i2)
           {
@@ -344,6 +347,9 @@ public sealed partial class ProtoSerializer :
               break;
             case 16:
               category = LorriTra.DataModel.StaffCategory.DOCTOR;
+              break;
+            case 0:
+              category = LorriTra.DataModel.StaffCategory.NONE;
               break;
             default:
               source.ThrowEnumException(typeof (LorriTra.DataModel.StaffCategory), i2);

@@ -2074,7 +2074,7 @@ namespace LorriTra.DataModelView
 					staffInstance.staffClass.level,
 					staffInstance.staffClass.salaryPercent,
 					staffInstance.staffClass.hiringDuration,
-					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2186,7 +2186,7 @@ namespace LorriTra.DataModelView
 						negotiationDurationRemainingInMinutes,
 						mStaffInstance.staffClass.contractSCCost,
 						result.requiredHardCurrencyAmount,
-						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2207,7 +2207,7 @@ namespace LorriTra.DataModelView
 						mStaffInstance.staffClass.category.ToString(),
 						mStaffInstance.staffClass.level,
 						mStaffInstance.staffClass.hiringDuration,
-						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2260,7 +2260,7 @@ namespace LorriTra.DataModelView
 						mStaffInstance.weekLeft,
 						result.requiredSoftCurrencyAmount,
 						0,
-						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2362,7 +2362,7 @@ namespace LorriTra.DataModelView
 						mStaffInstance.weekLeft,
 						result.requiredSoftCurrencyAmount,
 						0,
-						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2967,7 +2967,7 @@ namespace LorriTra.DataModelView
 			{
 				// init the map with default data
 				Dictionary<LorriTra.DataModel.StaffCategory, string> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, string> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, "Staff - Coach: ");
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, "Staff - Coach: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, "Staff - Fitness Trainer: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, "Staff - Masseur: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, "Staff - Psychologist: ");
@@ -2986,7 +2986,7 @@ namespace LorriTra.DataModelView
 				}
 				
 				string staffData = string.Empty;
-				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.HEAD_COACH] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.HEAD_COACH)+")<br/>\n";
+				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.TENNIS_COACH] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.TENNIS_COACH)+")<br/>\n";
 				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.FITNESS_TRAINER] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER)+")<br/>\n";
 				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.MASSEUR] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.MASSEUR)+")<br/>\n";
 				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.PSYCHOLOGIST] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST)+")<br/>\n";
@@ -2999,7 +2999,7 @@ namespace LorriTra.DataModelView
 			{
 				// init the map with default data
 				Dictionary<LorriTra.DataModel.StaffCategory, string> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, string> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, "Coach: ");
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, "Coach: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, "Fitness Trainer: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, "Masseur: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, "Psychologist: ");
@@ -3017,7 +3017,7 @@ namespace LorriTra.DataModelView
 				}
 				
 				string staffData = string.Empty;
-				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.HEAD_COACH] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.HEAD_COACH)+")";
+				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.TENNIS_COACH] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.TENNIS_COACH)+")";
 				staffData += " ▮ "+staffCategoryMap[LorriTra.DataModel.StaffCategory.FITNESS_TRAINER] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER)+")";
 				staffData += " ▮ "+staffCategoryMap[LorriTra.DataModel.StaffCategory.MASSEUR] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.MASSEUR)+")";
 				staffData += " ▮ "+staffCategoryMap[LorriTra.DataModel.StaffCategory.PSYCHOLOGIST] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST)+")";
@@ -3029,7 +3029,7 @@ namespace LorriTra.DataModelView
 			public int GetCategoryStaffNumberOfMinStaffLevel(int staffLevel)
 			{
 				Dictionary<LorriTra.DataModel.StaffCategory, int> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, int> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, 0);
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, 0);
@@ -3059,7 +3059,7 @@ namespace LorriTra.DataModelView
 			public Dictionary<LorriTra.DataModel.StaffCategory, StaffInstance> GetStaffInstanceEachCategoryWithLevel(int staffLevel)
 			{
 				Dictionary<LorriTra.DataModel.StaffCategory, StaffInstance> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, StaffInstance> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, null);
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, null);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, null);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, null);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, null);
@@ -3080,7 +3080,7 @@ namespace LorriTra.DataModelView
 			public int GetCategoryStaffNumberOfExactStaffLevel(int staffLevel)
 			{
 				Dictionary<LorriTra.DataModel.StaffCategory, int> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, int> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, 0);
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, 0);

@@ -81,11 +81,11 @@ namespace LorriTra.DataModelView
 
         /// <summary>
         /// Every accessor returns a default when IsValid() fails: empty string, 0, false, or
-        /// StaffCategory.UPSTREAM_NONE. The two bonus ids return null instead.
+        /// StaffCategory.NONE. The two bonus ids return null instead.
         /// </summary>
         public string staffClassId { get { return IsValid() ? m_Source.staffClassId : string.Empty; } }
         public int level { get { return IsValid() ? m_Source.level : 0; } }
-        public StaffCategory category { get { return IsValid() ? m_Source.category : StaffCategory.UPSTREAM_NONE; } }
+        public StaffCategory category { get { return IsValid() ? m_Source.category : StaffCategory.NONE; } }
         /// <summary>
         /// Exposed as hiringDuration but read from the source's negociationTime field.
         /// </summary>

@@ -40,9 +40,9 @@ namespace LorriTra.DataModelView
 
         public StaffCategory category
         {
-            // Physio is only the fallback for an invalid record, so it cannot be told apart from a
-            // real Physio here.
-            get { return IsValid() ? m_Source.category : StaffCategory.Physio; }
+            // DOCTOR is only the fallback for an invalid record, so it cannot be told apart from a
+            // real DOCTOR here.
+            get { return IsValid() ? m_Source.category : StaffCategory.DOCTOR; }
         }
 
         public StaffClass staffClass
@@ -186,8 +186,8 @@ namespace LorriTra.DataModelView
                 var playerProfile = PlayerHelpers.GetManagedPlayerProfile();
                 // Both analytics events read staff counts before SetAsHired, so the newly hired
                 // staff is counted by its pre-hire status.
-                AppAnalytics.StaffNegoCompletedWithTime(PlayerHelpers.GetTimeCompletionContext(hiringEnd), staffClass.staffClassId, staffClass._source.lastName, staffClass._source.countryCode, staffClass.category.ToString(), staffClass.level, staffClass.salaryPercent, staffClass.hiringDuration, playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Trainer), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Coach), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Agent), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Masseur), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Physio), playerProfile.inventory.experienceLevel, playerProfile._source.gameplay.rank, AppAnalytics.GetTennisLevelAnalytics(), playerProfile._source.gameplay.energy, playerProfile.inventory.softCurrency, playerProfile.inventory.hardCurrency, PlayerHelpers.GetTotalTimePlayedInHours(), PlayerHelpers.GetCalendarTimePlayedInDays());
-                AppAnalytics.StaffNegoCompleted(staffClass.staffClassId, staffClass._source.lastName, staffClass._source.countryCode, staffClass.category.ToString(), staffClass.level, staffClass.hiringDuration, playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Trainer), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Coach), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Agent), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Masseur), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.Physio), playerProfile.inventory.experienceLevel, playerProfile._source.gameplay.rank, AppAnalytics.GetTennisLevelAnalytics(), playerProfile._source.gameplay.energy, playerProfile.inventory.softCurrency, playerProfile.inventory.hardCurrency, PlayerHelpers.GetTotalTimePlayedInHours(), PlayerHelpers.GetCalendarTimePlayedInDays());
+                AppAnalytics.StaffNegoCompletedWithTime(PlayerHelpers.GetTimeCompletionContext(hiringEnd), staffClass.staffClassId, staffClass._source.lastName, staffClass._source.countryCode, staffClass.category.ToString(), staffClass.level, staffClass.salaryPercent, staffClass.hiringDuration, playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.TENNIS_COACH), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.FITNESS_TRAINER), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.MASSEUR), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.PSYCHOLOGIST), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.DOCTOR), playerProfile.inventory.experienceLevel, playerProfile._source.gameplay.rank, AppAnalytics.GetTennisLevelAnalytics(), playerProfile._source.gameplay.energy, playerProfile.inventory.softCurrency, playerProfile.inventory.hardCurrency, PlayerHelpers.GetTotalTimePlayedInHours(), PlayerHelpers.GetCalendarTimePlayedInDays());
+                AppAnalytics.StaffNegoCompleted(staffClass.staffClassId, staffClass._source.lastName, staffClass._source.countryCode, staffClass.category.ToString(), staffClass.level, staffClass.hiringDuration, playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.TENNIS_COACH), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.FITNESS_TRAINER), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.MASSEUR), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.PSYCHOLOGIST), playerProfile.inventory.GetStaffCountOfCategory(StaffCategory.DOCTOR), playerProfile.inventory.experienceLevel, playerProfile._source.gameplay.rank, AppAnalytics.GetTennisLevelAnalytics(), playerProfile._source.gameplay.energy, playerProfile.inventory.softCurrency, playerProfile.inventory.hardCurrency, PlayerHelpers.GetTotalTimePlayedInHours(), PlayerHelpers.GetCalendarTimePlayedInDays());
 
                 SetAsHired();
                 SetJustUnlocked(true);

@@ -346,9 +346,9 @@ namespace LorriTra.DataModelView
 
 			public StaffCategory category
 			{
-				// An invalid requirement reports Physio, which cannot be told apart from a real
-				// Physio requirement.
-				get { return IsValid() ? m_Source.staffCategory : StaffCategory.Physio; }
+				// An invalid requirement reports DOCTOR, which cannot be told apart from a real
+				// DOCTOR requirement.
+				get { return IsValid() ? m_Source.staffCategory : StaffCategory.DOCTOR; }
 			}
 		}
 

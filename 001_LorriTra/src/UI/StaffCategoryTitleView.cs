@@ -25,7 +25,7 @@ namespace LorriTra.UI
         public override void DoPerformUpdate()
         {
             // For the None category the text is left unchanged.
-            if (value != DataModel.StaffCategory.None)
+            if (value != DataModel.StaffCategory.NONE)
             {
                 bool isBankExtraItem = false;
 

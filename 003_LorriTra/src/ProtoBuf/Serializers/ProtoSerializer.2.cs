@@ -140,6 +140,9 @@
                     case LorriTra.DataModel.StaffCategory.DOCTOR:
                         ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
                         break;
+                    case LorriTra.DataModel.StaffCategory.NONE:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+                        break;
                     default:
                         ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmpEnumVal5);
                         break;
@@ -183,6 +186,9 @@
                                 break;
                             case 16:
                                 value.staffCategory = LorriTra.DataModel.StaffCategory.DOCTOR;
+                                break;
+                            case 0:
+                                value.staffCategory = LorriTra.DataModel.StaffCategory.NONE;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(LorriTra.DataModel.StaffCategory), tmpEnumVal3);
