@@ -250,7 +250,7 @@ namespace LorriTra
             // is cleared.
             if (campaignLists.Count <= 0)
             {
-                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.ZT_BankChestCampaignBtn);
+                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.BankHeaderChestNotification);
             }
         }
         

@@ -504,7 +504,7 @@ public class DiscountBankManager {
         if (!this.CheckTimeNotification(discountCampaign)) {
             return false;
         }
-        bool seeAllNews = InGameNotificationManager.Instance.GetNotificationDisplayCount(InGameNotificationZoneType.See_All_News) > 0;
+        bool seeAllNews = InGameNotificationManager.Instance.GetNotificationDisplayCount(InGameNotificationZoneType.BankWorldmapButton) > 0;
         switch (discountCampaign.worldMapNotificationType) {
         case 0:
             return false;

@@ -12,12 +12,12 @@ namespace LorriTra
             //Add notification
             if (PersistentData.Instance.currentSettingsTab != SettingsTab.GameOptions)
             {
-                InGameNotificationManager.Instance.AddNotification(LorriTra.DataModel.InGameNotificationZoneType.GameOptionsTab);
+                InGameNotificationManager.Instance.AddNotification(LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameOptions);
             }
 
             if (PersistentData.Instance.currentSettingsTab != SettingsTab.GameSave)
             { 
-                InGameNotificationManager.Instance.AddNotification(LorriTra.DataModel.InGameNotificationZoneType.GameSaveTab);
+                InGameNotificationManager.Instance.AddNotification(LorriTra.DataModel.InGameNotificationZoneType.SettingsTabGameSave);
             }
         }
     }

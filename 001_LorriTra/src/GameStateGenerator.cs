@@ -396,7 +396,7 @@ namespace LorriTra {
 				}
 				// Queue capacity is taken from the skill value rounded to the nearest whole
 				// number; for example, 2.6 gives 3.
-				player.inventory.trainingQueueCapacity = (int)Math.Round(player.skills[SkillType.TRAINING_QUEUE_B_MAX]);
+				player.inventory.trainingQueueCapacity = (int)Math.Round(player.skills[SkillType.HardWorker]);
 			}
 
 			if(m_Builder != null && m_Builder.playerBuilder != null && m_Builder.playerBuilder.overrideRankForSkillGeneration) {

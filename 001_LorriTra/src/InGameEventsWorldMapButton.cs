@@ -108,9 +108,9 @@ namespace LorriTra
                         // game state; an alert already showing is not duplicated.
                         if (Game.currentGameState != null && !Game.currentGameState.inGameEventNotificationOnWorldMapDuringWarningSeen)
                         {                            
-                            if (InGameNotificationManager.Instance.GetNotificationDisplayCount(InGameNotificationZoneType.IN_GAME_EVENT_PAGE) == 0)
+                            if (InGameNotificationManager.Instance.GetNotificationDisplayCount(InGameNotificationZoneType.InGameEventButtonWorldMap) == 0)
                             {
-                                InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.IN_GAME_EVENT_PAGE, notify: true);
+                                InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.InGameEventButtonWorldMap, notify: true);
                             }
 
                             Game.currentGameState.inGameEventNotificationOnWorldMapDuringWarningSeen = true;
@@ -138,9 +138,9 @@ namespace LorriTra
                         {
                             if (Game.currentGameState != null && !Game.currentGameState.inGameEventNotificationOnWorldMapDuringEndingSeen)
                             {
-                                if (InGameNotificationManager.Instance.GetNotificationDisplayCount(InGameNotificationZoneType.IN_GAME_EVENT_PAGE) == 0)
+                                if (InGameNotificationManager.Instance.GetNotificationDisplayCount(InGameNotificationZoneType.InGameEventButtonWorldMap) == 0)
                                 {
-                                    InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.IN_GAME_EVENT_PAGE, notify: true);
+                                    InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.InGameEventButtonWorldMap, notify: true);
                                 }
 
                                 Game.currentGameState.inGameEventNotificationOnWorldMapDuringEndingSeen = true;

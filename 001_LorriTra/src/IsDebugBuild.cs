@@ -771,8 +771,8 @@ namespace LorriTra
 
         public void NotifyMailbox()
         {
-            InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.MAILBOX,2, true);
-            InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.MAIN_MENU_NEW_EXPERIENCE,1, true);
+            InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.HelpshiftMailBoxNotification,2, true);
+            InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.HelpshiftNotification,1, true);
         }
 
         public void IapForceClear()

@@ -435,8 +435,8 @@ namespace LorriTra
 			// count does not pile up across calls.
 			if (PersistentData.Instance.MustDownloadPersistentSprites)
 			{
-				InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.DownloadSpritesButton, true);
-				InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.DownloadSpritesButton, 1, true);
+				InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.SettingsDownloadPersistentAssets, true);
+				InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.SettingsDownloadPersistentAssets, 1, true);
 			}
 		}
 

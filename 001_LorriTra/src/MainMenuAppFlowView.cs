@@ -187,11 +187,11 @@ namespace LorriTra
             {
                 // A pending recommendation for either chest type raises the gift badge; with
                 // neither, the badge is cleared.
-                InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.Menu_Gift, 1);
+                InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.RegChestRecommendationNotification, 1);
             }
             else
             {
-                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.Menu_Gift);
+                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.RegChestRecommendationNotification);
             }
         }
 

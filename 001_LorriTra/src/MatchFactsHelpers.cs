@@ -206,10 +206,10 @@ public class MatchFactsHelpers{
 		m_PlayerTrainingTechnique = 		FindSkillByIDPlayer(profileContext, playerSkills[SkillType.Technique], SkillType.Technique);
 		m_PlayerTrainingFocus = 			FindSkillByIDPlayer(profileContext, playerSkills[SkillType.Focus], SkillType.Focus);
 		m_PlayerTrainingPressureControl = 	FindSkillByIDPlayer(profileContext, playerSkills[SkillType.PressureControl], SkillType.PressureControl);
-		m_PlayerTrainingForehand = 			FindSkillByIDPlayer(profileContext, playerSkills[SkillType.ForehandBasic], SkillType.ForehandBasic);
-		m_PlayerTrainingBackhand = 			FindSkillByIDPlayer(profileContext, playerSkills[SkillType.BackhandBasic], SkillType.BackhandBasic);
+		m_PlayerTrainingForehand = 			FindSkillByIDPlayer(profileContext, playerSkills[SkillType.Forehand], SkillType.Forehand);
+		m_PlayerTrainingBackhand = 			FindSkillByIDPlayer(profileContext, playerSkills[SkillType.Backhand], SkillType.Backhand);
 		m_PlayerTrainingPower = 			FindSkillByIDPlayer(profileContext, playerSkills[SkillType.Power], SkillType.Power);
-		m_PlayerTrainingSpeed = 			FindSkillByIDPlayer(profileContext, playerSkills[SkillType.RunningSpeed], SkillType.RunningSpeed);
+		m_PlayerTrainingSpeed = 			FindSkillByIDPlayer(profileContext, playerSkills[SkillType.Speed], SkillType.Speed);
 		m_PlayerTrainingFootwork = 			FindSkillByIDPlayer(profileContext, playerSkills[SkillType.Footwork], SkillType.Footwork);
 		m_PlayerTrainingFightingSpirit = 	FindSkillByIDPlayer(profileContext, playerSkills[SkillType.FightingSpirit], SkillType.FightingSpirit);
 		m_PlayerTrainingEagerForPlaying = 	FindSkillByIDPlayer(profileContext, playerSkills[SkillType.EagerForPlaying], SkillType.EagerForPlaying);
@@ -233,21 +233,21 @@ public class MatchFactsHelpers{
 		
 		m_FastestServeOpponent = PersistentData.Instance.FastestServeOpponent;
 		
-		m_GameWonPlayer = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.TotalGamesWon, playerIndex);
-		m_GameWonOpponent = GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.TotalGamesWon, opponentIndex);
+		m_GameWonPlayer = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.GameWon, playerIndex);
+		m_GameWonOpponent = GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.GameWon, opponentIndex);
 		// A missing statistic comes back as -1, so it is clamped to zero before the totals are
 		// summed.
 		m_GameWonPlayer = 			(m_GameWonPlayer <= 0) ? 0 : m_GameWonPlayer;
 		m_GameWonOpponent =			(m_GameWonOpponent <= 0) ? 0 : m_GameWonOpponent;
 		
-		m_BreakPointsWonPlayer = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.BreakPointConverted, playerIndex);
+		m_BreakPointsWonPlayer = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.BreakPointWon, playerIndex);
 		m_BreakPointsWonPlayer = 	(m_BreakPointsWonPlayer < 0) ? 0 : m_BreakPointsWonPlayer;
 		
-		m_BreakPointsWonOpponent = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.BreakPointConverted, opponentIndex);
+		m_BreakPointsWonOpponent = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.BreakPointWon, opponentIndex);
 		m_BreakPointsWonOpponent = 	(m_BreakPointsWonOpponent < 0) ? 0 : m_BreakPointsWonOpponent;
 		
-		m_BreakPointsPlayedPlayer = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.BreakPointsPlayed, playerIndex);
-		m_BreakPointsPlayedOpponent = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.BreakPointsPlayed, opponentIndex);
+		m_BreakPointsPlayedPlayer = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.BreakPointPlayed, playerIndex);
+		m_BreakPointsPlayedOpponent = 	GetMatchStatisticByID(matchLog, PlayerStatistic.StatisticType.BreakPointPlayed, opponentIndex);
 		m_BreakPointsPlayedOpponent = 	(m_BreakPointsPlayedOpponent <= 0) ? 0 : m_BreakPointsPlayedOpponent;
 		m_BreakPointsPlayedPlayer = 	(m_BreakPointsPlayedPlayer <= 0) ? 0 : m_BreakPointsPlayedPlayer;
 		
@@ -267,10 +267,10 @@ public class MatchFactsHelpers{
 		m_OpponentTrainingTechnique = 		FindSkillByID(opponentSkills, SkillType.Technique);
 		m_OpponentTrainingFocus = 			FindSkillByID(opponentSkills, SkillType.Focus);
 		m_OpponentTrainingPressureControl = FindSkillByID(opponentSkills, SkillType.PressureControl);
-		m_OpponentTrainingForehand = 		FindSkillByID(opponentSkills, SkillType.ForehandBasic);
-		m_OpponentTrainingBackhand = 		FindSkillByID(opponentSkills, SkillType.BackhandBasic);
+		m_OpponentTrainingForehand = 		FindSkillByID(opponentSkills, SkillType.Forehand);
+		m_OpponentTrainingBackhand = 		FindSkillByID(opponentSkills, SkillType.Backhand);
 		m_OpponentTrainingPower = 			FindSkillByID(opponentSkills, SkillType.Power);
-		m_OpponentTrainingSpeed = 			FindSkillByID(opponentSkills, SkillType.RunningSpeed);
+		m_OpponentTrainingSpeed = 			FindSkillByID(opponentSkills, SkillType.Speed);
 		m_OpponentTrainingFootwork = 		FindSkillByID(opponentSkills, SkillType.Footwork);
 		m_OpponentTrainingFightingSpirit = 	FindSkillByID(opponentSkills, SkillType.FightingSpirit);
 		m_OpponentTrainingEagerForPlaying = FindSkillByID(opponentSkills, SkillType.EagerForPlaying);

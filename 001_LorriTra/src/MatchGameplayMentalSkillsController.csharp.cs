@@ -49,10 +49,10 @@ namespace LorriTra
         /// </summary>
         private static readonly Dictionary<TriggerRule[], SkillType> RulesToSkills = new Dictionary<TriggerRule[], SkillType>()
             {
-                {(new[] { TriggerRule.PlayerConcedeBreak, TriggerRule.PlayerLoseSet }), SkillType.Changeup},
-                {(new[] { TriggerRule.PlayerMadeAce, TriggerRule.PlayerMadeWinnerPoint }), SkillType.Postgame},
-                {new[] { TriggerRule.PlayerReceivedNegativeConcentration }, SkillType.PreserveTactics},
-                {new[] { TriggerRule.PlayerReceivedNegativePressure }, SkillType.SpeedUp},
+                {(new[] { TriggerRule.PlayerConcedeBreak, TriggerRule.PlayerLoseSet }), SkillType.FightingSpirit},
+                {(new[] { TriggerRule.PlayerMadeAce, TriggerRule.PlayerMadeWinnerPoint }), SkillType.Momentum},
+                {new[] { TriggerRule.PlayerReceivedNegativeConcentration }, SkillType.Focus},
+                {new[] { TriggerRule.PlayerReceivedNegativePressure }, SkillType.PressureControl},
             };
 
         /// <summary>

@@ -217,10 +217,10 @@ namespace LorriTra
 
         void SetStatBreakPoint(MatchSimulator.StepLog stepLog)
         {
-            var breakPointsWonByPlayer = ComputeStat(PlayerStatistic.StatisticType.BreakPointsWon, stepLog, ProfileType.Player);
-            var breakPointsWonByOpponent = ComputeStat(PlayerStatistic.StatisticType.BreakPointsWon, stepLog, ProfileType.Opponent);
-            var breakPointsPlayedByPlayer = ComputeStat(PlayerStatistic.StatisticType.BreakPointsPlayed, stepLog, ProfileType.Player);
-            var breakPointsPlayedByOpponent = ComputeStat(PlayerStatistic.StatisticType.BreakPointsPlayed, stepLog, ProfileType.Opponent);
+            var breakPointsWonByPlayer = ComputeStat(PlayerStatistic.StatisticType.BreakPointWon, stepLog, ProfileType.Player);
+            var breakPointsWonByOpponent = ComputeStat(PlayerStatistic.StatisticType.BreakPointWon, stepLog, ProfileType.Opponent);
+            var breakPointsPlayedByPlayer = ComputeStat(PlayerStatistic.StatisticType.BreakPointPlayed, stepLog, ProfileType.Player);
+            var breakPointsPlayedByOpponent = ComputeStat(PlayerStatistic.StatisticType.BreakPointPlayed, stepLog, ProfileType.Opponent);
 
             // Shown as "won/played", e.g. 2 of 5 break points gives "2/5".
             m_BreakPointValuePlayer.text = breakPointsWonByPlayer.ToString() + "/" + breakPointsPlayedByPlayer.ToString();
@@ -229,8 +229,8 @@ namespace LorriTra
 
         void SetStatAces(MatchSimulator.StepLog stepLog)
         {
-            var acesByPlayer = ComputeStat(PlayerStatistic.StatisticType.Aces, stepLog, ProfileType.Player);
-            var acesByOpponent = ComputeStat(PlayerStatistic.StatisticType.Aces, stepLog, ProfileType.Opponent);
+            var acesByPlayer = ComputeStat(PlayerStatistic.StatisticType.Ace, stepLog, ProfileType.Player);
+            var acesByOpponent = ComputeStat(PlayerStatistic.StatisticType.Ace, stepLog, ProfileType.Opponent);
 
             m_AcesValuePlayer.text = acesByPlayer.ToString();
             m_AcesValueOpponent.text = acesByOpponent.ToString();
@@ -238,8 +238,8 @@ namespace LorriTra
 
         void SetStatDoubleFaults(MatchSimulator.StepLog stepLog)
         {
-            var doubleFaultsByPlayer = ComputeStat(PlayerStatistic.StatisticType.DoubleFaults, stepLog, ProfileType.Player);
-            var doubleFaultsByOpponent = ComputeStat(PlayerStatistic.StatisticType.DoubleFaults, stepLog, ProfileType.Opponent);
+            var doubleFaultsByPlayer = ComputeStat(PlayerStatistic.StatisticType.DoubleFault, stepLog, ProfileType.Player);
+            var doubleFaultsByOpponent = ComputeStat(PlayerStatistic.StatisticType.DoubleFault, stepLog, ProfileType.Opponent);
 
             m_DoubleFaultsValuePlayer.text = doubleFaultsByPlayer.ToString();
             m_DoubleFaultsValueOpponent.text = doubleFaultsByOpponent.ToString();
@@ -247,10 +247,10 @@ namespace LorriTra
 
         void SetStatPercentFirstServe(MatchSimulator.StepLog stepLog)
         {
-            var firstServeWonByPlayer = ComputeStat(PlayerStatistic.StatisticType.FirstServesWon, stepLog, ProfileType.Player);
-            var firstServeWonByOpponent = ComputeStat(PlayerStatistic.StatisticType.FirstServesWon, stepLog, ProfileType.Opponent);
-            var firstServeIPlayedByPlayer= ComputeStat(PlayerStatistic.StatisticType.FirstServesIPlayed, stepLog, ProfileType.Player);
-            var firstServeIPlayedByOpponent= ComputeStat(PlayerStatistic.StatisticType.FirstServesIPlayed, stepLog, ProfileType.Opponent);
+            var firstServeWonByPlayer = ComputeStat(PlayerStatistic.StatisticType.FirstServeWon, stepLog, ProfileType.Player);
+            var firstServeWonByOpponent = ComputeStat(PlayerStatistic.StatisticType.FirstServeWon, stepLog, ProfileType.Opponent);
+            var firstServeIPlayedByPlayer= ComputeStat(PlayerStatistic.StatisticType.FirstServe, stepLog, ProfileType.Player);
+            var firstServeIPlayedByOpponent= ComputeStat(PlayerStatistic.StatisticType.FirstServe, stepLog, ProfileType.Opponent);
 
 
             // Example: 12 of 20 gives "60 %". With zero first serves played the float division

@@ -111,7 +111,7 @@ namespace LorriTra
 
         public void EnableVisualIndication()
         {
-            InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.FakeChest, 1, true);
+            InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.RegChestRecommendationNotification, 1, true);
 
             m_VisualIndicationEnabled = true;
 
@@ -203,7 +203,7 @@ namespace LorriTra
             {
                 m_PopupEnabled = false;
                 m_VisualIndicationEnabled = false;
-                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.FakeChest, true);
+                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.RegChestRecommendationNotification, true);
             }
         }
     }

@@ -204,15 +204,15 @@ namespace LorriTra
             // The first zone holding pending notifications picks the opening tab, in the order
             // options, save, support. With none, m_TargetTab keeps its earlier value, so the last
             // chosen tab is reopened.
-            if ( InGameNotificationManager.Instance.GetNotificationDisplayCount (InGameNotificationZoneType.GAME_OPTIONS) >0)
+            if ( InGameNotificationManager.Instance.GetNotificationDisplayCount (InGameNotificationZoneType.SettingsTabGameOptions) >0)
             {
                 m_TargetTab = SettingsTab.GameOptions;
             }
-            else if ( InGameNotificationManager.Instance.GetNotificationDisplayCount (InGameNotificationZoneType.GAME_SAVE) >0)
+            else if ( InGameNotificationManager.Instance.GetNotificationDisplayCount (InGameNotificationZoneType.SettingsTabGameSave) >0)
             {
                 m_TargetTab = SettingsTab.GameSave;
             }
-            else if (InGameNotificationManager.Instance.GetNotificationDisplayCount (InGameNotificationZoneType.CUSTOMER_SUPPORT) >0)
+            else if (InGameNotificationManager.Instance.GetNotificationDisplayCount (InGameNotificationZoneType.SettingsTabCustomerSupport) >0)
             {
                 m_TargetTab = SettingsTab.CustomerSupport;
             }
@@ -568,7 +568,7 @@ namespace LorriTra
 				
 				m_TargetTab=SettingsTab.GameOptions;
 				PersistentData.Instance.currentSettingsTab=SettingsTab.GameOptions;
-                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.GAME_OPTIONS, true);
+                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.SettingsTabGameOptions, true);
 			}
 		}
 
@@ -594,7 +594,7 @@ namespace LorriTra
 
                 m_TargetTab = SettingsTab.GameSave;
                 PersistentData.Instance.currentSettingsTab = SettingsTab.GameSave;
-                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.GAME_SAVE,true);
+                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.SettingsTabGameSave,true);
             }
         }
 
@@ -618,13 +618,13 @@ namespace LorriTra
                 m_TargetTab = SettingsTab.CustomerSupport;
                 PersistentData.Instance.currentSettingsTab = SettingsTab.CustomerSupport;
 
-                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.CUSTOMER_SUPPORT, true);
+                InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.SettingsTabCustomerSupport, true);
 
                 // The first visit to this tab also clears the country privacy notification.
                 if (Game.currentGameState != null && !Game.currentGameState.hasSeenDataPrivacySettings)
                 {
                     Game.currentGameState.hasSeenDataPrivacySettings = true;
-                    InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.COUNTRY_PRIVACY, true);
+                    InGameNotificationManager.Instance.ResetNotification(InGameNotificationZoneType.SettingsDataPrivacySettings, true);
                 }
             }
         }

@@ -106,7 +106,7 @@ namespace LorriTra
 		/// <summary>
 		/// Skill types listed here count toward tennis level impact.
 		/// </summary>
-		public static readonly SkillType[] TennisLevelImpactSkills = new SkillType[] { SkillType.Endurance, SkillType.Racket_String_Tension, SkillType.Shoes_Traction, SkillType.Racket_Head_MaxSize, SkillType.Racket_Head_Balance, SkillType.Service, SkillType.Energy, SkillType.Racket_Grip_Shape, SkillType.TennisLevel, SkillType.Racket_Head_Weight, SkillType.Defense, SkillType.DQI, SkillType.Groundstroke_Reach, SkillType.VolleyResistance, SkillType.VolleyAttack };
+		public static readonly SkillType[] TennisLevelImpactSkills = new SkillType[] { SkillType.Endurance, SkillType.Technique, SkillType.Footwork, SkillType.Forehand, SkillType.Backhand, SkillType.Serve, SkillType.Explosiveness, SkillType.Return, SkillType.Momentum, SkillType.Power, SkillType.FightingSpirit, SkillType.Focus, SkillType.Speed, SkillType.PressureControl, SkillType.Volley };
 
 		public const string EVENT_TYPE_ACE = "Ace";
 	    public const string EVENT_TYPE_DOUBLEFAULT = "DoubleFault";

@@ -1724,7 +1724,7 @@ namespace LorriTra.DataModelView
 				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)
 				{
 					float energyRegenFactor = GetSkill(
-						LorriTra.DataModel.SkillType.EnergyRegenFactor,
+						LorriTra.DataModel.SkillType.Recovery,
 						skillContext,
 						additionalTrainingClasses);
 					
@@ -1765,7 +1765,7 @@ namespace LorriTra.DataModelView
 
 
 					float energyLossImpact = GetSkill(
-						LorriTra.DataModel.SkillType.EnergyLossImpact,
+						LorriTra.DataModel.SkillType.Endurance,
 						skillContext,
 						additionalTrainingClasses);
 
@@ -1800,7 +1800,7 @@ namespace LorriTra.DataModelView
 
 
 					float energyLossImpact = GetSkill(
-						LorriTra.DataModel.SkillType.EnergyLossImpact,
+						LorriTra.DataModel.SkillType.Endurance,
 						skillContext,
 						additionalTrainingClasses);
 
@@ -1851,7 +1851,7 @@ namespace LorriTra.DataModelView
 					}
 
 					float energyLossImpact = playerProfileManaged.inventory.GetSkill(
-							LorriTra.DataModel.SkillType.EnergyLossImpact,
+							LorriTra.DataModel.SkillType.Endurance,
 							SkillContext.Training,
 							null);
 

@@ -489,11 +489,11 @@ namespace LorriTra.Tennis
 
         private static void LogGameStatistics(MatchSimulator.State state, PointLog lastPointLog, GameLog lastGameLog, bool isTieBreak, TennisRules rules)
         {
-            //BreakPointServed
+            //BreakPointPlayed
             if (!isTieBreak && (lastPointLog.pointType & LorriTra.DataModel.PointLog.PointType.BreakPoint) != 0)
             {
                 // Break points are counted for the receiver only and never in a tie-break.
-                lastGameLog.playerStatistics[state.receiverIndex, PlayerStatistic.StatisticType.BreakPointServed]++;
+                lastGameLog.playerStatistics[state.receiverIndex, PlayerStatistic.StatisticType.BreakPointPlayed]++;
                 //BreakPointWon
                 if (lastPointLog.winningPlayerIndex == state.receiverIndex)
                 {
@@ -503,10 +503,10 @@ namespace LorriTra.Tennis
 
             if (!isTieBreak)
             {
-                //GamePlayed
+                //NormalPointPlayed
                 for (int i = 0; i < state.players.Count; ++i)
                 {
-                    lastGameLog.playerStatistics[i, PlayerStatistic.StatisticType.GamePlayed]++;
+                    lastGameLog.playerStatistics[i, PlayerStatistic.StatisticType.NormalPointPlayed]++;
                 }
             }
 
@@ -521,20 +521,20 @@ namespace LorriTra.Tennis
             // Per-game statistics are counted only on the game's first point.
             if (lastGameLog.pointCount == 0)
             {
-                var statsType = isTieBreak ? PlayerStatistic.StatisticType.TieBreakServerServed : PlayerStatistic.StatisticType.NormalServerServed;
+                var statsType = isTieBreak ? PlayerStatistic.StatisticType.TieBreakGamePlayed : PlayerStatistic.StatisticType.NormalGamePlayed;
                 for (int i = 0; i < state.players.Count; ++i)
                 {
                     lastGameLog.playerStatistics[i, statsType]++;
                 }
-                // TieBreakServer is counted on every game's first point, including normal games.
-                lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.TieBreakServer]++;
+                // NormalGameServed is counted on every game's first point, tie-breaks included.
+                lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.NormalGameServed]++;
             }
 
-            lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.PointServed]++;
+            lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.Serve]++;
 
             if (!isTieBreak)
             {
-                lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.GameServed]++;
+                lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.ServeWithoutTieBreak]++;
             }
 
             switch (lastPointLog.serviceResult)
@@ -548,19 +548,19 @@ namespace LorriTra.Tennis
                 case ServiceResult.FirstIn:
                     // FirstIn counts as both an attempt and a success; SecondIn counts as an
                     // attempt and a failure.
-                    lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.FirstServiceSuccessed]++;
-                    lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.FirstServiceAttempt]++;
+                    lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.FirstServe]++;
+                    lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.NormalServes]++;
                     if (state.serverIndex == lastPointLog.winningPlayerIndex)
                     {
-                        lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.FirstServicePointWon]++;
+                        lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.FirstServeWon]++;
                     }
                     break;
                 case ServiceResult.SecondIn:
-                    lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.FirstServiceAttempt]++;
-                    lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.FirstServiceFailed]++;
+                    lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.NormalServes]++;
+                    lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.SecondServe]++;
                     if (state.serverIndex == lastPointLog.winningPlayerIndex)
                     {
-                        lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.SecondServicePointWon]++;
+                        lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.SecondServeWon]++;
                     }
                     break;
                 default:

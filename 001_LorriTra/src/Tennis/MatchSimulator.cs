@@ -432,38 +432,38 @@ namespace LorriTra.Tennis {
                             PlayerStatistic.StatisticType statisticType;
                             PlayerStatistics statistics;
                             // Enum.Parse throws on an id that is not a statistic name. The catch
-                            // counts such points as won rallies.
+                            // counts such points as basic points won.
                             try {
                                 statisticType = (PlayerStatistic.StatisticType) Enum.Parse(
                                     typeof(PlayerStatistic.StatisticType), m_LastPointLog.pointWonTypeId);
                                 switch (statisticType) {
-                                    case PlayerStatistic.StatisticType.Ace1st:
-                                    case PlayerStatistic.StatisticType.Ace2nd:
-                                    case PlayerStatistic.StatisticType.Ace3rd:
-                                    case PlayerStatistic.StatisticType.Ace4th:
-                                        // An ace credits the winning server with one service and
-                                        // one count of the specific ace kind.
+                                    case PlayerStatistic.StatisticType.WinnerForehand:
+                                    case PlayerStatistic.StatisticType.WinnerBackhand:
+                                    case PlayerStatistic.StatisticType.WinnerVolley:
+                                    case PlayerStatistic.StatisticType.WinnerDropshot:
+                                        // A winner credits the point winner with one winner point and
+                                        // one count of the specific winner kind.
                                         log.gameLog.playerStatistics[
                                                 log.pointLog.winningPlayerIndex,
-                                                PlayerStatistic.StatisticType.ServiceCounter] = (statistics =
+                                                PlayerStatistic.StatisticType.WinnerPoint] = (statistics =
                                                 log.gameLog.playerStatistics)[log.pointLog.winningPlayerIndex,
-                                            PlayerStatistic.StatisticType.ServiceCounter] + 1;
+                                            PlayerStatistic.StatisticType.WinnerPoint] + 1;
                                         log.gameLog.playerStatistics[
                                                 log.pointLog.winningPlayerIndex, statisticType] =
                                             statistics[
                                                 log.pointLog.winningPlayerIndex, statisticType] + 1;
                                         break;
-                                    case PlayerStatistic.StatisticType.Tiki1st:
-                                    case PlayerStatistic.StatisticType.Tiki2nd:
-                                    case PlayerStatistic.StatisticType.Tiki3rd:
-                                    case PlayerStatistic.StatisticType.Tiki4th:
-                                        // A TikiTaka result is credited to the player who lost the
-                                        // point, raising both the receiving counter and the tiki
+                                    case PlayerStatistic.StatisticType.UnforcedErrorForehand:
+                                    case PlayerStatistic.StatisticType.UnforcedErrorBackhand:
+                                    case PlayerStatistic.StatisticType.UnforcedErrorVolley:
+                                    case PlayerStatistic.StatisticType.UnforcedErrorDropshot:
+                                        // An unforced error is credited to the player who lost the
+                                        // point, raising both the unforced error counter and the error
                                         // kind.
                                         log.gameLog.playerStatistics[otherPlayerIndex,
-                                                PlayerStatistic.StatisticType.ReceivingCounter] = (statistics =
+                                                PlayerStatistic.StatisticType.UnforcedError] = (statistics =
                                                 log.gameLog.playerStatistics)[otherPlayerIndex,
-                                            PlayerStatistic.StatisticType.ReceivingCounter] + 1;
+                                            PlayerStatistic.StatisticType.UnforcedError] + 1;
                                         log.gameLog.playerStatistics[otherPlayerIndex, statisticType] =
                                             statistics[
                                                 otherPlayerIndex, statisticType] + 1;
@@ -471,17 +471,17 @@ namespace LorriTra.Tennis {
                                     default:
                                         log.gameLog.playerStatistics[
                                                 log.pointLog.winningPlayerIndex,
-                                                PlayerStatistic.StatisticType.WonRallies] = (statistics =
+                                                PlayerStatistic.StatisticType.BasicPointWon] = (statistics =
                                                 log.gameLog.playerStatistics)[log.pointLog.winningPlayerIndex,
-                                            PlayerStatistic.StatisticType.WonRallies] + 1;
+                                            PlayerStatistic.StatisticType.BasicPointWon] + 1;
                                         break;
                                 }
                             } catch (Exception) {
                                 log.gameLog.playerStatistics[
                                         log.pointLog.winningPlayerIndex,
-                                        PlayerStatistic.StatisticType.WonRallies] = (statistics =
+                                        PlayerStatistic.StatisticType.BasicPointWon] = (statistics =
                                         log.gameLog.playerStatistics)[log.pointLog.winningPlayerIndex,
-                                    PlayerStatistic.StatisticType.WonRallies] + 1;
+                                    PlayerStatistic.StatisticType.BasicPointWon] + 1;
                             }
                         }
                     }
