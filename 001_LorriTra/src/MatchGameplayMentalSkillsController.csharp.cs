@@ -173,7 +173,7 @@ namespace LorriTra
         }
         static void Evaluate_PlayerMadeAce(MatchSimulator.StepLog stepLog, List<TriggeredRule> triggeredRules)
         {
-            if (stepLog.pointLog.serviceResult == ServiceResult.Aced)
+            if (stepLog.pointLog.serviceResult == ServiceResult.Ace)
             {
                 TriggeredRule rule = new TriggeredRule(stepLog.pointLog.winningPlayerIndex, TriggerRule.PlayerMadeAce);
                 triggeredRules.Add(rule);

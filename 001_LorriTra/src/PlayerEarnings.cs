@@ -80,17 +80,17 @@ namespace LorriTra
 
             // The pooled list is taken only when at least one of the two contract flags is asked
             // for.
-            if ((notifications & (StaffInstance.NotificationStatus.Contract_Expired | StaffInstance.NotificationStatus.Contract_Ending)) != 0)
+            if ((notifications & (StaffInstance.NotificationStatus.Ended | StaffInstance.NotificationStatus.CloseToEnd)) != 0)
             {
                 List<StaffInstance> contracts = ListPool<StaffInstance>.Get();
 
-                if ((notifications & StaffInstance.NotificationStatus.Contract_Expired) != 0)
+                if ((notifications & StaffInstance.NotificationStatus.Ended) != 0)
                 {
                     inventory.GetStaffInstances(StaffInstance.Status.Contract_Ended, contracts);
 
                     for (int i = 0; i < contracts.Count; ++i)
                     {
-                        if ((contracts[i].notificationSeen & StaffInstance.NotificationStatus.Contract_Expired) == 0)
+                        if ((contracts[i].notificationSeen & StaffInstance.NotificationStatus.Ended) == 0)
                         {
                             ++nbUnseenContractNotification;
                         }
@@ -100,13 +100,13 @@ namespace LorriTra
                     contracts.Clear();
                 }
 
-                if ((notifications & StaffInstance.NotificationStatus.Contract_Ending) != 0)
+                if ((notifications & StaffInstance.NotificationStatus.CloseToEnd) != 0)
                 {
                     inventory.GetStaffInstances(StaffInstance.Status.Contract_Active, contracts);
 
                     for (int i = 0; i < contracts.Count; ++i)
                     {
-                        if ((contracts[i].notificationSeen & StaffInstance.NotificationStatus.Contract_Ending) != 0)
+                        if ((contracts[i].notificationSeen & StaffInstance.NotificationStatus.CloseToEnd) != 0)
                         {
                             continue;
                         }
@@ -153,7 +153,7 @@ namespace LorriTra
 
             for (int i = 0; i < inventory.inventoryStaff.Count; ++i)
             {
-                if (inventory.inventoryStaff[i].status == StaffInstance.Status.Contract_Ended && (inventory.inventoryStaff[i].notificationSeen & StaffInstance.NotificationStatus.Contract_Expired) == 0)
+                if (inventory.inventoryStaff[i].status == StaffInstance.Status.Contract_Ended && (inventory.inventoryStaff[i].notificationSeen & StaffInstance.NotificationStatus.Ended) == 0)
                 {
                     unseenEndedContract.Add(inventory.inventoryStaff[i]);
                 }
@@ -170,7 +170,7 @@ namespace LorriTra
 
             // Only the expiry flag is set; status and the ending flag stay unchanged, and the
             // instance is not looked up in the inventory.
-            staffInstance.notificationSeen |= StaffInstance.NotificationStatus.Contract_Expired;
+            staffInstance.notificationSeen |= StaffInstance.NotificationStatus.Ended;
         }
     }
 

@@ -34,7 +34,7 @@ namespace LorriTra
                 {
                     // Marking the instance as seen on success keeps a "new" badge from lingering
                     // for fired staff.
-                    staff.SetSeenNotification(global::LorriTra.DataModel.StaffInstance.NotificationStatus.Seen);
+                    staff.SetSeenNotification(global::LorriTra.DataModel.StaffInstance.NotificationStatus.Ended);
                     // Listeners get the category of the fired staff, not the instance.
                     GlobalEvents.PushEvent<global::LorriTra.DataModel.StaffCategory>(GlobalEventsIds.GEVENT_STAFF_FIRING_COMPLETE, staff.category);
                 }							

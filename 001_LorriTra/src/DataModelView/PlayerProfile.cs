@@ -2461,14 +2461,14 @@ namespace LorriTra.DataModelView
 				
 				int unseenCount = 0;
 				
-				if((notifications & (LorriTra.DataModel.StaffInstance.NotificationStatus.EndedNotification |
-				                     LorriTra.DataModel.StaffInstance.NotificationStatus.ToBeEndedNotification)) != 0)
+				if((notifications & (LorriTra.DataModel.StaffInstance.NotificationStatus.Ended |
+				                     LorriTra.DataModel.StaffInstance.NotificationStatus.CloseToEnd)) != 0)
 				{
 					// The pooled list must be released on every path. The early exits happen
 					// before it is taken.
 					List<StaffInstance> staffInstances = ListPool<StaffInstance>.Get();
 					
-					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.EndedNotification) != 0)
+					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.Ended) != 0)
 					{
 						// Ended contracts are counted among Hired instances, and ending-soon
 						// contracts among Owned instances.
@@ -2476,7 +2476,7 @@ namespace LorriTra.DataModelView
 						for(int i=0;i<staffInstances.Count;i++)
 						{
 							if(! staffInstances[i].IsNotificationSeen(
-								LorriTra.DataModel.StaffInstance.NotificationStatus.EndedNotification))
+								LorriTra.DataModel.StaffInstance.NotificationStatus.Ended))
 							{
 								++unseenCount;
 							}
@@ -2484,13 +2484,13 @@ namespace LorriTra.DataModelView
 						staffInstances.Clear();
 					}
 					
-					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.ToBeEndedNotification) != 0)
+					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.CloseToEnd) != 0)
 					{
 						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Owned, staffInstances);
 						for(int i=0;i<staffInstances.Count;i++)
 						{
 							if(staffInstances[i].IsNotificationSeen(
-								LorriTra.DataModel.StaffInstance.NotificationStatus.ToBeEndedNotification))
+								LorriTra.DataModel.StaffInstance.NotificationStatus.CloseToEnd))
 							{
 								continue;
 							}
@@ -2538,7 +2538,7 @@ namespace LorriTra.DataModelView
 				{
 					if(m_OwnedStaff[i].status == LorriTra.DataModel.StaffInstance.Status.Hired &&
 					   ! m_OwnedStaff[i].IsNotificationSeen(
-						   LorriTra.DataModel.StaffInstance.NotificationStatus.EndedNotification))
+						   LorriTra.DataModel.StaffInstance.NotificationStatus.Ended))
 					{
 						unseenEndedContract.Add(m_OwnedStaff[i]);
 					}

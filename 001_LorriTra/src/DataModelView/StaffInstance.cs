@@ -321,7 +321,7 @@ namespace LorriTra.DataModelView
             // every call, so rehiring resets all three.
             m_Source.hiringStartTimestamp = Timestamp.FromDateTime(hiringDate, false);
             m_Source.simulatedWeekLeft = staffClass.contractWeekDuration;
-            m_Source.notificationSeen = LorriTra.DataModel.StaffInstance.NotificationStatus.NotificationNone;
+            m_Source.notificationSeen = LorriTra.DataModel.StaffInstance.NotificationStatus.None;
 
         }
 

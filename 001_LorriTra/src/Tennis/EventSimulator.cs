@@ -10,14 +10,14 @@ namespace LorriTra.Tennis
     {
         #region ServiceResult to Event Relationship
         /// <summary>
-        /// A let cord is logged as a plain fault; any other serve result gives no serve event.
+        /// A first or a second service both give the same serve event.
         /// </summary>
         static Dictionary<ServiceResult, EventLog.EventType> s_ServiceToEventType = new Dictionary<ServiceResult, EventLog.EventType>
         {
             { ServiceResult.Ace, EventLog.EventType.Ace},
             { ServiceResult.DoubleFault, EventLog.EventType.DoubleFault},
-            { ServiceResult.Fault, EventLog.EventType.Fault},
-            { ServiceResult.LetCord, EventLog.EventType.Fault }
+            { ServiceResult.SecondService, EventLog.EventType.Fault},
+            { ServiceResult.FirstService, EventLog.EventType.Fault }
         };
         #endregion
 

@@ -545,8 +545,8 @@ namespace LorriTra.Tennis
                 case ServiceResult.DoubleFault:
                     lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.DoubleFault]++;
                     break;
-                case ServiceResult.FirstIn:
-                    // FirstIn counts as both an attempt and a success; SecondIn counts as an
+                case ServiceResult.FirstService:
+                    // FirstService counts as both an attempt and a success; SecondService counts as an
                     // attempt and a failure.
                     lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.FirstServe]++;
                     lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.NormalServes]++;
@@ -555,7 +555,7 @@ namespace LorriTra.Tennis
                         lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.FirstServeWon]++;
                     }
                     break;
-                case ServiceResult.SecondIn:
+                case ServiceResult.SecondService:
                     lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.NormalServes]++;
                     lastGameLog.playerStatistics[state.serverIndex, PlayerStatistic.StatisticType.SecondServe]++;
                     if (state.serverIndex == lastPointLog.winningPlayerIndex)

@@ -402,11 +402,11 @@ namespace LorriTra.Tennis {
             StepLog log = new StepLog(m_LastPointLog, m_LastGameLog, m_LastSetLog, m_LastMatchLog,
                 m_LastStepEventLogs);
 
-            // A point-won event id is resolved only for aces and TikiTaka serves that do not
+            // A point-won event id is resolved only for aces and double faults that do not
             // already carry one.
             if (builder.pointWonDecision && log.pointLog) {
                 if (log.pointLog.serviceResult == ServiceResult.Ace ||
-                    log.pointLog.serviceResult == ServiceResult.TikiTaka) {
+                    log.pointLog.serviceResult == ServiceResult.DoubleFault) {
                     if (String.IsNullOrEmpty(m_LastPointLog.pointWonTypeId)) {
                         if (flow) {
                             // Two prefixes are pushed here and both are popped after the call, so

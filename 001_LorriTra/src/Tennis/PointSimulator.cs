@@ -119,15 +119,15 @@ namespace LorriTra.Tennis
 				case ServiceResult.DoubleFault:
 					ret.winningPlayerIndex = state.receiverIndex;
 					break;
-				case ServiceResult._1stServe:
+				case ServiceResult.FirstService:
 					receiverImpact = pointSimulationConfig.serveConfiguration.serveSecondDecision._1stServeSkillImpact;
 					break;
-				case ServiceResult._2ndServe:
+				case ServiceResult.SecondService:
 					receiverImpact = pointSimulationConfig.serveConfiguration.serveSecondDecision._2ndServeSkillImpact;
 					break;
 			}
 
-			if (ret.serviceResult == ServiceResult._1stServe || ret.serviceResult == ServiceResult._2ndServe)
+			if (ret.serviceResult == ServiceResult.FirstService || ret.serviceResult == ServiceResult.SecondService)
 			{
 				int playerIndex = state.players[0].id.type == DataModel.ProfileType.PlayerProfile ? 0 : 1;
 				int otherIndex = (playerIndex + 1) % 2;
@@ -152,12 +152,12 @@ namespace LorriTra.Tennis
 				{
 					SkillsModifier receiverServiceModifier = GetSkillImpactModifierIn(state.serverIndex, state.playerContexts); 
 
-					if (report) { report.PushPrefix(ret.serviceResult == ServiceResult._1stServe ? "1stServeImpact" : "2ndServeImpact"); report.PushPrefix(state.serverIndex.ToString()); }
+					if (report) { report.PushPrefix(ret.serviceResult == ServiceResult.FirstService ? "1stServeImpact" : "2ndServeImpact"); report.PushPrefix(state.serverIndex.ToString()); }
 					SkillCalculationHelper.CalculateSkillModifier(ref receiverServiceModifier, receiverImpact, state.players, state.playerContexts, state.playerTags, report, new string[] { SimulationProperties.Step.Rally.ToString() });
 					if (report) { report.PopPrefix(); report.PopPrefix(); }
 				}
 
-				if (report) { string rallyPrefix = "Rally1stServe"; if(ret.serviceResult == ServiceResult._2ndServe) { rallyPrefix = "Rally2ndServe"; } report.PushPrefix(rallyPrefix); }
+				if (report) { string rallyPrefix = "Rally1stServe"; if(ret.serviceResult == ServiceResult.SecondService) { rallyPrefix = "Rally2ndServe"; } report.PushPrefix(rallyPrefix); }
 				ret.winningPlayerIndex = SimulateRally(state, pointSimulationConfig.rallyConfiguration, tennisLevelModifier, playerWeights, report);
 				if (report) { report.PopPrefix(); }
 

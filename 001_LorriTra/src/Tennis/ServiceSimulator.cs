@@ -69,10 +69,10 @@ namespace LorriTra.Tennis
 
 						if (outcome == 0)
 						{
-							return ServiceResult._1stServe;
+							return ServiceResult.FirstService;
 						}
 
-						return ServiceResult._2ndServe;
+						return ServiceResult.SecondService;
 					}
 			}
 		}

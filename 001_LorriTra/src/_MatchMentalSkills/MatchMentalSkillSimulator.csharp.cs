@@ -191,7 +191,7 @@ namespace LorriTra._MatchMentalSkills
         }
         static void Evaluate_PlayerMadeAce(MatchSimulator.StepLog stepLog, List<TriggeredRule> triggeredRules)
         {
-            if (stepLog.pointLog.serviceResult == ServiceResult.Aced)
+            if (stepLog.pointLog.serviceResult == ServiceResult.Ace)
             {
                 TriggeredRule rule = new TriggeredRule(stepLog.pointLog.winningPlayerIndex, TriggerRule.PlayerMadeAce);
                 triggeredRules.Add(rule);
