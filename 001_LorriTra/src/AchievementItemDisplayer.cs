@@ -266,7 +266,7 @@ namespace LorriTra
             // For speed achievements the description id itself holds a {0} slot, which is filled
             // with the unit suffix so a unit-specific id is looked up. Player settings are created
             // first because the MPH flag is read from them.
-            if (achievementDefinition.displayType == TopSeedAchievement.DisplayType.SPEED && descriptionLocaId.Contains("{0}"))
+            if (achievementDefinition.displayType == TopSeedAchievement.DisplayType.BigServe && descriptionLocaId.Contains("{0}"))
             {
                 PlayerPreferences.SetPlayerSettingsIfNull();
                 descriptionLocaId = string.Format(descriptionLocaId, (Game.currentGameState.settings.playerWantMPH) ? "MPH" : "KMH");
@@ -302,7 +302,7 @@ namespace LorriTra
                 else
                 {
                     int arg = validationArg;
-                    if (achievementDefinition.displayType == TopSeedAchievement.DisplayType.SPEED)
+                    if (achievementDefinition.displayType == TopSeedAchievement.DisplayType.BigServe)
                     {
                         // Speed targets are converted to the user's display unit before
                         // formatting, so they match the unit chosen in the id above.
@@ -425,7 +425,7 @@ namespace LorriTra
         {
             switch(achievementDefinition.achievementType)
             {
-                case TopSeedAchievement.AchievementType.DAILY:
+                case TopSeedAchievement.AchievementType.DailyChallenge:
                     animator.SetTrigger(m_DailyAchievement);
                     m_TriggersStateItem.Add(m_DailyAchievement);
                     break;
@@ -438,7 +438,7 @@ namespace LorriTra
 
             switch (achievementDefinition.displayType)
             {
-                case TopSeedAchievement.DisplayType.STAFF:
+                case TopSeedAchievement.DisplayType.Staff:
 
                     // The staff level is clamped into the range of m_LevelTriggers. With six
                     // triggers, -2 becomes Level0 and 9 becomes Level5.
@@ -490,7 +490,7 @@ namespace LorriTra
                     m_AchievementAchievedText.text = I18N.GetFormat(achievementDefinition.achievedLocaId);
                 }
 
-                if (achievementDefinition.achievementType == TopSeedAchievement.AchievementType.DAILY)
+                if (achievementDefinition.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
                 {
                     m_AchievementComeBackText.text = I18N.GetFormat("ID_ACHIEVEMENT_FOOTER_COME_BACK");
                 }
@@ -543,7 +543,7 @@ namespace LorriTra
 
                 switch (achievementDefinition.displayType)
                 {
-                    case TopSeedAchievement.DisplayType.SPEED:
+                    case TopSeedAchievement.DisplayType.BigServe:
                         animator.SetTrigger(m_ProgressText);
                         m_TriggersStateItem.Add(m_ProgressText);
 
@@ -569,7 +569,7 @@ namespace LorriTra
                             m_AchievementTextValueText.text = arg.ToString();
                         }
                         break;
-                    case TopSeedAchievement.DisplayType.TOURNAMENTS:
+                    case TopSeedAchievement.DisplayType.Tournaments:
 
                         TournamentDefinitionObject[] allTournaments = Tournaments.GetAllTournaments();
                         // The result array is indexed like validationArgsString, so icons follow
@@ -640,7 +640,7 @@ namespace LorriTra
                         
                         break;
 
-                    case TopSeedAchievement.DisplayType.PROGRESS_BAR:
+                    case TopSeedAchievement.DisplayType.ProgressBar:
                         float saved = data.savedArgInt;
 
         
@@ -670,7 +670,7 @@ namespace LorriTra
 
                         break;
 
-                    case TopSeedAchievement.DisplayType.RANK:
+                    case TopSeedAchievement.DisplayType.Rank:
 
                         animator.SetTrigger(m_ProgressRank);
                         m_TriggersStateItem.Add(m_ProgressRank);
@@ -703,7 +703,7 @@ namespace LorriTra
 
                         break;
 
-                    case TopSeedAchievement.DisplayType.OPPONENT:
+                    case TopSeedAchievement.DisplayType.Opponent:
                         animator.SetTrigger(m_ProgressOpponent);
                         m_TriggersStateItem.Add(m_ProgressOpponent);
 
@@ -739,7 +739,7 @@ namespace LorriTra
                             m_AchievementOpponentValueText.text = I18N.Format(valueFormat, 0, 0);
                         }
                         break;
-                    case TopSeedAchievement.DisplayType.STAFF:
+                    case TopSeedAchievement.DisplayType.Staff:
                         animator.SetTrigger(m_ProgressStaff);
                         m_TriggersStateItem.Add(m_ProgressStaff);
                         // Empty saved ids become locked placeholder icons, so each slot still
@@ -774,7 +774,7 @@ namespace LorriTra
                         m_SavedList = m_ListIconsStaff;
 
                         break;
-                    case TopSeedAchievement.DisplayType.TRAINING:
+                    case TopSeedAchievement.DisplayType.Trainings:
 
                         animator.SetTrigger(m_ProgressTraining);    
                         m_TriggersStateItem.Add(m_ProgressTraining);
@@ -812,7 +812,7 @@ namespace LorriTra
 
 
                         break;
-                    case TopSeedAchievement.DisplayType.SURFACE:
+                    case TopSeedAchievement.DisplayType.Surfaces:
                         {
                             animator.SetTrigger(m_ProgressSurface);
                             m_TriggersStateItem.Add(m_ProgressSurface);
@@ -851,7 +851,7 @@ namespace LorriTra
                             m_SavedList = m_ListSurfaces;
                         }
                         break;
-                    case TopSeedAchievement.DisplayType.REPUTATION:
+                    case TopSeedAchievement.DisplayType.Reputation:
                         {
                             animator.SetTrigger(m_ProgressReputation);
                             m_TriggersStateItem.Add(m_ProgressReputation);

@@ -303,7 +303,7 @@ namespace LorriTra
                 // updated by the same event.
                 if (achievement != null && achievement.validationGroup == validationGroup)
                 {
-                    if (m_RetrocompatibilityInProgress && achievement.achievementType == TopSeedAchievement.AchievementType.Daily)
+                    if (m_RetrocompatibilityInProgress && achievement.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
                         return;
 
                     // A non-negative validationArgInt is a fixed target. A negative one means the
@@ -1268,7 +1268,7 @@ namespace LorriTra
                 GameState.AchievementData data = kv.Value;
 
                 TopSeedAchievement achievement = GameConfiguration.topSeedAchievementObject.GetAchievementDefinition(achievementId);
-                if (achievement != null && achievement.achievementType == TopSeedAchievement.AchievementType.Daily)
+                if (achievement != null && achievement.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
                 {
                     // Nothing left to gain when already first
                     if (achievement.validationGroup == TopSeedAchievement.AchievementValidationGroup.RANK_PLACES_GAINED && Game.currentGameState.playerProfileDB.player.gameplay.rank == 1)
@@ -1464,7 +1464,7 @@ namespace LorriTra
         {
             // Dailies start inactive and are switched on only when picked. Every other type starts
             // active.
-            achievementData.achievementActive = topSeedAchievementDefinition.achievementType == TopSeedAchievement.AchievementType.Daily ? false : true;
+            achievementData.achievementActive = topSeedAchievementDefinition.achievementType == TopSeedAchievement.AchievementType.DailyChallenge ? false : true;
 
             achievementData.achievementDone = false;
             achievementData.achievementId = topSeedAchievementDefinition.achievementId;
@@ -1480,7 +1480,7 @@ namespace LorriTra
             achievementData.savedArgsInt.Clear();
 
             // If there is a value to randomize for target, then daily achievements are changed to have a new target value
-            if (topSeedAchievementDefinition.achievementType == TopSeedAchievement.AchievementType.Daily)
+            if (topSeedAchievementDefinition.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
             {
                   // A negative target means a random one is rolled. Random.Range with ints
                   // excludes the maximum, so a min of 3 and a max of 8 gives 3 to 7.
@@ -1509,9 +1509,9 @@ namespace LorriTra
                 // For all active achievements
                 if (achievementData.achievementActive && achievement != null)
                 {
-                    // Long achievements with a family are collapsed to one entry per family. Every
+                    // Incremental achievements with a family are collapsed to one entry per family. Every
                     // other active achievement is listed as it is.
-                    if (achievement.achievementType == TopSeedAchievement.AchievementType.Long && achievement.familyId != -1)
+                    if (achievement.achievementType == TopSeedAchievement.AchievementType.Incremental && achievement.familyId != -1)
                     {
                         // If the family does not exist, the family are put into the local dictionary name infoFamilies
                         if (!infoFamilies.ContainsKey(achievement.familyId))
@@ -1972,7 +1972,7 @@ namespace LorriTra
 
                 // 3) if success achievement (type 1), get nextachivement in the family
                 #region 3) if success achievement (type 1), get nextachivement in the family
-                if (achievementCollected.familyId != -1 && achievementCollected.achievementType == TopSeedAchievement.AchievementType.Long)
+                if (achievementCollected.familyId != -1 && achievementCollected.achievementType == TopSeedAchievement.AchievementType.Incremental)
                 {
                     foreach (TopSeedAchievement definition in GameConfiguration.topSeedAchievementObject.definitions)
                     {
@@ -2002,7 +2002,7 @@ namespace LorriTra
                 #endregion
 
                 // 4) if daily allowDailyReappear -> activated
-                else if (achievementCollected.achievementType == TopSeedAchievement.AchievementType.Daily)
+                else if (achievementCollected.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
                 {
                     // When no other finished daily is waiting to be claimed, the claimed one is
                     // shown again and nothing new is activated.
@@ -2020,7 +2020,7 @@ namespace LorriTra
                         List<string> potentialReactivated = new List<string>();
                         foreach (TopSeedAchievement asset in GameConfiguration.topSeedAchievementObject.definitions)
                         {
-                            if (asset.achievementType == TopSeedAchievement.AchievementType.Daily)
+                            if (asset.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
                             {
                                 if (!m_AllAchievements.ContainsKey(asset.achievementId) || m_AllAchievements[asset.achievementId] == null)
                                 {
@@ -2121,7 +2121,7 @@ namespace LorriTra
                 GameState.AchievementData data = kv.Value;
 
                 TopSeedAchievement achievement = GameConfiguration.topSeedAchievementObject.GetAchievementDefinition(achievementId);
-                if (achievement != null && achievement.achievementType == TopSeedAchievement.AchievementType.Daily)
+                if (achievement != null && achievement.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
                     ResetAchievementData(data, achievement);
             }
 
@@ -2255,7 +2255,7 @@ namespace LorriTra
                 GameState.AchievementData data = m_AllAchievements[id];
                 TopSeedAchievement def = GameConfiguration.topSeedAchievementObject.GetAchievementDefinition(id);
                 
-                if (data.achievementActive && def.achievementType == TopSeedAchievement.AchievementType.Daily && !data.achievementRewardCollected)
+                if (data.achievementActive && def.achievementType == TopSeedAchievement.AchievementType.DailyChallenge && !data.achievementRewardCollected)
                     returnList.Add(new AchievementDataDefinitionContainer(data, def));
             }
 
@@ -2387,7 +2387,7 @@ namespace LorriTra
 
                 // Sets the done flag directly, without the notification and analytics of the
                 // normal completion path. Inactive dailies are marked done too.
-                if (achievementDefinition.achievementType == TopSeedAchievement.AchievementType.Daily)
+                if (achievementDefinition.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
                 {
                     achievementData.achievementProgress = 1.0f;
                     achievementData.achievementDone = true;

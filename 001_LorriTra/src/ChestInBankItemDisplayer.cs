@@ -325,13 +325,13 @@ namespace LorriTra
 
                 switch (thisChest.UIInfos.bankThematicImagePosition)
                 {
-                    case LorriTra.DataModel.PositionChestThematicImage.LEFT:
+                    case LorriTra.DataModel.PositionChestThematicImage.LEFT_BUTTON_CHEST:
                         triggers.SetTrigger(m_TriggerThematicImageLeft);
                         break;
-                    case LorriTra.DataModel.PositionChestThematicImage.RIGHT:
+                    case LorriTra.DataModel.PositionChestThematicImage.RIGHT_BUTTON_CHEST:
                         triggers.SetTrigger(m_TriggerThematicImageRight);
                         break;
-                    case LorriTra.DataModel.PositionChestThematicImage.CENTER:
+                    case LorriTra.DataModel.PositionChestThematicImage.MIDDLE_BUTTON_CHEST:
                         triggers.SetTrigger(m_TriggerThematicImageMiddle);
                         break;
                     default:
@@ -357,28 +357,28 @@ namespace LorriTra
             {
                 switch (thisChest.UIInfos.popupThematicImagePosition)
                 {
-                    case LorriTra.DataModel.PositionChestThematicImage.DOWN_LEFT:
+                    case LorriTra.DataModel.PositionChestThematicImage.BOT_LEFT_POPUP_CHEST:
                         triggers.SetTrigger("BottomLeftThematicImage");
                         break;
-                    case LorriTra.DataModel.PositionChestThematicImage.CENTER_LEFT:
+                    case LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_LEFT_POPUP_CHEST:
                         triggers.SetTrigger("BottomLeftMiddleThematicImage");
                         break;
-                    case LorriTra.DataModel.PositionChestThematicImage.DOWN_CENTER:
+                    case LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_MIDDLE_POPUP_CHEST:
                         triggers.SetTrigger("BottomMiddleMiddleThematicImage");
                         break;
-                    case LorriTra.DataModel.PositionChestThematicImage.CENTER_RIGHT:
+                    case LorriTra.DataModel.PositionChestThematicImage.BOT_MIDDLE_RIGHT_POPUP_CHEST:
                         triggers.SetTrigger("BottomRightMiddleThematicImage");
                         break;
-                    case LorriTra.DataModel.PositionChestThematicImage.DOWN_RIGHT:
+                    case LorriTra.DataModel.PositionChestThematicImage.BOT_RIGHT_POPUP_CHEST:
                         triggers.SetTrigger("BottomRightThematicImage");
                         break;
-                    case LorriTra.DataModel.PositionChestThematicImage.UP_LEFT:
+                    case LorriTra.DataModel.PositionChestThematicImage.TOP_LEFT_POPUP_CHEST:
                         triggers.SetTrigger("TopLeftThematicImage");
                         break;
-                    case LorriTra.DataModel.PositionChestThematicImage.UP_RIGHT:
+                    case LorriTra.DataModel.PositionChestThematicImage.TOP_RIGHT_POPUP_CHEST:
                         triggers.SetTrigger("TopRightThematicImage");
                         break;
-                    case LorriTra.DataModel.PositionChestThematicImage.NONE:
+                    case LorriTra.DataModel.PositionChestThematicImage.NO_CHEST_POPUP_THEMATIC_POSITION:
                         triggers.SetTrigger("HideThematicImage");
                         break;
                 }

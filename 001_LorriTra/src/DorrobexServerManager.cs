@@ -498,7 +498,7 @@ namespace LorriTra {
 			// To avoid to many request, only send the request if there has never been a request
 			if(m_FriendsInfosBase.Count > 0) {
                 // If there is actual data, there is a cooldown                
-				var needsRefresh = (DateTime.UtcNow - PersistentData.Instance.LastRefreshClubDate).TotalSeconds > PlayerHelpers.GetSocialConfigurationValueById(LorriTra.DataModel.SocialconfigurationID.FriendsNetworkRefreshFrequency);
+				var needsRefresh = (DateTime.UtcNow - PersistentData.Instance.LastRefreshClubDate).TotalSeconds > PlayerHelpers.GetSocialConfigurationValueById(LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_CLUB_REFRESH_COOLDOWN);
 				if(!needsRefresh) {
 					return;
 				} else {

@@ -21,7 +21,7 @@ namespace LorriTra
     public void InitializeClubAction()
     {
       // Encourage action
-      int encourageXpLevelLimit = PlayerHelpers.GetSocialConfigurationValueById(LorriTra.DataModel.SocialconfigurationID.ClubNewJoinXpLevelEncourageLimit);
+      int encourageXpLevelLimit = PlayerHelpers.GetSocialConfigurationValueById(LorriTra.DataModel.SocialconfigurationID.ID_SOCIAL_TENNIS_CLUB_LEVEL_AVAILABLE);
       if (XpLevel < encourageXpLevelLimit)
       {
         ClubAction = PersistentData.TennisClubAction.Encourage;

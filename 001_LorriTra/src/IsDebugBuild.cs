@@ -1943,7 +1943,7 @@ namespace LorriTra
             foreach (TopSeedAchievement ach in GameConfiguration.topSeedAchievementObject.definitions)
             {
                 // Only daily achievements are listed, in the order they are defined.
-                if (ach.achievementType == TopSeedAchievement.AchievementType.daily)
+                if (ach.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
                     dailies.Add(ach.achievementId);
             }
             if (m_DailyAchievementDropdown)

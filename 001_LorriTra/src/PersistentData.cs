@@ -601,7 +601,7 @@ namespace LorriTra
             // The configured value is a percentage. Range(0, 100) returns 0 to 99, so a value of
             // 20 gives type 0 in 20% of cases. A value of 100 or more always gives 0, and 0 or
             // less always gives 1.
-            int infrequentRewardChance = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.NBTRAININGBALLREWARD);
+            int infrequentRewardChance = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_HC_PERCENT_CHANCE);
             if (UnityEngine.Random.Range(0, 100) < infrequentRewardChance)
             {
                 return 0;
@@ -625,15 +625,15 @@ namespace LorriTra
             {
                 case TennisClubAction.Collect:
                     dictionary = TennisClubGiftLastCollected;
-                    timeToWait = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.NBWAITNEWGIFT);
+                    timeToWait = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_COLLECT_COOLDOWN);
                     break;
                 case TennisClubAction.Encourage:
                     dictionary = TennisClubGiftLastEncourage;
-                    timeToWait = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.NBWAITFRIENDENCOURAGE);
+                    timeToWait = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_ENCOURAGE_COOLDOWN);
                     break;
                 case TennisClubAction.LeaveMessage:
                     dictionary = TennisClubGiftLastLeaveMessage;
-                    timeToWait = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.NBWAITFRIENDLEAVEMESSAGE);
+                    timeToWait = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_REMIND_FRIEND_COOLDOWN);
                     break;
             }
             if (dictionary != null)

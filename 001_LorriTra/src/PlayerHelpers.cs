@@ -2095,7 +2095,7 @@ namespace LorriTra
         public static bool PlayerCanCreateTennisClub()
         {
             // The player must have at least the configured experience level.
-            int requiredLevel = GetSocialConfigurationValueById(SocialconfigurationID.TennisClubRequiredLevel);
+            int requiredLevel = GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_TENNIS_CLUB_LEVEL_AVAILABLE);
             PlayerProfile mPlayer = GetManagedPlayerProfile();
             if (mPlayer != null && mPlayer.inventory.experienceLevel >= requiredLevel)
             {

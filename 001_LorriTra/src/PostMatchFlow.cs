@@ -285,9 +285,9 @@ namespace LorriTra
 									// Staff cost is a negative entry taken from the boosted
 									// amount, e.g. 20% of 1650 gives -330 next to a +1650 win.
 									int opponentStaffSalary = Mathf.RoundToInt(-salaryPercent * baseAmountWon);
-									myTeamEarning.AddSoftCurrencyEntry(EarningType.StaffExpenses, opponentStaffSalary);
-									myTeamEarning.AddSoftCurrencyEntry(EarningType.MatchWin, Mathf.RoundToInt(baseAmountWon));
-									myTeamEarning.AddExperienceEntry(EarningType.StrTaskExperiencePoints, opponent.RewardXP);
+									myTeamEarning.AddSoftCurrencyEntry(EarningType.STAFF_SALARY, opponentStaffSalary);
+									myTeamEarning.AddSoftCurrencyEntry(EarningType.MATCH_SOFT_CURRENCY_REWARD, Mathf.RoundToInt(baseAmountWon));
+									myTeamEarning.AddExperienceEntry(EarningType.MATCH_EXPERIENCE_REWARD, opponent.RewardXP);
 
 									// Marks this partner's bit in the deal mask, e.g.
 									// GrindingPlayerIndex 3 sets bit 8; the mask is cleared again

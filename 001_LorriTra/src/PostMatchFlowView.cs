@@ -336,9 +336,9 @@ namespace LorriTra
                     // reward. Example: 10 percent of 1100 gives -110, next to a match reward of
                     // 1100.
                     int staffSalarySC = -Mathf.RoundToInt(m_staffPercent * _RewardCurrency);
-                    _EarnedByPlayer.AddSoftCurrencyEntry(EarningType.STAFF_COST, staffSalarySC);
-                    _EarnedByPlayer.AddSoftCurrencyEntry(EarningType.MATCH_REWARD, Mathf.RoundToInt(_RewardCurrency));
-                    _EarnedByPlayer.AddExperienceEntry(EarningType.GRINDING_CAREER_XP, _GrindPlayerOpponent.RewardXP);
+                    _EarnedByPlayer.AddSoftCurrencyEntry(EarningType.STAFF_SALARY, staffSalarySC);
+                    _EarnedByPlayer.AddSoftCurrencyEntry(EarningType.MATCH_SOFT_CURRENCY_REWARD, Mathf.RoundToInt(_RewardCurrency));
+                    _EarnedByPlayer.AddExperienceEntry(EarningType.MATCH_EXPERIENCE_REWARD, _GrindPlayerOpponent.RewardXP);
 
                     // Event currency entries come from the current in-game event for a win or a
                     // loss; an empty list adds nothing.

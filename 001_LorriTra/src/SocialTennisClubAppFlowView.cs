@@ -212,7 +212,7 @@ namespace LorriTra
            
             if(m_SocialCreateClubCostText != null)
             {
-                int socialCreateClubCost = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.SC_SocialCreateClubCost);
+                int socialCreateClubCost = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_CLUB_CREATION_COST);
                 m_SocialCreateClubCostText.text = socialCreateClubCost.ToString();
 
                 SetColorSC();
@@ -283,7 +283,7 @@ namespace LorriTra
 
         void SetColorSC(int amount = 0)
         {
-            int socialCreateClubCost = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.SC_SocialCreateClubCost);
+            int socialCreateClubCost = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_CLUB_CREATION_COST);
             m_SocialCreateClubCostText.transform.SetViewValue(PlayerHelpers.HasEnoughSC(socialCreateClubCost));
         }
 
@@ -599,7 +599,7 @@ namespace LorriTra
 
             if (doEncourage)
             {
-                double refreshEncourage = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.SC_SocialEncourageRefresh);
+                double refreshEncourage = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_ENCOURAGE_REFRESH_COOLDOWN);
                 // The comparison is strictly greater than, so an interval of 0 refreshes on every
                 // frame with elapsed time above zero.
                 bool refreshEncourageValid = (DateTime.UtcNow - m_LastRefreshEncourage).TotalSeconds > refreshEncourage;
@@ -612,7 +612,7 @@ namespace LorriTra
 
             if (doLeaveMessage)
             {
-                double refresLeaveMessage = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.SC_SocialLeaveMessageRefresh);
+                double refresLeaveMessage = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_LEAVEMESSAGE_REFRESH_COOLDOWN);
                 bool refreshLeaveMessageValid = (DateTime.UtcNow - m_LastRefreshLeaveMessage).TotalSeconds > refresLeaveMessage;
                 if (refreshLeaveMessageValid)
                 {

@@ -44,7 +44,7 @@ namespace LorriTra
             {
                 if (Game.currentGameState.socialInfo.tennisClubCreated == false)
                 {
-                    int cost = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.socialConfigClubCreationReward);
+                    int cost = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_CLUB_CREATION_COST);
                     if (Game.currentGameState.playerProfileDB.player.currency.softCurrency >= cost)
                     {
                         // The flag is set before the debit and the save, so both are stored

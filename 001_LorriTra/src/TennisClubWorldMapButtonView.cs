@@ -122,7 +122,7 @@ namespace LorriTra
 
                 // The interval is the social configuration value, compared in seconds because
                 // deltaTime is in seconds.
-                int timeToRefresh = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.TENNIS_CLUB_ICON_UPDATE);
+                int timeToRefresh = PlayerHelpers.GetSocialConfigurationValueById(SocialconfigurationID.ID_SOCIAL_NOTIFICATION_REFRESH_RATE);
                 if (m_CurrentTime > timeToRefresh)
                 {
                     m_CurrentTime = 0;

@@ -30,7 +30,7 @@ namespace LorriTra._Economics {
                     if (playerProfile.id)
                     {
                         var tournamentPlayerEarning = tournament.GetEarning(playerProfile.id, true);
-                        tournamentPlayerEarning.AddExperienceEntry(EarningType.Experience_Match, xpEarned);
+                        tournamentPlayerEarning.AddExperienceEntry(EarningType.MATCH_EXPERIENCE_REWARD, xpEarned);
                     }
                 }
             }
@@ -64,7 +64,7 @@ namespace LorriTra._Economics {
             if (playerEarning == null)
             {
                 playerEarning = new PlayerProfile.PlayerEarning();
-                playerEarning.AddHardCurrencyEntry(EarningType.XP_Level_Up, GameConfiguration.economicsConfigurationObject.GetHardCurrencyRewardForXPLevel(playerProfile.currency.experienceLevel));
+                playerEarning.AddHardCurrencyEntry(EarningType.LEVELUP_HARD_CURRENCY_REWARD, GameConfiguration.economicsConfigurationObject.GetHardCurrencyRewardForXPLevel(playerProfile.currency.experienceLevel));
                 playerProfile.currency.SetLevelUpEarningForLevel(playerProfile.currency.experienceLevel, playerEarning);
                 playerEarning.Collect(playerProfile);
             }
@@ -138,14 +138,14 @@ namespace LorriTra._Economics {
                 int roundSCReward;
                 if (CalculateMatchSCReward(matchSCconfigurationID, playerHasWon, roundIndex, out baseSCReward, out resultSCReward, out roundSCReward, playerRanking.rank))
                 {
-                    playerEarning.AddSoftCurrencyEntry(EarningType.SoftCurrency_Base_Reward, baseSCReward);
-                    playerEarning.AddSoftCurrencyEntry(EarningType.SoftCurrency_Result_Reward, resultSCReward);
-                    playerEarning.AddSoftCurrencyEntry(EarningType.SoftCurrency_Round_Reward, roundSCReward);
+                    playerEarning.AddSoftCurrencyEntry(EarningType.BASE_REWARD, baseSCReward);
+                    playerEarning.AddSoftCurrencyEntry(EarningType.RESULT_REWARD, resultSCReward);
+                    playerEarning.AddSoftCurrencyEntry(EarningType.ROUND_REWARD, roundSCReward);
                 }
                 // The match's soft currency is added to the tournament total even when no
                 // configuration row was found.
                 var tournamentPlayerEarning = tournament.GetEarning(playerRanking.profileId, true);
-                tournamentPlayerEarning.AddSoftCurrencyEntry(EarningType.SoftCurrency_MatchGain, playerEarning.GetSoftCurrency());
+                tournamentPlayerEarning.AddSoftCurrencyEntry(EarningType.MATCH_SOFT_CURRENCY_REWARD, playerEarning.GetSoftCurrency());
             }
             return playerEarning;
         }
