@@ -189,10 +189,14 @@ namespace LorriTra
 			return new TimeLimit(start, start.AddSeconds(inGameEvent.definition.timeDuration));
 		}
 
+		/// <summary>
+		/// The warning phase is the last remainingTimeEventWarning seconds of an active event.
+		/// </summary>
 		public bool IsThisEventAboutToEndWarning(InGameEvent inGameEvent)
 		{
 			UpdateStatus(inGameEvent);
-			return inGameEvent.eventStatus == InGameEventStatus.Ending;
+			return inGameEvent.eventStatus == InGameEventStatus.Active && !m_DebugIgnoreTime
+				&& GetCurrentTime(inGameEvent.definition) >= GetTimeRemainingBeforeEnd(inGameEvent).endDate.AddSeconds(-inGameEvent.definition.remainingTimeEventWarning);
 		}
 
 		public bool IsThisEventInEndingPhase(InGameEvent inGameEvent)
@@ -798,7 +802,7 @@ namespace LorriTra
 		{
 			if (m_DebugIgnoreTime)
 			{
-				inGameEvent.eventStatus = InGameEventStatus.Started;
+				inGameEvent.eventStatus = InGameEventStatus.Active;
 				return true;
 			}
 
@@ -806,17 +810,12 @@ namespace LorriTra
 			DateTime now = GetCurrentTime(inGameEvent.definition);
 			if (now < timeLimit.startDate)
 			{
-				inGameEvent.eventStatus = InGameEventStatus.Scheduled;
+				inGameEvent.eventStatus = InGameEventStatus.Disappeared;
 				return false;
-			}
-			if (now < timeLimit.endDate.AddSeconds(-inGameEvent.definition.remainingTimeEventWarning))
-			{
-				inGameEvent.eventStatus = InGameEventStatus.Started;
-				return true;
 			}
 			if (now < timeLimit.endDate)
 			{
-				inGameEvent.eventStatus = InGameEventStatus.Ending;
+				inGameEvent.eventStatus = InGameEventStatus.Active;
 				return true;
 			}
 			inGameEvent.eventStatus = InGameEventStatus.Finished;

@@ -43,12 +43,12 @@ namespace LorriTra
                 return;
             }
 
-            // At the top allowed level a pending instance of this class hides the hints.
+            // At the top allowed level an in-progress instance of this class hides the hints.
             if (GameConfiguration.trainingLimitsObject.GetCurrentTrainingLimitByType(value.trainingTypeId) == value.level)
             {
                 DataModelView.PlayerProfile profile = PlayerHelpers.GetManagedPlayerProfile();
                 DataModelView.TrainingInstance  trainingInstance = profile.inventory.GetTrainingInstanceFor(value.trainingClassId);
-                if (trainingInstance != null && trainingInstance.status == DataModel.TrainingInstance.Status.Pending)
+                if (trainingInstance != null && trainingInstance.status == DataModel.TrainingInstance.Status.InProgress)
                 {
                     m_PanelHints.SetActive(false);
                     return;

@@ -90,7 +90,7 @@ public class ParticleSystemManager : MonoBehaviour {
         {
             // Events still scheduled or already finished count as well, so an effect can show
             // before an event starts and after it ends.
-            if (e.eventStatus == LorriTra.DataModel.InGameEventStatus.Started || e.eventStatus == LorriTra.DataModel.InGameEventStatus.Ending || e.eventStatus == LorriTra.DataModel.InGameEventStatus.Finished || e.eventStatus == LorriTra.DataModel.InGameEventStatus.Scheduled)
+            if (e.eventStatus == LorriTra.DataModel.InGameEventStatus.Active || e.eventStatus == LorriTra.DataModel.InGameEventStatus.Active || e.eventStatus == LorriTra.DataModel.InGameEventStatus.Finished || e.eventStatus == LorriTra.DataModel.InGameEventStatus.Disappeared)
             {
                 var evt = m_InGameEventsManager.GetEventLayoutConfig(e.definition.campaignID);
                 string FXParticule = evt.FXParticule;

@@ -123,7 +123,7 @@ namespace LorriTra
             var trainingStartDate = Timestamp.ToDateTime(this.value.trainingStartTimestamp);
             var trainingTimeLimit = GetTrainingTimeLimitWithoutReducingTimeInEndDate(trainingStartDate, trainingClass);
             // Countdown views are only refreshed for a started training, as in DoPerformUpdate.
-            if (this.value.status == DataModel.TrainingInstance.Status.Started)
+            if (this.value.status == DataModel.TrainingInstance.Status.InProgress)
             {
                 UIHelpers.SetViewValue(m_TrainingTimeLimit, trainingTimeLimit);
                 UIHelpers.SetViewValue(m_TrainingTimeLimits, trainingTimeLimit);
@@ -162,7 +162,7 @@ namespace LorriTra
             UIHelpers.SetViewValue(m_TrainingStartDate, trainingStartDateValue);
             UIHelpers.SetViewValue(m_TrainingStartDates, trainingStartDateValue);
             // Not-started instances leave the countdown views as they were.
-            if (statusValue == DataModel.TrainingInstance.Status.Started)
+            if (statusValue == DataModel.TrainingInstance.Status.InProgress)
             {
                 UIHelpers.SetViewValue(m_TrainingTimeLimit, trainingTimeLimitValue);
                 UIHelpers.SetViewValue(m_TrainingTimeLimits, trainingTimeLimitValue);

@@ -1659,7 +1659,7 @@ namespace LorriTra.DataModelView
 					List<TrainingInstance> trainingInstances = new List<TrainingInstance>();
 
 					GetTrainingInstancesByStatus(
-						LorriTra.DataModel.TrainingInstance.Status.Owned,
+						LorriTra.DataModel.TrainingInstance.Status.Available,
 						trainingInstances);
 
 					List<TrainingClass> trainingClasses = new List<TrainingClass>();
@@ -4712,7 +4712,7 @@ namespace LorriTra.DataModelView
 
 				foreach (var instance in m_OwnedTrainings)
 				{
-					if(instance.status == LorriTra.DataModel.TrainingInstance.Status.Owned)
+					if(instance.status == LorriTra.DataModel.TrainingInstance.Status.Available)
 					{
 						if(!m_OptimizedOwnedTrainingInstances.ContainsKey(instance.trainingClass.trainingTypeId))
 						{
@@ -4746,7 +4746,7 @@ namespace LorriTra.DataModelView
 			// Update best instance level per training type
 			public void UpdateBestOwnedTrainingInstanceLevel(TrainingInstance trainingInstance)
 			{
-				if(trainingInstance.status == LorriTra.DataModel.TrainingInstance.Status.Owned && !m_IgnoreOptimizationTrainingType.ContainsKey(trainingInstance.trainingClass.trainingTypeId))
+				if(trainingInstance.status == LorriTra.DataModel.TrainingInstance.Status.Available && !m_IgnoreOptimizationTrainingType.ContainsKey(trainingInstance.trainingClass.trainingTypeId))
 				{
 					if(!m_OwnedBestTraining.ContainsKey(trainingInstance.trainingClass.trainingTypeId))
 					{
@@ -5076,7 +5076,7 @@ namespace LorriTra.DataModelView
 				// Training bonus
 				List<TrainingInstance> availableTrainings = ListPool<TrainingInstance>.Get();
 				
-				GetTrainingInstancesByStatus(LorriTra.DataModel.TrainingInstance.Status.Owned, availableTrainings);
+				GetTrainingInstancesByStatus(LorriTra.DataModel.TrainingInstance.Status.Available, availableTrainings);
 				
 				for(int i=0;i<availableTrainings.Count;i++)
 				{

@@ -52,7 +52,7 @@ namespace LorriTra.DataModelView
 
         public LorriTra.DataModel.TrainingInstance.Status status
         {
-            get { return IsValid() ? m_Source.status : LorriTra.DataModel.TrainingInstance.Status.Locked; }
+            get { return IsValid() ? m_Source.status : LorriTra.DataModel.TrainingInstance.Status.Unavailable; }
         }
 
         public int CalculateSpeedUpTrainingCost()

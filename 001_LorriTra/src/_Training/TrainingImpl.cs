@@ -120,7 +120,7 @@ namespace LorriTra._Training
 
             var list = ListPool<TrainingInstance>.Get();
 
-            mPlayerProfile.inventory.GetTrainingInstancesByStatus(DataModel.TrainingInstance.Status.Completed, list);
+            mPlayerProfile.inventory.GetTrainingInstancesByStatus(DataModel.TrainingInstance.Status.Available, list);
 
             for(int i=0, count=list.Count; i<count; ++i)
             {
