@@ -87,7 +87,7 @@ namespace LorriTra
             // The countdown uses the same clock as the chronometer: local time or UTC, depending
             // on the discount's time reference.
             DateTime now = m_DiscountChrono.UseLocalTime ? DateTime.Now : DateTime.UtcNow;
-            m_DiscountTextHeaderChrono.text = I18N.Format("ID_BANK_DISCOUNT_ON_HCPACKS_HEADER_TIME_LEFT", new string[] { UIUX.TimeSpanToSmartString(m_DiscountChrono.value.endDate.Subtract(now), UIConfiguration.TimeDisplayConfiguration.Context.TimeNoExtraInfo) });
+            m_DiscountTextHeaderChrono.text = I18N.Format("ID_BANK_DISCOUNT_ON_HCPACKS_HEADER_TIME_LEFT", new string[] { UIUX.TimeSpanToSmartString(m_DiscountChrono.value.endDate.Subtract(now), UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftHoursMax) });
         }
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace LorriTra
 			DateTime currentTime = m_TimeProgressBar.UseLocalTime ? DateTime.Now : DateTime.UtcNow;
 			m_ChronoText.text = I18N.Format(
 				"ID_CHEST_IN_BANK_REMAINING_TIME",
-			            UIUX.TimeSpanToSmartString(m_TimeProgressBar.value.endDate.Subtract(currentTime), DataModel.UIConfiguration.TimeDisplayConfiguration.Context.ELAPSED)
+			            UIUX.TimeSpanToSmartString(m_TimeProgressBar.value.endDate.Subtract(currentTime), DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft)
 			);
 		}
 

@@ -98,23 +98,23 @@ namespace LorriTra
       {
         switch (current)
         {
-          case ChestCondition.SURFACE_CLAY:
+          case ChestCondition.CURRENT_TOURNAMENT_CLAY:
             if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null).definition.surfaceId == "id_SURFACE_CLAY")
               chestConditionList.Add(current);
             break;
-          case ChestCondition.SURFACE_GRASS:
+          case ChestCondition.CURRENT_TOURNAMENT_GRASS:
             if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null).definition.surfaceId == "id_SURFACE_GRASS")
               chestConditionList.Add(current);
             break;
-          case ChestCondition.SURFACE_HARD:
+          case ChestCondition.CURRENT_TOURNAMENT_HARD:
             if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null).definition.surfaceId == "id_SURFACE_HARD")
               chestConditionList.Add(current);
             break;
-          case ChestCondition.SURFACE_INDOOR:
+          case ChestCondition.CURRENT_TOURNAMENT_INDOOR:
             if (Game.currentGameState != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null) != null && Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, (GameState) null).definition.surfaceId == "id_SURFACE_INDOOR")
               chestConditionList.Add(current);
             break;
-          case ChestCondition.Event:
+          case ChestCondition.CURRENT_COLLECTIBLE_EVENT:
             LorriTra.DataModel.InGameEvent firstCollectableInGameEvent = InGameEventsManager.Instance.GetFirstCollectableInGameEvent();
             if (firstCollectableInGameEvent != null && firstCollectableInGameEvent.definition != null)
               chestConditionList.Add(current);
@@ -458,7 +458,7 @@ namespace LorriTra
         Debug.LogError((object) ("[Chest In Bank Premium] Cant find ChestInBankPremiumCampaign " + IDCampaign));
         return false;
       }
-      if (campaignDefinition.campaignConditionsWatched.Contains(ChestCondition.Event) && !currentConditions.Contains(ChestCondition.Event))
+      if (campaignDefinition.campaignConditionsWatched.Contains(ChestCondition.CURRENT_COLLECTIBLE_EVENT) && !currentConditions.Contains(ChestCondition.CURRENT_COLLECTIBLE_EVENT))
       {
         Debug.LogWarning((object) ("ChestInBank Premium Campaign " + IDCampaign + " has been disabled because no event is currently collectible."));
         return false;

@@ -545,7 +545,7 @@ namespace LorriTra
 			}
 			TimeLimit timelimit = m_TimeProgressBar.value;
 			m_ChronoText.text = I18N.Format("ID_SPECIALOFFER_ENDS_IN",
-				UIUX.TimeSpanToSmartString(timelimit.endDate.Subtract(now), TimeDisplayConfiguration.Context.ChestTimerGlobal));
+				UIUX.TimeSpanToSmartString(timelimit.endDate.Subtract(now), TimeDisplayConfiguration.Context.TimeLeft));
 		}
 	}
 }

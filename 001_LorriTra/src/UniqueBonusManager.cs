@@ -180,12 +180,12 @@ namespace LorriTra
 		public float						GetCurrentTennisLevelBonus(IMatchState currentMatch)
 		{
 			float		bonus = 0;
-			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.SetPoint))
+			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.TieBreak))
 			{
 				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.bonusForSetPoints);
 			}
 
-			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.GamePoint))
+			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.FinalSet))
 			{
 				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.bonusForGamePoints);
 			}
@@ -202,12 +202,12 @@ namespace LorriTra
 		{
 			StaffClass		staff = null;
 
-			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.SetPoint))
+			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.TieBreak))
 			{
 				staff = GetBestContributionTo(UniqueBonusCategory.bonusForSetPoints, false);
 			}
 
-			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.GamePoint))
+			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.FinalSet))
 			{
 				StaffClass		staff2 = GetBestContributionTo(UniqueBonusCategory.bonusForGamePoints, false);
 

@@ -1728,7 +1728,7 @@ namespace LorriTra.DataModelView
 						skillContext,
 						additionalTrainingClasses);
 					
-					float skillResult = Economics.CalculateFloat2Float(energyRegenFactor, LorriTra.DataModel.Float2FloatConfigurationType.PlayerRegen);
+					float skillResult = Economics.CalculateFloat2Float(energyRegenFactor, LorriTra.DataModel.Float2FloatConfigurationType.EnergyRecoveryPerSecond);
 					
 					return skillResult;
 				}
@@ -1769,7 +1769,7 @@ namespace LorriTra.DataModelView
 						skillContext,
 						additionalTrainingClasses);
 
-					float skillResult = Economics.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.PlayerLoss);
+					float skillResult = Economics.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.EnergyLossPerSimulatedPoint);
 
 					// Apply grind level
 					skillResult = skillResult * gndgEnergyUsageByLevel;
@@ -1804,7 +1804,7 @@ namespace LorriTra.DataModelView
 						skillContext,
 						additionalTrainingClasses);
 
-					float skillResult = Economics.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.PlayerLoss);
+					float skillResult = Economics.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.EnergyLossPerSimulatedPoint);
 
 					// Apply grind level
 					skillResult = skillResult * gndgEnergyUsageByLevel;
@@ -1855,7 +1855,7 @@ namespace LorriTra.DataModelView
 							SkillContext.Training,
 							null);
 
-					float skillResult = LorriTra._Economics.EconomicsImpl.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.PlayerLoss, economicsConfigurationObject.Float2FloatConfigurations);
+					float skillResult = LorriTra._Economics.EconomicsImpl.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.EnergyLossPerSimulatedPoint, economicsConfigurationObject.Float2FloatConfigurations);
 
 					// Apply grind level
 					skillResult = skillResult * gndgEnergyUsageByLevel;
@@ -1870,7 +1870,7 @@ namespace LorriTra.DataModelView
 				else
 				{
 					// Non-User profiles use the loss curve at input 0.
-					float skillResult = LorriTra._Economics.EconomicsImpl.CalculateFloat2Float(0F, LorriTra.DataModel.Float2FloatConfigurationType.PlayerLoss, economicsConfigurationObject.Float2FloatConfigurations);
+					float skillResult = LorriTra._Economics.EconomicsImpl.CalculateFloat2Float(0F, LorriTra.DataModel.Float2FloatConfigurationType.EnergyLossPerSimulatedPoint, economicsConfigurationObject.Float2FloatConfigurations);
 					return skillResult;
 				}
 			}

@@ -218,7 +218,7 @@ namespace LorriTra.DataModelView
 
             // The cost is cast to int before flooring, so the float floor adds nothing; negative
             // values truncate toward zero.
-            int penalty = (int)Economics.CalculateStaffContractCost(staffClass.contractWeekDuration, this.weekLeft, staffClass.contractSCCost, StaffContractEconomicsType.TerminaisonCost);
+            int penalty = (int)Economics.CalculateStaffContractCost(staffClass.contractWeekDuration, this.weekLeft, staffClass.contractSCCost, StaffContractEconomicsType.Terminate);
             return Mathf.FloorToInt((float)penalty);
         }
 
@@ -292,7 +292,7 @@ namespace LorriTra.DataModelView
             }
 
             int contractPrice;
-            contractPrice = (int)Economics.CalculateStaffContractCost(staffClass.contractWeekDuration, this.weekLeft, staffClass.contractSCCost, StaffContractEconomicsType.ExtendCostUpgrades);
+            contractPrice = (int)Economics.CalculateStaffContractCost(staffClass.contractWeekDuration, this.weekLeft, staffClass.contractSCCost, StaffContractEconomicsType.Extend);
             return Mathf.RoundToInt(contractPrice);
         }
 

@@ -780,16 +780,16 @@ namespace LorriTra.DataModelView
                 return true;
             }
 
-            // Serve and break triggers depend only on the current key moments; their target is not
+            // Tie-break and final-set triggers depend only on the current key moments; their target is not
             // consulted here.
             if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.POINT_SERVE
-                && matchState.currentKeyMoments.Contains(LorriTra.DataModel.MatchKeyMoment.POINT_SERVE) == true)
+                && matchState.currentKeyMoments.Contains(LorriTra.DataModel.MatchKeyMoment.TieBreak) == true)
             {
                 return true;
             }
 
             if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.POINT_BREAK
-                && matchState.currentKeyMoments.Contains(LorriTra.DataModel.MatchKeyMoment.POINT_BREAK) == true)
+                && matchState.currentKeyMoments.Contains(LorriTra.DataModel.MatchKeyMoment.FinalSet) == true)
             {
                 return true;
             }

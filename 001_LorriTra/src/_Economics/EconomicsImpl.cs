@@ -169,14 +169,14 @@ namespace LorriTra._Economics {
             int computedSCCost = 0;
             
             switch(context) {
-                case StaffContractEconomicsType.Fire:
-                    // Fire charges the unserved share: 10 total weeks, 4 remaining, cost 100 and
+                case StaffContractEconomicsType.Terminate:
+                    // Terminate charges the unserved share: 10 total weeks, 4 remaining, cost 100 and
                     // factor 1 give 100*(1-6/10) = 40. If totalWeeks is 0 the float division
                     // yields NaN or infinity.
                     computedSCCost = Mathf.RoundToInt(initialSCCost * (1 - (totalWeeks - remainingWeeks) / (float)totalWeeks) * selectedConfiguration.factor);
                     break;
-                case StaffContractEconomicsType.Contract:
-                    // Contract charges the served share: with the same numbers it gives 100*0.6 =
+                case StaffContractEconomicsType.Extend:
+                    // Extend charges the served share: with the same numbers it gives 100*0.6 =
                     // 60.
                     computedSCCost = Mathf.RoundToInt(initialSCCost * ((totalWeeks - remainingWeeks) / (float)totalWeeks) * selectedConfiguration.factor);
                     break;
