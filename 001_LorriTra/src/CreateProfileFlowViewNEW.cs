@@ -273,7 +273,7 @@ namespace LorriTra
 			m_ConfirmationName.text = PlayerHelpers.GetFullName(tOwner.playerProfile.personal, tOwner.playerProfile.id.type == ProfileType.Bot);
 			m_ConfirmationCountry.text = I18N.GetFormat("ID_COUNTRY_" + tOwner.playerProfile.personal.countryCode);
 			m_ConfirmationFlag.sprite = Sprites.GetSprite(tOwner.playerProfile.personal.countryCode);
-			if(tOwner.playerProfile.personal.backHand == PlayerProfile.PersonalInformation.BackHand.One)
+			if(tOwner.playerProfile.personal.backHand == PlayerProfile.PersonalInformation.BackHand.OneHanded)
 			{
 				if(!m_ConfirmationBackHandOneImage.enabled)
 					m_ConfirmationBackHandOneImage.enabled =true;

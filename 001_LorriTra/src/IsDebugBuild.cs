@@ -1000,7 +1000,7 @@ namespace LorriTra
             List<string> listNotUnlocked = new List<string>();
             for(int i= 0; i < GameConfiguration.lootPiecesConfigurationObject.definitions.Length; i ++)
             {
-                if(GameConfiguration.lootPiecesConfigurationObject.definitions[i].unlockItemType == InGameEventUnlockItemType.ITEM)
+                if(GameConfiguration.lootPiecesConfigurationObject.definitions[i].unlockItemType == InGameEventUnlockItemType.PlayerPortraitCustomization)
                 {
                     for (int j = 0; j < GameConfiguration.lootPiecesConfigurationObject.definitions[i].unlockItemId.Count; j ++)
                     {

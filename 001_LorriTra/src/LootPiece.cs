@@ -98,7 +98,7 @@ namespace LorriTra
 		/// <returns>The instance loot piece type.</returns>
 		public InGameEventUnlockItemType GetLootPieceType()
 		{
-			if (configuration == null) return InGameEventUnlockItemType.Undefined;
+			if (configuration == null) return InGameEventUnlockItemType.PlayerPortraitCustomization;
 			return configuration.unlockItemType;
 		}
 

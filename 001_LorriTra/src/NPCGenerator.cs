@@ -269,7 +269,7 @@ namespace LorriTra
 			int ethnicGroups = 1;
 			height = 179;
 			weight = 67;
-			backHand = PlayerProfile.PersonalInformation.BackHand.Left;
+			backHand = PlayerProfile.PersonalInformation.BackHand.OneHanded;
 			mainHand = PlayerProfile.PersonalInformation.MainHand.Left;
 			portraitSpriteId = "ID_PLAYER_PORTRAIT_2";
 			potential = 580;

@@ -1152,7 +1152,7 @@ namespace LorriTra
         #region Cloud
 
         public bool GoogleSignedIn;
-        public DorrobexCloudPopupState CloudPopUpCurrentState = DorrobexCloudPopupState.Resolved;
+        public DorrobexCloudPopupState CloudPopUpCurrentState = DorrobexCloudPopupState.None;
         public CloudPlatform LastCloudPlatform = CloudPlatform.Null;
         public bool MustCheckFacebookCloud = false;
 

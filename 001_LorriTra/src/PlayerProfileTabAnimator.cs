@@ -53,10 +53,10 @@ public class PlayerProfileTabAnimator : MonoBehaviour
 
             switch (defaultTab)
             {
-                case LorriTra.DataModel.DefaultTab.Record:
+                case LorriTra.DataModel.DefaultTab.RECORD:
                     m_ButtonRecord.onClick.Invoke();
                     break;
-                case LorriTra.DataModel.DefaultTab.Stats:
+                case LorriTra.DataModel.DefaultTab.STATS:
                     m_ButtonStats.onClick.Invoke();
                     break;
                 default:

@@ -692,7 +692,7 @@ namespace LorriTra
             List<PushNotifLiveOps> retval = new List<PushNotifLiveOps>();
             foreach (var definition in m_LocalPushNotificationDefinitions)
             {
-                if(definition.typeStartingDate == TypeStartingDatePushNotification.Fixed_Date)
+                if(definition.typeStartingDate == TypeStartingDatePushNotification.EVENT_IRL)
                 {
                     List<string> argListStringFormat = GetArgList(definition.argListFormat);
 

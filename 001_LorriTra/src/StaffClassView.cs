@@ -159,7 +159,7 @@ namespace LorriTra
 			var firstName = string.Empty;
 			var lastName = string.Empty;
 			var fullName = string.Empty;
-			var gender = Gender.None;
+			var gender = Gender.MALE;
 			Sprite portrait = null;
 			// The default portrait and bonus icon are only looked up when an id is configured, so
 			// an unset field leaves the image null.

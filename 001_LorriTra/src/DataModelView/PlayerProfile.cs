@@ -1596,12 +1596,12 @@ namespace LorriTra.DataModelView
 				LootPiece lootPieceInstance = null;
 				switch (definition.unlockItemType)
 				{
-					case LorriTra.DataModel.InGameEventUnlockItemType.PlayerCustomization:
+					case LorriTra.DataModel.InGameEventUnlockItemType.PlayerPortraitCustomization:
 					{
 						lootPieceInstance = new PlayerCustomizationReward(definition, history);
 					}
 					break;
-					case LorriTra.DataModel.InGameEventUnlockItemType.ChestNumber:
+					case LorriTra.DataModel.InGameEventUnlockItemType.Chest:
 					{
 						lootPieceInstance = new ChestReward(definition, history); 
 					}

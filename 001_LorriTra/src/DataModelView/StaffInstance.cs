@@ -243,8 +243,8 @@ namespace LorriTra.DataModelView
             // Remaining time may be negative once the end has passed; the conversion to currency
             // receives that negative number of seconds.
             System.TimeSpan remainingTimespan = hiringEnd.Subtract(System.DateTime.UtcNow);
-            // Uses the training speed-up rate for hiring as well.
-            int cost = Economics.CalculateTime2Currency((int)remainingTimespan.TotalSeconds, Time2CurrencyConfigurationType.SpeedUpTraining);
+            // Uses the HC speed-up rate, as trainings do.
+            int cost = Economics.CalculateTime2Currency((int)remainingTimespan.TotalSeconds, Time2CurrencyConfigurationType.HCSpeedUp);
             return cost;
         }
 

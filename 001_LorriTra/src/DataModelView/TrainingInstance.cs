@@ -74,7 +74,7 @@ namespace LorriTra.DataModelView
             System.DateTime trainingEnd = trainingStart.AddSeconds(trainingClass.trainingDuration);
             trainingEnd = trainingEnd.Subtract(new System.TimeSpan(0, 0, m_Source.secondsToReduceTraining));
             System.TimeSpan remainingTimespan = trainingEnd.Subtract(System.DateTime.UtcNow);
-            int cost = Economics.CalculateTime2Currency((int)remainingTimespan.TotalSeconds, Time2CurrencyConfigurationType.SpeedUpTraining);
+            int cost = Economics.CalculateTime2Currency((int)remainingTimespan.TotalSeconds, Time2CurrencyConfigurationType.HCSpeedUp);
             return cost;
         }
 

@@ -148,16 +148,16 @@ namespace LorriTra.UI
 					RectTransform currentTransform = null;
 					switch (order[i])
 					{
-						case OrderStats.EvolutionStats:
+						case OrderStats.RankEvolution:
 							currentTransform = m_ContenerPlayerProfileRankEvolutionManager.GetComponent<RectTransform> ();
 							break;
-						case OrderStats.MostUsed:
+						case OrderStats.MostFaced:
 							currentTransform = m_ContenerPlayerProfileMostFacedManager.GetComponent<RectTransform> ();
 							break;
 						case OrderStats.TennisStats:
 							currentTransform = m_ContenerPlayerProfileTennisStatsManager.GetComponent<RectTransform> ();
 							break;
-						case OrderStats.WinningPercentage:
+						case OrderStats.WinLossRatio:
 							currentTransform = m_ContenerPlayerProfileWinRatioManager.GetComponent<RectTransform> ();
 							break;
 					}
