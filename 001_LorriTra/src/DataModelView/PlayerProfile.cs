@@ -1596,12 +1596,12 @@ namespace LorriTra.DataModelView
 				LootPiece lootPieceInstance = null;
 				switch (definition.unlockItemType)
 				{
-					case LorriTra.DataModel.InGameEventUnlockItemType.PlayerCustomization:
+					case LorriTra.DataModel.InGameEventUnlockItemType.PlayerPortraitCustomization:
 					{
 						lootPieceInstance = new PlayerCustomizationReward(definition, history);
 					}
 					break;
-					case LorriTra.DataModel.InGameEventUnlockItemType.ChestNumber:
+					case LorriTra.DataModel.InGameEventUnlockItemType.Chest:
 					{
 						lootPieceInstance = new ChestReward(definition, history); 
 					}
@@ -1659,7 +1659,7 @@ namespace LorriTra.DataModelView
 					List<TrainingInstance> trainingInstances = new List<TrainingInstance>();
 
 					GetTrainingInstancesByStatus(
-						LorriTra.DataModel.TrainingInstance.Status.Owned,
+						LorriTra.DataModel.TrainingInstance.Status.Available,
 						trainingInstances);
 
 					List<TrainingClass> trainingClasses = new List<TrainingClass>();
@@ -1724,11 +1724,11 @@ namespace LorriTra.DataModelView
 				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)
 				{
 					float energyRegenFactor = GetSkill(
-						LorriTra.DataModel.SkillType.EnergyRegenFactor,
+						LorriTra.DataModel.SkillType.Recovery,
 						skillContext,
 						additionalTrainingClasses);
 					
-					float skillResult = Economics.CalculateFloat2Float(energyRegenFactor, LorriTra.DataModel.Float2FloatConfigurationType.PlayerRegen);
+					float skillResult = Economics.CalculateFloat2Float(energyRegenFactor, LorriTra.DataModel.Float2FloatConfigurationType.EnergyRecoveryPerSecond);
 					
 					return skillResult;
 				}
@@ -1765,11 +1765,11 @@ namespace LorriTra.DataModelView
 
 
 					float energyLossImpact = GetSkill(
-						LorriTra.DataModel.SkillType.EnergyLossImpact,
+						LorriTra.DataModel.SkillType.Endurance,
 						skillContext,
 						additionalTrainingClasses);
 
-					float skillResult = Economics.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.PlayerLoss);
+					float skillResult = Economics.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.EnergyLossPerSimulatedPoint);
 
 					// Apply grind level
 					skillResult = skillResult * gndgEnergyUsageByLevel;
@@ -1800,11 +1800,11 @@ namespace LorriTra.DataModelView
 
 
 					float energyLossImpact = GetSkill(
-						LorriTra.DataModel.SkillType.EnergyLossImpact,
+						LorriTra.DataModel.SkillType.Endurance,
 						skillContext,
 						additionalTrainingClasses);
 
-					float skillResult = Economics.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.PlayerLoss);
+					float skillResult = Economics.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.EnergyLossPerSimulatedPoint);
 
 					// Apply grind level
 					skillResult = skillResult * gndgEnergyUsageByLevel;
@@ -1851,11 +1851,11 @@ namespace LorriTra.DataModelView
 					}
 
 					float energyLossImpact = playerProfileManaged.inventory.GetSkill(
-							LorriTra.DataModel.SkillType.EnergyLossImpact,
+							LorriTra.DataModel.SkillType.Endurance,
 							SkillContext.Training,
 							null);
 
-					float skillResult = LorriTra._Economics.EconomicsImpl.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.PlayerLoss, economicsConfigurationObject.Float2FloatConfigurations);
+					float skillResult = LorriTra._Economics.EconomicsImpl.CalculateFloat2Float(energyLossImpact, LorriTra.DataModel.Float2FloatConfigurationType.EnergyLossPerSimulatedPoint, economicsConfigurationObject.Float2FloatConfigurations);
 
 					// Apply grind level
 					skillResult = skillResult * gndgEnergyUsageByLevel;
@@ -1870,7 +1870,7 @@ namespace LorriTra.DataModelView
 				else
 				{
 					// Non-User profiles use the loss curve at input 0.
-					float skillResult = LorriTra._Economics.EconomicsImpl.CalculateFloat2Float(0F, LorriTra.DataModel.Float2FloatConfigurationType.PlayerLoss, economicsConfigurationObject.Float2FloatConfigurations);
+					float skillResult = LorriTra._Economics.EconomicsImpl.CalculateFloat2Float(0F, LorriTra.DataModel.Float2FloatConfigurationType.EnergyLossPerSimulatedPoint, economicsConfigurationObject.Float2FloatConfigurations);
 					return skillResult;
 				}
 			}
@@ -2074,7 +2074,7 @@ namespace LorriTra.DataModelView
 					staffInstance.staffClass.level,
 					staffInstance.staffClass.salaryPercent,
 					staffInstance.staffClass.hiringDuration,
-					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 					GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2186,7 +2186,7 @@ namespace LorriTra.DataModelView
 						negotiationDurationRemainingInMinutes,
 						mStaffInstance.staffClass.contractSCCost,
 						result.requiredHardCurrencyAmount,
-						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2207,7 +2207,7 @@ namespace LorriTra.DataModelView
 						mStaffInstance.staffClass.category.ToString(),
 						mStaffInstance.staffClass.level,
 						mStaffInstance.staffClass.hiringDuration,
-						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2260,7 +2260,7 @@ namespace LorriTra.DataModelView
 						mStaffInstance.weekLeft,
 						result.requiredSoftCurrencyAmount,
 						0,
-						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2362,7 +2362,7 @@ namespace LorriTra.DataModelView
 						mStaffInstance.weekLeft,
 						result.requiredSoftCurrencyAmount,
 						0,
-						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.HEAD_COACH),
+						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.TENNIS_COACH),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.MASSEUR),
 						GetStaffCountOfCategory(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST),
@@ -2461,14 +2461,14 @@ namespace LorriTra.DataModelView
 				
 				int unseenCount = 0;
 				
-				if((notifications & (LorriTra.DataModel.StaffInstance.NotificationStatus.EndedNotification |
-				                     LorriTra.DataModel.StaffInstance.NotificationStatus.ToBeEndedNotification)) != 0)
+				if((notifications & (LorriTra.DataModel.StaffInstance.NotificationStatus.Ended |
+				                     LorriTra.DataModel.StaffInstance.NotificationStatus.CloseToEnd)) != 0)
 				{
 					// The pooled list must be released on every path. The early exits happen
 					// before it is taken.
 					List<StaffInstance> staffInstances = ListPool<StaffInstance>.Get();
 					
-					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.EndedNotification) != 0)
+					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.Ended) != 0)
 					{
 						// Ended contracts are counted among Hired instances, and ending-soon
 						// contracts among Owned instances.
@@ -2476,7 +2476,7 @@ namespace LorriTra.DataModelView
 						for(int i=0;i<staffInstances.Count;i++)
 						{
 							if(! staffInstances[i].IsNotificationSeen(
-								LorriTra.DataModel.StaffInstance.NotificationStatus.EndedNotification))
+								LorriTra.DataModel.StaffInstance.NotificationStatus.Ended))
 							{
 								++unseenCount;
 							}
@@ -2484,13 +2484,13 @@ namespace LorriTra.DataModelView
 						staffInstances.Clear();
 					}
 					
-					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.ToBeEndedNotification) != 0)
+					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.CloseToEnd) != 0)
 					{
 						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Owned, staffInstances);
 						for(int i=0;i<staffInstances.Count;i++)
 						{
 							if(staffInstances[i].IsNotificationSeen(
-								LorriTra.DataModel.StaffInstance.NotificationStatus.ToBeEndedNotification))
+								LorriTra.DataModel.StaffInstance.NotificationStatus.CloseToEnd))
 							{
 								continue;
 							}
@@ -2538,7 +2538,7 @@ namespace LorriTra.DataModelView
 				{
 					if(m_OwnedStaff[i].status == LorriTra.DataModel.StaffInstance.Status.Hired &&
 					   ! m_OwnedStaff[i].IsNotificationSeen(
-						   LorriTra.DataModel.StaffInstance.NotificationStatus.EndedNotification))
+						   LorriTra.DataModel.StaffInstance.NotificationStatus.Ended))
 					{
 						unseenEndedContract.Add(m_OwnedStaff[i]);
 					}
@@ -2967,7 +2967,7 @@ namespace LorriTra.DataModelView
 			{
 				// init the map with default data
 				Dictionary<LorriTra.DataModel.StaffCategory, string> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, string> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, "Staff - Coach: ");
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, "Staff - Coach: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, "Staff - Fitness Trainer: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, "Staff - Masseur: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, "Staff - Psychologist: ");
@@ -2986,7 +2986,7 @@ namespace LorriTra.DataModelView
 				}
 				
 				string staffData = string.Empty;
-				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.HEAD_COACH] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.HEAD_COACH)+")<br/>\n";
+				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.TENNIS_COACH] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.TENNIS_COACH)+")<br/>\n";
 				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.FITNESS_TRAINER] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER)+")<br/>\n";
 				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.MASSEUR] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.MASSEUR)+")<br/>\n";
 				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.PSYCHOLOGIST] + " (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST)+")<br/>\n";
@@ -2999,7 +2999,7 @@ namespace LorriTra.DataModelView
 			{
 				// init the map with default data
 				Dictionary<LorriTra.DataModel.StaffCategory, string> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, string> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, "Coach: ");
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, "Coach: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, "Fitness Trainer: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, "Masseur: ");
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, "Psychologist: ");
@@ -3017,7 +3017,7 @@ namespace LorriTra.DataModelView
 				}
 				
 				string staffData = string.Empty;
-				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.HEAD_COACH] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.HEAD_COACH)+")";
+				staffData += staffCategoryMap[LorriTra.DataModel.StaffCategory.TENNIS_COACH] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.TENNIS_COACH)+")";
 				staffData += " ▮ "+staffCategoryMap[LorriTra.DataModel.StaffCategory.FITNESS_TRAINER] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER)+")";
 				staffData += " ▮ "+staffCategoryMap[LorriTra.DataModel.StaffCategory.MASSEUR] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.MASSEUR)+")";
 				staffData += " ▮ "+staffCategoryMap[LorriTra.DataModel.StaffCategory.PSYCHOLOGIST] + " - (Max : "+PlayerHelpers.GetStaffMaxUnlockedLevel(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST)+")";
@@ -3029,7 +3029,7 @@ namespace LorriTra.DataModelView
 			public int GetCategoryStaffNumberOfMinStaffLevel(int staffLevel)
 			{
 				Dictionary<LorriTra.DataModel.StaffCategory, int> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, int> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, 0);
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, 0);
@@ -3059,7 +3059,7 @@ namespace LorriTra.DataModelView
 			public Dictionary<LorriTra.DataModel.StaffCategory, StaffInstance> GetStaffInstanceEachCategoryWithLevel(int staffLevel)
 			{
 				Dictionary<LorriTra.DataModel.StaffCategory, StaffInstance> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, StaffInstance> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, null);
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, null);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, null);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, null);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, null);
@@ -3080,7 +3080,7 @@ namespace LorriTra.DataModelView
 			public int GetCategoryStaffNumberOfExactStaffLevel(int staffLevel)
 			{
 				Dictionary<LorriTra.DataModel.StaffCategory, int> staffCategoryMap = new Dictionary<LorriTra.DataModel.StaffCategory, int> ();
-				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.HEAD_COACH, 0);
+				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.TENNIS_COACH, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.FITNESS_TRAINER, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.MASSEUR, 0);
 				staffCategoryMap.Add(LorriTra.DataModel.StaffCategory.PSYCHOLOGIST, 0);
@@ -4619,7 +4619,7 @@ namespace LorriTra.DataModelView
 				GlobalEvents.PushEvent(GlobalEventsIds.GEVENT_TRAINING_STARTED, mTrainingClass);
 
 				// No save is made before the start-training tutorial step is done.
-				if(PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.Start_Training))
+				if(PlayerHelpers.WasFtuePerformed(LorriTra.DataModel.AppStatistics.FTUE.FTUEType.TrainingStarted))
 				{
 					Game.SaveGameState();
 				}
@@ -4712,7 +4712,7 @@ namespace LorriTra.DataModelView
 
 				foreach (var instance in m_OwnedTrainings)
 				{
-					if(instance.status == LorriTra.DataModel.TrainingInstance.Status.Owned)
+					if(instance.status == LorriTra.DataModel.TrainingInstance.Status.Available)
 					{
 						if(!m_OptimizedOwnedTrainingInstances.ContainsKey(instance.trainingClass.trainingTypeId))
 						{
@@ -4746,7 +4746,7 @@ namespace LorriTra.DataModelView
 			// Update best instance level per training type
 			public void UpdateBestOwnedTrainingInstanceLevel(TrainingInstance trainingInstance)
 			{
-				if(trainingInstance.status == LorriTra.DataModel.TrainingInstance.Status.Owned && !m_IgnoreOptimizationTrainingType.ContainsKey(trainingInstance.trainingClass.trainingTypeId))
+				if(trainingInstance.status == LorriTra.DataModel.TrainingInstance.Status.Available && !m_IgnoreOptimizationTrainingType.ContainsKey(trainingInstance.trainingClass.trainingTypeId))
 				{
 					if(!m_OwnedBestTraining.ContainsKey(trainingInstance.trainingClass.trainingTypeId))
 					{
@@ -5076,7 +5076,7 @@ namespace LorriTra.DataModelView
 				// Training bonus
 				List<TrainingInstance> availableTrainings = ListPool<TrainingInstance>.Get();
 				
-				GetTrainingInstancesByStatus(LorriTra.DataModel.TrainingInstance.Status.Owned, availableTrainings);
+				GetTrainingInstancesByStatus(LorriTra.DataModel.TrainingInstance.Status.Available, availableTrainings);
 				
 				for(int i=0;i<availableTrainings.Count;i++)
 				{

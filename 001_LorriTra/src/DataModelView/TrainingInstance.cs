@@ -52,7 +52,7 @@ namespace LorriTra.DataModelView
 
         public LorriTra.DataModel.TrainingInstance.Status status
         {
-            get { return IsValid() ? m_Source.status : LorriTra.DataModel.TrainingInstance.Status.Locked; }
+            get { return IsValid() ? m_Source.status : LorriTra.DataModel.TrainingInstance.Status.Unavailable; }
         }
 
         public int CalculateSpeedUpTrainingCost()
@@ -74,7 +74,7 @@ namespace LorriTra.DataModelView
             System.DateTime trainingEnd = trainingStart.AddSeconds(trainingClass.trainingDuration);
             trainingEnd = trainingEnd.Subtract(new System.TimeSpan(0, 0, m_Source.secondsToReduceTraining));
             System.TimeSpan remainingTimespan = trainingEnd.Subtract(System.DateTime.UtcNow);
-            int cost = Economics.CalculateTime2Currency((int)remainingTimespan.TotalSeconds, Time2CurrencyConfigurationType.SpeedUpTraining);
+            int cost = Economics.CalculateTime2Currency((int)remainingTimespan.TotalSeconds, Time2CurrencyConfigurationType.HCSpeedUp);
             return cost;
         }
 

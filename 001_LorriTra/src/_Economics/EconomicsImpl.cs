@@ -30,7 +30,7 @@ namespace LorriTra._Economics {
                     if (playerProfile.id)
                     {
                         var tournamentPlayerEarning = tournament.GetEarning(playerProfile.id, true);
-                        tournamentPlayerEarning.AddExperienceEntry(EarningType.Experience_Match, xpEarned);
+                        tournamentPlayerEarning.AddExperienceEntry(EarningType.MATCH_EXPERIENCE_REWARD, xpEarned);
                     }
                 }
             }
@@ -64,7 +64,7 @@ namespace LorriTra._Economics {
             if (playerEarning == null)
             {
                 playerEarning = new PlayerProfile.PlayerEarning();
-                playerEarning.AddHardCurrencyEntry(EarningType.XP_Level_Up, GameConfiguration.economicsConfigurationObject.GetHardCurrencyRewardForXPLevel(playerProfile.currency.experienceLevel));
+                playerEarning.AddHardCurrencyEntry(EarningType.LEVELUP_HARD_CURRENCY_REWARD, GameConfiguration.economicsConfigurationObject.GetHardCurrencyRewardForXPLevel(playerProfile.currency.experienceLevel));
                 playerProfile.currency.SetLevelUpEarningForLevel(playerProfile.currency.experienceLevel, playerEarning);
                 playerEarning.Collect(playerProfile);
             }
@@ -122,10 +122,10 @@ namespace LorriTra._Economics {
                     matchSCconfigurationID = tournament.definition.categoryId;
                 }
                 var playerTournamentType = Tournaments.GetTournamentType(tournament.definition.categoryId);
-                if(playerTournamentType == Tournament.TournamentType.LeagueTournament ||
-                   playerTournamentType == Tournament.TournamentType.RoundRobinTournament)
+                if(playerTournamentType == Tournament.TournamentType.FinalsNormal ||
+                   playerTournamentType == Tournament.TournamentType.FinalsNextGen)
                 {
-                    // League and round-robin rounds are counted after the group stage and clamped
+                    // FinalsNormal and FinalsNextGen rounds are counted after the group stage and clamped
                     // to at least 1, e.g. turn 5 with 3 groups gives round 3 and the ID
                     // "<id>_ROUND_3".
                     roundIndex = roundIndex - tournament.definition.groupCount + 1;
@@ -138,14 +138,14 @@ namespace LorriTra._Economics {
                 int roundSCReward;
                 if (CalculateMatchSCReward(matchSCconfigurationID, playerHasWon, roundIndex, out baseSCReward, out resultSCReward, out roundSCReward, playerRanking.rank))
                 {
-                    playerEarning.AddSoftCurrencyEntry(EarningType.SoftCurrency_Base_Reward, baseSCReward);
-                    playerEarning.AddSoftCurrencyEntry(EarningType.SoftCurrency_Result_Reward, resultSCReward);
-                    playerEarning.AddSoftCurrencyEntry(EarningType.SoftCurrency_Round_Reward, roundSCReward);
+                    playerEarning.AddSoftCurrencyEntry(EarningType.BASE_REWARD, baseSCReward);
+                    playerEarning.AddSoftCurrencyEntry(EarningType.RESULT_REWARD, resultSCReward);
+                    playerEarning.AddSoftCurrencyEntry(EarningType.ROUND_REWARD, roundSCReward);
                 }
                 // The match's soft currency is added to the tournament total even when no
                 // configuration row was found.
                 var tournamentPlayerEarning = tournament.GetEarning(playerRanking.profileId, true);
-                tournamentPlayerEarning.AddSoftCurrencyEntry(EarningType.SoftCurrency_MatchGain, playerEarning.GetSoftCurrency());
+                tournamentPlayerEarning.AddSoftCurrencyEntry(EarningType.MATCH_SOFT_CURRENCY_REWARD, playerEarning.GetSoftCurrency());
             }
             return playerEarning;
         }
@@ -169,14 +169,14 @@ namespace LorriTra._Economics {
             int computedSCCost = 0;
             
             switch(context) {
-                case StaffContractEconomicsType.Fire:
-                    // Fire charges the unserved share: 10 total weeks, 4 remaining, cost 100 and
+                case StaffContractEconomicsType.Terminate:
+                    // Terminate charges the unserved share: 10 total weeks, 4 remaining, cost 100 and
                     // factor 1 give 100*(1-6/10) = 40. If totalWeeks is 0 the float division
                     // yields NaN or infinity.
                     computedSCCost = Mathf.RoundToInt(initialSCCost * (1 - (totalWeeks - remainingWeeks) / (float)totalWeeks) * selectedConfiguration.factor);
                     break;
-                case StaffContractEconomicsType.Contract:
-                    // Contract charges the served share: with the same numbers it gives 100*0.6 =
+                case StaffContractEconomicsType.Extend:
+                    // Extend charges the served share: with the same numbers it gives 100*0.6 =
                     // 60.
                     computedSCCost = Mathf.RoundToInt(initialSCCost * ((totalWeeks - remainingWeeks) / (float)totalWeeks) * selectedConfiguration.factor);
                     break;
