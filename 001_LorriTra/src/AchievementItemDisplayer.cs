@@ -730,7 +730,7 @@ namespace LorriTra
                         }
                         else if(achievementDefinition.validationArgsString.Count > 0)
                         {
-                            LorriTra.DataModel.PlayerProfile playerProfile = Game.currentGameState.playerProfileDB.GetPlayerProfile(achievementDefinition.validationArgsString[0], ProfileType.P);
+                            LorriTra.DataModel.PlayerProfile playerProfile = Game.currentGameState.playerProfileDB.GetPlayerProfile(achievementDefinition.validationArgsString[0], ProfileType.NONPLAYABLE);
                             if (playerProfile != null)
                             {
                                 m_AchievementOpponentBodyText.text = I18N.Format(bodyFormat, Game.currentGameState.playerProfileDB.player.personal.lastName, playerProfile.personal.lastName);

@@ -425,7 +425,7 @@ namespace LorriTra
                                 // When the NPC profile is not found, the win and loss strings are
                                 // left untouched, but progress is still recomputed from the
                                 // existing savedArgInt.
-                                DataModel.PlayerProfile playerprofile = Game.currentGameState.playerProfileDB.GetPlayerProfile(argStrings[0], ProfileType.Npc);
+                                DataModel.PlayerProfile playerprofile = Game.currentGameState.playerProfileDB.GetPlayerProfile(argStrings[0], ProfileType.NONPLAYABLE);
 
                                 if (playerprofile != null)
                                 {
@@ -1701,14 +1701,14 @@ namespace LorriTra
                                 PlayerProfileId winnerId = match.GetWinner();
                                 if (winnerId != null)
                                 {
-                                    // The player won when the winner's profile type is Player. The
+                                    // The player won when the winner's profile type is PLAYABLE. The
                                     // first non-player participant is taken as the opponent.
-                                    bool playerWon = winnerId.type == ProfileType.Player;
+                                    bool playerWon = winnerId.type == ProfileType.PLAYABLE;
                                     string npcId = string.Empty;
                                     
                                     for (int i = 0; i < match.participants.Count; ++i)
                                     {
-                                        if (match.participants[i].profileId.type != ProfileType.Player)
+                                        if (match.participants[i].profileId.type != ProfileType.PLAYABLE)
                                         {
                                             npcId = match.participants[i].profileId.id;
                                             break;

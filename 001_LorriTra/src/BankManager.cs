@@ -631,7 +631,7 @@ namespace LorriTra
                     if (sim != null)
                     {
                         playingSetNumberReached = PlayerHelpers.GetScoreFromStepLog(sim.mLogs);
-						gameScore = PlayerHelpers.GetLeadingFromStepLog( sim.mLogs, sim.GetPlayerIndexByType(LorriTra.DataModel.ProfileType.Self), sim.GetPlayerIndexByType(LorriTra.DataModel.ProfileType.CareerOpponent));
+						gameScore = PlayerHelpers.GetLeadingFromStepLog( sim.mLogs, sim.GetPlayerIndexByType(LorriTra.DataModel.ProfileType.PLAYABLE), sim.GetPlayerIndexByType(LorriTra.DataModel.ProfileType.NONPLAYABLE));
                     }
                 }
 

@@ -131,9 +131,9 @@ namespace LorriTra
                             // tournament does.
                             LorriTra.DataModelView.TournamentInstance instance = Tournaments.GetActiveTournamentInstance(Tournament.TournamentType.TOURNAMENT_EVENT);
                             // The winner text is shown only when the winner's profile type is
-                            // PLAY; no winner yet, or another winner, shows the current round name
+                            // PLAYABLE; no winner yet, or another winner, shows the current round name
                             // instead.
-                            if (instance._source.GetWinner() == null || instance._source.GetWinner().type != ProfileType.PLAY)
+                            if (instance._source.GetWinner() == null || instance._source.GetWinner().type != ProfileType.PLAYABLE)
                             {
                                 m_TextResult.text = PlayerHelpers.GetCurrentRoundName(instance);
                             }

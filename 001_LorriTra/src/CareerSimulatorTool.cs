@@ -144,7 +144,7 @@ namespace LorriTra
 
             foreach (PlayerVariation playerLog in playerVariations)
             {
-                DataModel.PlayerProfile playerProfile = Game.currentGameState.playerProfileDB.GetPlayerProfile(playerLog.playerId, LorriTra.DataModel.ProfileType.Player);
+                DataModel.PlayerProfile playerProfile = Game.currentGameState.playerProfileDB.GetPlayerProfile(playerLog.playerId, LorriTra.DataModel.ProfileType.NONPLAYABLE);
 
                 csvSb.Append(m_CurrentSeason);
                 csvSb.Append(",");

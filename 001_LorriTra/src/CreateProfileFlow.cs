@@ -173,7 +173,7 @@ public class CreateProfileFlow : AppFlow<bool> {
 
 	void GenerateGameState()
 	{
-        playerProfile.id = new DataModel.PlayerProfileId() { id = "player", type = DataModel.ProfileType.Player };
+        playerProfile.id = new DataModel.PlayerProfileId() { id = "player", type = DataModel.ProfileType.PLAYABLE };
         playerProfile.gameplay = new DataModel.PlayerProfile.GameplayState() { energy = GameConfiguration.energyConfiguration.baseEnergy };
         playerProfile.playStyle = m_DefaultPlayStyle;
 

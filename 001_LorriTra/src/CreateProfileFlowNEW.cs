@@ -173,7 +173,7 @@ public class CreateProfileFlowNEW : SimplePrefabAppFlow<bool, CreateProfileFlowV
     private void GenerateGameState()
     {
         // Uses the same id and base energy as CreateProfileFlow, but playStyle is not set here.
-        playerProfile.id = new DataModel.PlayerProfileId() { id = "player", type = DataModel.ProfileType.Player };
+        playerProfile.id = new DataModel.PlayerProfileId() { id = "player", type = DataModel.ProfileType.PLAYABLE };
         playerProfile.gameplay = new DataModel.PlayerProfile.GameplayState() { energy = GameConfiguration.energyConfiguration.baseEnergy };
 
         Game.NewGameState(Tennis.BootGame.savegameId, playerProfile);

@@ -270,7 +270,7 @@ namespace LorriTra
 		/// </summary>
 		public void DisplayConfirmationPopup()
 		{
-			m_ConfirmationName.text = PlayerHelpers.GetFullName(tOwner.playerProfile.personal, tOwner.playerProfile.id.type == ProfileType.Bot);
+			m_ConfirmationName.text = PlayerHelpers.GetFullName(tOwner.playerProfile.personal, tOwner.playerProfile.id.type == ProfileType.NONPLAYABLE);
 			m_ConfirmationCountry.text = I18N.GetFormat("ID_COUNTRY_" + tOwner.playerProfile.personal.countryCode);
 			m_ConfirmationFlag.sprite = Sprites.GetSprite(tOwner.playerProfile.personal.countryCode);
 			if(tOwner.playerProfile.personal.backHand == PlayerProfile.PersonalInformation.BackHand.One)

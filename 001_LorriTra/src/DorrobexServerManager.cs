@@ -763,7 +763,7 @@ namespace LorriTra {
 				cast_is_ok &=  Int32.TryParse(xpFriend, out xpInt);
 				cast_is_ok &=  Int32.TryParse(rankFriend,out rankInt);
 				
-				playerProfile.id.type = ProfileType.ENUM_LTYPE_MULTIPLAYER;
+				playerProfile.id.type = ProfileType.PLAYABLE;
 				playerProfile.personal.age = ageInt;
 				playerProfile.currency.experienceLevel = xpInt;
 				playerProfile.gameplay.rank = rankInt;
@@ -815,7 +815,7 @@ namespace LorriTra {
 				
 				PlayerProfile playerProfile = new PlayerProfile() ;
 				playerProfile.id = new PlayerProfileId();
-				playerProfile.id.type = ProfileType.ENUM_LTYPE_MULTIPLAYER;
+				playerProfile.id.type = ProfileType.PLAYABLE;
 				playerProfile.personal.age = 10+i;
 				playerProfile.gameplay.rank = 100+i;
 				

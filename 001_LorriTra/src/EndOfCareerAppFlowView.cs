@@ -188,7 +188,7 @@ namespace LorriTra
 				if (m_Page3LegacyBonus != null)
 				{
 					m_Page3LegacyBonus.text = I18N.Format("ID_NEW_END_OF_CAREER_PAGE3_TEXT_BONUS_1", PlayerHelpers.GetFullName(profile._source.personal,
-						(profile.id.type == ProfileType.Parent)).ToUpper());
+						(profile.id.type == ProfileType.NONPLAYABLE)).ToUpper());
 				}
 				if (m_Page3SCBonus != null)
 				{
@@ -241,7 +241,7 @@ namespace LorriTra
 				if (m_PageStartOverDesc != null)
 				{
 					m_PageStartOverDesc.text = I18N.Format("ID_START_OVER_DESCRIPTION",PlayerHelpers.GetFullName(profile._source.personal, 
-						(profile.id.type == ProfileType.Parent)),gameStartAge.ToString());
+						(profile.id.type == ProfileType.NONPLAYABLE)),gameStartAge.ToString());
 				}
 
 				if(m_PageStartOverWarning != null)

@@ -248,7 +248,7 @@ namespace LorriTra
 
             if (Tournaments.IsEventTournament() == true)
             {                
-                if (m_ActiveTournament != null && m_ActiveTournament._source.GetWinner().type == ProfileType.Player)
+                if (m_ActiveTournament != null && m_ActiveTournament._source.GetWinner().type == ProfileType.PLAYABLE)
                 {
                     if (Game.currentGameState != null && Game.currentGameState.isAchievementCreditedForActiveEventTournament == false)
                     {
@@ -282,7 +282,7 @@ namespace LorriTra
                     }
                     if (m_ActiveTournament != null)
                     {
-                        if (m_ActiveTournament._source.GetWinner().type == ProfileType.Player)
+                        if (m_ActiveTournament._source.GetWinner().type == ProfileType.PLAYABLE)
                         {
                             AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerWinTournament, 1);
                             AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerFinalOnSurface, new List<string> { m_ActiveTournament._source.definition.surfaceId });

@@ -29,7 +29,7 @@ namespace LorriTra {
         private string m_EnergyReloadTrigger = "reload";
 
         [SerializeField]
-        private ProfileType m_profileType = ProfileType.Local;
+        private ProfileType m_profileType = ProfileType.PLAYABLE;
 
         /// <summary>
         /// Starts at 2 so a first reading of 2 sets no trigger, and a first reading of 1 plays

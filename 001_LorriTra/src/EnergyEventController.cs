@@ -41,7 +41,7 @@ namespace LorriTra
 
 
 		[SerializeField]
-		private ProfileType m_profileType = ProfileType.PlayerOne;
+		private ProfileType m_profileType = ProfileType.PLAYABLE;
 
 		private PlayerProfile m_PlayerProfile = null;
 

@@ -234,7 +234,7 @@ public class FacebookCloudManager : MonoBehaviour {
                         m_LastMetaDataCloudInfoBase.CloudPlayerProfile.personal.lastName = listName[1];
                     }
                     playerLineView.value = m_LastMetaDataCloudInfoBase.CloudPlayerProfile;
-                    LogManager.DebugLog("UpdateSaveInfo> Update Player Profile of Name :" + PlayerHelpers.GetFullName (m_LastMetaDataCloudInfoBase.CloudPlayerProfile.personal, m_LastMetaDataCloudInfoBase.CloudPlayerProfile.id.type == LorriTra.DataModel.ProfileType.Player), "Default");
+                    LogManager.DebugLog("UpdateSaveInfo> Update Player Profile of Name :" + PlayerHelpers.GetFullName (m_LastMetaDataCloudInfoBase.CloudPlayerProfile.personal, m_LastMetaDataCloudInfoBase.CloudPlayerProfile.id.type == LorriTra.DataModel.ProfileType.NONPLAYABLE), "Default");
                 }
                 //Last edition date
                 if (saveInfoBackupDateView != null) {

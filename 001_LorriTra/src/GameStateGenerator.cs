@@ -285,7 +285,7 @@ namespace LorriTra {
 			}
 			// The id is always replaced, so every generated player uses the same fixed player id
 			// whatever the template held.
-			player.id = new DataModel.PlayerProfileId { id = "player", type = DataModel.ProfileType.Player, };
+			player.id = new DataModel.PlayerProfileId { id = "player", type = DataModel.ProfileType.PLAYABLE, };
 
 			if (m_Builder.economicsConfiguration && m_Builder.economicsConfiguration.initialPlayerParameters) {
 				InitialPlayerParameters conf = m_Builder.economicsConfiguration.initialPlayerParameters;
@@ -404,7 +404,7 @@ namespace LorriTra {
 				int rank = m_Builder.playerBuilder.rankForSkillGeneration;
 				// The override replaces the whole skill set, including the values set from
 				// configuration just above.
-				player.skills = m_Builder.skillsGeneration.CreateSkillFor(rank, player.id.type == DataModel.ProfileType.Player, false, player.isASpecialNPC);
+				player.skills = m_Builder.skillsGeneration.CreateSkillFor(rank, player.id.type == DataModel.ProfileType.PLAYABLE, false, player.isASpecialNPC);
 			}
 		}
 
@@ -522,7 +522,7 @@ namespace LorriTra {
 				DataModel.TournamentMatch tournamentMatch = tournament.turns[round].matches[match_i];
 				// Only a match that includes a player is played. This assumes every match has two
 				// participants.
-				if(tournamentMatch.participants[0].profileId.type == DataModel.ProfileType.Player || tournamentMatch.participants[1].profileId.type == DataModel.ProfileType.Player) {
+				if(tournamentMatch.participants[0].profileId.type == DataModel.ProfileType.PLAYABLE || tournamentMatch.participants[1].profileId.type == DataModel.ProfileType.PLAYABLE) {
 					match = tournamentMatch;
 					break;
 				}
@@ -534,7 +534,7 @@ namespace LorriTra {
 			match.matchLog = new DataModel.MatchLog();
             // The player side is always set as the winner, so simulated rounds always advance the
             // player.
-            int winningPlayerIndex = (match.participants[0].profileId.type == DataModel.ProfileType.Player) ? 0 : 1;
+            int winningPlayerIndex = (match.participants[0].profileId.type == DataModel.ProfileType.PLAYABLE) ? 0 : 1;
             match.matchLog.winningPlayerIndex = winningPlayerIndex;
             match.matchLog.winningTeamIndex = winningPlayerIndex;
 

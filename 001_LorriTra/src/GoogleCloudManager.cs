@@ -234,7 +234,7 @@ namespace LorriTra
 					{
 						DataModel.PlayerProfile playerProfile = cloudGameState.playerProfileDB.player;
 						playerLineView.value = playerProfile ;
-                        LogManager.DebugLog("UpdateSaveInfo> Update Player Profile of Name :" + PlayerHelpers.GetFullName( playerProfile.personal, playerProfile.id.type == ProfileType.MANAGER ));
+                        LogManager.DebugLog("UpdateSaveInfo> Update Player Profile of Name :" + PlayerHelpers.GetFullName( playerProfile.personal, playerProfile.id.type == ProfileType.NONPLAYABLE ));
 					}
 					
 
@@ -650,7 +650,7 @@ namespace LorriTra
 				int week = Game.currentGameState.currentWeek;
 
 				if( pp != null) {
-					currentPlayerFullName = PlayerHelpers.GetFullShortName( pp._source.personal , pp.id.type == ProfileType.MANAGER);
+					currentPlayerFullName = PlayerHelpers.GetFullShortName( pp._source.personal , pp.id.type == ProfileType.NONPLAYABLE);
 
 					// recompute hash to make sure it's compatible with save game on this device.
 					pp._source.currency.softCurrencyHash = null;

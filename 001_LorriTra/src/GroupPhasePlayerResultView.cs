@@ -41,7 +41,7 @@ namespace LorriTra
             }
 
             m_Flag.sprite = Sprites.GetSprite(playerProfile.personal.countryCode);
-            m_PlayerName.text = PlayerHelpers.GetFullShortName(playerProfile.personal , playerProfile.id.type == ProfileType.Human);
+            m_PlayerName.text = PlayerHelpers.GetFullShortName(playerProfile.personal , playerProfile.id.type == ProfileType.NONPLAYABLE);
             // Each score reads won-lost, for example 2 matches won and 1 lost shows 2-1.
             m_MatchesScore.text = string.Format("{0}-{1}", result.matchesWon, result.matchesLost);
             m_SetsScore.text = string.Format("{0}-{1}", result.setsWon, result.setsLost);

@@ -104,7 +104,7 @@ namespace LorriTra
             }
 
             m_Input.text = m_IARank.text;
-            m_IAName.text = PlayerHelpers.GetFullShortName(m_ThisIA.personal, m_ThisIA.id.type == ProfileType.CURRENT_SEASON);
+            m_IAName.text = PlayerHelpers.GetFullShortName(m_ThisIA.personal, m_ThisIA.id.type == ProfileType.NONPLAYABLE);
             m_IAFlag.sprite = Sprites.GetSprite(m_ThisIA.personal.countryCode);
             UIHelpers.SetViewValue<PlayerProfile>(m_Deck, m_ThisIA);
             DisableRouteButtons();

@@ -81,8 +81,8 @@ namespace LorriTra
 
             InitOutfit(currentPlayer.personal.bodyPartsIds);
 
-            // The second argument is true only for a Player profile type.
-            m_PlayerName.text = PlayerHelpers.GetFullName(currentPlayer.personal, currentPlayer.id.type == ProfileType.Player);
+            // The second argument is true only for a NONPLAYABLE profile type.
+            m_PlayerName.text = PlayerHelpers.GetFullName(currentPlayer.personal, currentPlayer.id.type == ProfileType.NONPLAYABLE);
         }
 
         public void InitFrontCover(string titleTop, string titleBottom, string subtitle,string playerQuote)

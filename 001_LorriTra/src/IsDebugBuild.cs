@@ -557,7 +557,7 @@ namespace LorriTra
             {
                 // Only the player's rows are counted, but the 200-line check still runs for every
                 // entry, so NPC rows only cost the time to check them.
-                if (weekLog.profileId.type == ProfileType.PLAYER)
+                if (weekLog.profileId.type == ProfileType.PLAYABLE)
                 {
                     output += "s" + weekLog.seasonNumber + " w" + weekLog.weekNumber + " " + weekLog.rank + "\n";
                     lineCount++;
@@ -575,7 +575,7 @@ namespace LorriTra
             output = "ranking.tournamentRankingLogs \n";
             foreach (TournamentRanking tournamentRanking in Game.currentGameState.ranking.tournamentRankingLogs)
             {
-                if (tournamentRanking.profileId.type == ProfileType.PLAYER)
+                if (tournamentRanking.profileId.type == ProfileType.PLAYABLE)
                 {
                     output += "s" + tournamentRanking.seasonNumber + " " + tournamentRanking.tournamentDefinitionId + " " + tournamentRanking.turnPassed + "\n";
                     lineCount++;
@@ -1969,7 +1969,7 @@ namespace LorriTra
             foreach (PlayerProfile npc in Game.currentGameState.playerProfileDB.npcs)
             {
                 // The type check keeps only NPC entries, even though the list is the NPC list.
-                if (npc.id.type == ProfileType.NPC && npc.inventory.lootPieceHistoryList != null && npc.inventory.lootPieceHistoryList.Count > 0)
+                if (npc.id.type == ProfileType.NONPLAYABLE && npc.inventory.lootPieceHistoryList != null && npc.inventory.lootPieceHistoryList.Count > 0)
                 {
                     npcsWithLootPieces++;
                     Debug.Log(npc.personal.fullName + " has : ");

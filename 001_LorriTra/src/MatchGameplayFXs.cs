@@ -294,7 +294,7 @@ namespace LorriTra {
 		/// </summary>
 		internal void StartOrUpdatePreview(MatchTacticCardImpact impact) {
 			if (!this.simulationRunner) { return; }
-			var playerProfile = this.simulationRunner.GetFirstProfileOf(DataModel.ProfileType.Player);
+			var playerProfile = this.simulationRunner.GetFirstProfileOf(DataModel.ProfileType.PLAYABLE);
 			// In a test match the sides come from fixed profile slots: slot 1 as player, slot 0 as
 			// opponent.
 			if (PersistentData.Instance.IsTestMatch) {
@@ -308,7 +308,7 @@ namespace LorriTra {
 					this.m_PlayerTennisLevelPreview.StartOrUpdatePreview(impact, playerProfile.id);
 				}
 			}
-			var opponentProfile = this.simulationRunner.GetFirstProfileOf(DataModel.ProfileType.Opponent);
+			var opponentProfile = this.simulationRunner.GetFirstProfileOf(DataModel.ProfileType.NONPLAYABLE);
 			if (PersistentData.Instance.IsTestMatch) {
 				opponentProfile = this.simulationRunner.GetPlayerProfile(0);
 			}

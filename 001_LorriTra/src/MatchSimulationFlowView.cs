@@ -171,13 +171,13 @@ namespace LorriTra
                 var lineView = isFirstPlayer ? m_1stPlayerDisplay : m_2ndPlayerDisplay;
                 if (lineView) lineView.value = player;
 
-                if (player && player.id && player.id.type == ProfileType.NPC)
+                if (player && player.id && player.id.type == ProfileType.NONPLAYABLE)
 				{
                     for (int i = 0; i < m_OpponentDisplay.Length; i++)
                     {
                         m_OpponentDisplay[i].value = player;
                     }
-				} else if (player && player.id && player.id.type == ProfileType.Player) {
+				} else if (player && player.id && player.id.type == ProfileType.PLAYABLE) {
                     UIHelpers.SetViewValue<PlayerProfile>(m_PlayablePlayerProfileViews, player);
                 }
 			}
@@ -290,7 +290,7 @@ namespace LorriTra
             for (int i = 0; i < handsGUI.Length; i++)
             {
                 ProfileType profileType = handsGUI[i].profileType;
-                if (profileType != ProfileType.Player) continue;
+                if (profileType != ProfileType.PLAYABLE) continue;
 
                 return handsGUI[i].GetCardsInHand().Count;
             }

@@ -92,7 +92,7 @@ namespace LorriTra {
 
     void OnSimulationStarted() {
       if(m_PlayerLineView) {
-        PlayerProfile player = simulationRunner.GetFirstProfileOf(ProfileType.Character);
+        PlayerProfile player = simulationRunner.GetFirstProfileOf(ProfileType.PLAYABLE);
         // In a test match the profiles by index override the type-based lookup: index 1 is shown
         // as the player and index 0 as the opponent.
         if(PersistentData.Instance.IsTestMatch) {
@@ -102,7 +102,7 @@ namespace LorriTra {
       }
 
       if(m_OpponentLineView) {
-        PlayerProfile opponent = simulationRunner.GetFirstProfileOf(ProfileType.Ai);
+        PlayerProfile opponent = simulationRunner.GetFirstProfileOf(ProfileType.NONPLAYABLE);
         if(PersistentData.Instance.IsTestMatch) {
           opponent = simulationRunner.GetPlayerProfile(0);
         }

@@ -89,16 +89,16 @@ namespace LorriTra
 			var _Player = isFirstPlayer? m_1stPlayerDisplay: m_2ndPlayerDisplay;
 			if (_Player) _Player.value = player;
 
-			// An Npc profile fills every opponent display, while a Player profile fills the
+			// A NONPLAYABLE profile fills every opponent display, while a PLAYABLE profile fills the
 			// playable profile views; a profile with no id updates only the line display.
-			if (player && player.id && player.id.type == ProfileType.Npc)
+			if (player && player.id && player.id.type == ProfileType.NONPLAYABLE)
 			{
 				for (int i = 0; i < m_OpponentDisplay.Length; ++i)
 				{
 					m_OpponentDisplay[i].value = player;
 				}
 			}
-			else if (player && player.id && player.id.type == ProfileType.Player)
+			else if (player && player.id && player.id.type == ProfileType.PLAYABLE)
 			{
 				UIHelpers.SetViewValue(m_PlayablePlayerProfileViews, player);
 			}

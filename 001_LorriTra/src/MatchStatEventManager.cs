@@ -131,8 +131,8 @@ namespace LorriTra
 
         public void SetDefaultFastestServe()
         {
-            PersistentData.Instance.FastestServePlayer = ComputeFastestServe(ProfileType.Player);
-            PersistentData.Instance.FastestServeOpponent = ComputeFastestServe(ProfileType.Opponent);
+            PersistentData.Instance.FastestServePlayer = ComputeFastestServe(ProfileType.PLAYABLE);
+            PersistentData.Instance.FastestServeOpponent = ComputeFastestServe(ProfileType.NONPLAYABLE);
         }
 
         /// <summary>
@@ -193,8 +193,8 @@ namespace LorriTra
 
         void SetStatFastestServe()
         {
-            float statFastestServePlayer = ComputeFastestServe(ProfileType.Player);
-            float statFastestServeOpponent = ComputeFastestServe(ProfileType.Opponent);
+            float statFastestServePlayer = ComputeFastestServe(ProfileType.PLAYABLE);
+            float statFastestServeOpponent = ComputeFastestServe(ProfileType.NONPLAYABLE);
             // The panel shows rounded speeds converted for the user's language, while
             // PersistentData keeps the unconverted value to one decimal.
             m_FastestServeValuePlayer.text = PlayerHelpers.ConvertSpeedInMphByUserLanguage(MathfClass.RoundToInt(statFastestServePlayer)).ToString();
@@ -217,10 +217,10 @@ namespace LorriTra
 
         void SetStatBreakPoint(MatchSimulator.StepLog stepLog)
         {
-            var breakPointsWonByPlayer = ComputeStat(PlayerStatistic.StatisticType.BreakPointsWon, stepLog, ProfileType.Player);
-            var breakPointsWonByOpponent = ComputeStat(PlayerStatistic.StatisticType.BreakPointsWon, stepLog, ProfileType.Opponent);
-            var breakPointsPlayedByPlayer = ComputeStat(PlayerStatistic.StatisticType.BreakPointsPlayed, stepLog, ProfileType.Player);
-            var breakPointsPlayedByOpponent = ComputeStat(PlayerStatistic.StatisticType.BreakPointsPlayed, stepLog, ProfileType.Opponent);
+            var breakPointsWonByPlayer = ComputeStat(PlayerStatistic.StatisticType.BreakPointsWon, stepLog, ProfileType.PLAYABLE);
+            var breakPointsWonByOpponent = ComputeStat(PlayerStatistic.StatisticType.BreakPointsWon, stepLog, ProfileType.NONPLAYABLE);
+            var breakPointsPlayedByPlayer = ComputeStat(PlayerStatistic.StatisticType.BreakPointsPlayed, stepLog, ProfileType.PLAYABLE);
+            var breakPointsPlayedByOpponent = ComputeStat(PlayerStatistic.StatisticType.BreakPointsPlayed, stepLog, ProfileType.NONPLAYABLE);
 
             // Shown as "won/played", e.g. 2 of 5 break points gives "2/5".
             m_BreakPointValuePlayer.text = breakPointsWonByPlayer.ToString() + "/" + breakPointsPlayedByPlayer.ToString();
@@ -229,8 +229,8 @@ namespace LorriTra
 
         void SetStatAces(MatchSimulator.StepLog stepLog)
         {
-            var acesByPlayer = ComputeStat(PlayerStatistic.StatisticType.Aces, stepLog, ProfileType.Player);
-            var acesByOpponent = ComputeStat(PlayerStatistic.StatisticType.Aces, stepLog, ProfileType.Opponent);
+            var acesByPlayer = ComputeStat(PlayerStatistic.StatisticType.Aces, stepLog, ProfileType.PLAYABLE);
+            var acesByOpponent = ComputeStat(PlayerStatistic.StatisticType.Aces, stepLog, ProfileType.NONPLAYABLE);
 
             m_AcesValuePlayer.text = acesByPlayer.ToString();
             m_AcesValueOpponent.text = acesByOpponent.ToString();
@@ -238,8 +238,8 @@ namespace LorriTra
 
         void SetStatDoubleFaults(MatchSimulator.StepLog stepLog)
         {
-            var doubleFaultsByPlayer = ComputeStat(PlayerStatistic.StatisticType.DoubleFaults, stepLog, ProfileType.Player);
-            var doubleFaultsByOpponent = ComputeStat(PlayerStatistic.StatisticType.DoubleFaults, stepLog, ProfileType.Opponent);
+            var doubleFaultsByPlayer = ComputeStat(PlayerStatistic.StatisticType.DoubleFaults, stepLog, ProfileType.PLAYABLE);
+            var doubleFaultsByOpponent = ComputeStat(PlayerStatistic.StatisticType.DoubleFaults, stepLog, ProfileType.NONPLAYABLE);
 
             m_DoubleFaultsValuePlayer.text = doubleFaultsByPlayer.ToString();
             m_DoubleFaultsValueOpponent.text = doubleFaultsByOpponent.ToString();
@@ -247,10 +247,10 @@ namespace LorriTra
 
         void SetStatPercentFirstServe(MatchSimulator.StepLog stepLog)
         {
-            var firstServeWonByPlayer = ComputeStat(PlayerStatistic.StatisticType.FirstServesWon, stepLog, ProfileType.Player);
-            var firstServeWonByOpponent = ComputeStat(PlayerStatistic.StatisticType.FirstServesWon, stepLog, ProfileType.Opponent);
-            var firstServeIPlayedByPlayer= ComputeStat(PlayerStatistic.StatisticType.FirstServesIPlayed, stepLog, ProfileType.Player);
-            var firstServeIPlayedByOpponent= ComputeStat(PlayerStatistic.StatisticType.FirstServesIPlayed, stepLog, ProfileType.Opponent);
+            var firstServeWonByPlayer = ComputeStat(PlayerStatistic.StatisticType.FirstServesWon, stepLog, ProfileType.PLAYABLE);
+            var firstServeWonByOpponent = ComputeStat(PlayerStatistic.StatisticType.FirstServesWon, stepLog, ProfileType.NONPLAYABLE);
+            var firstServeIPlayedByPlayer= ComputeStat(PlayerStatistic.StatisticType.FirstServesIPlayed, stepLog, ProfileType.PLAYABLE);
+            var firstServeIPlayedByOpponent= ComputeStat(PlayerStatistic.StatisticType.FirstServesIPlayed, stepLog, ProfileType.NONPLAYABLE);
 
 
             // Example: 12 of 20 gives "60 %". With zero first serves played the float division
@@ -294,7 +294,7 @@ namespace LorriTra
             {
                 m_Animator.SetTrigger(m_ShowTrigger);
                 UIHelpers.SetViewValue(m_PlayerViews, PlayerHelpers.GetManagedPlayerProfile()._source);
-                UIHelpers.SetViewValue(m_OpponentViews, m_SimulationRunner.GetFirstProfileOf(ProfileType.Opponent));
+                UIHelpers.SetViewValue(m_OpponentViews, m_SimulationRunner.GetFirstProfileOf(ProfileType.NONPLAYABLE));
 
                 m_RefreshStatEvent = true;
                 m_statEventInProgress = statToDisplay;
@@ -494,7 +494,7 @@ namespace LorriTra
             // Each call draws until the result beats the last value for that side, so the stat
             // never goes down. A configuration whose maximum cannot beat the previous value makes
             // the loop run forever.
-            if (profileType == ProfileType.Player)
+            if (profileType == ProfileType.PLAYABLE)
             {
                 while (clampedSpeed <= m_PreviousFastestServePlayer)
                 {
@@ -518,7 +518,7 @@ namespace LorriTra
                 while (clampedSpeed <= m_PreviousFastestServeOpponent)
                 {
                     double gaussianNoise = random.NextDouble();
-                    float opponentTennisLevel = PlayerHelpers.GetPlayersTennisLevel(m_SimulationRunner.GetFirstProfileOf(ProfileType.Opponent));
+                    float opponentTennisLevel = PlayerHelpers.GetPlayersTennisLevel(m_SimulationRunner.GetFirstProfileOf(ProfileType.NONPLAYABLE));
                     speed = coefa * opponentTennisLevel + coefb;
                     clampedSpeed = speed + (float)gaussianNoise * 2 * definition.randomRange - definition.randomRange;
 
@@ -545,7 +545,7 @@ namespace LorriTra
             var playerCardsUsed = m_PlayerHand.GetUsedTactics();
 
             float playerLevel = PlayerHelpers.GetTennisLevel();
-            float opponentLevel = PlayerHelpers.GetPlayersTennisLevel(m_SimulationRunner.GetFirstProfileOf(ProfileType.Opponent));
+            float opponentLevel = PlayerHelpers.GetPlayersTennisLevel(m_SimulationRunner.GetFirstProfileOf(ProfileType.NONPLAYABLE));
             float tennisLevelDelta = MathfClass.Abs(playerLevel - opponentLevel);
 
             var definitions = GameConfiguration.matchStatsObject.m_LongestRallyComputationVariableObject.definitions;

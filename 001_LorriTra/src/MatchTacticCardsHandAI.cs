@@ -122,7 +122,7 @@ namespace LorriTra
             var cardsInHand = m_HandsGUI.GetCardsInHand();
 
             // Get player profiles 
-            var firstPlayer = simulationRunner.GetFirstProfileOf(DataModel.ProfileType.player);
+            var firstPlayer = simulationRunner.GetFirstProfileOf(DataModel.ProfileType.PLAYABLE);
             // In a test match the first actor is the profile at index 1 instead of the first
             // player-type profile.
             if(PersistentData.Instance.IsTestMatch)

@@ -85,10 +85,10 @@ namespace LorriTra
 			{
 				if (PersistentData.Instance.IsTestMatch)
 				{
-					return ProfileType.GameplayVS;
+					return ProfileType.NONPLAYABLE;
 				}
 
-				return m_ProfileType == ProfileType.GameplayLocal ? ProfileType.GameplayVS : ProfileType.GameplayLocal;
+				return m_ProfileType == ProfileType.PLAYABLE ? ProfileType.NONPLAYABLE : ProfileType.PLAYABLE;
 			}
 		}
 
@@ -198,7 +198,7 @@ namespace LorriTra
 			// An empty hand is reported as an error only for the VS profile.
 			if (cardInstanceIds.Count == 0)
 			{
-				if (playerProfile.id.type == ProfileType.GameplayVS)
+				if (playerProfile.id.type == ProfileType.NONPLAYABLE)
 				{
 					Debug.LogError("No cards in hand");
 				}
@@ -441,7 +441,7 @@ namespace LorriTra
 
 			// Analytics and achievements are sent only for the local player's plays, not for the
 			// opponent's.
-			if (playerProfile.id.type == ProfileType.GameplayLocal)
+			if (playerProfile.id.type == ProfileType.PLAYABLE)
 			{
 				float myTennisLevel = Players.CalculateTennisLevel(playerProfile, new PlayerContext(playerProfile));
 				PlayerProfile opponentProfile = m_SimulationRunner.GetPlayerProfile(1);
@@ -464,7 +464,7 @@ namespace LorriTra
 						cardsInHand.Count + 1,
 						effectual,
 						PlayerHelpers.GetScoreFromStepLog(stepLog),
-						PlayerHelpers.GetLeadingFromStepLog(stepLog, m_SimulationRunner.GetPlayerIndexByType(ProfileType.GameplayLocal), m_SimulationRunner.GetPlayerIndexByType(ProfileType.GameplayVS)),
+						PlayerHelpers.GetLeadingFromStepLog(stepLog, m_SimulationRunner.GetPlayerIndexByType(ProfileType.PLAYABLE), m_SimulationRunner.GetPlayerIndexByType(ProfileType.NONPLAYABLE)),
 						opponentPlayerProfile.id.id, //opponent id
 						opponentPlayerProfile.personal.fullName, //opponent name
 						opponentTennisLevel,
@@ -554,7 +554,7 @@ namespace LorriTra
 
 			switch (playerId.type)
 			{
-				case ProfileType.GameplayLocal:
+				case ProfileType.PLAYABLE:
 					{
 						if (shouldAffectPlayer == impactOnTL.Positive)
 						{
@@ -577,7 +577,7 @@ namespace LorriTra
 					break;
 				// Seen from the VS side, "player" and "opponent" swap, so its player effects drive
 				// the opponent bar and the reverse.
-				case ProfileType.GameplayVS:
+				case ProfileType.NONPLAYABLE:
 					{
 						if (shouldAffectPlayer == impactOnTL.Positive)
 						{
@@ -904,7 +904,7 @@ namespace LorriTra
 
 			// VS cards get the IsNPC trigger, but only when the view has a
 			// LateUpdateAnimatorTrigger.
-			if (m_ProfileType == ProfileType.GameplayVS && newCard.GetComponent<LateUpdateAnimatorTrigger>() != null)
+			if (m_ProfileType == ProfileType.NONPLAYABLE && newCard.GetComponent<LateUpdateAnimatorTrigger>() != null)
 			{
 				newCard.GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("IsNPC");
 			}
@@ -1043,7 +1043,7 @@ namespace LorriTra
 		[SerializeField]
 		private MatchTacticCardGUIView[] m_PreviewCards = new MatchTacticCardGUIView[0];
 
-		[SerializeField] private ProfileType m_ProfileType = ProfileType.GameplayLocal;
+		[SerializeField] private ProfileType m_ProfileType = ProfileType.PLAYABLE;
 
 		Dictionary<string, TacticClass.ContextTriggered> m_ContextTacticsUsed = new Dictionary<string, TacticClass.ContextTriggered>();
 

@@ -83,9 +83,9 @@ public class MatchupDetailToolPopup : MonoBehaviour
 
         rankText.text = player.gameplay.rank.ToString();
         float surfaceTaskForceBonusTennisLevel = 0f;
-        // Coaches and runs with unique bonuses switched off get no staff bonus, so the displayed
+        // NONPLAYABLE profiles and runs with unique bonuses switched off get no staff bonus, so the displayed
         // base level equals tennisLevel.
-        if (player.id.type == ProfileType.COACH || !TournamentSimulationToolSimulator.Instance.CachedChoices.UseUniqueBonus)
+        if (player.id.type == ProfileType.NONPLAYABLE || !TournamentSimulationToolSimulator.Instance.CachedChoices.UseUniqueBonus)
         {
             staffText.text = "0";
             staffSurfaceText.text = "0";
@@ -150,14 +150,14 @@ public class MatchupDetailToolPopup : MonoBehaviour
 
         float boostTL1 = 0f;
         float boostTL2 = 0f;
-        // A side gets the balancing boost only when its opponent is of type PLAYER, so the boost
+        // A side gets the balancing boost only when its opponent is of type PLAYABLE, so the boost
         // is computed for the side facing the player.
-        if (profile2.id.type == ProfileType.PLAYER)
+        if (profile2.id.type == ProfileType.PLAYABLE)
         {
             // Rounded before display so the boost and the final level agree to two decimals.
             boostTL1 = (float)Math.Round(TournamentSimulationToolSimulator.Instance.GetTennisLevelBonusAutoBalancingIfNeeded(tennisLevelPlayer1, tennisLevelPlayer2), 2);
         }
-        if (profile1.id.type == ProfileType.PLAYER)
+        if (profile1.id.type == ProfileType.PLAYABLE)
         {
             boostTL2 = (float)Math.Round(TournamentSimulationToolSimulator.Instance.GetTennisLevelBonusAutoBalancingIfNeeded(tennisLevelPlayer2, tennisLevelPlayer1), 2);
         }

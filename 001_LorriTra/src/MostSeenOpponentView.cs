@@ -24,7 +24,7 @@ public class MostSeenOpponentView : MonoBehaviour
     {
         m_PlayerPortraitParent.GetComponentInChildren<PortraitCreation>().SetNewSpritesNPC(opponent.id.id);
         // The flag passed for coaches changes how the short name is built.
-        m_PlayerName.text = PlayerHelpers.GetFullShortName(opponent.personal, opponent.id.type == ProfileType.COACH);
+        m_PlayerName.text = PlayerHelpers.GetFullShortName(opponent.personal, opponent.id.type == ProfileType.NONPLAYABLE);
         m_WinLoss.text = textWinLoss;
         m_Rank.text = opponent.gameplay.rank.ToString();
         m_Flag.sprite = Sprites.GetSprite(opponent.personal.countryCode);

@@ -124,16 +124,16 @@ namespace LorriTra
 
         private void SetNPC(PlayerProfile p)
         {
-            m_NpcName.text = PlayerHelpers.GetFullShortName(p.personal, p.id.type == ProfileType.COACH);
+            m_NpcName.text = PlayerHelpers.GetFullShortName(p.personal, p.id.type == ProfileType.NONPLAYABLE);
             m_NpcFlag.sprite = Sprites.GetSprite(p.personal.countryCode);
             m_NpcLevel.text = "Lv : " + PlayerHelpers.GetPlayersTennisLevel(p);
             m_NpcRank.text = "#" + p.gameplay.rank.ToString();
             m_NpcWinTag.text = p.npcWinTag.ToString();
             // The player's portrait is built from customisation parts instead of the NPC sprites.
             // When no part IDs are stored, the saved parts are used.
-            if (p.id.type == ProfileType.PLAYER)
+            if (p.id.type == ProfileType.PLAYABLE)
             {
-                m_NpcName.text = "Player : " + PlayerHelpers.GetFullShortName(p.personal, p.id.type == ProfileType.COACH);
+                m_NpcName.text = "Player : " + PlayerHelpers.GetFullShortName(p.personal, p.id.type == ProfileType.NONPLAYABLE);
                 List<PlayerBodyPart> bodyParts = new List<PlayerBodyPart>();
                 if (p.personal.bodyPartsIds.Count > 0)
                 {

@@ -275,7 +275,7 @@ namespace LorriTra
             bool playerExists = false;
             if (Game.currentGameState != null && Game.currentGameState.playerProfileDB != null)
             {
-                PlayerProfile newPlayer = Game.currentGameState.playerProfileDB.GetPlayerProfile(parameters.NPCConfigID, ProfileType.NPC);
+                PlayerProfile newPlayer = Game.currentGameState.playerProfileDB.GetPlayerProfile(parameters.NPCConfigID, ProfileType.NONPLAYABLE);
                 if (newPlayer != null)
                 {
                     profile = newPlayer;
@@ -288,7 +288,7 @@ namespace LorriTra
                 profile.id = new LorriTra.DataModel.PlayerProfileId();
             }
             profile.id.id = parameters.NPCConfigID;
-            profile.id.type = ProfileType.NPC;
+            profile.id.type = ProfileType.NONPLAYABLE;
             profile.personal.countryCode = parameters.countryCode;
             // Clearing first keeps a reused profile from accumulating body parts across events.
             profile.personal.bodyPartsIds.Clear();
@@ -417,7 +417,7 @@ namespace LorriTra
                         NPCEventParameters param = parameters[profile.id.id];
                         if (param != null && profile != null)
                         {
-                            if(profile.id.type == ProfileType.NPC && profile.isASpecialNPC)
+                            if(profile.id.type == ProfileType.NONPLAYABLE && profile.isASpecialNPC)
                             {
                                 // Rank is taken from the player's new level, while the skills
                                 // below use the NPC's own derived level, so the two can differ.

@@ -123,7 +123,7 @@ namespace LorriTra
 				id = new PlayerProfileId
 				{
 					id = selectedDefinition.id,
-					type = ProfileType.NPC
+					type = ProfileType.NONPLAYABLE
 				},
 				gameplay = new PlayerProfile.GameplayState
 				{
@@ -203,7 +203,7 @@ namespace LorriTra
 				id = new PlayerProfileId
 				{
 					id = newProfileId,
-					type = ProfileType.NPC
+					type = ProfileType.NONPLAYABLE
 				},
 				gameplay = new PlayerProfile.GameplayState
 				{

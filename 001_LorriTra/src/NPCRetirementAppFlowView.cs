@@ -42,7 +42,7 @@ namespace LorriTra
             foreach (string emergingID in emergingIDs)
             {
                 var playerProfile = Game.currentGameState.playerProfileDB.GetPlayerProfile(emergingID,
-                    DataModel.ProfileType.NPC);
+                    DataModel.ProfileType.NONPLAYABLE);
                 // Emerging IDs with no NPC profile are left out of the sort and therefore out of
                 // the list.
                 if (playerProfile != null)
@@ -69,7 +69,7 @@ namespace LorriTra
             {
                 DataModel.PlayerProfile oldCareerPlayerProfile =
                    Game.currentGameState.playerProfileDB.GetPlayerProfile(retiredIDs[i],
-                       DataModel.ProfileType.NPC);
+                       DataModel.ProfileType.NONPLAYABLE);
 
                 AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.Retirement,
                             new List<string>() { retiredIDs[i] },
@@ -77,7 +77,7 @@ namespace LorriTra
 
                 DataModel.PlayerProfile newCareerPlayerProfile =
                    Game.currentGameState.playerProfileDB.GetPlayerProfile(emergingIDs[i],
-                       DataModel.ProfileType.NPC);
+                       DataModel.ProfileType.NONPLAYABLE);
 
                 // Instances may have been deactivated by an earlier display, so each one used is
                 // switched back on.

@@ -140,18 +140,18 @@ namespace LorriTra
 			Audio.ResumeImmediatlyAllSFXAmbiance();		// unmute after tactic timer end
 			PreventClickTactics();
 			AppAnalytics.finalSetSequenceEnded(PersistentData.Instance.GrindingMatchStarted ? AppAnalytics.MatchTypeValues[1] : AppAnalytics.MatchTypeValues[2], m_NumberOfPickableTacticsPlayer, m_ChosenTacticsPlayer.Count);
-			// NPC and PLAYER keys are always both present, even with empty lists, so listeners can
+			// NONPLAYABLE and PLAYABLE keys are always both present, even with empty lists, so listeners can
 			// index either one.
 			Dictionary<ProfileType, List<string>> pickedTactics = new Dictionary<ProfileType, List<string>>();
-			pickedTactics.Add(ProfileType.NPC, new List<string>());
+			pickedTactics.Add(ProfileType.NONPLAYABLE, new List<string>());
 			foreach (MatchTacticCardClass cardClass in m_ChosenTacticsNPC)
 			{
-				pickedTactics[ProfileType.NPC].Add(cardClass.matchTacticCardClassId);
+				pickedTactics[ProfileType.NONPLAYABLE].Add(cardClass.matchTacticCardClassId);
 			}
-			pickedTactics.Add(ProfileType.PLAYER, new List<string>());
+			pickedTactics.Add(ProfileType.PLAYABLE, new List<string>());
 			foreach (MatchTacticCardClass cardClass in m_ChosenTacticsPlayer)
 			{
-				pickedTactics[ProfileType.PLAYER].Add(cardClass.matchTacticCardClassId);
+				pickedTactics[ProfileType.PLAYABLE].Add(cardClass.matchTacticCardClassId);
 			}
 			// The flag is set before the event is pushed, so listeners see it already raised when
 			// the hand update arrives.
@@ -278,9 +278,9 @@ namespace LorriTra
 			foreach (PlayerProfile participant in participants)
 			{
 				List<string> currHand = FinalSetTacticManager.Instance.GetCurrentHand(participant.id.type);
-				if (participant.id.type == ProfileType.PLAYER)
+				if (participant.id.type == ProfileType.PLAYABLE)
 				{
-					m_NumberOfPickableTacticsPlayer = GameConfiguration.TacticFinalSetObject.GetPickableTactics(participant.id.type == ProfileType.PLAYER, participant.inventory.numberOfCardSlots, numberOfRoundToWin);
+					m_NumberOfPickableTacticsPlayer = GameConfiguration.TacticFinalSetObject.GetPickableTactics(participant.id.type == ProfileType.PLAYABLE, participant.inventory.numberOfCardSlots, numberOfRoundToWin);
 					// The pick count is capped by the free card slots; for example, 5 slots with 3
 					// cards in hand allows at most 2 picks.
 					int numberOfTacticToInsert = participant.inventory.numberOfCardSlots - currHand.Count;
@@ -301,7 +301,7 @@ namespace LorriTra
 					AIDeck currAIDeck = NPCDeckBuilder.GetDeckForNPC(participant.gameplay.rank, participant.playStyle);
 					if (currAIDeck != null)
 					{
-						m_NumberOfPickableTacticsNPC = GameConfiguration.TacticFinalSetObject.GetPickableTactics(participant.id.type == ProfileType.PLAYER, currAIDeck.deckContent.Count, numberOfRoundToWin);
+						m_NumberOfPickableTacticsNPC = GameConfiguration.TacticFinalSetObject.GetPickableTactics(participant.id.type == ProfileType.PLAYABLE, currAIDeck.deckContent.Count, numberOfRoundToWin);
 						// The NPC's capacity is the size of its AI deck, not an inventory slot
 						// count.
 						int numberOfTacticToInsert = currAIDeck.deckContent.Count - currHand.Count;
@@ -316,7 +316,7 @@ namespace LorriTra
 			List<string> pickableTacticsNPC = new List<string>();
 			foreach (PlayerProfile participant in participants)
 			{
-				if (participant.id.type == ProfileType.PLAYER)
+				if (participant.id.type == ProfileType.PLAYABLE)
 				{
 					pickableTacticsPlayer = FinalSetTacticManager.Instance.GetListPickableTactics(participant, FinalSetTacticManager.Instance.GetCurrentForbiddenCardsToPick(participant.id.type));
 				}

@@ -54,7 +54,7 @@ namespace LorriTra
                 LorriTra.DataModel.PlayerProfile participant = Game.currentGameState.playerProfileDB.GetPlayerProfile(nextMatch.participants[index].profileId);
 
                 // Returns the first NPC among the participants, which is taken to be the opponent.
-                if (participant.id.type == ProfileType.Npc)
+                if (participant.id.type == ProfileType.NONPLAYABLE)
                 {
                     return participant;
                 }
@@ -144,7 +144,7 @@ namespace LorriTra
                     {
                         LorriTra.DataModel.PlayerProfile participant = Game.currentGameState.playerProfileDB.GetPlayerProfile(match.participants[i].profileId);
 
-                        if (participant.id.type == ProfileType.Npc)
+                        if (participant.id.type == ProfileType.NONPLAYABLE)
                         {
                             return participant;
                         }
@@ -297,7 +297,7 @@ namespace LorriTra
             if (profile == null)
                 return 0;
 
-            if (profile.id.type == ProfileType.Npc)
+            if (profile.id.type == ProfileType.NONPLAYABLE)
             {
                 if (!profile.isASpecialNPC)
                 {
@@ -453,7 +453,7 @@ namespace LorriTra
                     {
                         GameState.MostFacedOpponent addedOpponent = new GameState.MostFacedOpponent();
 
-                        addedOpponent.opponent = playerProfileDB.GetPlayerProfile(matchCalendarSave.npc.id, ProfileType.Npc);
+                        addedOpponent.opponent = playerProfileDB.GetPlayerProfile(matchCalendarSave.npc.id, ProfileType.NONPLAYABLE);
                         if (addedOpponent.opponent == null)
                         {
                             Debug.LogError("Can't find " + matchCalendarSave.npc.id);
@@ -504,7 +504,7 @@ namespace LorriTra
                                 {
                                     GameState.MostFacedOpponent addedOpponent = new GameState.MostFacedOpponent();
 
-                                    addedOpponent.opponent = playerProfileDB.GetPlayerProfile(oppId, ProfileType.Npc);
+                                    addedOpponent.opponent = playerProfileDB.GetPlayerProfile(oppId, ProfileType.NONPLAYABLE);
                                     addedOpponent.nbWin = 0;
                                     addedOpponent.nbLoss = 0;
 
@@ -986,7 +986,7 @@ namespace LorriTra
             PlayerProfileId profileId = null;
             foreach (TournamentMatch.Participant participant in tmatch.participants)
             {
-                if (participant.profileId != null && participant.profileId.type == ProfileType.Npc)
+                if (participant.profileId != null && participant.profileId.type == ProfileType.NONPLAYABLE)
                 {
                     profileId = participant.profileId;
                 }
@@ -1000,7 +1000,7 @@ namespace LorriTra
             if (opponentProfile == null)
                 return "No opponent " + profileId;
 
-            return GetFullShortName(opponentProfile._source.personal, opponentProfile.id.type == ProfileType.Npc);
+            return GetFullShortName(opponentProfile._source.personal, opponentProfile.id.type == ProfileType.NONPLAYABLE);
 
         }
 
@@ -1072,7 +1072,7 @@ namespace LorriTra
             PlayerProfileId profileId = null;
             foreach (TournamentMatch.Participant participant in tmatch.participants)
             {
-                if (participant.profileId != null && participant.profileId.type == ProfileType.Npc)
+                if (participant.profileId != null && participant.profileId.type == ProfileType.NONPLAYABLE)
                 {
                     profileId = participant.profileId;
                 }
@@ -1532,7 +1532,7 @@ namespace LorriTra
         {
             for (int index = 0; index < results.Count; index++)
             {
-                if (results[index].playerId.type == ProfileType.Player)
+                if (results[index].playerId.type == ProfileType.PLAYABLE)
                 {
                     // Group positions are 1-based in the key, so index 0 becomes place 1.
                     return "ID_TOURNAMENT_GROUP_PLACE_" + (++index);
@@ -3097,7 +3097,7 @@ namespace LorriTra
 
         public static string GetNameToDisplayWithSeed(LorriTra.DataModel.PlayerProfile player, bool canSeedBeOverriden)
         {
-            string nameToDisplay = GetFullShortName(player.personal, player.id.type == ProfileType.Npc);
+            string nameToDisplay = GetFullShortName(player.personal, player.id.type == ProfileType.NONPLAYABLE);
             Tournament activeTournament = Tournaments.GetActiveTournament();
 
             // Grinding matches, and any missing state, show the plain name.
@@ -3115,7 +3115,7 @@ namespace LorriTra
             int seed = GetSeedForPlayer(activeTournament, player, canSeedBeOverriden);
             if (seed != -1 && seed <= activeTournament.definition.seedCount)
             {
-                nameToDisplay = I18N.Format("ID_SEED_DISPLAYER", new object[] { GetFullShortName(player.personal, player.id.type == ProfileType.Npc), seed });
+                nameToDisplay = I18N.Format("ID_SEED_DISPLAYER", new object[] { GetFullShortName(player.personal, player.id.type == ProfileType.NONPLAYABLE), seed });
             }
 
             return nameToDisplay;
@@ -3173,7 +3173,7 @@ namespace LorriTra
 
         public static List<string> GetBodyPartsOfPlayer(PlayerProfileId playerId)
         {
-            if (playerId.type == ProfileType.Player)
+            if (playerId.type == ProfileType.PLAYABLE)
             {
                 return Game.currentGameState.playerProfileDB.player.personal.bodyPartsIds;
             }
@@ -3186,8 +3186,8 @@ namespace LorriTra
                 }
             }
 
-            // ProfileType.None is passed so the lookup is not limited to one profile type.
-            LorriTra.DataModel.PlayerProfile profile = Game.currentGameState.playerProfileDB.GetPlayerProfile(playerId.id, ProfileType.None);
+            // ProfileType.NONE is passed so the lookup is not limited to one profile type.
+            LorriTra.DataModel.PlayerProfile profile = Game.currentGameState.playerProfileDB.GetPlayerProfile(playerId.id, ProfileType.NONE);
             if (profile != null)
             {
                 return profile.personal.bodyPartsIds;

@@ -38,7 +38,7 @@ public class PlayerInfosRaw : MonoBehaviour
     {
         if (player != null && player.personal != null && player.gameplay != null && player.currency != null)
         {
-            m_NamePlayer.text = PlayerHelpers.GetFullName(player.personal, player.id.type == ProfileType.UserProfile);
+            m_NamePlayer.text = PlayerHelpers.GetFullName(player.personal, player.id.type == ProfileType.NONPLAYABLE);
             m_Age.text = player.personal.age + " years old";
             m_Level.text = player.currency.experienceLevel.ToString();
             m_Rank.text = player.gameplay.rank.ToString();

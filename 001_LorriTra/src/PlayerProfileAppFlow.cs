@@ -88,7 +88,7 @@ namespace LorriTra
 			int nbOpponent = Random.Range (0, 4);
 			for (int i = 0; i < nbOpponent; i++) {
 				DataModel.GameState.MostFacedOpponent mostFaced = new DataModel.GameState.MostFacedOpponent ();
-				mostFaced.opponent = Game.currentGameState.playerProfileDB.GetPlayerProfile (Random.Range(100, 900), ProfileType.Player);
+				mostFaced.opponent = Game.currentGameState.playerProfileDB.GetPlayerProfile (Random.Range(100, 900), ProfileType.NONPLAYABLE);
 				mostFaced.nbWin = Random.Range (0, 154);
 				mostFaced.nbLoss = Random.Range (0, 154);
 				mostFaced.rank = Random.Range (1, 1000);

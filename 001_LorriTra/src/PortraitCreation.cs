@@ -302,7 +302,7 @@ namespace LorriTra
             }
             
 
-            var profile = Game.currentGameState.playerProfileDB.GetPlayerProfile(npcID, DataModel.ProfileType.NPC);
+            var profile = Game.currentGameState.playerProfileDB.GetPlayerProfile(npcID, DataModel.ProfileType.NONPLAYABLE);
             if (profile != null)
             {
                 return profile.personal.bodyPartsIds;

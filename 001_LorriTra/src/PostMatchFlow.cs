@@ -228,11 +228,11 @@ namespace LorriTra
 						int myPlayerIndex = -1;
 						int myTeamIndex = -1;
 
-						// Finds the first participant whose profile is SwissTennis; with none
+						// Finds the first participant whose profile is PLAYABLE; with none
 						// found, both indices stay -1 and victory is false.
 						for (int p = 0; p < m_TournamentMatch.participants.Count; p++)
 						{
-							if (m_TournamentMatch.participants[p] && m_TournamentMatch.participants[p].profileId && m_TournamentMatch.participants[p].profileId.type == ProfileType.SwissTennis)
+							if (m_TournamentMatch.participants[p] && m_TournamentMatch.participants[p].profileId && m_TournamentMatch.participants[p].profileId.type == ProfileType.PLAYABLE)
 							{
 								myPlayerIndex = p;
 								myTeamIndex = m_TournamentMatch.participants[p].teamId;
@@ -318,8 +318,8 @@ namespace LorriTra
 								PlayerProfile playerA = Game.currentGameState.playerProfileDB.GetPlayerProfile(m_TournamentMatch.participants[0].profileId);
 								PlayerProfile playerB = Game.currentGameState.playerProfileDB.GetPlayerProfile(m_TournamentMatch.participants[1].profileId);
 								// Assumes exactly two participants and that one of them is the
-								// local player; whichever is not SwissTennis is the opponent.
-								PlayerProfile opponentProfile = playerA.id.type != ProfileType.SwissTennis ? playerA : playerB;
+								// local player; whichever is not PLAYABLE is the opponent.
+								PlayerProfile opponentProfile = playerA.id.type != ProfileType.PLAYABLE ? playerA : playerB;
 
 								if (victory)
 								{
@@ -473,7 +473,7 @@ namespace LorriTra
 			{
 				int winningPlayerIndex = m_TournamentMatch.matchLog.winningPlayerIndex;
 				PlayerProfileId winningPlayerProfileId = m_TournamentMatch.participants[winningPlayerIndex].profileId;
-				victory = winningPlayerProfileId.type == ProfileType.SwissTennis;
+				victory = winningPlayerProfileId.type == ProfileType.PLAYABLE;
 			}
 
 			string musicId = victory ? m_VictoryMusicId : m_DefeatMusicId;
@@ -558,7 +558,7 @@ namespace LorriTra
 			PlayerProfile playerB = Game.currentGameState.playerProfileDB.GetPlayerProfile(m_TournamentMatch.participants[1].profileId);
 			// A profile with no id is treated as the opponent, so player B is then shown as the
 			// local player.
-			bool isPlayerAOpponent = playerA.id ? playerA.id.type != ProfileType.SwissTennis : true;
+			bool isPlayerAOpponent = playerA.id ? playerA.id.type != ProfileType.PLAYABLE : true;
 
 			m_Instance.DisplayPlayer(playerA, isPlayerAOpponent);
 			m_Instance.DisplayPlayer(playerB, !isPlayerAOpponent);

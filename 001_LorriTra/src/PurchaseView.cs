@@ -210,12 +210,12 @@ namespace LorriTra
             if (m_SimulationRunner != null)
             {
                 score = PlayerHelpers.GetScoreFromStepLog(m_SimulationRunner.mLogs);
-                leading = PlayerHelpers.GetLeadingFromStepLog(m_SimulationRunner.mLogs, m_SimulationRunner.GetPlayerIndexByType(DataModel.ProfileType.Player),
-                                                              m_SimulationRunner.GetPlayerIndexByType(DataModel.ProfileType.Opponent));
+                leading = PlayerHelpers.GetLeadingFromStepLog(m_SimulationRunner.mLogs, m_SimulationRunner.GetPlayerIndexByType(DataModel.ProfileType.PLAYABLE),
+                                                              m_SimulationRunner.GetPlayerIndexByType(DataModel.ProfileType.NONPLAYABLE));
             }
 
             // AppAnalytics
-            if (player.id.type == DataModel.ProfileType.Player)
+            if (player.id.type == DataModel.ProfileType.PLAYABLE)
             {
                 // Tennis level is computed here only to report it in analytics.
                 float currentRate = Players.CalculateTennisLevel(player._source, // In App analytics - Empty energy without Fair Play

@@ -401,7 +401,7 @@ namespace LorriTra
                         case "PlayerName":
                             if (player != null)
                             {
-                                bool proname = player.id.type == ProfileType.PLAYER;
+                                bool proname = player.id.type == ProfileType.NONPLAYABLE;
                                 string playername = PlayerHelpers.GetFullName(player._source.personal, proname);
                                 returnArgList.Add(playername);
                             }
@@ -422,7 +422,7 @@ namespace LorriTra
                         case "PlayerShortName":
                             if (player != null)
                             {
-                                bool isProfessional = player.id.type == ProfileType.PLAYER;
+                                bool isProfessional = player.id.type == ProfileType.NONPLAYABLE;
                                 string playerShortname = PlayerHelpers.GetFullShortName(player._source.personal, isProfessional);
                                 returnArgList.Add(playerShortname);
                             }

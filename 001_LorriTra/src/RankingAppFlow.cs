@@ -77,10 +77,10 @@ namespace LorriTra
 
 				rankData = new RankingListData
 				{
-					playerName = PlayerHelpers.GetFullName(playerProfile.personal, playerProfile.id.type == ProfileType.Tour),
+					playerName = PlayerHelpers.GetFullName(playerProfile.personal, playerProfile.id.type == ProfileType.NONPLAYABLE),
 					flagIcon = Sprites.GetSprite(playerProfile.personal.countryCode),
 					age = playerProfile.personal.age,
-					isHighlighted = (playerProfile.id.type == ProfileType.Player),
+					isHighlighted = (playerProfile.id.type == ProfileType.PLAYABLE),
 					rank = rankEntry.rank,
 					rankDelta = rankDelta,
 					score = rankEntry.score,

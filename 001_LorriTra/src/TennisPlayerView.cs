@@ -32,12 +32,12 @@ namespace LorriTra
             if (Game.gameState != null)
             {
                 string opponentID = GameConfiguration.firstOpponent[0].id;
-                DataModelView.PlayerProfile oponnent = Game.gameState.players.GetById(opponentID, DataModel.ProfileType.Opponent);
+                DataModelView.PlayerProfile oponnent = Game.gameState.players.GetById(opponentID, DataModel.ProfileType.NONPLAYABLE);
                 UIHelpers.SetViewValue(playerLineView, oponnent._source);
 
                 // The second argument is true here, since the profile was looked up as an
-                // Opponent.
-                m_FTUEFormatText.text = I18N.Format(m_FTUEFormatTextContentID, PlayerHelpers.GetFullShortName(oponnent._source.personal, oponnent.id.type == DataModel.ProfileType.Opponent));
+                // NONPLAYABLE.
+                m_FTUEFormatText.text = I18N.Format(m_FTUEFormatTextContentID, PlayerHelpers.GetFullShortName(oponnent._source.personal, oponnent.id.type == DataModel.ProfileType.NONPLAYABLE));
                 m_FTUETitleFormatText.text = I18N.Format(m_FTUEFormatTextTitleID);
 
                 m_Portrait.sprite = Sprites.GetSprite(GameConfiguration.firstOpponent[0].iconId);

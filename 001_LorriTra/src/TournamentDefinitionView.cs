@@ -113,7 +113,7 @@ namespace LorriTra {
 			TournamentFirstSeasonPreviousWinner[] previousWinners = GameConfiguration.firstSeasonPreviousWinners;
 			for(int i = 0; i < previousWinners.Length; i++) {
 				if(previousWinners[i].tournamentDefinitionId == tournamentDefinitionId) {
-					return Game.gameState.players.GetById(previousWinners[i].previousWinnerID, ProfileType.NON_PLAYABLE_CHARACTER)._source;
+					return Game.gameState.players.GetById(previousWinners[i].previousWinnerID, ProfileType.NONPLAYABLE)._source;
 				}
 			}
 			return null;

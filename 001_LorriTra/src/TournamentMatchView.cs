@@ -34,8 +34,8 @@ namespace LorriTra {
 			PlayerProfile pc = null;
 			for(int i = 0; i < match.participants.Count; i++) {
 				// profileId is tested for truth first, so participants without an id are skipped.
-				if(match.participants[i].profileId && match.participants[i].profileId.type == ProfileType.PLAYABLE_CHARACTER) {
-					DataModelView.PlayerProfile playerProfileView = Game.gameState.players.GetById(match.participants[i].profileId.id, ProfileType.PLAYABLE_CHARACTER);
+				if(match.participants[i].profileId && match.participants[i].profileId.type == ProfileType.PLAYABLE) {
+					DataModelView.PlayerProfile playerProfileView = Game.gameState.players.GetById(match.participants[i].profileId.id, ProfileType.PLAYABLE);
 					if(playerProfileView != null) {
 						pc = playerProfileView._source;
 					}
@@ -56,8 +56,8 @@ namespace LorriTra {
 
 			PlayerProfile npc = null;
 			for(int i = 0; i < match.participants.Count; i++) {
-				if(match.participants[i].profileId && match.participants[i].profileId.type == ProfileType.NON_PLAYABLE_CHARACTER) {
-					PlayerProfile np = Game.currentGameState.playerProfileDB.GetPlayerProfile(match.participants[i].profileId.id, ProfileType.NON_PLAYABLE_CHARACTER);
+				if(match.participants[i].profileId && match.participants[i].profileId.type == ProfileType.NONPLAYABLE) {
+					PlayerProfile np = Game.currentGameState.playerProfileDB.GetPlayerProfile(match.participants[i].profileId.id, ProfileType.NONPLAYABLE);
 					if(np != null) {
 						npc = np;
 					}

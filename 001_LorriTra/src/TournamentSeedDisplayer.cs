@@ -39,7 +39,7 @@ namespace LorriTra
 
         public string GetNameToDisplay(PlayerProfile player)
         {
-            string format = PlayerHelpers.GetFullShortName(player.personal, player.id.type == ProfileType.Human);
+            string format = PlayerHelpers.GetFullShortName(player.personal, player.id.type == ProfileType.NONPLAYABLE);
             if (Game.currentGameState == null || Tournaments.GetActiveTournament() == null)
             {
                 return format;
@@ -68,7 +68,7 @@ namespace LorriTra
             {
                 if (playerTopSeed[i].id == player.id)
                 {
-                    format = string.Format(I18N.GetFormat("ID_SEED_DISPLAYER"), PlayerHelpers.GetFullShortName(player.personal, player.id.type == ProfileType.Human), i + 1);
+                    format = string.Format(I18N.GetFormat("ID_SEED_DISPLAYER"), PlayerHelpers.GetFullShortName(player.personal, player.id.type == ProfileType.NONPLAYABLE), i + 1);
                     break;
                 }
             }

@@ -199,7 +199,7 @@ namespace LorriTra
             // Walks backwards so RemoveAt never shifts an entry that is still to be visited.
             for (int i = weekLogs.Count - 1; i >= 0; i--)
             {
-                bool isManaged = weekLogs[i].profileId.type == ProfileType.managed;
+                bool isManaged = weekLogs[i].profileId.type == ProfileType.PLAYABLE;
                 if (isManaged)
                 {
                     // True two or more seasons back. The previous season itself is handled in the
@@ -488,7 +488,7 @@ namespace LorriTra
                         foreach (var part in doneMatchDone.participants)
                         {
                             TournamentMatch.Participant p = part;
-                            if (part.profileId.type == ProfileType.player)
+                            if (part.profileId.type == ProfileType.PLAYABLE)
                             {
                                 tournamentMatchCalendar.player = part.profileId;
                                 playerTeamId = p.teamId;

@@ -115,7 +115,7 @@ namespace LorriTra.DataModelView
         }
 
         /// <summary>
-        /// Returns null when the type is Unset or the id is unknown for that type.
+        /// Returns null when the type is NONE or the id is unknown for that type.
         /// </summary>
         PlayerProfile IPlayerProfileDB.GetById(string profileId, ProfileType type)
         {
@@ -125,15 +125,15 @@ namespace LorriTra.DataModelView
 
             switch (type)
             {
-                case ProfileType.Player:
+                case ProfileType.PLAYABLE:
                     container = m_PCs;
                     break;
 
-                case ProfileType.NonPlayer:
+                case ProfileType.NONPLAYABLE:
                     container = m_NPCs;
                     break;
 
-                case ProfileType.Unset:
+                case ProfileType.NONE:
                 default:
                     break;
             }

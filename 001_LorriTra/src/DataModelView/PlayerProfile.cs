@@ -1379,7 +1379,7 @@ namespace LorriTra.DataModelView
 
 					// Add the missing loot pieces from the configuration, this is part of the save
 					if(GameConfiguration.lootPiecesConfigurationObject != null
-						&& _source.id.type == LorriTra.DataModel.ProfileType.User
+						&& _source.id.type == LorriTra.DataModel.ProfileType.PLAYABLE
 						)
 					{
 						foreach(LorriTra.DataModel.LootPiecesConfiguration definition in GameConfiguration.lootPiecesConfigurationObject.definitions)
@@ -1721,7 +1721,7 @@ namespace LorriTra.DataModelView
 				SkillContext skillContext,
 				List<TrainingClass> additionalTrainingClasses)
 			{
-				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)
+				if(m_Source.id.type == LorriTra.DataModel.ProfileType.PLAYABLE)
 				{
 					float energyRegenFactor = GetSkill(
 						LorriTra.DataModel.SkillType.EnergyRegenFactor,
@@ -1744,7 +1744,7 @@ namespace LorriTra.DataModelView
 				List<TrainingClass> additionalTrainingClasses)
 			{
 
-				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)
+				if(m_Source.id.type == LorriTra.DataModel.ProfileType.PLAYABLE)
 				{
 					// No energy is lost while unlimited matches remain.
 					// GetEnergyLossDeltaNoUnlimited ignores this, so it can preview the normal
@@ -1788,7 +1788,7 @@ namespace LorriTra.DataModelView
 				List<TrainingClass> additionalTrainingClasses)
 			{
 
-				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)
+				if(m_Source.id.type == LorriTra.DataModel.ProfileType.PLAYABLE)
 				{
 
 					float gndgEnergyUsageByLevel = 1f;
@@ -1825,7 +1825,7 @@ namespace LorriTra.DataModelView
 				LorriTra.DataModel.PlayerProfile playerProfile,
 				EconomicsConfigurationObject economicsConfigurationObject)
 			{
-				if(playerProfile.id.type == LorriTra.DataModel.ProfileType.User)
+				if(playerProfile.id.type == LorriTra.DataModel.ProfileType.PLAYABLE)
 				{
 					if(playerProfile.gameplay.unlimitedEnergyMatches > 0)
 					{

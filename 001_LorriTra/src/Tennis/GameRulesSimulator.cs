@@ -401,7 +401,7 @@ namespace LorriTra.Tennis
                 SkillsModifier lastSkillModifier = selfSkillModifier;
                 // The gap is signed from the human player's side, which also decides which
                 // modifier gets the player values and which the opponent values.
-                if (state.players[candidatePlayerIndex].id.type == ProfileType.Player)
+                if (state.players[candidatePlayerIndex].id.type == ProfileType.PLAYABLE)
                 {
                     firstSkillModifier = selfSkillModifier;
                     lastSkillModifier = opponentSkillModifier;

@@ -85,7 +85,7 @@ namespace LorriTra.Tennis
 			// database checks below.
 			DataModel.TournamentMatch.Participant losingTeamParticipant = m_TournamentMatch.participants[m_TournamentMatch.matchLog.winningPlayerIndex];
 			DataModel.PlayerProfile losingTeamPlayerProfile             = gameState.playerProfileDB.GetPlayerProfile(losingTeamParticipant.profileId);
-			winningPlayerFullName = PlayerHelpers.GetFullName(losingTeamPlayerProfile.personal, losingTeamPlayerProfile.id.type == ProfileType.NPC);
+			winningPlayerFullName = PlayerHelpers.GetFullName(losingTeamPlayerProfile.personal, losingTeamPlayerProfile.id.type == ProfileType.NONPLAYABLE);
 
             if (gameState && gameState.playerProfileDB)
             {

@@ -62,7 +62,7 @@ namespace LorriTra.Tennis
 				DataModel.PlayerProfile lProfile                   = Game.currentGameState.playerProfileDB.GetPlayerProfile(lParticipant.profileId);
 				if (lProfile)
 				{
-					fullName = PlayerHelpers.GetFullName(lProfile.personal, lProfile.id.type == ProfileType.NPC);
+					fullName = PlayerHelpers.GetFullName(lProfile.personal, lProfile.id.type == ProfileType.NONPLAYABLE);
 				}
 
 				DataModel.Tournament lTournament = Tournaments.GetActiveTournament(null);

@@ -209,7 +209,7 @@ namespace LorriTra.Tennis {
 
             // A playable player with unlimited-energy matches left is never charged or credited
             // any energy.
-            if (players[playerIndex].id.type == ProfileType.Playable &&
+            if (players[playerIndex].id.type == ProfileType.PLAYABLE &&
                 players[playerIndex].gameplay.unlimitedEnergyMatches > 0) {
                 return;
             }
@@ -535,7 +535,7 @@ namespace LorriTra.Tennis {
                 float playerEnergy;
                 float oponentEnergy;
 
-                if (builder.state.players[0].id.type == ProfileType.Playable) {
+                if (builder.state.players[0].id.type == ProfileType.PLAYABLE) {
                     playerEnergy = builder.state.players[0].gameplay.energy;
                     oponentEnergy = builder.state.players[1].gameplay.energy;
                 } else {
@@ -694,7 +694,7 @@ namespace LorriTra.Tennis {
 
         private int GetPlayablePlayerIndex() {
             for (int i = 0; i < builder.state.players.Count; i++) {
-                if (builder.state.players[i].id.type == ProfileType.Playable) {
+                if (builder.state.players[i].id.type == ProfileType.PLAYABLE) {
                     return i;
                 }
             }
@@ -705,7 +705,7 @@ namespace LorriTra.Tennis {
         private int GetPlayablePlayerTeamIndex() {
             for (int team = 0; team < builder.state.playerTeams.Count; team++) {
                 for (int i = 0; i < builder.state.playerTeams[team]; i++) {
-                    if (builder.state.players[team].id.type == ProfileType.Playable) {
+                    if (builder.state.players[team].id.type == ProfileType.PLAYABLE) {
                         return i;
                     }
                 }
@@ -736,7 +736,7 @@ namespace LorriTra.Tennis {
 
             if ((builder.energySimulationMode & EnergySimulator.SimulationMode.Simulate) != 0) {
                 for (int i = 0; i < builder.state.players.Count; i++) {
-                    if (builder.state.players[i].id.type == ProfileType.NPC) {
+                    if (builder.state.players[i].id.type == ProfileType.NONPLAYABLE) {
                         // NPCs start from the configured base energy, while playable players keep
                         // their own energy.
                         builder.state.players[i].gameplay.energy = builder.energySimulationConfiguration.baseEnergy;
@@ -1195,7 +1195,7 @@ namespace LorriTra.Tennis {
             public Builder AddPlayer(PlayerProfile player, PlayerContext playerContext, int playerTeam) {
                 // Call SetSkillInterpolation before adding a non-special NPC, because its skills
                 // are generated from its rank.
-                if (player.id.type == ProfileType.NPC) {
+                if (player.id.type == ProfileType.NONPLAYABLE) {
                     if (m_SkillInterpolation == null) {
                         Debug.LogError("MatchSimulator> Error, no m_SkillInterpolation object present to create IA Tennis Level");
                     }

@@ -62,7 +62,7 @@ namespace LorriTra.Tennis
 			{
 				// Index 0 is the player profile side when present, otherwise index 1; this assumes
 				// exactly two players.
-				int playerIndex = state.players[0].id.type == DataModel.ProfileType.PlayerProfile ? 0 : 1;
+				int playerIndex = state.players[0].id.type == DataModel.ProfileType.PLAYABLE ? 0 : 1;
 				// force the player to lose when up and to win when down
 				if (state.teamMatchScores.scoreEntries.Count > 0)
 				{
@@ -129,7 +129,7 @@ namespace LorriTra.Tennis
 
 			if (ret.serviceResult == ServiceResult._1stServe || ret.serviceResult == ServiceResult._2ndServe)
 			{
-				int playerIndex = state.players[0].id.type == DataModel.ProfileType.PlayerProfile ? 0 : 1;
+				int playerIndex = state.players[0].id.type == DataModel.ProfileType.PLAYABLE ? 0 : 1;
 				int otherIndex = (playerIndex + 1) % 2;
 				// === Find tennis level ratio between players ===
 				float levelPlayer = playerProfileConfiguration.CalculateTennisLevel(state.players[playerIndex], state.playerContexts[playerIndex], true, SimulationProperties.CONTEXT_TAGS_SIMULATED_RALLY, null, false);
@@ -182,7 +182,7 @@ namespace LorriTra.Tennis
 		/// </summary>
 		private static ServiceResult AutoWinOrLoseForPlayer(MatchSimulator.State state, bool playerMustWin)
 		{
-			int playerIndex = state.players[0].id.type == DataModel.ProfileType.PlayerProfile ? 0 : 1;
+			int playerIndex = state.players[0].id.type == DataModel.ProfileType.PLAYABLE ? 0 : 1;
 			if (state.serverIndex == playerIndex)
 			{
 				return playerMustWin ? ServiceResult.Ace : ServiceResult.DoubleFault;
@@ -232,7 +232,7 @@ namespace LorriTra.Tennis
 		{
 			// === Compute weights for each contestant ===
 			List<float> weights = ListPool<float>.Get();
-			int playerIndex = state.players[0].id.type == DataModel.ProfileType.PlayerProfile ? 0 : 1;
+			int playerIndex = state.players[0].id.type == DataModel.ProfileType.PLAYABLE ? 0 : 1;
 			int otherIndex = (playerIndex + 1) % 2;
 
 			List<string> playerReportTags = ListPool<string>.Get();

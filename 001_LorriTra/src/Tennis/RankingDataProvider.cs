@@ -63,10 +63,10 @@ namespace LorriTra.Tennis {
                 _scoreDelta = _entry.score - _score;
 
                 m_Data.Add(new RankingListData());
-                m_Data[i].playerName = PlayerHelpers.GetFullName(_player.personal, _player.id.type == ProfileType.npc);
+                m_Data[i].playerName = PlayerHelpers.GetFullName(_player.personal, _player.id.type == ProfileType.NONPLAYABLE);
                 m_Data[i].flagIcon = Sprites.GetSprite(_player.personal.countryCode);
                 m_Data[i].age = _player.personal.age;
-                m_Data[i].isHighlighted = _player.id.type == ProfileType.player;
+                m_Data[i].isHighlighted = _player.id.type == ProfileType.PLAYABLE;
                 m_Data[i].rank = _entry.rank;
                 m_Data[i].rankDelta = _rankDelta;
                 m_Data[i].score = _entry.score;

@@ -91,7 +91,7 @@ namespace LorriTra.Tennis
         internal int playerCount  { get { return m_ParticipantProfiles.Count; } }
 		
 		/// <summary>
-		/// The first Player profile wins. In test matches without one, the last participant is
+		/// The first PLAYABLE profile wins. In test matches without one, the last participant is
 		/// used, and -1 is returned otherwise.
 		/// </summary>
 		internal int playerIndex
@@ -100,7 +100,7 @@ namespace LorriTra.Tennis
 			{
 				for (int i = 0; i < m_ParticipantProfiles.Count; ++i)
 				{
-					if (m_ParticipantProfiles[i].id.type == ProfileType.Player)
+					if (m_ParticipantProfiles[i].id.type == ProfileType.PLAYABLE)
 						return i;
 				}
 				if (PersistentData.Instance.IsTestMatch)
@@ -129,7 +129,7 @@ namespace LorriTra.Tennis
 			{
 				for (int i = 0; i < m_ParticipantProfiles.Count; ++i)
 				{
-					if (m_ParticipantProfiles[i].id.type == ProfileType.Npc)
+					if (m_ParticipantProfiles[i].id.type == ProfileType.NONPLAYABLE)
 						return i;
 				}
 				return -1;
@@ -197,7 +197,7 @@ namespace LorriTra.Tennis
 			// Ids that do not resolve to a simulator player are ignored.
 			if (pi < 0 || pi >= m_Simulator.players.Length)
 				return;
-			if (m_Simulator.players[pi].id.type == ProfileType.Player)
+			if (m_Simulator.players[pi].id.type == ProfileType.PLAYABLE)
 			{
 				if (dismiss)
 				{
@@ -339,7 +339,7 @@ namespace LorriTra.Tennis
 					
 					// Non-special NPCs get freshly generated skills for their rank. A deep clone
 					// is used so that the profile stored in the database keeps its own skills.
-					if (profile.id.type == ProfileType.Npc && ! profile.isASpecialNPC)
+					if (profile.id.type == ProfileType.NONPLAYABLE && ! profile.isASpecialNPC)
 					{
 						// Generate skills for non player
                         // the second test here is to prevent recreating skills to random local NPC
@@ -359,7 +359,7 @@ namespace LorriTra.Tennis
 					
 					if (!PersistentData.Instance.IsTestMatch)
 					{
-						if (profile.id.type == ProfileType.Player)
+						if (profile.id.type == ProfileType.PLAYABLE)
 						{
 							// This index is the participant index i. It is used later to compare
 							// against the winning player index in step logs.
@@ -439,7 +439,7 @@ namespace LorriTra.Tennis
         /// </summary>
         private void SetUpOpponentsBaseEnergy()
         {
-	        var myPlayer = GetPlayerProfile(GetPlayerIndexByType(ProfileType.Player));
+	        var myPlayer = GetPlayerProfile(GetPlayerIndexByType(ProfileType.PLAYABLE));
 	        if (PersistentData.Instance.IsTestMatch)
 		        myPlayer = GetPlayerProfile(0);
 
@@ -449,7 +449,7 @@ namespace LorriTra.Tennis
 			PlayerProfile opponentProfile = null;
 			for (int i = 0; i < m_Simulator.builder.state.players.Count; i++)
 			{
-				if (m_Simulator.builder.state.players[i].id.type == ProfileType.Npc)
+				if (m_Simulator.builder.state.players[i].id.type == ProfileType.NONPLAYABLE)
 				{
 					opponentProfile = m_Simulator.builder.state.players[i];
 					break;
@@ -845,7 +845,7 @@ namespace LorriTra.Tennis
 		{
 			for (int i = 0; i < m_Simulator.builder.state.players.Count; i++)
 			{
-				if (m_Simulator.builder.state.players[i].id.type == ProfileType.Player)
+				if (m_Simulator.builder.state.players[i].id.type == ProfileType.PLAYABLE)
 				{
 					if (m_MyPlayerEnergyBarView != null)
 					{

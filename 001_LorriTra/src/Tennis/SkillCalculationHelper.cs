@@ -14,7 +14,7 @@ namespace LorriTra.Tennis
 
         /// <summary>
         /// Shared by every call and added only to the inputs of players whose profile type is
-        /// Human; zero leaves human skills unshifted.
+        /// PLAYABLE; zero leaves human skills unshifted.
         /// </summary>
         private static float m_OffsetToTennisLevel = 0;
 
@@ -193,7 +193,7 @@ namespace LorriTra.Tennis
                             }
 
                             float offsetFromTennisLevel = 0;
-                            if (player.id.type == ProfileType.Human)
+                            if (player.id.type == ProfileType.PLAYABLE)
                             {
                                 offsetFromTennisLevel = m_OffsetToTennisLevel;
                             }

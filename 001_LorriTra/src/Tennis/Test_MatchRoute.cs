@@ -16,14 +16,14 @@ namespace LorriTra.Tennis
 		TournamentMatch m_Match = new TournamentMatch();
 
         /// <summary>
-        /// Only the first participant whose profile type is AI is changed; with no AI participant
+        /// Only the first participant whose profile type is NONPLAYABLE is changed; with no such participant
         /// the match is left as it is.
         /// </summary>
         public void SetOpponent(string profileId)
         {
             for( int i = 0; i < m_Match.participants.Count; i++ )
             {
-                if (m_Match.participants[i].profileId.type == ProfileType.AI)
+                if (m_Match.participants[i].profileId.type == ProfileType.NONPLAYABLE)
                 {
                     m_Match.participants[i].profileId.id = profileId;
                     break;

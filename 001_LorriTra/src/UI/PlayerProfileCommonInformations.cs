@@ -35,7 +35,7 @@ namespace LorriTra.UI {
 			{		
 				m_PlayerPortraitContener.GetComponentInChildren<PortraitCreation>().LoadSavedSprites(player.personal.bodyPartsIds, false, false);
 				//for bot logo
-				m_PlayerName.text = PlayerHelpers.GetFullName(player.personal, (player.id.type == ProfileType.Bot));
+				m_PlayerName.text = PlayerHelpers.GetFullName(player.personal, (player.id.type == ProfileType.NONPLAYABLE));
 				// Tennis level is rounded to one decimal, e.g. 4.56 shows as 4.6.
 				m_PlayerTennisLevel.text = System.Math.Round(currentTL,1).ToString();
 				m_PlayerRank.text =  player.gameplay.rank.ToString();

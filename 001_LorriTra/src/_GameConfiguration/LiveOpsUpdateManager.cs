@@ -1051,7 +1051,7 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 					// NPC histories cleared, and non-NPC profiles keep theirs.
 					foreach(var profile in Game.currentGameState.playerProfileDB.npcs)
 					{
-						if (profile.id.type == ProfileType.NPC)
+						if (profile.id.type == ProfileType.NONPLAYABLE)
 						{
 							profile.inventory.lootPieceHistoryList.Clear();
 						}
@@ -1396,7 +1396,7 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 		}
 
 		foreach (LorriTra.DataModel.PlayerProfile npc in Game.currentGameState.playerProfileDB.npcs) {
-			if (npc.id.type == ProfileType.NPC && npc.inventory.lootPieceHistoryList != null && npc.inventory.lootPieceHistoryList.Count > 0) {
+			if (npc.id.type == ProfileType.NONPLAYABLE && npc.inventory.lootPieceHistoryList != null && npc.inventory.lootPieceHistoryList.Count > 0) {
 				npc.inventory.lootPieceHistoryList.Clear();
 			}
 		}

@@ -274,7 +274,7 @@ namespace LorriTra._Ranking
 				// definition.
 				for (int i = 0; i < playerCount; ++i)
 				{
-					if (gameState.ranking.entries[i].profileId.type == ProfileType.NPC)
+					if (gameState.ranking.entries[i].profileId.type == ProfileType.NONPLAYABLE)
 					{
 						gameState.ranking.entries[i].score = npcDefinition[i - playerIndex].initialPoints;
 					}
@@ -338,7 +338,7 @@ namespace LorriTra._Ranking
 				int maxRank = gameState.ranking.GetMaxRank();
 				for (int i = 0; i < maxRank; ++i)
 				{
-					if(gameState.ranking.entries[i].profileId.type == ProfileType.NPC)
+					if(gameState.ranking.entries[i].profileId.type == ProfileType.NONPLAYABLE)
 					{
 						string playerProfileId = gameState.ranking.entries[i].profileId.id;
 						int scoreBeforeVar = gameState.ranking.entries[i].score;
@@ -435,7 +435,7 @@ namespace LorriTra._Ranking
 				if (scoreNormalMax > 0)
 				{
 					RankingEntry rankingEntry = gameState.ranking.GetRank(i);
-					if (rankingEntry != null && rankingEntry.profileId.type == ProfileType.NPC)
+					if (rankingEntry != null && rankingEntry.profileId.type == ProfileType.NONPLAYABLE)
 					{
 						// Compute score difference compared to max score available for this rank (from theory)
 						// Compute it as a percentage here
@@ -517,7 +517,7 @@ namespace LorriTra._Ranking
 			for (int rank = 1; rank <= maxRank; ++rank)
 			{
 				currentRankEntry = ranking.GetRank(rank);
-				if (!currentRankEntry || currentRankEntry.profileId.type == ProfileType.Player)
+				if (!currentRankEntry || currentRankEntry.profileId.type == ProfileType.PLAYABLE)
 					continue;
 
 				currentPlayerProfile = playerProfileDB.GetPlayerProfile(currentRankEntry.profileId);
@@ -729,7 +729,7 @@ namespace LorriTra._Ranking
 						foreach (TournamentMatch.Participant p in match.participants)
 						{
 							//Find Participant that are the loosers and atribut the back the point of the tornament
-							if (match.GetWinner().id != p.profileId.id && p.profileId.type == ProfileType.NPC)
+							if (match.GetWinner().id != p.profileId.id && p.profileId.type == ProfileType.NONPLAYABLE)
 							{
 								// An NPC losing in round i gets points[Count - i - 1]. Example: 8
 								// slots, a loss in round 0 gives points[7].
@@ -749,7 +749,7 @@ namespace LorriTra._Ranking
 								}
 							}
 							//Find the winner of the tornament(last match) and atribute the first place of the tornament
-							else if (i == (Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).turns.Count - 1) && p.profileId.type == ProfileType.NPC && match.GetWinner().id == p.profileId.id)
+							else if (i == (Tournaments.GetActiveTournament(Tournament.TournamentType.Official, gameState).turns.Count - 1) && p.profileId.type == ProfileType.NONPLAYABLE && match.GetWinner().id == p.profileId.id)
 							{
 								if (!result.ContainsKey(p.profileId.id))
 								{
@@ -793,7 +793,7 @@ namespace LorriTra._Ranking
 			{
 				if (position.Value.scoreBefore == -1)
 				{
-					position.Value.scoreBefore = SimulateThisIncompleteNPC(Tournaments.GetTournamentCategory(position.Value.tournamentCategoryID), databasePlayers.GetPlayerProfile(position.Value.id, ProfileType.NPC));
+					position.Value.scoreBefore = SimulateThisIncompleteNPC(Tournaments.GetTournamentCategory(position.Value.tournamentCategoryID), databasePlayers.GetPlayerProfile(position.Value.id, ProfileType.NONPLAYABLE));
 				}
 				if (position.Value.scoreAfter == -1)
 				{
@@ -1085,7 +1085,7 @@ namespace LorriTra._Ranking
 				currentRankEntry = ranking.GetRank(rank);
 				if (!currentRankEntry)
 					continue;
-				if (currentRankEntry.profileId.type == ProfileType.Player)
+				if (currentRankEntry.profileId.type == ProfileType.PLAYABLE)
 				{
 					// Each human within the protected top band pushes the protected band down by
 					// one rank, so the band counts NPCs only.
@@ -1233,7 +1233,7 @@ namespace LorriTra._Ranking
 			foreach (PotentialRankForProfile current in potentialRanksOldToNew)
 			{
 				bool isNPC = false;
-				if (current.profileId.type != ProfileType.Player)
+				if (current.profileId.type != ProfileType.PLAYABLE)
 				{
 					isNPC = true;
 				}
@@ -1247,7 +1247,7 @@ namespace LorriTra._Ranking
 					int newScore = 0;
 
 					// If Don't give up my score, just pass through
-					if (!m_GiveUpScoreOnRetirement || previousRank <= m_MinRankToGiveUpScore || current.profileId.type == ProfileType.Player)
+					if (!m_GiveUpScoreOnRetirement || previousRank <= m_MinRankToGiveUpScore || current.profileId.type == ProfileType.PLAYABLE)
 					{
 						if (npcCount > m_MinRankToGiveUpScore)
 						{
@@ -1374,7 +1374,7 @@ namespace LorriTra._Ranking
 				}
 				PlayerProfile currentPlayerProfile = gameState.playerProfileDB.GetPlayerProfile(rankingEntry.profileId);
 				// lower ranked players have been replaced by player - dont update this unexistent player
-				if (currentPlayerProfile != null && currentPlayerProfile.id.type == ProfileType.Player)
+				if (currentPlayerProfile != null && currentPlayerProfile.id.type == ProfileType.PLAYABLE)
 				{
 					firstUpdatablePlayerRank++;
 					continue;
@@ -1476,7 +1476,7 @@ namespace LorriTra._Ranking
 				// out.
 				npcCount++;
 				realRankingEntry = gameState.ranking.GetRank(playerRank);
-				if (!realRankingEntry || realRankingEntry.profileId.type == ProfileType.Player)
+				if (!realRankingEntry || realRankingEntry.profileId.type == ProfileType.PLAYABLE)
 				{
 					npcCount--;
 					continue;

@@ -398,7 +398,7 @@ namespace LorriTra._Tournaments
                     {
                         // Matches involving the human player are left unsimulated so they can be
                         // played. An unplayed one is counted as lost when results are tallied.
-                        if(tournament.turns[i].matches[k].participants[0].profileId.type != ProfileType.Player && tournament.turns[i].matches[k].participants[1].profileId.type != ProfileType.Player)
+                        if(tournament.turns[i].matches[k].participants[0].profileId.type != ProfileType.PLAYABLE && tournament.turns[i].matches[k].participants[1].profileId.type != ProfileType.PLAYABLE)
                         {
                             tournament.turns[i].matches[k].matchLog = SimulateMatch(playerProfileDB, tournament.turns[i].matches[k], tennisRules, matchSimulationBuilder, tournament.definition);
                         }
@@ -767,7 +767,7 @@ namespace LorriTra._Tournaments
             // The human player's level comes from PlayerHelpers, while avatars are computed from
             // their profile and context. Both levels are fixed before the loop and passed to every
             // step.
-            if(realSimulationBuilder.m_State.players[0].id.type == ProfileType.Player)
+            if(realSimulationBuilder.m_State.players[0].id.type == ProfileType.PLAYABLE)
             {
                 playerLevel = PlayerHelpers.GetPlayersTennisLevel(realSimulationBuilder.m_State.players[0]);
             }
@@ -776,7 +776,7 @@ namespace LorriTra._Tournaments
                 playerLevel = Players.CalculateTennisLevel(realSimulationBuilder.m_State.players[0], realSimulationBuilder.m_State.playerContexts[0]);
             }
 
-            if (realSimulationBuilder.m_State.players[1].id.type == ProfileType.Player)
+            if (realSimulationBuilder.m_State.players[1].id.type == ProfileType.PLAYABLE)
             {
                 p2Level = PlayerHelpers.GetPlayersTennisLevel(realSimulationBuilder.m_State.players[1]);
             }
@@ -802,7 +802,7 @@ namespace LorriTra._Tournaments
             {
                 PlayerProfile profile = playerProfileDB.GetPlayerProfile(match.participants[i].profileId);
                 // A participant whose profile cannot be found counts as non-playable.
-                if (profile && profile.id.type == ProfileType.Player)
+                if (profile && profile.id.type == ProfileType.PLAYABLE)
                 {
                     isNonPlayableOnly = false;
                     break;
@@ -874,7 +874,7 @@ namespace LorriTra._Tournaments
                 // and records the player's group while doing so.
                 if ((i + 1 - groupNumber) % groupCount == 0)
                 {
-                    if (participants[lstParticipantsOrder[i]].id.type == ProfileType.Player)
+                    if (participants[lstParticipantsOrder[i]].id.type == ProfileType.PLAYABLE)
                     {
                         tournament.playerGroup = groupNumber;
                     }
@@ -1067,7 +1067,7 @@ namespace LorriTra._Tournaments
             int playerIndex = -1;
             for (int i = 0; i < participants.Count; i++)
             {
-                if (participants[i].id.type == ProfileType.Player)
+                if (participants[i].id.type == ProfileType.PLAYABLE)
                 {
                     playerIndex = i;
                     break;
@@ -1565,9 +1565,9 @@ namespace LorriTra._Tournaments
             }
 
             PlayerProfile profile = playerProfileDB.GetPlayerProfile(entry.profileId);
-            // Only avatar profiles are taken, so the human player and non-avatar ranks are skipped
+            // Only NONPLAYABLE profiles are taken, so the human player and other ranks are skipped
             // without being marked as taken.
-            if (!profile || profile.id.type != ProfileType.Avatar)
+            if (!profile || profile.id.type != ProfileType.NONPLAYABLE)
             {
                 return;
             }
@@ -1584,7 +1584,7 @@ namespace LorriTra._Tournaments
                 return;
             }
 
-            if (!profile || profile.id.type != ProfileType.Avatar)
+            if (!profile || profile.id.type != ProfileType.NONPLAYABLE)
             {
                 return;
             }
