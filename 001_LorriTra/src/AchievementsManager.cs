@@ -108,7 +108,7 @@ namespace LorriTra
         /// <summary>
         /// Validation groups whose achievements can be linked to an in-game event campaign
         /// </summary>
-        public List<TopSeedAchievement.AchievementValidationGroup> achievementsGroupsToCheck = new List<TopSeedAchievement.AchievementValidationGroup>() { TopSeedAchievement.AchievementValidationGroup.REPUTATION_ACHIEVEMENT };
+        public List<TopSeedAchievement.AchievementValidationGroup> achievementsGroupsToCheck = new List<TopSeedAchievement.AchievementValidationGroup>() { TopSeedAchievement.AchievementValidationGroup.EventsGetReputationXFromEvent };
 
         /// <summary>
         /// Assigned in the inspector. When it is null, notifications are skipped and stay pending.
@@ -316,17 +316,17 @@ namespace LorriTra
                     switch (validationGroup)
                     {
                         // Count the number of Arg Value in validationArgInts
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_MATCH_WON:
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_PERFECT_MATCH_WON:
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_WIN_FIRST_ROUND:
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_PARTICIPATION:
-                        case TopSeedAchievement.AchievementValidationGroup.SEASON_COUNT_PARTICIPATION:
-                        case TopSeedAchievement.AchievementValidationGroup.SEASON_ACES_COUNT:
-                        case TopSeedAchievement.AchievementValidationGroup.RANK_PLACES_GAINED:
-                        case TopSeedAchievement.AchievementValidationGroup.OPEN_EVENT_TIER_WINNED:
-                        case TopSeedAchievement.AchievementValidationGroup.OPEN_EVENT_FAILED:
-                        case TopSeedAchievement.AchievementValidationGroup.FASTEST_SERVE_CHALLENGE_ACE_HITTED_ALREADY_INCREMENTAL:
-                        case TopSeedAchievement.AchievementValidationGroup.MATCH_AT_LEAST_X_GAMES_INCREMENTAL:
+                        case TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches:
+                        case TopSeedAchievement.AchievementValidationGroup.WinSetWithoutLosingGame:
+                        case TopSeedAchievement.AchievementValidationGroup.WinCareerTitleNumberOfTime:
+                        case TopSeedAchievement.AchievementValidationGroup.PlayGrinding:
+                        case TopSeedAchievement.AchievementValidationGroup.CompleteNumberOfTimeWeeksOfSponsorship:
+                        case TopSeedAchievement.AchievementValidationGroup.WinMatchesInStraightSet:
+                        case TopSeedAchievement.AchievementValidationGroup.BeatHigherRankedPlayer:
+                        case TopSeedAchievement.AchievementValidationGroup.WinTournamentNumberOfTimes:
+                        case TopSeedAchievement.AchievementValidationGroup.ShareInterviewNumberOfTime:
+                        case TopSeedAchievement.AchievementValidationGroup.PlayTacticsFavorableContext:
+                        case TopSeedAchievement.AchievementValidationGroup.WinTieBreakInTournamentMatches:
                             {
                                 if (argInts != null && argInts.Count > 0)
                                 {
@@ -342,7 +342,7 @@ namespace LorriTra
                             break;
 
                         // Count the number of unique Arg Value in validationArgInts
-                        case TopSeedAchievement.AchievementValidationGroup.MATCH_AT_LEAST_X_GAMES:
+                        case TopSeedAchievement.AchievementValidationGroup.QualifyMtfNumberOfTimes:
                             // savedArgsInt[0] holds the last value seen, with -1 as a sentinel so
                             // the first value always counts. Only a change from the previous value
                             // counts: the sequence 4, 4, 5, 4 gives a count of 3.
@@ -362,7 +362,7 @@ namespace LorriTra
                             break;    
 
                         // Keep the lowest value reached, valid when it is lower than or equal to the target
-                        case TopSeedAchievement.AchievementValidationGroup.TENNIS_RANK_REACHED:
+                        case TopSeedAchievement.AchievementValidationGroup.BreakThroughRank:
                             {
                                 if (argInts != null && argInts.Count > 0)
                                 {
@@ -390,7 +390,7 @@ namespace LorriTra
                             break;
 
                         // Compare the saved number with the arg number
-                        case TopSeedAchievement.AchievementValidationGroup.FASTEST_SERVE_ACE_HITTED_ALREADY_INCREMENTAL:
+                        case TopSeedAchievement.AchievementValidationGroup.ServeSpeed:
                             {
                                 if (argInts != null && argInts.Count > 0)
                                 {
@@ -406,7 +406,7 @@ namespace LorriTra
                             break;
 
                         // Count the number of Arg Value in validationArgString
-                        case TopSeedAchievement.AchievementValidationGroup.FACE_TO_FACE_COUNT:
+                        case TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement:
                             // The event only counts for the opponent named by the first validation
                             // string. savedArgsString then holds [0] the opponent's last name, [1]
                             // wins and [2] losses as decimal strings. Only wins raise savedArgInt,
@@ -460,11 +460,11 @@ namespace LorriTra
                             break;
 
                         // Save bigger value
-                        case TopSeedAchievement.AchievementValidationGroup.APT_REACHED:
-                        case TopSeedAchievement.AchievementValidationGroup.APT_WEEK_REACHED:
-                        case TopSeedAchievement.AchievementValidationGroup.IV_REACHED:
-                        case TopSeedAchievement.AchievementValidationGroup.CHANCES_SUCCESS_AVERAGE:
-                        case TopSeedAchievement.AchievementValidationGroup.FRIEND_REWARD_COUNT_GIFT_RECEIVED:
+                        case TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSet:
+                        case TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSetTop10:
+                        case TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSet:
+                        case TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSetTop10:
+                        case TopSeedAchievement.AchievementValidationGroup.ActivateFacebookAutoSave:
                             // Keeps the highest value seen, so a lower reading later never reduces
                             // progress.
                             if (argInts != null && argInts.Count > 0)
@@ -478,7 +478,7 @@ namespace LorriTra
                             break;
 
                         // Is true if the given arg int is <= validation arg int and if the given arg string is one of the validation arg strings
-                        case TopSeedAchievement.AchievementValidationGroup.NUMBER_OF_TWO_SETS_LOSSES_AT_THE_END_OF_SEASON:
+                        case TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge:
                             // Progress is 1 when the given int is within the target and the
                             // category string is one of the validation strings. Unlike the other
                             // groups, this case can also set hasFailed back to false.
@@ -502,7 +502,7 @@ namespace LorriTra
                             break;
 
                         // Is true if the first given arg int is <= validation arg int and if the second given arg int is <= 100, fails if the first is above
-                        case TopSeedAchievement.AchievementValidationGroup.SEASON_RETIREMENT_AGE:
+                        case TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge:
                             // Needs at least two ints: [0] the age and [1] a value that must be
                             // 100 or less; the rank-history replay passes the week's rank there.
                             // With a target of 30, age 28 and 100 give 1, age 28 and 101 give 0,
@@ -533,7 +533,7 @@ namespace LorriTra
                             break;
 
                         // Count the number of validation arg string in arg string unique to count the number of tournament in a certain type
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_DIFFERENT_TOURNAMENT:
+                        case TopSeedAchievement.AchievementValidationGroup.WinTournamentOnSurfaceType:
                             // On first use, the validation strings are copied into
                             // savedArgsString, with a matching counter at the same index in
                             // savedArgsInt. The two lists must stay the same length, because the
@@ -569,7 +569,7 @@ namespace LorriTra
                             break;
 
                         // Count the number of validation arg string in arg string to count the number of tournament in certain categories
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_CATEGORIES:
+                        case TopSeedAchievement.AchievementValidationGroup.WinMatchesOnSurfaceType:
                             // Every matching string in the list adds one, so the same category
                             // passed twice counts twice.
                             if(argStrings != null && argStrings.Count > 0 && achievement.validationArgsString != null && achievement.validationArgsString.Count>0)
@@ -585,7 +585,7 @@ namespace LorriTra
                             break;
 
                         // Win participation
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_PARTICIPATION_WIN:
+                        case TopSeedAchievement.AchievementValidationGroup.WinTournamentOnTournamentId:
                             // Only the first validation string is compared, so only one tournament
                             // id counts for this group.
                             if (achievement.validationArgsString.Count > 0 && achievement.validationArgsString[0] == argStrings[0])
@@ -597,7 +597,7 @@ namespace LorriTra
                             break;
 
                         // Count the number of validation arg string in arg string unique to count the number of tournament wined in a certain type
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_DIFFERENT_TOURNAMENT_WINED:
+                        case TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIds:
                             if (achievement.validationArgsString.Contains(argStrings[0]) && !data.savedArgsString.Contains(argStrings[0]))
                                 data.savedArgsString.Add(argStrings[0]);
 
@@ -612,7 +612,7 @@ namespace LorriTra
 
                         // Count the number of validation arg string in arg string unique to count the number of tournament wined in a certain types
                         // Only in one season
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_DIFFERENT_TOURNAMENT_WINED_ONE_SEASON:
+                        case TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIdsInTheSameYear:
                             // savedArgInt doubles as the season number for this group. A new
                             // season clears the list of wins, so the target counts distinct listed
                             // tournaments won within a single season.
@@ -630,7 +630,7 @@ namespace LorriTra
                             break;
 
                         // Count the number of unique season where the validation arg string are found in the arg string to count the number of tournament won in certain types
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_SEASON_WITH_DIFFERENT_TOURNAMENT_WINED:
+                        case TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason:
                             // savedArgsInt[0] holds the current season, and a new season clears
                             // the list. Every non-empty string is appended without removing
                             // duplicates. An empty string, which is what a lost tournament sends,
@@ -658,7 +658,7 @@ namespace LorriTra
                             break;
 
                         // Count the number of validation arg string in arg string to count chance win
-                        case TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_CHANCES_SUCCESS:
+                        case TopSeedAchievement.AchievementValidationGroup.WinAnyTournamentIdsNumberOfTime:
                             // Counts each win whose id is among the validation strings, with no
                             // check for duplicates.
                             if (achievement.validationArgsString.Contains(argStrings[0]))
@@ -669,8 +669,8 @@ namespace LorriTra
                             break;
 
                         // Save all unique Arg string in validationArgsString
-                        case TopSeedAchievement.AchievementValidationGroup.FRIEND_REWARD_COUNT:
-                        case TopSeedAchievement.AchievementValidationGroup.SPONSOR_PLAYED:
+                        case TopSeedAchievement.AchievementValidationGroup.GetMoneyFromNumberOfTimeDifferentFriends:
+                        case TopSeedAchievement.AchievementValidationGroup.PlayGrindingWithDifferentOpponents:
                             // Counts distinct non-empty strings. savedArgInt is the number of
                             // distinct entries stored.
                             if (argStrings != null && argStrings.Count > 0 && !string.IsNullOrEmpty(argStrings[0]))
@@ -686,7 +686,7 @@ namespace LorriTra
                             break;
 
                         // Detection of the number of staffs that have reached a particular level
-                        case TopSeedAchievement.AchievementValidationGroup.STAFFS_LEVEL:
+                        case TopSeedAchievement.AchievementValidationGroup.AssembleFullStaffOfLevel:
                             {
                                 // Here the target is a staff level, not a count. Progress is the
                                 // number of staff categories at exactly that level out of 5: 3
@@ -714,7 +714,7 @@ namespace LorriTra
                             break;
 
                         // Step-2 : Detection of the number of trainings that have reached a particular level per category
-                        case TopSeedAchievement.AchievementValidationGroup.TRAININGS_LEVEL_CATEGORY:
+                        case TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge:
                             // Failing
                             if (playerProfile._source.personal.age >= achievementTarget)
                             {
@@ -749,7 +749,7 @@ namespace LorriTra
                             break;
 
                         // Step-2 : Detection of the number of categories in which a train has reached a certain level
-                        case TopSeedAchievement.AchievementValidationGroup.TRAININGS_LEVEL_ALL_CATEGORIES:
+                        case TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel:
                             // Failing
                             if (playerProfile._source.personal.age >= achievementTarget)
                             {
@@ -786,7 +786,7 @@ namespace LorriTra
                             break;
 
                         // Count the number of unique Arg Value in validationArgInt (could be used for wildcards)
-                        case TopSeedAchievement.AchievementValidationGroup.SEASON_RETIREMENT_COUNTRY_COUNT:
+                        case TopSeedAchievement.AchievementValidationGroup.BecomeNumber1WithNumberOfTimeDifferentPlayers:
                             // Counts distinct ints. The career-history replay passes the career's
                             // position, so each career finished at rank 1 counts once.
                             if (!data.savedArgsInt.Contains(argInts[0]))
@@ -800,8 +800,8 @@ namespace LorriTra
                             break;
 
                         #region Events
-                        case TopSeedAchievement.AchievementValidationGroup.REPUTATION_ACHIEVEMENT:
-                        case TopSeedAchievement.AchievementValidationGroup.CURRENT_SEASON_INGAME_EVENTS_RUNNING:
+                        case TopSeedAchievement.AchievementValidationGroup.EventsGetReputationXFromEvent:
+                        case TopSeedAchievement.AchievementValidationGroup.EventsCollectXRewardFromEvent:
                         {
                             // Advances only for the campaign named by the first validation string,
                             // and only when the value is higher than before, so progress never
@@ -814,7 +814,7 @@ namespace LorriTra
                         }
                         break;
                     
-                        case TopSeedAchievement.AchievementValidationGroup.CURRENT_SEASON_INGAME_EVENTS_WON:
+                        case TopSeedAchievement.AchievementValidationGroup.EventsWinAllEventsFromList:
                         {
                             // Counts the listed campaigns whose best result won every round.
                             // Progress is that count out of the number of listed campaigns and is
@@ -842,7 +842,7 @@ namespace LorriTra
                         }
                         break;
 
-                        case TopSeedAchievement.AchievementValidationGroup.CURRENT_SEASON_INGAME_EVENTS_WON_ROUNDS:
+                        case TopSeedAchievement.AchievementValidationGroup.WinXTournamentsFromEvents:
                         {
                             if (argStrings != null && argStrings.Count > 0 && !string.IsNullOrEmpty(argStrings[0]) && InGameEventsManager.Instance != null && achievement.validationArgsString != null && achievement.validationArgsString.Contains(argStrings[0]))
                             {
@@ -976,7 +976,7 @@ namespace LorriTra
                             switch (validationGroup)
                             {
                                 // Fail if the given string is the first validation arg string
-                                case TopSeedAchievement.AchievementValidationGroup.FACE_TO_FACE_COUNT:
+                                case TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement:
                                     {
                                         if (argStrings[0] == achievement.validationArgsString[0])
                                         {
@@ -986,7 +986,7 @@ namespace LorriTra
                                     break;
 
                                 // Fail if the given age is above the validation arg int
-                                case TopSeedAchievement.AchievementValidationGroup.SEASON_RETIREMENT_AGE:
+                                case TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge:
                                     {
                                         // Compares against validationArgInt directly, so a daily
                                         // random target is not used here.
@@ -998,7 +998,7 @@ namespace LorriTra
                                     break;
 
                                 // The player didn't succeed 
-                                case TopSeedAchievement.AchievementValidationGroup.NUMBER_OF_TWO_SETS_LOSSES_AT_THE_END_OF_SEASON:
+                                case TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge:
                                     {
                                         if (argInts[0] > achievement.validationArgInt)
                                         {
@@ -1271,7 +1271,7 @@ namespace LorriTra
                 if (achievement != null && achievement.achievementType == TopSeedAchievement.AchievementType.Daily)
                 {
                     // Nothing left to gain when already first
-                    if (achievement.validationGroup == TopSeedAchievement.AchievementValidationGroup.RANK_PLACES_GAINED && Game.currentGameState.playerProfileDB.player.gameplay.rank == 1)
+                    if (achievement.validationGroup == TopSeedAchievement.AchievementValidationGroup.BeatHigherRankedPlayer && Game.currentGameState.playerProfileDB.player.gameplay.rank == 1)
                     {
                         ResetAchievementData(data, achievement);
                     }
@@ -1636,7 +1636,7 @@ namespace LorriTra
                         TopSeedAchievement achievement = GameConfiguration.topSeedAchievementObject.GetAchievementDefinition(kv.Key);
                         if (achievement != null)
                         {
-                            if (achievement.validationGroup == TopSeedAchievement.AchievementValidationGroup.REPUTATION_ACHIEVEMENT)
+                            if (achievement.validationGroup == TopSeedAchievement.AchievementValidationGroup.EventsGetReputationXFromEvent)
                             {
                                 // Converts old reputation saves from a 0..1 progress ratio to an
                                 // absolute value: one percent of progress is worth
@@ -1718,7 +1718,7 @@ namespace LorriTra
                                     if (npcId != string.Empty)
                                     {
                                         List<string> argString = new List<string>() { npcId };
-                                        RefreshProgress(TopSeedAchievement.AchievementValidationGroup.FACE_TO_FACE_COUNT, argString, playerWon);
+                                        RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement, argString, playerWon);
                                     }
                                     else
                                         Debug.LogError("Error retro compatibility activeTournament");
@@ -1735,7 +1735,7 @@ namespace LorriTra
             {
                 // Having cloud auto save turned on counts as 1 for this group.
                 if (Game.currentGameState.socialInfo.facebookCloudAutoSave)
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.FRIEND_REWARD_COUNT_GIFT_RECEIVED, 1);
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.ActivateFacebookAutoSave, 1);
 
                 // Count friend reward received
                 if (Game.currentGameState.socialInfo.friendRewardLastGiftIndexes != null && Game.currentGameState.socialInfo.friendRewardLastGiftIndexes.Count > 0)
@@ -1749,16 +1749,16 @@ namespace LorriTra
                         if (index > 0)
                         {
                             string id = Game.currentGameState.socialInfo.friendRewardFriendIds[i];
-                            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.FRIEND_REWARD_COUNT, new List<string> { id });
+                            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.GetMoneyFromNumberOfTimeDifferentFriends, new List<string> { id });
                         }
                     }
                 }
             }
 
             // Staff & training level
-            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.STAFFS_LEVEL, 0);
-            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TRAININGS_LEVEL_CATEGORY, 0);
-            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TRAININGS_LEVEL_ALL_CATEGORIES, 0);
+            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AssembleFullStaffOfLevel, 0);
+            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge, 0);
+            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel, 0);
             // The saved flag is set before the in-progress flag is cleared.
             Game.currentGameState.achievementsRetroCompatibilteDone = true;
       
@@ -1773,7 +1773,7 @@ namespace LorriTra
                 for (int i = 0; i < Game.currentGameState.matchFactsCareer.Count; i++)
                 {
                     // Replays every career match, but only the fastest serve is kept.
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.FASTEST_SERVE_ACE_HITTED_ALREADY_INCREMENTAL, Game.currentGameState.matchFactsCareer[i].fastestServePlayer);
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.ServeSpeed, Game.currentGameState.matchFactsCareer[i].fastestServePlayer);
                 }
             }
         }
@@ -1787,7 +1787,7 @@ namespace LorriTra
                     // A career whose best rank was 1 adds its 1-based position, so each such
                     // career counts once.
                     if (Game.currentGameState.careerHistory[i].bestRank == 1)
-                        RefreshProgress(TopSeedAchievement.AchievementValidationGroup.SEASON_RETIREMENT_COUNTRY_COUNT, i + 1);
+                        RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BecomeNumber1WithNumberOfTimeDifferentPlayers, i + 1);
 
                 }
             }
@@ -1807,9 +1807,9 @@ namespace LorriTra
                     {
                           if (weekLog.profileId == playerId)
                           {
-                              RefreshProgress(TopSeedAchievement.AchievementValidationGroup.SEASON_RETIREMENT_AGE, new List<int>() { PlayerHelpers.GetAgeFromSeason(weekLog.seasonNumber), weekLog.rank }, false);
+                              RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge, new List<int>() { PlayerHelpers.GetAgeFromSeason(weekLog.seasonNumber), weekLog.rank }, false);
 
-                              RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TENNIS_RANK_REACHED, weekLog.rank);
+                              RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BreakThroughRank, weekLog.rank);
                           }
                     }
                 }
@@ -1847,11 +1847,11 @@ namespace LorriTra
                     // refresh match win for common faces
                     List<string> argString = new List<string>();
                     argString.Add(matchSave.npc.id);
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.FACE_TO_FACE_COUNT, argString, matchSave.playerWon);
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement, argString, matchSave.playerWon);
 
                     if (matchSave.playerWon)
                     {
-                        RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_MATCH_WON, 1);
+                        RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches, 1);
 
                         //count perfect match (15-0 15-0)
                         bool isPerfect = true;
@@ -1868,7 +1868,7 @@ namespace LorriTra
 
                         if (isPerfect)
                         {
-                            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_PERFECT_MATCH_WON, 1);
+                            RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinSetWithoutLosingGame, 1);
                         }
                             
                     }
@@ -1881,32 +1881,32 @@ namespace LorriTra
                 if (isAllMatchWon)
                 {
                     // progress 14
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_DIFFERENT_TOURNAMENT, new List<string>() { activeTournament.surfaceId });
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentOnSurfaceType, new List<string>() { activeTournament.surfaceId });
 
                     // progress 15
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_PARTICIPATION_WIN, new List<string>() { tournamentSave.tournamentDefinitionId });
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentOnTournamentId, new List<string>() { tournamentSave.tournamentDefinitionId });
 
                     // progress 16
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_DIFFERENT_TOURNAMENT_WINED, new List<string>() { tournamentSave.tournamentDefinitionId });
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIds, new List<string>() { tournamentSave.tournamentDefinitionId });
 
                     // progress 17 
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_DIFFERENT_TOURNAMENT_WINED_ONE_SEASON, new List<int>() { tournamentSave.seasonNumber }, new List<string>() { tournamentSave.tournamentDefinitionId });
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIdsInTheSameYear, new List<int>() { tournamentSave.seasonNumber }, new List<string>() { tournamentSave.tournamentDefinitionId });
 
                     // progress 20 
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_SEASON_WITH_DIFFERENT_TOURNAMENT_WINED, new List<int>() { tournamentSave.seasonNumber }, new List<string>() { tournamentSave.tournamentDefinitionId });
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason, new List<int>() { tournamentSave.seasonNumber }, new List<string>() { tournamentSave.tournamentDefinitionId });
 
                     // progress 18
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_CHANCES_SUCCESS, new List<string>() { tournamentSave.tournamentDefinitionId });
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinAnyTournamentIdsNumberOfTime, new List<string>() { tournamentSave.tournamentDefinitionId });
 
                     // progress 12
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.NUMBER_OF_TWO_SETS_LOSSES_AT_THE_END_OF_SEASON, new List<int>() { PlayerHelpers.GetAgeFromSeason(tournamentSave.seasonNumber) }, new List<string>() { activeTournament.categoryId }, false);
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge, new List<int>() { PlayerHelpers.GetAgeFromSeason(tournamentSave.seasonNumber) }, new List<string>() { activeTournament.categoryId }, false);
 
                     // progress 19 
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_WIN_FIRST_ROUND, 1);
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinCareerTitleNumberOfTime, 1);
 
                 }
                 else
-                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TOURNAMENT_COUNT_SEASON_WITH_DIFFERENT_TOURNAMENT_WINED, new List<int>() { tournamentSave.seasonNumber }, new List<string>() { string.Empty });
+                    RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason, new List<int>() { tournamentSave.seasonNumber }, new List<string>() { string.Empty });
             }
             #endregion
         }
@@ -2369,7 +2369,7 @@ namespace LorriTra
 
                 // Resets only face-to-face achievements, clearing the opponent's name and the win
                 // and loss counts.
-                if (achievement.validationGroup == TopSeedAchievement.AchievementValidationGroup.FACE_TO_FACE_COUNT)
+                if (achievement.validationGroup == TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement)
                     ResetAchievementData(data, achievement);
             }
         }

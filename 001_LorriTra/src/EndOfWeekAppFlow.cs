@@ -253,7 +253,7 @@ namespace LorriTra
                     if (Game.currentGameState != null && Game.currentGameState.isAchievementCreditedForActiveEventTournament == false)
                     {
                         Game.currentGameState.isAchievementCreditedForActiveEventTournament = true;
-                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerFinal, new List<string>() { m_ActiveTournament.tournamentClass.tournamentClassId });
+                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentOnTournamentId, new List<string>() { m_ActiveTournament.tournamentClass.tournamentClassId });
                     }
                 }
                 else
@@ -272,31 +272,31 @@ namespace LorriTra
                     Game.currentGameState.achievementsCareerSeasonWeekEndOfWeek = currentTournamentId;
                     if (rank > 0)
                     {
-                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AchievementCategoryNPC, rank);
-                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerHasReachTheRanking, new List<int>() { Game.currentGameState.playerProfileDB.player.personal.age, rank });
+                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BreakThroughRank, rank);
+                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge, new List<int>() { Game.currentGameState.playerProfileDB.player.personal.age, rank });
 
                         if (rank == 1)
                         {
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayerReachedFirstRank, Game.currentGameState.currentCareer);
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BecomeNumber1WithNumberOfTimeDifferentPlayers, Game.currentGameState.currentCareer);
                         }
                     }
                     if (m_ActiveTournament != null)
                     {
                         if (m_ActiveTournament._source.GetWinner().type == ProfileType.PLAYABLE)
                         {
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerWinTournament, 1);
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerFinalOnSurface, new List<string> { m_ActiveTournament._source.definition.surfaceId });
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerFinal, new List<string> { m_ActiveTournament.tournamentClass.tournamentClassId });
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerCreateTheBestTime, new List<string> { m_ActiveTournament.tournamentClass.tournamentClassId });
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerIsTheOldestWinner, new List<int> { m_ActiveTournament.seasonStart }, new List<string>() { m_ActiveTournament.tournamentClass.tournamentClassId });
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerIsTheYoungestWinner, new List<int> { m_ActiveTournament.seasonStart }, new List<string>() { m_ActiveTournament.tournamentClass.tournamentClassId });
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerWinTournamentOfGivenLevel, new List<string> { m_ActiveTournament.tournamentClass.tournamentClassId });
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerCompleteTheBoard, new List<int>() { Game.currentGameState.playerProfileDB.player.personal.age }, new List<string>() { m_ActiveTournament._source.definition.categoryId });
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerForNWin, 1);
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentNumberOfTimes, 1);
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentOnSurfaceType, new List<string> { m_ActiveTournament._source.definition.surfaceId });
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentOnTournamentId, new List<string> { m_ActiveTournament.tournamentClass.tournamentClassId });
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIds, new List<string> { m_ActiveTournament.tournamentClass.tournamentClassId });
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinAllTournamentIdsInTheSameYear, new List<int> { m_ActiveTournament.seasonStart }, new List<string>() { m_ActiveTournament.tournamentClass.tournamentClassId });
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason, new List<int> { m_ActiveTournament.seasonStart }, new List<string>() { m_ActiveTournament.tournamentClass.tournamentClassId });
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinAnyTournamentIdsNumberOfTime, new List<string> { m_ActiveTournament.tournamentClass.tournamentClassId });
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge, new List<int>() { Game.currentGameState.playerProfileDB.player.personal.age }, new List<string>() { m_ActiveTournament._source.definition.categoryId });
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinCareerTitleNumberOfTime, 1);
                         }
                         else
                         {
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerIsTheYoungestWinner, new List<int> { m_ActiveTournament.seasonStart }, new List<string>() { string.Empty });
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason, new List<int> { m_ActiveTournament.seasonStart }, new List<string>() { string.Empty });
                         }
                     }
                     else
@@ -545,11 +545,11 @@ namespace LorriTra
                     DataModel.PlayerProfile firstPlayer = Game.currentGameState.playerProfileDB.player;
                     ++firstPlayer.personal.age;
 
-                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayerCompleteHisCareer);
-                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayerCompleteHisCareerKidMode);
-                    AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.CareerPlayerCompleteTheBoard, new List<string>(), new List<int> { firstPlayer.personal.age });
-                    AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.CareerPlayerHasReachTheRanking, new List<string>(), new List<int> { firstPlayer.personal.age });
-                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerIsTheYoungestWinner, new List<int> { Game.currentGameState.currentSeason }, new List<string>() { string.Empty });
+                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge);
+                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel);
+                    AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge, new List<string>(), new List<int> { firstPlayer.personal.age });
+                    AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge, new List<string>(), new List<int> { firstPlayer.personal.age });
+                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason, new List<int> { Game.currentGameState.currentSeason }, new List<string>() { string.Empty });
 
                     // The season is capped at maxSeason. Setting
                     // lastYearEndOfCareerWarningDisplayed to the previous season suppresses the
@@ -612,11 +612,11 @@ namespace LorriTra
                 PersistentData.Instance.SkipWeekToNumber = -1;
                 Game.currentGameState.playerProfileDB.player.personal.age += ageSum;
 
-                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayerCompleteHisCareer);
-                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayerCompleteHisCareerKidMode);
-                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.CareerPlayerCompleteTheBoard, new List<string>(), new List<int> { Game.currentGameState.playerProfileDB.player.personal.age });
-                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.CareerPlayerHasReachTheRanking, new List<string>(), new List<int> { Game.currentGameState.playerProfileDB.player.personal.age });
-                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerIsTheYoungestWinner, new List<int> { Game.currentGameState.currentSeason }, new List<string>() { string.Empty });
+                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge);
+                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel);
+                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge, new List<string>(), new List<int> { Game.currentGameState.playerProfileDB.player.personal.age });
+                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge, new List<string>(), new List<int> { Game.currentGameState.playerProfileDB.player.personal.age });
+                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason, new List<int> { Game.currentGameState.currentSeason }, new List<string>() { string.Empty });
             }
 
             Game.currentGameState.stateButtonInterviewInitForThisWeek = false;
@@ -696,11 +696,11 @@ namespace LorriTra
                 DataModel.PlayerProfile firstPlayer = Game.currentGameState.playerProfileDB.player;
                 ++firstPlayer.personal.age;
 
-                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayerCompleteHisCareer);
-                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayerCompleteHisCareerKidMode);
-                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.CareerPlayerCompleteTheBoard, new List<string>(), new List<int> { firstPlayer.personal.age });
-                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.CareerPlayerHasReachTheRanking, new List<string>(), new List<int> { firstPlayer.personal.age });
-                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.CareerPlayerIsTheYoungestWinner, new List<int> { Game.currentGameState.currentSeason }, new List<string>() { string.Empty });
+                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge);
+                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel);
+                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.WinCategoryTournamentAtAge, new List<string>(), new List<int> { firstPlayer.personal.age });
+                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.BreakthroughTop100BeforeAge, new List<string>(), new List<int> { firstPlayer.personal.age });
+                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinNumberOfTournamentInTheSameSeason, new List<int> { Game.currentGameState.currentSeason }, new List<string>() { string.Empty });
 
                 if (Game.currentGameState.currentSeason > Tournaments.maxSeason)
                 {

@@ -694,7 +694,7 @@ public class FacebookCloudManager : MonoBehaviour {
 
             if (Game.currentGameState.socialInfo.facebookCloudAutoSave)
             {
-                AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.PlayerAutoSave, 1);
+                AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.ActivateFacebookAutoSave, 1);
             }
 
             GlobalEvents.PushEvent<bool>(GlobalEventsIds.GEVENT_REFRESH_FACEBOOK_SETTINGS, true);

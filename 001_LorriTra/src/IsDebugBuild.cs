@@ -894,9 +894,9 @@ namespace LorriTra
 
         public void OnAchievementTestProgress()
         {
-            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.auto_match, 15);
-            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.auto_tactic, 55);
-            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.auto_training, 220);
+            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches, 15);
+            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayTacticsFavorableContext, 55);
+            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel, 220);
 
         }
 

@@ -20,7 +20,7 @@ namespace LorriTra
         private bool m_IsEventNpc;
 
         /// <summary>
-        /// Opponents ranked at or below this number count as top ranked for Egg8 and Egg10.
+        /// Opponents ranked at or below this number count as top ranked for SaveBreakpointInSameSetTop10 and BreakOpponentInSameSetTop10.
         /// </summary>
         private const int m_AchievementBreakRankLimit = 10;
 
@@ -56,12 +56,12 @@ namespace LorriTra
             // the middle of a set does not.
             if (stepLog.setLog.hasAWinner && stepLog.gameLog.gameType == GameLog.GameType.TieBreak)
             {
-                // Grinding matches and event tournaments never count toward Egg11.
+                // Grinding matches and event tournaments never count toward WinTieBreakInTournamentMatches.
                 if (!PersistentData.Instance.GrindingMatchStarted && !Tournaments.IsEventTournament())
                 {
                     if (stepLog.setLog.winningPlayerIndex == m_SimulationRunner.playerIndex)
                     {
-                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AchievementEgg11, 1);
+                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTieBreakInTournamentMatches, 1);
                     }
                 }
             }
@@ -69,7 +69,7 @@ namespace LorriTra
 
         /// <summary>
         /// Counts points the player wins on the opponent's serve within the current set, and
-        /// reports the running count to Egg9 and Egg10.
+        /// reports the running count to BreakOpponentInSameSet and BreakOpponentInSameSetTop10.
         /// </summary>
         private void DetectAchievementBreakpointInSameSet(MatchSimulator.StepLog stepLog)
         {
@@ -89,12 +89,12 @@ namespace LorriTra
                         m_BreakpointSameSetCount++;
                         // Sends the running total for the set, not an increment, so progress
                         // follows the highest count reached in any one set.
-                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AchievementEgg9, m_BreakpointSameSetCount);
+                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSet, m_BreakpointSameSetCount);
 
-                        // Unlike Egg8, Egg10 also excludes special event NPCs.
+                        // Unlike SaveBreakpointInSameSetTop10, BreakOpponentInSameSetTop10 also excludes special event NPCs.
                         if (m_OpponentRank <= m_AchievementBreakRankLimit && !m_IsEventNpc)
                         {
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AchievementEgg10, m_BreakpointSameSetCount);
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BreakOpponentInSameSetTop10, m_BreakpointSameSetCount);
                         }
                     }
                 }
@@ -111,7 +111,7 @@ namespace LorriTra
 
         /// <summary>
         /// Counts flagged points the player wins on their own serve within the current set, for
-        /// Egg7 and Egg8.
+        /// SaveBreakpointInSameSet and SaveBreakpointInSameSetTop10.
         /// </summary>
         private void DetectAchievementSaveBreakpointInSameSet(MatchSimulator.StepLog stepLog)
         {
@@ -126,13 +126,13 @@ namespace LorriTra
                     {
                         m_SavedBreakpointSameSetCount++;
 
-                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AchievementEgg7,
+                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSet,
                             m_SavedBreakpointSameSetCount);
 
-                        // Unlike Egg10, no event-NPC check is made here.
+                        // Unlike BreakOpponentInSameSetTop10, no event-NPC check is made here.
                         if (m_OpponentRank <= m_AchievementBreakRankLimit)
                         {
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AchievementEgg8,
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.SaveBreakpointInSameSetTop10,
                                 m_SavedBreakpointSameSetCount);
                         }
                     }
@@ -149,7 +149,7 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// Awards Egg5 when the player wins a set in which some side scored zero games; a single
+        /// Awards WinSetWithoutLosingGame when the player wins a set in which some side scored zero games; a single
         /// score entry also counts as a whitewash.
         /// </summary>
         void DetectAchievementWinSetWithoutLosingGame(MatchSimulator.StepLog stepLog)
@@ -166,8 +166,8 @@ namespace LorriTra
                     {
                         if (m_SimulationRunner.playerIndex == stepLog.setLog.winningPlayerIndex )
                         {
-                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AchievementEgg5, 1);
-                            // Break so that a set with several zero scores still awards Egg5 only
+                            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinSetWithoutLosingGame, 1);
+                            // Break so that a set with several zero scores still awards WinSetWithoutLosingGame only
                             // once.
                             break;
                         }
@@ -177,7 +177,7 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// On the step that decides the match, awards Egg6 if the player won every set logged; one
+        /// On the step that decides the match, awards WinMatchesInStraightSet if the player won every set logged; one
         /// set lost blocks it.
         /// </summary>
         void DetectAchievementWinMatchesInStraightSet(MatchSimulator.StepLog stepLog)
@@ -197,7 +197,7 @@ namespace LorriTra
 
                 if (straightPlayerSetsWins)
                 {
-                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AchievementEgg6, 1);
+                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinMatchesInStraightSet, 1);
                 }
             }
         }

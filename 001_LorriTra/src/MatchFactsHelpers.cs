@@ -229,7 +229,7 @@ public class MatchFactsHelpers{
 		
 		// Achievement progress is refreshed every time stats are built, using the stored fastest
 		// player serve rounded to whole units.
-		AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.Group4, Mathf.RoundToInt(m_FastestServePlayer));
+		AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.ServeSpeed, Mathf.RoundToInt(m_FastestServePlayer));
 		
 		m_FastestServeOpponent = PersistentData.Instance.FastestServeOpponent;
 		

@@ -200,8 +200,8 @@ namespace LorriTra
             m_FastestServeValuePlayer.text = PlayerHelpers.ConvertSpeedInMphByUserLanguage(MathfClass.RoundToInt(statFastestServePlayer)).ToString();
             m_FastestServeValueOpponent.text = PlayerHelpers.ConvertSpeedInMphByUserLanguage(MathfClass.RoundToInt(statFastestServeOpponent)).ToString();
 
-            // Egg4 receives the player's rounded serve speed as its progress value.
-            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AchievementEgg4, MathfClass.RoundToInt(statFastestServePlayer));
+            // ServeSpeed receives the player's rounded serve speed as its progress value.
+            AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.ServeSpeed, MathfClass.RoundToInt(statFastestServePlayer));
 
             PersistentData.Instance.FastestServePlayer = statFastestServePlayer;
             PersistentData.Instance.FastestServeOpponent = statFastestServeOpponent;

@@ -476,7 +476,7 @@ namespace LorriTra
 
 				if (context == TacticClass.ContextTriggered.Favorable)
 				{
-					AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.HitFavourableStat);
+					AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayTacticsFavorableContext);
 				}
 			}
 

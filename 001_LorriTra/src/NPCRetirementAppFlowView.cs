@@ -71,7 +71,7 @@ namespace LorriTra
                    Game.currentGameState.playerProfileDB.GetPlayerProfile(retiredIDs[i],
                        DataModel.ProfileType.NONPLAYABLE);
 
-                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.Retirement,
+                AchievementsManager.Instance.FailAchievement(TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement,
                             new List<string>() { retiredIDs[i] },
                             null);
 

@@ -306,8 +306,8 @@ namespace LorriTra
 								opponentName = grindingOpponent.OpponentProfile.personal.fullName;
 								args.Add(opponentName);
 								
-								AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.LimeLanternGrindingMatchCount, args, false);
-								AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.LimeLanternCoachStudentPlayedGameTogetherMatchCount, 1);
+								AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayGrindingWithDifferentOpponents, args, false);
+								AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayGrinding, 1);
 							}
 
 							// Achievements, event currency and Collect run only for an earning not
@@ -325,7 +325,7 @@ namespace LorriTra
 								{
 									if (PlayerHelpers.CurrentMatchIsOfficialTournament())
 									{
-										AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.VictoryMatchesCount, 1);
+										AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches, 1);
 									}
 
 									string currentMatchSurface = string.Empty;
@@ -355,17 +355,17 @@ namespace LorriTra
 									// victory achievements, and never get in-game event currency.
 									if (!PlayerHelpers.CurrentMatchIsEventTournament())
 									{
-										AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.VictoryMatchesCountOnSpecificSurface, new List<string>() { currentMatchSurface }, false);
+										AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinMatchesOnSurfaceType, new List<string>() { currentMatchSurface }, false);
 										if (currentMatchAgainstBetterOpponentThanPlayer)
 										{
-											AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.VictoryMatchesCountAgainstBetterOpponent, 1);
+											AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BeatHigherRankedPlayer, 1);
 										}
 									}
 								}
 
 								if (PlayerHelpers.CurrentMatchIsOfficialTournament())
 								{
-									AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.MatchesCount, new List<string>() { opponentProfile.id.id }, victory);
+									AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement, new List<string>() { opponentProfile.id.id }, victory);
 									PlayerHelpers.IncrementMatchPlayedForRecommendationEligibility();
 								}
 

@@ -402,7 +402,7 @@ namespace LorriTra
             // has not yet been credited.
             if (!m_CreditThisWeek)
             {
-                AchievementsManager.Instance.RefreshProgress(LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Interview_OnClickShareInterviewButton, 1);
+                AchievementsManager.Instance.RefreshProgress(LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ShareInterviewNumberOfTime, 1);
             }
 
             // Credit and save happen once per interview; m_CreditThisWeek blocks a second payout
@@ -466,7 +466,7 @@ namespace LorriTra
 
             if (!m_CreditThisWeek)
             {
-                AchievementsManager.Instance.RefreshProgress(LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.Interview_OnClickShareInterviewButton, 1);
+                AchievementsManager.Instance.RefreshProgress(LorriTra.DataModel.TopSeedAchievement.AchievementValidationGroup.ShareInterviewNumberOfTime, 1);
 
             }
 

@@ -2171,7 +2171,7 @@ namespace LorriTra.DataModelView
 					mStaffInstance.SetAsHired();
 					mStaffInstance.SetJustUnlocked(true);
 
-					AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.StaffCount);
+					AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.AssembleFullStaffOfLevel);
 						
 	                mStaffInstance._source.justUnlockedPopup = true;
 
@@ -4518,8 +4518,8 @@ namespace LorriTra.DataModelView
 							TrainingClass mTrainingClass = mTrainingInstance.trainingClass;
 	                        mTrainingInstance.SetJustUnlocked(true);
 							
-							AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.TrainingCount);
-							AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.TrainingTotalLevel);
+							AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge);
+							AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel);
 							
 	                        mTrainingInstance._source.justUnlockedPopup = true;
 

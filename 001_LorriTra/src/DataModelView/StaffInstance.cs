@@ -191,7 +191,7 @@ namespace LorriTra.DataModelView
 
                 SetAsHired();
                 SetJustUnlocked(true);
-                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.Staff);
+                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.AssembleFullStaffOfLevel);
                 // Flags the unlock popup after the status change so the popup sees an active
                 // staff.
                 m_Source.justUnlockedPopup = true;

@@ -157,8 +157,8 @@ namespace LorriTra.DataModelView
 
                     SetAsAvailable();
                     SetJustUnlocked(true);
-                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.Training);
-                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.TrainingWithBonus);
+                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge);
+                    AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel);
                     m_Source.justUnlockedPopup = true;
                     return true;
                 }

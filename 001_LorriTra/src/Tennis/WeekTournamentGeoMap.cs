@@ -102,7 +102,7 @@ namespace LorriTra.Tennis
                 {
                     if (PlayerHelpers.IsQualifiedForMasterFinals() && type == Tournament.TournamentType.MasterTourFinalsNextGen)
                     {
-                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.MTF_NextGen_Finals_Winner, seasonNumber);
+                        AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.QualifyMtfNumberOfTimes, seasonNumber);
                         continue;
                     }
                     else if (PlayerHelpers.IsQualifiedForNextGenFinals() && type == Tournament.TournamentType.MasterTourFinals)

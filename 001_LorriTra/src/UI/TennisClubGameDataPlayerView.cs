@@ -428,7 +428,7 @@ namespace LorriTra.UI
                 AppAnalytics.TennisClubFriendCollected(value.FacebookId, value.Rank, value.TennisLevel, countryName, Game.currentGameState.socialInfo.nbCollectLifeTime, nbCollected, "Tennis Club", scAmount, hcAmount);
 
                 // Check achievement friend collected
-                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.SocialFriendCollected, new List<string>{value.FacebookId});
+                AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.GetMoneyFromNumberOfTimeDifferentFriends, new List<string>{value.FacebookId});
 
                 // Save space
                 PersistentData.Instance.SaveTennisClubData();
