@@ -154,7 +154,7 @@ namespace LorriTra
                 int ItemAmount = PlayerHelpers.GetHCRewardForAd();
                 PlayerHelpers.GetManagedPlayerProfile().inventory.CreditHC(ItemAmount);
 
-                AdsUnitTimerManager.Instance.IncrementDailyCounter(AdsUnitType.RemovalTokensHomeScreen);
+                AdsUnitTimerManager.Instance.IncrementDailyCounter(AdsUnitType.RVWorldMap);
 
                 // Saves right after crediting so the currency and the week marker persist
                 // together.

@@ -107,17 +107,17 @@ namespace LorriTra
 
         public void DisplayAdsUnitHardCurrency()
         {
-            DisplayAdsUnit(AdsUnitType.BankHard);
+            DisplayAdsUnit(AdsUnitType.RVHardCurrency);
         }
 
         public void OnClickShowAdsUnitHardCurrency()
         {
-            OnClickShowAdsUnit(AdsUnitType.BankHard);
+            OnClickShowAdsUnit(AdsUnitType.RVHardCurrency);
         }
 
         public void GiveRewardAdsUnitHC(bool skipVideo)
         {
-            GiveRewardAdsUnit(AdsUnitType.BankHard, skipVideo);
+            GiveRewardAdsUnit(AdsUnitType.RVHardCurrency, skipVideo);
         }
 
         public void AnimationRewardHardCurrency()
@@ -128,17 +128,17 @@ namespace LorriTra
 
         public void DisplayAdsUnitSoftCurrency()
         {
-            DisplayAdsUnit(AdsUnitType.BankSoft);
+            DisplayAdsUnit(AdsUnitType.RVSoftCurrency);
         }
 
         public void OnClickShowAdsUnitSoftCurrency()
         {
-            OnClickShowAdsUnit(AdsUnitType.BankSoft);
+            OnClickShowAdsUnit(AdsUnitType.RVSoftCurrency);
         }
 
         public void GiveRewardAdsUnitSC(bool skipVideo)
         {
-            GiveRewardAdsUnit(AdsUnitType.BankSoft, skipVideo);
+            GiveRewardAdsUnit(AdsUnitType.RVSoftCurrency, skipVideo);
         }
 
         public void AnimationRewardSoftCurrency()
@@ -153,15 +153,15 @@ namespace LorriTra
         /// </summary>
         public void DisplayAdsUnit(AdsUnitType type)
         {
-            if ((!m_DisplayAdsUnitSoftCurrency && type == AdsUnitType.BankSoft) || (!m_DisplayAdsUnitHardCurrency && type == AdsUnitType.BankHard) ||
+            if ((!m_DisplayAdsUnitSoftCurrency && type == AdsUnitType.RVSoftCurrency) || (!m_DisplayAdsUnitHardCurrency && type == AdsUnitType.RVHardCurrency) ||
                 (!AdsUnitTimerManager.Instance.PlayerCanSpeedUp(type) || !PlayerHelpers.WasFtuePerformed(FTUEType.FTUE_AdsUnit, true)))
             {
                 switch (type)
                 {
-                    case AdsUnitType.BankHard:
+                    case AdsUnitType.RVHardCurrency:
                         m_Animator.SetTrigger(m_DismissAdsUnitHardCurrencyTrigger);
                         break;
-                    case AdsUnitType.BankSoft:
+                    case AdsUnitType.RVSoftCurrency:
                         m_Animator.SetTrigger(m_DismissAdsUnitSoftCurrencyTrigger);
                         break;
                     default:
@@ -176,11 +176,11 @@ namespace LorriTra
             {
                 switch (type)
                 {
-                    case AdsUnitType.BankHard:
+                    case AdsUnitType.RVHardCurrency:
                         m_Animator.SetTrigger(m_ShowProgressBarHardCurrencyTrigger);
                         InitProgressBarAdsUnitCurrency(m_HardCurrencyProgressBar, type);
                         break;
-                    case AdsUnitType.BankSoft:
+                    case AdsUnitType.RVSoftCurrency:
                         m_Animator.SetTrigger(m_ShowProgressBarSoftCurrencyTrigger);
                         InitProgressBarAdsUnitCurrency(m_SoftCurrencyProgressBar, type);
                         break;
@@ -194,10 +194,10 @@ namespace LorriTra
             {
                 switch (type)
                 {
-                    case AdsUnitType.BankHard:
+                    case AdsUnitType.RVHardCurrency:
                         m_Animator.SetTrigger(m_DismissAdsUnitHardCurrencyTrigger);
                         break;
-                    case AdsUnitType.BankSoft:
+                    case AdsUnitType.RVSoftCurrency:
                         m_Animator.SetTrigger(m_DismissAdsUnitSoftCurrencyTrigger);
                         break;
                     default:
@@ -212,10 +212,10 @@ namespace LorriTra
             {
                 switch (type)
                 {
-                    case AdsUnitType.BankHard:
+                    case AdsUnitType.RVHardCurrency:
                         m_Animator.SetTrigger(m_LoadAdsUnitHardCurrencyTrigger);
                         break;
-                    case AdsUnitType.BankSoft:
+                    case AdsUnitType.RVSoftCurrency:
                         m_Animator.SetTrigger(m_LoadAdsUnitSoftCurrencyTrigger);
                         break;
                     default:
@@ -229,11 +229,11 @@ namespace LorriTra
             int currencyGranted = GetCurrencyGranted(type);
             switch (type)
             {
-                case AdsUnitType.BankHard:
+                case AdsUnitType.RVHardCurrency:
                     m_Animator.SetTrigger(m_ShowAdsUnitHardCurrencyTrigger);
                     m_AdsUnitLauncherHardCurrency.SetTextBankButton("ID_ADS_UNIT_WATCH_VIDEO", "ID_ADS_UNIT_GAIN_BANK_HC", currencyGranted.ToString());
                     break;
-                case AdsUnitType.BankSoft:
+                case AdsUnitType.RVSoftCurrency:
                     m_Animator.SetTrigger(m_ShowAdsUnitSoftCurrencyTrigger);
                     m_AdsUnitLauncherSoftCurrency.SetTextBankButton("ID_ADS_UNIT_WATCH_VIDEO", "ID_ADS_UNIT_GAIN_BANK_SC", currencyGranted.ToString());
                     break;
@@ -250,11 +250,11 @@ namespace LorriTra
             {
                 switch (type)
                 {
-                    case AdsUnitType.BankHard:
+                    case AdsUnitType.RVHardCurrency:
                         m_Animator.SetTrigger(m_ShowProgressBarHardCurrencyTrigger);
                         InitProgressBarAdsUnitCurrency(m_HardCurrencyProgressBar, type);
                         break;
-                    case AdsUnitType.BankSoft:
+                    case AdsUnitType.RVSoftCurrency:
                         m_Animator.SetTrigger(m_ShowProgressBarSoftCurrencyTrigger);
                         InitProgressBarAdsUnitCurrency(m_SoftCurrencyProgressBar, type);
                         break;
@@ -266,10 +266,10 @@ namespace LorriTra
 
             switch (type)
             {
-                case AdsUnitType.BankHard:
+                case AdsUnitType.RVHardCurrency:
                     AppAnalytics.RewardedVideoStarted("BankHC", "TBD : rewardedVideoAdSource", -1, 0, 0, 0, "NA", 0, "NA", 0);
                     break;
-                case AdsUnitType.BankSoft:
+                case AdsUnitType.RVSoftCurrency:
                     AppAnalytics.RewardedVideoStarted("BankSC", "TBD : rewardedVideoAdSource", -1, 0, 0, 0, "NA", 0, "NA", 0);
                     break;
                 default:
@@ -283,11 +283,11 @@ namespace LorriTra
                 m_RegisterAdsUnitEvent = true;
                 switch (type)
                 {
-                    case AdsUnitType.BankHard:
+                    case AdsUnitType.RVHardCurrency:
                         m_RegisterAdsUnitEvent = true;
                         GlobalEvents.AddListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnitHC);
                         break;
-                    case AdsUnitType.BankSoft:
+                    case AdsUnitType.RVSoftCurrency:
                         GlobalEvents.AddListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnitSC);
                         break;
                     default:
@@ -297,10 +297,10 @@ namespace LorriTra
 
             switch (type)
             {
-                case AdsUnitType.BankHard:
+                case AdsUnitType.RVHardCurrency:
                     IronSourceManager.Instance.LaunchAdUnitRewardedVideo(IronSourceManager.PlacementName.BankHC);
                     break;
-                case AdsUnitType.BankSoft:
+                case AdsUnitType.RVSoftCurrency:
                     IronSourceManager.Instance.LaunchAdUnitRewardedVideo(IronSourceManager.PlacementName.BankSC);
                     break;
                 default:
@@ -321,10 +321,10 @@ namespace LorriTra
 
                 switch (type)
                 {
-                    case AdsUnitType.BankHard:
+                    case AdsUnitType.RVHardCurrency:
                         GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnitHC);
                         break;
-                    case AdsUnitType.BankSoft:
+                    case AdsUnitType.RVSoftCurrency:
                         GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnitSC);
                         break;
                     default:
@@ -340,10 +340,10 @@ namespace LorriTra
             {
                 switch (type)
                 {
-                    case AdsUnitType.BankHard:
+                    case AdsUnitType.RVHardCurrency:
                         AppAnalytics.RewardedVideoFinished("Skipped", "BankHC", "TBD : rewardedVideoAdSource", -1, 0, 0, 0, "NA", 0, "NA", 0, AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(type));
                         break;
-                    case AdsUnitType.BankSoft:
+                    case AdsUnitType.RVSoftCurrency:
                         AppAnalytics.RewardedVideoFinished("Skipped", "BankSC", "TBD : rewardedVideoAdSource", -1, 0, 0, 0, "NA", 0, "NA", 0, AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(type));
                         break;
                     default:
@@ -354,11 +354,11 @@ namespace LorriTra
 
             switch (type)
             {
-                case AdsUnitType.BankHard:
+                case AdsUnitType.RVHardCurrency:
                     AppAnalytics.RewardedVideoFinished("Viewed", "BankHC", "TBD : rewardedVideoAdSource", -1, 0, currencyGranted, 0, "NA", 0, "NA", 0, AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(type));
                     PlayerHelpers.GetManagedPlayerProfile().inventory.CreditHC(currencyGranted);
                     break;
-                case AdsUnitType.BankSoft:
+                case AdsUnitType.RVSoftCurrency:
                     AppAnalytics.RewardedVideoFinished("Viewed", "BankSC", "TBD : rewardedVideoAdSource", -1, currencyGranted, 0, 0, "NA", 0, "NA", 0, AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(type));
                     PlayerHelpers.GetManagedPlayerProfile().inventory.CreditSC(currencyGranted);
                     break;
@@ -374,11 +374,11 @@ namespace LorriTra
 
             switch (type)
             {
-                case AdsUnitType.BankHard:
+                case AdsUnitType.RVHardCurrency:
                     m_AdsUnitLauncherHardCurrency.GiveReward();
                     m_HardCurrencyProgressBar.m_EnableStartTimer = true;
                     break;
-                case AdsUnitType.BankSoft:
+                case AdsUnitType.RVSoftCurrency:
                     m_AdsUnitLauncherSoftCurrency.GiveReward();
                     m_SoftCurrencyProgressBar.m_EnableStartTimer = true;
                     break;

@@ -47,8 +47,8 @@ namespace LorriTra
 
             // Each ad type adds at most one, so the badge shows 0, 1 or 2.
             int number = 0;
-            number += CanDisplayAdsUnitBankByType(DataModel.AdsUnitType.Buildings3MNotInstant) ? 1 : 0;
-            number += CanDisplayAdsUnitBankByType(DataModel.AdsUnitType.Buildings24HNotInstant) ? 1 : 0;
+            number += CanDisplayAdsUnitBankByType(DataModel.AdsUnitType.RVHardCurrency) ? 1 : 0;
+            number += CanDisplayAdsUnitBankByType(DataModel.AdsUnitType.RVSoftCurrency) ? 1 : 0;
 
             if (number > 0)
             {

@@ -79,7 +79,7 @@ namespace LorriTra
             // The ad panel is revealed on show only when the energy ad timer allows it, energy is
             // below 100 and a rewarded video is ready; otherwise it keeps whatever state the
             // animator already had.
-            if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.AdsUnit_Energy))
+            if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.RVEnergy))
             {
                 if (playerProfile.gameplay.energy < 100 && IronSourceManager.Instance.RewardVideoAvailable())
                 {
@@ -155,12 +155,12 @@ namespace LorriTra
         {
             PlayerProfile playerProfile = Game.currentGameState.playerProfileDB.player;
             // The same cap of 100 as in Show; at full energy the hide trigger is sent instead.
-            if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.AdsUnit_Energy) && 
+            if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.RVEnergy) && 
                 playerProfile.gameplay.energy < 100)
             {
                 animator.SetTrigger(m_AdUnitShow_TriggerAnimation);
 
-                AdsUnitType mAdsUnitEnergy = AdsUnitType.AdsUnit_Energy;
+                AdsUnitType mAdsUnitEnergy = AdsUnitType.RVEnergy;
                 // Either the watch button with the energy the next video grants, or a progress bar
                 // counting down to when the next video is allowed.
                 if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(mAdsUnitEnergy))
@@ -186,7 +186,7 @@ namespace LorriTra
         /// </summary>
         public void OnClickGiveEnergyWithAdUnit()
         {
-            AdsUnitType mAdsUnitEnergy = AdsUnitType.AdsUnit_Energy;
+            AdsUnitType mAdsUnitEnergy = AdsUnitType.RVEnergy;
             // Rechecks the cooldown at click time, because the button may still be visible after
             // the timer state changed between refreshes.
             if (!AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(mAdsUnitEnergy))
@@ -225,14 +225,14 @@ namespace LorriTra
             // advanced.
             if (skipVideo)
             {
-                AppAnalytics.RewardedVideoFinished("Skipped", "EnergyPopup", "TBD : rewardedVideoAdSource", -1, 0, 0, 0, "NA", 0, "NA", 0, AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(AdsUnitType.AdsUnit_Energy));
+                AppAnalytics.RewardedVideoFinished("Skipped", "EnergyPopup", "TBD : rewardedVideoAdSource", -1, 0, 0, 0, "NA", 0, "NA", 0, AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(AdsUnitType.RVEnergy));
             }
             else
             {
-                AppAnalytics.RewardedVideoFinished("Viewed", "EnergyPopup", "TBD : rewardedVideoAdSource", -1, 0, 0, energyGrantedForCurrentIndexVideo, "NA", 0, "NA", 0, AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(AdsUnitType.AdsUnit_Energy));
+                AppAnalytics.RewardedVideoFinished("Viewed", "EnergyPopup", "TBD : rewardedVideoAdSource", -1, 0, 0, energyGrantedForCurrentIndexVideo, "NA", 0, "NA", 0, AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(AdsUnitType.RVEnergy));
                 PlayerHelpers.GetManagedPlayerProfile().inventory.CreditEnergy(energyGrantedForCurrentIndexVideo);
 
-                AdsUnitTimerManager.Instance.ShowNextVideo(AdsUnitType.AdsUnit_Energy);
+                AdsUnitTimerManager.Instance.ShowNextVideo(AdsUnitType.RVEnergy);
                 AdsUnitTimerManager.Instance.SaveAllTimers();
                 m_AdsUnitLauncher.GiveReward();
                 PlayerCanSeeNextVideo();

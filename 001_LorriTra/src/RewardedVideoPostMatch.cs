@@ -76,7 +76,7 @@ namespace LorriTra
                 // Availability is checked again on every call because the video or the daily ad
                 // counter may have changed since the roll.
                 if (IronSourceManager.Instance.RewardVideoAvailable() &&
-                    AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.TokensInSearchDealer) && !Tournaments.IsEventTournament())
+                    AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.RVPostMatch) && !Tournaments.IsEventTournament())
                 {
                     if (m_DisplayReward)
                     {
@@ -170,7 +170,7 @@ namespace LorriTra
             m_DisplayReward = displayReward;
 
             if (IronSourceManager.Instance.RewardVideoAvailable() &&
-                AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.TokensInSearchDealer))
+                AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.RVPostMatch))
             {
                 if (displayReward)
                 {
@@ -313,7 +313,7 @@ namespace LorriTra
 
             PlayerHelpers.GetManagedPlayerProfile().inventory.CreditSC(totalBaseReward);
 
-            AdsUnitTimerManager.Instance.IncrementDailyCounter(AdsUnitType.TokensInSearchDealer);
+            AdsUnitTimerManager.Instance.IncrementDailyCounter(AdsUnitType.RVPostMatch);
 
             AppAnalytics.RewardedVideoFinished(
                 "Viewed",

@@ -318,7 +318,7 @@ namespace LorriTra
 		/// </summary>
 		private string SelectTriggerHiring()
 		{
-			if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.Peon) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.ShortenPeonCooldown, true))
+			if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.RVStaff) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.ShortenPeonCooldown, true))
 			{
 				SetTextButtonTimeToReduce();
 				ShowProgressBarOrSpeedUpButton();
@@ -338,11 +338,11 @@ namespace LorriTra
 		/// </summary>
 		private void ShowProgressBarOrSpeedUpButton()
 		{
-			if(AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(AdsUnitType.Peon) == true)
+			if(AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(AdsUnitType.RVStaff) == true)
 			{
 				if(IronSourceManager.Instance.RewardVideoAvailable() == true)
 				{
-					m_AdsUnitLauncher.ShowButtonSpeedUp(AdsUnitType.Peon);
+					m_AdsUnitLauncher.ShowButtonSpeedUp(AdsUnitType.RVStaff);
 				}
 				else
 				{
@@ -352,7 +352,7 @@ namespace LorriTra
 			else
 			{
 				m_AdsUnitLauncher.ShowProgressBarForNextVideo();
-				m_AdsUnitLauncher.InitProgressBarAdsUnit(AdsUnitType.Peon);
+				m_AdsUnitLauncher.InitProgressBarAdsUnit(AdsUnitType.RVStaff);
 			}
 		}
 
@@ -383,7 +383,7 @@ namespace LorriTra
 
 			var timeRemaining = m_StaffInstanceView.GetRemainingTime();
 			var timeRemainingSeconds = (int)Math.Abs(timeRemaining.TotalSeconds);
-			return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(AdsUnitType.Peon, timeRemainingSeconds);
+			return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(AdsUnitType.RVStaff, timeRemainingSeconds);
 		}
 
 
@@ -423,7 +423,7 @@ namespace LorriTra
 		public void SpeedUpAdUnit()
 		{
 			//Miramos si el jugador puede acelerar con la ofera actual, si no mostramos la barra.
-			AdsUnitType adsUnitType = AdsUnitType.Peon;
+			AdsUnitType adsUnitType = AdsUnitType.RVStaff;
 			// This check is repeated at launch time because the allowance may have run out since
 			// the button was shown.
 			if (!AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(adsUnitType))
@@ -466,7 +466,7 @@ namespace LorriTra
 				GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnit);
 			}
 
-			AdsUnitType adsUnitType = AdsUnitType.Peon;
+			AdsUnitType adsUnitType = AdsUnitType.RVStaff;
 			// m_StaffInstanceView is read here before GetStaffInstanceView is called below, so it
 			// must already be cached by an earlier call.
 			var timeRemaining = m_StaffInstanceView.GetRemainingTime();
@@ -517,7 +517,7 @@ namespace LorriTra
 
 		public void SetTextButtonTimeToReduce()
 		{
-			AdsUnitType type = AdsUnitType.Peon;
+			AdsUnitType type = AdsUnitType.RVStaff;
 			m_StaffInstanceView = GetStaffInstanceView();
 			if (m_StaffInstanceView == null)
 			{

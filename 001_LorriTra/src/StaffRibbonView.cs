@@ -118,13 +118,13 @@ namespace LorriTra
                         // speed-up is allowed, enough time is left, and the FTUE check passes.
                         if (
                             //Check if adsunit video button have to be shown
-                            AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.STAFF_FINALIZE) &&
+                            AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.RVStaff) &&
                             PlayerHasEnoughTimeRemaining() &&
                             //Feature unlock is necessary for first video(The rest of videos can't have this feature locked)
                             (PlayerHelpers.WasFtuePerformed(
                             DataModel.AppStatistics.FTUE.FTUEType.ADS_FEATURE_CLOSE_HIRING_PROCESS, true)))
                         {
-                            if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(DataModel.AdsUnitType.STAFF_FINALIZE))
+                            if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(DataModel.AdsUnitType.RVStaff))
                             {
                                 m_TextButtonCompleteHC.formatId = m_IDLocalizationWithAdsUnit;
                                 // Only show video alert
@@ -202,7 +202,7 @@ namespace LorriTra
             {
                 if (IronSourceManager.Instance.RewardVideoAvailable() == true)
                 {
-                    StartCoroutine(m_AdsUnitLauncher.ShowButtonSpeedUpDelayedOneFrame(DataModel.AdsUnitType.STAFF_FINALIZE));
+                    StartCoroutine(m_AdsUnitLauncher.ShowButtonSpeedUpDelayedOneFrame(DataModel.AdsUnitType.RVStaff));
                 }
                 else
                 {
@@ -240,7 +240,7 @@ namespace LorriTra
             // were time still remaining.
             int remainingSeconds = (int)(Math.Abs(remainingTime.TotalSeconds));
 
-            return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(DataModel.AdsUnitType.STAFF_FINALIZE, remainingSeconds);
+            return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(DataModel.AdsUnitType.RVStaff, remainingSeconds);
         }
         //------------------------------------------------------------------------------
     }

@@ -242,7 +242,7 @@ namespace LorriTra
 				{
 					// The speed-up button needs a ready ad timer, enough remaining time, and the
 					// training-completed tutorial step done.
-					if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.Training) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.TRAINING_COMPLETED, true))
+					if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.RVTraining) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.TRAINING_COMPLETED, true))
 					{
 						SetTextButtonTimeToReduce();
 
@@ -580,7 +580,7 @@ namespace LorriTra
 			// The absolute value keeps an overdue, negative time as a positive count of seconds.
 			var timeRemaining = (Int32)Math.Abs(timeLeft.TotalSeconds);
 			
-			return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(DataModel.AdsUnitType.Training, timeRemaining);
+			return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(DataModel.AdsUnitType.RVTraining, timeRemaining);
 		}
 
 
@@ -602,17 +602,17 @@ namespace LorriTra
 		{
 			// Once the ad cooldown has passed, the button shows speed-up or loading depending on
 			// whether a video is available. Otherwise it shows the cooldown progress bar.
-			if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(DataModel.AdsUnitType.Training))
+			if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(DataModel.AdsUnitType.RVTraining))
 			{
 				if (IronSourceManager.Instance.RewardVideoAvailable())
-					m_AdsUnitLauncher.ShowButtonSpeedUp(DataModel.AdsUnitType.Training);
+					m_AdsUnitLauncher.ShowButtonSpeedUp(DataModel.AdsUnitType.RVTraining);
 				else
 					m_AdsUnitLauncher.ShowButtonRVLoading();
 			}
 			else
 			{
-				m_AdsUnitLauncher.ShowButtonSpeedUp(DataModel.AdsUnitType.Training);
-				m_AdsUnitLauncher.InitProgressBarAdsUnit(DataModel.AdsUnitType.Training);
+				m_AdsUnitLauncher.ShowButtonSpeedUp(DataModel.AdsUnitType.RVTraining);
+				m_AdsUnitLauncher.InitProgressBarAdsUnit(DataModel.AdsUnitType.RVTraining);
 				m_AdsUnitLauncher.ShowProgressBarForNextVideo();
 			}
 
@@ -635,12 +635,12 @@ namespace LorriTra
 
 			animator.SetTrigger(m_InProgressWithSpeedUpButton_AnimatorTriggerProperty);
 
-			var type = DataModel.AdsUnitType.Training;
+			var type = DataModel.AdsUnitType.RVTraining;
 
 			if (!AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(type))
 			{
 				m_AdsUnitLauncher.ShowProgressBarForNextVideo();
-				m_AdsUnitLauncher.InitProgressBarAdsUnit(DataModel.AdsUnitType.Training);
+				m_AdsUnitLauncher.InitProgressBarAdsUnit(DataModel.AdsUnitType.RVTraining);
 				return;
 			}
 
@@ -667,7 +667,7 @@ namespace LorriTra
 				GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnit);
 			}
 
-			var type = DataModel.AdsUnitType.Training;
+			var type = DataModel.AdsUnitType.RVTraining;
 			var view = GetTrainingInstanceView();
 			// The skip amount is based on the time left when the reward arrives, not when the
 			// video started.
@@ -696,7 +696,7 @@ namespace LorriTra
 		//-------------------------------------------------------------------------------------------------------
 		public void SetTextButtonTimeToReduce()
 		{
-			var type = DataModel.AdsUnitType.Training;
+			var type = DataModel.AdsUnitType.RVTraining;
 			var view = GetTrainingInstanceView();
 			var timetoSustract = GetTimeToSubstractInSecond(view.GetRemainingTime(), type);
 
