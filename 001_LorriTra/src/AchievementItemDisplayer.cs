@@ -921,10 +921,10 @@ namespace LorriTra
                     case EffectTypes.SC:
                         rewardTrigger = m_SCReward;
                         break;
-                    case EffectTypes.DRINK:
+                    case EffectTypes.ENERGY_DRINK:
                         rewardTrigger = m_DrinkReward;
                         break;
-                    case EffectTypes.NRG:
+                    case EffectTypes.UNLIMITED_ENERGY:
                         rewardTrigger = m_UnlimitedEnergy;
                         break;
                     case EffectTypes.CHEST:
@@ -1010,10 +1010,10 @@ namespace LorriTra
                 case EffectTypes.RANDOM_CHEST:
                     Audio.Play("ID_ACHIEVEMENT_RECOLT_CHEST");
                     break;
-                case EffectTypes.DRINK:
+                case EffectTypes.ENERGY_DRINK:
                     Audio.Play("ID_ACHIEVEMENT_RECOLT_DRINK");
                     break;
-                case EffectTypes.NRG:
+                case EffectTypes.UNLIMITED_ENERGY:
                     Audio.Play("ID_ACHIEVEMENT_RECOLT_UNLIMITED");
                     break;
                 case EffectTypes.NEW_CURRENCY:

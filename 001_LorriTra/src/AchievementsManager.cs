@@ -1187,7 +1187,7 @@ namespace LorriTra
                         Debug.LogError("Achievement : Collect : unable to parse Achievement definition for " + achievementId);
                     break;
 
-                case EffectTypes.UnlimitedEnergy:
+                case EffectTypes.UNLIMITED_ENERGY:
                     res = int.TryParse(achievement.rewardValue, out amount);
                     if (res)
                     {
@@ -1204,7 +1204,7 @@ namespace LorriTra
                         Debug.LogError("Achievement : Collect : unable to parse Achievement definition for " + achievementId);
                     break;
 
-                case EffectTypes.EnergyDrink:
+                case EffectTypes.ENERGY_DRINK:
                     res = int.TryParse(achievement.rewardValue, out amount);
                     if (res)
                     {
@@ -1218,7 +1218,7 @@ namespace LorriTra
                         Debug.LogError("Achievement : Collect : unable to parse Achievement definition for " + achievementId);
                     break;
 
-                case EffectTypes.Chest:
+                case EffectTypes.CHEST:
                     // The chest id from the definition is mapped to a rank-dependent chest before
                     // crediting.
                     BankManager.Instance.CreditChest(GameConfiguration.economicsConfigurationObject.GetChestIDAfterRank(achievement.rewardValue, Game.currentGameState.playerProfileDB.player.gameplay.rank), false);
@@ -1227,7 +1227,7 @@ namespace LorriTra
                     Game.SaveGameState();
                     break;
 
-                case EffectTypes.RandomChest:
+                case EffectTypes.RANDOM_CHEST:
                     // Prefers the chest drawn when the daily was activated, then falls back to the
                     // first listed chest.
                     string randomChest = data.dailyAchievementRandomChest;

@@ -396,7 +396,7 @@ namespace LorriTra
 			}
 			switch(chestCost.currency)
 			{
-				case EffectTypes.AmountEarned:
+				case EffectTypes.SC:
 				// Debit comes before credit. The DebitSC result is ignored because the balance was
 				// just checked.
 				if(playerProfile.inventory.softCurrency >= chestCost.currencyValue)
@@ -405,7 +405,7 @@ namespace LorriTra
 					CreditChest(GameConfiguration.economicsConfigurationObject.GetChestIDAfterRank(chestCost.idChest, Game.currentGameState.playerProfileDB.player.gameplay.rank));
 				}
 				break;
-				case EffectTypes.Cash:
+				case EffectTypes.HC:
 				if(playerProfile.inventory.hardCurrency >= chestCost.currencyValue)
 				{
 					playerProfile.inventory.DebitHC(chestCost.currencyValue);
@@ -431,14 +431,14 @@ namespace LorriTra
 
 			switch(chestCost.currency)
 			{
-				case EffectTypes.AmountEarned:
+				case EffectTypes.SC:
 					if(playerProfile.inventory.softCurrency < chestCost.currencyValue)
 					{
 						ShowNoSCPopup(AppAnalytics.ScreenName.ChestInBankConfirmPopup);
 						return false;
 					}
 				break;
-				case EffectTypes.Cash:
+				case EffectTypes.HC:
 					if(playerProfile.inventory.hardCurrency < chestCost.currencyValue)
 					{
 						ShowNoHCPopup(AppAnalytics.ScreenName.ChestInBankConfirmPopup);
@@ -457,7 +457,7 @@ namespace LorriTra
 			// Special offers are checked again at buy time, so an offer that expired while a popup
 			// was open is dropped without a message. A null definition passes through to an empty
 			// store id.
-			if (itemDefinition != null && itemDefinition.effectType == EffectTypes.SpecialOffer)
+			if (itemDefinition != null && itemDefinition.effectType == EffectTypes.SPECIAL_OFFER_EFFECT)
 			{
 				if (SpecialOfferManager.Instance.IsSpecialOfferAvailable(itemDefinition.productId) == false)
 				{
@@ -515,7 +515,7 @@ namespace LorriTra
 
 				switch (definition.effectType)
 				{
-				case EffectTypes.Coach:
+				case EffectTypes.SPECIAL_COACH:
 					LogManager.DebugLog("BankManager> Confirm Pop up for coach", "Bank");
 					StaffClass iapCoach = StaffClass.GetById(definition.effectStringValue1);
 					if (iapCoach != null)
@@ -531,7 +531,7 @@ namespace LorriTra
 					AppAnalytics.iapPromotionPurchaseConfirmPopupDisplayed("Bank");
 					break;
 
-				case EffectTypes.UnlimitedChests:
+				case EffectTypes.UNLIMITED_CHESTS:
 					LogManager.DebugLog("BankManager> Confirm Pop up for chests", "Bank");
 					m_BankConfirmUnlimitedChests.Show();
 					m_BankConfirmUnlimitedChests.transform.SetViewValue(definition.productId);
@@ -547,7 +547,7 @@ namespace LorriTra
 					m_BankConfirmUnlimitedChests.transform.SetViewValue(hasTheItem); // CanBuy //
 					AppAnalytics.iapPromotionPurchaseConfirmPopupDisplayed("Bank");
 					break;
-				case EffectTypes.SportAgent:
+				case EffectTypes.SPORT_AGENT:
 					LogManager.DebugLog("BankManager> Confirm Pop up for sport agent", "Bank");
 					m_BankConfirmAgent.Show();
 					m_BankConfirmAgent.transform.SetViewValue(definition.productId);
@@ -862,28 +862,28 @@ namespace LorriTra
 			// this method.
 			switch(definition.effectType)
 			{
-				case EffectTypes.Cash: // HC //
+				case EffectTypes.HC: // HC //
 					currentPlayerProfile.inventory.CreditHC(definition.effectValue1);
 				    Game.SaveGameState();
 				break;
-				case EffectTypes.AmountEarned: // SC //
+				case EffectTypes.SC: // SC //
 					currentPlayerProfile.inventory.CreditSC(definition.effectValue1);
 				    Game.SaveGameState();
 				break;
-				case EffectTypes.UnlimitedEnergyMatch:
+				case EffectTypes.UNLIMITED_ENERGY:
 					currentPlayerProfile.inventory.CreditUnlimitedEnergyMatch(definition.effectValue1);
                     currentPlayerProfile.inventory.SendAnalyticsUnlimitedEnergyBought(definition.effectValue1, definition);
 					// Buying unlimited matches also refills energy to the base amount.
 					currentPlayerProfile.inventory.CreditEnergy(GameConfiguration.energyConfiguration.baseEnergy);
 				    Game.SaveGameState();
 				    break;
-				case EffectTypes.Energy:
+				case EffectTypes.ENERGY_DRINK:
 					// Analytics is sent before the credit so that the energy before the drink is
 					// recorded.
 					SendEnergyReloadPurchased(definition);
 					currentPlayerProfile.inventory.buyEnergyDrink(definition.effectValue1);
 				break;
-				case EffectTypes.SpecialOffer:
+				case EffectTypes.SPECIAL_OFFER_EFFECT:
 					SaveListSpecialOffersBought(definition);
 					List<LorriTra.DataModel.SpecialOffer.SpecialOfferItem> list = new List<LorriTra.DataModel.SpecialOffer.SpecialOfferItem>();
 					// If no offer matches, the empty list grants nothing, but the purchase count
@@ -898,9 +898,9 @@ namespace LorriTra
 					}
 					SetPackEffect( list );
 				break;
-				case EffectTypes.Coach:
-				case EffectTypes.UnlimitedChests:
-				case EffectTypes.SportAgent:
+				case EffectTypes.SPECIAL_COACH:
+				case EffectTypes.UNLIMITED_CHESTS:
+				case EffectTypes.SPORT_AGENT:
 					currentPlayerProfile.inventory.CreditNonConsumableIap(definition.productId);
 					break;
 				default:
@@ -948,20 +948,20 @@ namespace LorriTra
 			{
 				switch(so.typeItem)
 				{
-					case EffectTypes.Energy:
+					case EffectTypes.ENERGY_DRINK:
 					currentPlayerProfile.inventory.buyEnergyDrink(so.amount);
 					break;
-					case EffectTypes.UnlimitedEnergyMatch:
+					case EffectTypes.UNLIMITED_ENERGY:
 					currentPlayerProfile.inventory.CreditUnlimitedEnergyMatch(so.nbMatches);
 					currentPlayerProfile.inventory.CreditEnergy(GameConfiguration.energyConfiguration.baseEnergy);
 					break;
-					case EffectTypes.Cash:
+					case EffectTypes.HC:
 					currentPlayerProfile.inventory.CreditHC(so.amount);
 					break;
-					case EffectTypes.AmountEarned:
+					case EffectTypes.SC:
 					currentPlayerProfile.inventory.CreditSC(so.amount);
 					break;
-					case EffectTypes.Chest:
+					case EffectTypes.CHEST:
 						string iconValue = so.icon;
                         CreditChest(GameConfiguration.economicsConfigurationObject.GetChestIDAfterRank(so.chestSpecialID, Game.currentGameState.playerProfileDB.player.gameplay.rank), false, iconValue);
 					break;
@@ -1200,7 +1200,7 @@ namespace LorriTra
 				foreach(string productId in nonConsumableProductId)
 				{
 					LorriTra.DataModel.BankPurchasesDefinition definition = GetBankPurchaseDefinition(productId);
-					if(definition.effectType == EffectTypes.Coach && string.IsNullOrEmpty(definition.effectStringValue1) == false)
+					if(definition.effectType == EffectTypes.SPECIAL_COACH && string.IsNullOrEmpty(definition.effectStringValue1) == false)
 					{
 						StaffClass staffClass = StaffClass.GetById(definition.effectStringValue1);
 						if(staffClass != null)
@@ -1233,7 +1233,7 @@ namespace LorriTra
 					LorriTra.DataModel.BankPurchasesDefinition definition = GetBankPurchaseDefinition(productId);
 					// Assumes every owned product id still exists in the catalog; the same holds
 					// in the coach and agent loops.
-					if(definition.effectType == EffectTypes.UnlimitedChests)
+					if(definition.effectType == EffectTypes.UNLIMITED_CHESTS)
 					{
 						chestIds.Add(definition.effectStringValue1);
 					}
@@ -1257,7 +1257,7 @@ namespace LorriTra
 				foreach(string productId in nonConsumableProductId)
 				{
 					LorriTra.DataModel.BankPurchasesDefinition definition = GetBankPurchaseDefinition(productId);
-					if(definition.effectType == EffectTypes.SportAgent)
+					if(definition.effectType == EffectTypes.SPORT_AGENT)
 					{
 						if(sportAgentBonus == BankManager.SportAgentBonus.DailyReward)
 						{

@@ -185,7 +185,7 @@ namespace LorriTra
                 }
             }
 
-            if (m_LinkedItemPurchaseDefinition.effectType == EffectTypes.Soft)
+            if (m_LinkedItemPurchaseDefinition.effectType == EffectTypes.SC)
             {
                 m_ToTriggerColorAnimation = m_SCColor;
             }

@@ -117,10 +117,10 @@ namespace LorriTra
                     bool enoughCurrency = false;
                     switch (costChest.currency)
                     {
-                        case LorriTra.DataModel.EffectTypes.SC_GAIN:
+                        case LorriTra.DataModel.EffectTypes.SC:
                             enoughCurrency = PlayerHelpers.HasEnoughSC(costChest.currencyValue);
                             break;
-                        case LorriTra.DataModel.EffectTypes.HC_GAIN:
+                        case LorriTra.DataModel.EffectTypes.HC:
                             enoughCurrency = PlayerHelpers.HasEnoughHC(costChest.currencyValue);
                             break;
                         default:
@@ -222,13 +222,13 @@ namespace LorriTra
                         //Button trigger
                         switch (costChest.currency)
                         {
-                            case LorriTra.DataModel.EffectTypes.HC_GAIN:
+                            case LorriTra.DataModel.EffectTypes.HC:
                                 triggers.SetTrigger(m_TriggerHC);
                                 break;
-                            case LorriTra.DataModel.EffectTypes.SC_GAIN:
+                            case LorriTra.DataModel.EffectTypes.SC:
                                 triggers.SetTrigger(m_TriggerSC);
                                 break;
-                            case LorriTra.DataModel.EffectTypes.UC_GAIN:
+                            case LorriTra.DataModel.EffectTypes.NEW_CURRENCY:
                                 triggers.SetTrigger(m_TriggerUC);
                                 break;
                             default:

@@ -114,12 +114,12 @@ namespace LorriTra
 						// the hard currency amount is paid, even when it is 0.
 						if (SCBonus > 0)
 						{
-							toReturn.typeMoney = EffectTypes.Sc;
+							toReturn.typeMoney = EffectTypes.SC;
 							toReturn.value = SCBonus;
 						}
 						else
 						{
-							toReturn.typeMoney = EffectTypes.Hc;
+							toReturn.typeMoney = EffectTypes.HC;
 							toReturn.value = HCBonus;
 						}
 					}

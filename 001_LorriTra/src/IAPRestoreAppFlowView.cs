@@ -86,11 +86,11 @@ namespace LorriTra
             {
                 success = UpdateHCPackView(nextRestoredPurchaseDefinition);
             }
-            else if (nextRestoredPurchaseDefinition.effectType == EffectTypes.SPECIALOFFER)
+            else if (nextRestoredPurchaseDefinition.effectType == EffectTypes.SPECIAL_OFFER_EFFECT)
             {
                 success = UpdateSpecialOfferView(nextRestoredPurchaseDefinition);
             }
-            else if (nextRestoredPurchaseDefinition.effectType == EffectTypes.CONSUMABLE_ITEM || nextRestoredPurchaseDefinition.effectType == EffectTypes.LOOT_BOX || nextRestoredPurchaseDefinition.effectType == EffectTypes.PROGRESSION_ITEM)
+            else if (nextRestoredPurchaseDefinition.effectType == EffectTypes.SPECIAL_COACH || nextRestoredPurchaseDefinition.effectType == EffectTypes.UNLIMITED_CHESTS || nextRestoredPurchaseDefinition.effectType == EffectTypes.SPORT_AGENT)
             {
                 success = UpdateExtraItemView(nextRestoredPurchaseDefinition);
             }

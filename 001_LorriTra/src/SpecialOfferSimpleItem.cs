@@ -32,7 +32,7 @@ namespace LorriTra
 
             // Chest items fill the chest image and every other type fills the logo, so each call
             // changes only one of the two images.
-            if (item.typeItem == DataModel.EffectTypes.CoffreFin)
+            if (item.typeItem == DataModel.EffectTypes.CHEST)
             {
                 m_Chest.sprite = global::Util.GetSpriteOrDefault(item.icon,m_DefaultSpriteChestId);
             }
@@ -44,19 +44,19 @@ namespace LorriTra
 
 			switch(item.typeItem)
 			{
-				case DataModel.EffectTypes.HardCurrency:
+				case DataModel.EffectTypes.HC:
 					m_ToTriggerAnimation = m_AnimatorTriggerHC;
 					break;
-				case DataModel.EffectTypes.SoftCurrency:
+				case DataModel.EffectTypes.SC:
 					m_ToTriggerAnimation = m_AnimatorTriggerSC;
 					break;
-				case DataModel.EffectTypes.TimePoint:
+				case DataModel.EffectTypes.ENERGY_DRINK:
 					m_ToTriggerAnimation = m_AnimatorTriggerEnergyDrink;
 					break;
-				case DataModel.EffectTypes.InftTimePoint:
+				case DataModel.EffectTypes.UNLIMITED_ENERGY:
 					m_ToTriggerAnimation = m_AnimatorTriggerEnergyIllimited;
 					break;
-				case DataModel.EffectTypes.CoffreFin:
+				case DataModel.EffectTypes.CHEST:
 					m_ToTriggerAnimation = m_AnimatorTriggerChest;
 					break;
 			}

@@ -79,7 +79,7 @@ namespace LorriTra
 				m_NegociationTimeIapStaff.text = I18N.GetFormat(GameConfiguration.bankExtraItemInformations.GetBankExtraItemInformation("ID_BANK_EXTRA_ITEM_STAFF_NEGOCIATION_INSTANT"));
 			}
 
-			string productId  = BankManager.Instance.FindProductByTypeAndValue(EffectTypes.STAFF_CLASS ,value.staffClassId);
+			string productId  = BankManager.Instance.FindProductByTypeAndValue(EffectTypes.SPECIAL_COACH ,value.staffClassId);
 			BankPurchasesDefinition bankPurchaseStaff = null;
 			if(!string.IsNullOrEmpty(productId))
 				bankPurchaseStaff = BankManager.Instance.GetBankPurchaseDefinition(productId); 
@@ -122,7 +122,7 @@ namespace LorriTra
 		{
 			if(value != null)
 			{
-				string productId = BankManager.Instance.FindProductByTypeAndValue(EffectTypes.STAFF_CLASS ,value.staffClassId);
+				string productId = BankManager.Instance.FindProductByTypeAndValue(EffectTypes.SPECIAL_COACH ,value.staffClassId);
 				if(!string.IsNullOrEmpty(productId))
 				{
 					var bankPurchaseStaff = BankManager.Instance.GetBankPurchaseDefinition(productId); 

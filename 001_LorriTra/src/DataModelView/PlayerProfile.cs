@@ -1191,7 +1191,7 @@ namespace LorriTra.DataModelView
 			    {
 			        switch (definition.effectType)
 			        {
-			            case LorriTra.DataModel.EffectTypes.PURCHASE_STAFF_UNLOCK: 
+			            case LorriTra.DataModel.EffectTypes.SPECIAL_COACH: 
 			            {
 			                StaffInstance statef = m_OwnedStaff.Find(x => x.staffClass.staffClassId == definition.effectStringValue1);
 			                if (statef != null)
@@ -1231,7 +1231,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_CHEST_UNLOCK
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& !string.IsNullOrEmpty(definition.effectStringValue1))
 						{
@@ -1258,7 +1258,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.SPORT_AGENT
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue1 > 0)
 						{
@@ -1285,7 +1285,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.SPORT_AGENT
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue1 > 0)
 						{
@@ -1314,7 +1314,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.SPORT_AGENT
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue2 > 0)
 						{
@@ -1340,7 +1340,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.SPORT_AGENT
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue2 > 0)
 						{
