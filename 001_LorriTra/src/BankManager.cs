@@ -1206,7 +1206,7 @@ namespace LorriTra
 						if(staffClass != null)
 						{
 							List<StaffInstance> listStaffUnderContract = new List<StaffInstance>();
-							currentPlayerProfile.inventory.GetStaffInstancesByStatus(LorriTra.DataModel.StaffInstance.Status.UnderContract, listStaffUnderContract);
+							currentPlayerProfile.inventory.GetStaffInstancesByStatus(LorriTra.DataModel.StaffInstance.Status.Hired, listStaffUnderContract);
 							// Hired and sped up to completion only when no contract for this coach
 							// is active, so calling again does not hire a duplicate.
 							StaffInstance staffInstance = listStaffUnderContract.Find(x => x.staffClass.staffClassId == staffClass.staffClassId);

@@ -793,11 +793,11 @@ namespace LorriTra {
         for (int i = 0; i < staffInventory.Count; i++) {
           var instance = staffInventory[i];
           if (staff.staffClassId == instance.staffClass.staffClassId) {
-            if (instance.status == DataModel.StaffInstance.Status.AVAILABLE) {
+            if (instance.status == DataModel.StaffInstance.Status.HiringInProcess) {
               inventory.SpeedUpHireStaff(instance, true);
               return true;
             }
-            else if (instance.status == DataModel.StaffInstance.Status.CONTRACTING) {
+            else if (instance.status == DataModel.StaffInstance.Status.Hired) {
               inventory.ExtendStaffContract(instance, true);
               return true;
             }

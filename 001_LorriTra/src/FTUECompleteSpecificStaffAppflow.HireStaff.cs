@@ -178,7 +178,7 @@ public class FTUECompleteHireStaffAppFlow : SimplePrefabAppFlow<bool, FTUEComple
 		mPlayerProfile = Game.gameState.players.firstPlayer;
 		
 		var masterStaffs = ListPool<DataModelView.StaffInstance>.Get();
-		mPlayerProfile.inventory.GetStaffInstances(DataModel.StaffInstance.Status.Hiring, m_StaffCategoryInHiring, masterStaffs);
+		mPlayerProfile.inventory.GetStaffInstances(DataModel.StaffInstance.Status.HiringInProcess, m_StaffCategoryInHiring, masterStaffs);
 		// With several hires in progress, only the first one returned is used.
 		if (masterStaffs.Count > 0) mHiringStaffInstance = masterStaffs[0];
 		// The pooled list goes back before returning; the kept element is still referenced through
@@ -219,13 +219,13 @@ public class FTUECompleteHireStaffAppFlow : SimplePrefabAppFlow<bool, FTUEComple
 	}
 	
 	/// <summary>
-	/// Polls once per frame until the status leaves Hiring, whatever the new status is; a null
+	/// Polls once per frame until the status leaves HiringInProcess, whatever the new status is; a null
 	/// instance never calls back.
 	/// </summary>
 	private IEnumerator WaitForStaffHiringCompletion(DataModel.StaffInstance staffInstance, System.Action<DataModel.StaffInstance> callback) {
 		if (!staffInstance) yield break;
 		
-		while (staffInstance.status == DataModel.StaffInstance.Status.Hiring) {
+		while (staffInstance.status == DataModel.StaffInstance.Status.HiringInProcess) {
 			yield return new WaitForEndOfFrame();
 		}
 		

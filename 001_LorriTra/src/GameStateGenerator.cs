@@ -442,7 +442,7 @@ namespace LorriTra {
 					}
 
 					if(m_Builder.staffHiringBuilders[staffIndex].hasEnded) {
-						staffInstance.status = DataModel.StaffInstance.Status.Free;
+						staffInstance.status = DataModel.StaffInstance.Status.OffDuty;
 						staffInstance.simulatedWeekLeft = 0;
 					}
 				}

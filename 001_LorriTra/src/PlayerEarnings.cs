@@ -86,7 +86,7 @@ namespace LorriTra
 
                 if ((notifications & StaffInstance.NotificationStatus.Contract_Expired) != 0)
                 {
-                    inventory.GetStaffInstances(StaffInstance.Status.Contract_Ended, contracts);
+                    inventory.GetStaffInstances(StaffInstance.Status.OffDuty, contracts);
 
                     for (int i = 0; i < contracts.Count; ++i)
                     {
@@ -102,7 +102,7 @@ namespace LorriTra
 
                 if ((notifications & StaffInstance.NotificationStatus.Contract_Ending) != 0)
                 {
-                    inventory.GetStaffInstances(StaffInstance.Status.Contract_Active, contracts);
+                    inventory.GetStaffInstances(StaffInstance.Status.Hired, contracts);
 
                     for (int i = 0; i < contracts.Count; ++i)
                     {
@@ -153,7 +153,7 @@ namespace LorriTra
 
             for (int i = 0; i < inventory.inventoryStaff.Count; ++i)
             {
-                if (inventory.inventoryStaff[i].status == StaffInstance.Status.Contract_Ended && (inventory.inventoryStaff[i].notificationSeen & StaffInstance.NotificationStatus.Contract_Expired) == 0)
+                if (inventory.inventoryStaff[i].status == StaffInstance.Status.OffDuty && (inventory.inventoryStaff[i].notificationSeen & StaffInstance.NotificationStatus.Contract_Expired) == 0)
                 {
                     unseenEndedContract.Add(inventory.inventoryStaff[i]);
                 }

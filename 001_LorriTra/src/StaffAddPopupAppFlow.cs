@@ -301,7 +301,7 @@ namespace LorriTra
                         DataModel.StaffInstance staff = player.inventory.GetStaffInstance(staffClasses[i].staffClassId);
                         if (staff)
                         {
-                            if (staff.status == DataModel.StaffInstance.Status.Hired || staff.status == DataModel.StaffInstance.Status.Firing)
+                            if (staff.status == DataModel.StaffInstance.Status.Hired || staff.status == DataModel.StaffInstance.Status.HiringInProcess)
                             {
                                 staffClasses.RemoveAt(i);
                             }

@@ -259,19 +259,17 @@ namespace LorriTra
 							return new RequestMatch(RequestMatch.Type.DispatchRoute, this.m_DispatchRouteForTerminateContract, m_PostKeyStaffInstanceForTerminateContract, instance);
 						}
 
-						// Every status other than Waiting and Elapsed is None and not claimed by
+						// Every status other than HiringInProcess is None and not claimed by
 						// this popup, and subflows are not tried either.
 						switch (mStaffInstance.status)
 						{
-							case DataModel.StaffInstance.Status.Contracted:
 							case DataModel.StaffInstance.Status.Hired:
-							case DataModel.StaffInstance.Status.Healing:
+							case DataModel.StaffInstance.Status.OffDuty:
 							default:
 								return new RequestMatch(RequestMatch.Type.None);
-							case DataModel.StaffInstance.Status.Waiting:
 							//showing the following cases as speed up hiring
 							//for FTUE, it has elapsed, but we are waiting staff.
-							case DataModel.StaffInstance.Status.Elapsed:
+							case DataModel.StaffInstance.Status.HiringInProcess:
 								return new RequestMatch(RequestMatch.Type.Main, instance, mStaffClass, mPlayerProfile);
 						}
 					}

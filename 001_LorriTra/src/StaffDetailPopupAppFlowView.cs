@@ -170,13 +170,12 @@ namespace LorriTra
 				{
 					switch (m_StaffInstance.status)
 					{
-						case DataModel.StaffInstance.Status.Available:
-						case DataModel.StaffInstance.Status.Declined:
-						case DataModel.StaffInstance.Status.Escaped:
+						case DataModel.StaffInstance.Status.Unavailable:
+						case DataModel.StaffInstance.Status.OffDuty:
 						default:
 							break;
 
-						case DataModel.StaffInstance.Status.Cooldown:
+						case DataModel.StaffInstance.Status.HiringInProcess:
 							triggerName = SelectTriggerHiring();
 							break;
 
@@ -227,13 +226,12 @@ namespace LorriTra
 					{
 						switch (m_StaffInstance.status)
 						{
-							case DataModel.StaffInstance.Status.Available:
-							case DataModel.StaffInstance.Status.Declined:
-							case DataModel.StaffInstance.Status.Escaped:
+							case DataModel.StaffInstance.Status.Unavailable:
+							case DataModel.StaffInstance.Status.OffDuty:
 							default:
 								break;
 
-							case DataModel.StaffInstance.Status.Cooldown:
+							case DataModel.StaffInstance.Status.HiringInProcess:
 								triggerName = SelectTriggerHiring();
 								break;
 

@@ -159,7 +159,7 @@ namespace LorriTra
             TimeLimit hiringTimeLimit = GetHiringTimeLimitWithoutReducingTimeInEndDate(startTime, staffClass);
 
             //NECESSARY UPDATE HIRING PROCESS TIME(Only on end date, not status)
-            if (value.status == StaffInstance.Status.HIRING_IN_PROGRESS)
+            if (value.status == StaffInstance.Status.HiringInProcess)
             {
                 UIHelpers.SetViewValue(m_HiringTimeLimit, hiringTimeLimit);
                 UIHelpers.SetViewValue(m_HiringTimeLimits, hiringTimeLimit);
@@ -170,9 +170,9 @@ namespace LorriTra
         public override void DoPerformUpdate()
 		{
 			// These defaults are what the views show when there is no instance: an empty id,
-			// DESTROYED, no class, the current time and a zero week count.
+			// Unavailable, no class, the current time and a zero week count.
 			string staffInstanceId = string.Empty;
-		    StaffInstance.Status status = StaffInstance.Status.DESTROYED;
+		    StaffInstance.Status status = StaffInstance.Status.Unavailable;
 		    StaffClass staffClass = null;
 		    DateTime hiringStartDate = DateTime.UtcNow;
 		    TimeLimit hiringTimeLimit = TimeLimit.Now;

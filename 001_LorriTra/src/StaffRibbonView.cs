@@ -77,7 +77,7 @@ namespace LorriTra
             {
                 switch (value.status)
                 {
-                    case DataModel.StaffInstance.Status.HIRED:
+                    case DataModel.StaffInstance.Status.Hired:
                         // The warning shows once the weeks left drop to the class's warning
                         // threshold or below. Classes marked isFromInAppPurchase never show it.
                         if (value.simulatedWeekLeft <= staffClass.contractEndingWarningBeforeWeek
@@ -108,7 +108,7 @@ namespace LorriTra
 
                         break;
 
-                    case DataModel.StaffInstance.Status.HIRING_IN_PROGRESS:
+                    case DataModel.StaffInstance.Status.HiringInProcess:
                         m_GraphicDraggableClickable.raycastTarget = true;
                         // The button text without ads is the default. It changes only when a video
                         // can actually be offered.
@@ -147,9 +147,8 @@ namespace LorriTra
                         }
                         break;
 
-                    case DataModel.StaffInstance.Status.FIRED:
-                    case DataModel.StaffInstance.Status.DESTROYED:
-                    case DataModel.StaffInstance.Status.AVAILABLE:
+                    case DataModel.StaffInstance.Status.OffDuty:
+                    case DataModel.StaffInstance.Status.Unavailable:
                     default:
                         // Statuses other than hired or hiring cannot be clicked or dragged.
                         m_GraphicDraggableClickable.raycastTarget = false;
@@ -198,7 +197,7 @@ namespace LorriTra
 
             // The ad button is shown only after the animator state is chosen. If no rewarded video
             // is ready, the loading button appears instead.
-            if (value && value.status == DataModel.StaffInstance.Status.HIRING_IN_PROGRESS && animatorTriggerProperty == m_StaffHiringInProcessWithAdUnit_AnimatorTriggerProperty)
+            if (value && value.status == DataModel.StaffInstance.Status.HiringInProcess && animatorTriggerProperty == m_StaffHiringInProcessWithAdUnit_AnimatorTriggerProperty)
             {
                 if (IronSourceManager.Instance.RewardVideoAvailable() == true)
                 {

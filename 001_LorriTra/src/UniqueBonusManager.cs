@@ -149,7 +149,7 @@ namespace LorriTra
 
 			foreach (StaffInstance staffInstance in staffInstances)
 			{
-				if (staffInstance.status == StaffInstance.Status.atClub)
+				if (staffInstance.status == StaffInstance.Status.Hired)
 				{
 					if (dictionnaryStaffUniqueBonus.ContainsKey(staffInstance.staffClassId) && dictionnaryStaffUniqueBonus[staffInstance.staffClassId].uniqueBonusType == bonusToFind)
 					{
@@ -241,7 +241,7 @@ namespace LorriTra
 
 			foreach (StaffInstance staffInstance in staffInstances)
 			{
-				if (staffInstance.status == StaffInstance.Status.atClub)
+				if (staffInstance.status == StaffInstance.Status.Hired)
 				{
 					if (dictionnaryStaffUniqueBonus.ContainsKey(staffInstance.staffClassId) && dictionnaryStaffUniqueBonus[staffInstance.staffClassId].uniqueBonusType == uniqueBonusType)
 					{
@@ -266,7 +266,7 @@ namespace LorriTra
 
 			foreach (StaffInstance staffInstance in staffInstances)
 			{
-				if (staffInstance.status == StaffInstance.Status.atClub)
+				if (staffInstance.status == StaffInstance.Status.Hired)
 				{
 					if (dictionnaryStaffUniqueBonus.ContainsKey(staffInstance.staffClassId) && dictionnaryStaffUniqueBonus[staffInstance.staffClassId].uniqueBonusType == uniqueBonusType)
 					{
@@ -291,7 +291,7 @@ namespace LorriTra
 
 			foreach (StaffInstance staffInstance in staffInstances)
 			{
-				if (staffInstance.status == StaffInstance.Status.atClub)
+				if (staffInstance.status == StaffInstance.Status.Hired)
 				{
 					if (dictionnaryStaffUniqueBonus.ContainsKey(staffInstance.staffClassId) && dictionnaryStaffUniqueBonus[staffInstance.staffClassId].uniqueBonusType == uniqueBonusType)
 					{

@@ -2486,7 +2486,7 @@ namespace LorriTra.DataModelView
 					
 					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.ToBeEndedNotification) != 0)
 					{
-						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Owned, staffInstances);
+						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Hired, staffInstances);
 						for(int i=0;i<staffInstances.Count;i++)
 						{
 							if(staffInstances[i].IsNotificationSeen(
@@ -3037,9 +3037,9 @@ namespace LorriTra.DataModelView
 
 				foreach (StaffInstance staffInstance in m_OwnedStaff)
 				{
-					if (staffInstance.status == DataModel.StaffInstance.Status.Owned)
+					if (staffInstance.status == DataModel.StaffInstance.Status.Hired)
 					{
-						// Keeps the highest Owned level per category. The result counts categories
+						// Keeps the highest Hired level per category. The result counts categories
 						// whose best level is at least staffLevel, from 0 to 5.
 						staffCategoryMap[staffInstance.category] = Math.Max(staffCategoryMap[staffInstance.category], staffInstance.staffClass.level);
 					}
@@ -3068,7 +3068,7 @@ namespace LorriTra.DataModelView
 				foreach (StaffInstance staffInstance in m_OwnedStaff)
 				{
 					// When several staff share a category and level, the last one wins.
-					if (staffInstance.status == DataModel.StaffInstance.Status.Owned && staffInstance.staffClass.level == staffLevel)
+					if (staffInstance.status == DataModel.StaffInstance.Status.Hired && staffInstance.staffClass.level == staffLevel)
 					{
 						staffCategoryMap[staffInstance.category] = staffInstance;
 					}
@@ -3088,7 +3088,7 @@ namespace LorriTra.DataModelView
 
 				foreach (StaffInstance staffInstance in m_OwnedStaff)
 				{
-					if (staffInstance.status == DataModel.StaffInstance.Status.Owned && staffInstance.staffClass.level == staffLevel)
+					if (staffInstance.status == DataModel.StaffInstance.Status.Hired && staffInstance.staffClass.level == staffLevel)
 					{
 						staffCategoryMap[staffInstance.category]++;
 					}
@@ -4325,7 +4325,7 @@ namespace LorriTra.DataModelView
 					CanStartTrainingResult.StaffMemberRequirement failedStaffRequirement = new CanStartTrainingResult.StaffMemberRequirement(staffRequirement.category, staffRequirement.level);
 					failedStaffRequirements.Add(failedStaffRequirement);
 					
-					GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Owned, staffRequirement.category, staffsInstances);
+					GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Hired, staffRequirement.category, staffsInstances);
 					
 					int maxHiredStaffClassLevel = 0;
 					for (int j=0; j<staffsInstances.Count;j++)
@@ -4407,7 +4407,7 @@ namespace LorriTra.DataModelView
 						CanStartTrainingResult.StaffMemberRequirement failedStaffRequirement = new CanStartTrainingResult.StaffMemberRequirement(staffRequirement.category, staffRequirement.level);
 						failedStaffRequirements.Add(failedStaffRequirement);
 						
-						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Owned, staffRequirement.category, staffsInstances);
+						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Hired, staffRequirement.category, staffsInstances);
 						
 						int maxHiredStaffClassLevel = 0;
 						for (int j=0; j<staffsInstances.Count;j++)

@@ -35,7 +35,7 @@ namespace LorriTra.DataModelView
 
         public LorriTra.DataModel.StaffInstance.Status status
         {
-            get { return IsValid() ? m_Source.status : LorriTra.DataModel.StaffInstance.Status.NotAvailable; }
+            get { return IsValid() ? m_Source.status : LorriTra.DataModel.StaffInstance.Status.Unavailable; }
         }
 
         public StaffCategory category
@@ -91,7 +91,7 @@ namespace LorriTra.DataModelView
 
             // Status changes invalidate the cached "can start training" answer and the trainings
             // badge, so both are refreshed right after.
-            m_Source.status = LorriTra.DataModel.StaffInstance.Status.Active;
+            m_Source.status = LorriTra.DataModel.StaffInstance.Status.Hired;
             PerformanceOptimizer.Instance.ResetCanStartTrainingCached();
             PlayerHelpers.UpdateNotification(PlayerHelpers.OptimizedNotifications.Trainings);
         }
@@ -115,7 +115,7 @@ namespace LorriTra.DataModelView
             }
             // Leaving also zeroes the remaining weeks so DecrementWeek stops counting for this
             // record.
-            m_Source.status = LorriTra.DataModel.StaffInstance.Status.Left;
+            m_Source.status = LorriTra.DataModel.StaffInstance.Status.OffDuty;
             m_Source.simulatedWeekLeft = 0;
             PerformanceOptimizer.Instance.ResetCanStartTrainingCached();
             PlayerHelpers.UpdateNotification(PlayerHelpers.OptimizedNotifications.Trainings);
@@ -315,7 +315,7 @@ namespace LorriTra.DataModelView
             }
             else
             {
-                m_Source.status = LorriTra.DataModel.StaffInstance.Status.StaffNego;
+                m_Source.status = LorriTra.DataModel.StaffInstance.Status.HiringInProcess;
             }
             // Stamping the start, the full contract length and clearing notifications happens on
             // every call, so rehiring resets all three.

@@ -1029,7 +1029,7 @@ namespace LorriTra.DataModelView
 
                         // targets is filled per category; the break stops at the first match so
                         // later categories are not queried.
-                        mSelfRef.inventory.GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.MANAGED, feedbackStaffCategory, targets);
+                        mSelfRef.inventory.GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Hired, feedbackStaffCategory, targets);
                         if (targets.Count > 0 && targets[0].staffClass != null)
                         {
                             commentIconId = targets[0].staffClass.portraitId;

@@ -26,7 +26,7 @@ namespace LorriTra._Staff
 			}
 
 			List<StaffInstance>	staffList = ListPool<StaffInstance>.Get();
-			mPlayerProfile.inventory.GetStaffInstances(DataModel.StaffInstance.Status.atClub, staffList);
+			mPlayerProfile.inventory.GetStaffInstances(DataModel.StaffInstance.Status.Hired, staffList);
 
 			for (int i = 0; i < staffList.Count; ++i)
 			{
@@ -82,7 +82,7 @@ namespace LorriTra._Staff
 			}
 
 			List<StaffInstance>		staffAtHomeList = ListPool<StaffInstance>.Get();
-			playerProfile.inventory.GetStaffInstances(DataModel.StaffInstance.Status.atHome, staffAtHomeList);
+			playerProfile.inventory.GetStaffInstances(DataModel.StaffInstance.Status.HiringInProcess, staffAtHomeList);
 			for (int i = 0; i < staffAtHomeList.Count; ++i)
 			{
 				if (staffAtHomeList[i] != null)
