@@ -95,7 +95,7 @@ public class MatchupDetailToolPopup : MonoBehaviour
             surfaceTaskForceBonusTennisLevel += UniqueBonusManager.Instance.GetTennisLevelBonusForSurface(tournament.definition.surfaceId);
             staffSurfaceText.text = "+" + surfaceTaskForceBonusTennisLevel;
 
-            float staffBonusTennisLevel = UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(UniqueBonusCategory.AdditionalBonusTennisLevel);
+            float staffBonusTennisLevel = UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(UniqueBonusCategory.TENNIS_LEVEL_ALL_COURTS);
             staffText.text = "+" + staffBonusTennisLevel;
             // Both the surface and the staff bonus are summed so that they can be removed from
             // tennisLevel to show the base level.

@@ -31,9 +31,9 @@ namespace LorriTra
 			}
 			m_NameStaff.text = additionalInfo;
 
-			// PointLevelStaff bonus text takes no argument. Other categories format
+			// NO_UNIQUE_BONUS bonus text takes no argument. Other categories format
 			// uniqueBonusValue into the key.
-			if(staff.uniqueBonusType == DataModel.UniqueBonusCategory.PointLevelStaff)
+			if(staff.uniqueBonusType == DataModel.UniqueBonusCategory.NO_UNIQUE_BONUS)
 			{
 				m_UniqueBonus.text = I18N.GetFormat(staff.uniqueBonusDescriptionID,false);
 			}

@@ -228,7 +228,7 @@ namespace LorriTra
                     
 					// Special bonuses have a plain description; every other type formats
 					// uniqueBonusValue into its localized string.
-					if (this.value.uniqueBonusType == UniqueBonusCategory.SPECIAL_BONUS)
+					if (this.value.uniqueBonusType == UniqueBonusCategory.NO_UNIQUE_BONUS)
 					{
 						uniqueBonusDescription = 
 							I18N.GetFormat(this.value.uniqueBonusDescriptionID);
@@ -347,37 +347,37 @@ namespace LorriTra
 			{
 				switch(this.value.uniqueBonusType)
 				{
-					case UniqueBonusCategory.EXTERNAL_DEDUCE_CLAY:
+					case UniqueBonusCategory.TENNIS_LEVEL_CLAY:
 						m_AnimatorStaffView.SetTrigger("StaffBackgroundClay");
 						break;
-					case UniqueBonusCategory.EXTERNAL_DEDUCE_GRASS:
+					case UniqueBonusCategory.TENNIS_LEVEL_GRASS:
 						m_AnimatorStaffView.SetTrigger("StaffBackgroundGrass");
 						break;
-					case UniqueBonusCategory.EXTERNAL_DEDUCE_HARD:
+					case UniqueBonusCategory.TENNIS_LEVEL_HARD:
 						m_AnimatorStaffView.SetTrigger("StaffBackgroundHard");
 						break;
-					case UniqueBonusCategory.EXTERNAL_DEDUCE_INDOOR:
+					case UniqueBonusCategory.TENNIS_LEVEL_INDOOR:
 						m_AnimatorStaffView.SetTrigger("StaffBackgroundIndoor");
 						break;
-					case UniqueBonusCategory.EXTERNAL_DEDUCE_FROM_EXTERIOR:
-					case UniqueBonusCategory.INTERNAL_DEDUCE_AWAY_PLAY_BONUSES:
+					case UniqueBonusCategory.TACTIC_POSITIVE_EFFECT:
+					case UniqueBonusCategory.ENERGY_GAIN_TACTIC_PLAYED:
 						SetUniqueBonusBackground("TACTICS");
 						break;
-					case UniqueBonusCategory.INTERNAL_DEDUCE_KEEP_COMPETING:
-					case UniqueBonusCategory.INTERNAL_DEDUCE_NERVES_OF_STEEL:
+					case UniqueBonusCategory.ENERGY_LOSE_MATCHES:
+					case UniqueBonusCategory.ENERGY_RECOVERY:
 						SetUniqueBonusBackground("ENERGY");
 						break;
-					case UniqueBonusCategory.SPONSORING_CONVERSION:
-					case UniqueBonusCategory.SPONSORING_MARKET_VALUE:
+					case UniqueBonusCategory.REWARD_TOURNAMENT_SC:
+					case UniqueBonusCategory.REWARD_TOURNAMENT_HC:
 						SetUniqueBonusBackground("SPONSOR");
 						break;
-					case UniqueBonusCategory.INTERNAL_DEDUCE_ECONOMY:
+					case UniqueBonusCategory.TENNIS_LEVEL_ALL_COURTS:
 						SetUniqueBonusBackground("TENNIS_LEVEL");
 						break;
-					case UniqueBonusCategory.INTERNAL_DEDUCE_ENDURANCE_FINAL_SET:
+					case UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET:
 						SetUniqueBonusBackground("FINAL_SET");
 						break;
-					case UniqueBonusCategory.INTERNAL_DEDUCE_ENDURANCE_TIE_BREAK:
+					case UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK:
 						SetUniqueBonusBackground("TIE_BREAK");
 						break;
 					default:

@@ -96,7 +96,7 @@ namespace LorriTra
                             m_GraphicDraggableClickable.raycastTarget = true;
                             animatorTriggerProperty = m_StaffHired_AnimatorTriggerProperty;
 
-                            if (staffClass._source.uniqueBonusType == DataModel.UniqueBonusCategory.UNAVAILABLE)
+                            if (staffClass._source.uniqueBonusType == DataModel.UniqueBonusCategory.NO_UNIQUE_BONUS)
                             {
                                 uniqueBonusAnimatorTriggerProperty = m_StaffHideUniqueBonus;
                             }

@@ -251,10 +251,10 @@ namespace LorriTra
 					m_LastTriggerStaffTieBreak = "NoStaff";
 				}
 			}
-			float totalValueForUniqueBonus = UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.TacticSpecialEffectAffects);
+			float totalValueForUniqueBonus = UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.TACTIC_POSITIVE_EFFECT);
 			if (totalValueForUniqueBonus > 0f)
 			{
-				DataModel.StaffClass bestContributionTo = UniqueBonusManager.Instance.GetBestContributionTo(DataModel.UniqueBonusCategory.TacticSpecialEffectAffects, false);
+				DataModel.StaffClass bestContributionTo = UniqueBonusManager.Instance.GetBestContributionTo(DataModel.UniqueBonusCategory.TACTIC_POSITIVE_EFFECT, false);
 				// The cast truncates, so 2.9 becomes 2.
 				int extra = (int)totalValueForUniqueBonus;
 				if (bestContributionTo != null)

@@ -11,10 +11,10 @@ namespace LorriTra
 
 		private Dictionary<string, UniqueBonusCategory>	DictionnarySurfaceToBonus = new Dictionary<string, UniqueBonusCategory>()
 		{
-			{ "id_SURFACE_HARD", UniqueBonusCategory.bonusForSurfaceHard },
-			{ "id_SURFACE_CLAY", UniqueBonusCategory.bonusForSurfaceClay },
-			{ "id_SURFACE_INDOOR", UniqueBonusCategory.bonusForSurfaceIndoor },
-			{ "id_SURFACE_GRASS", UniqueBonusCategory.bonusForSurfaceGrass },
+			{ "id_SURFACE_HARD", UniqueBonusCategory.TENNIS_LEVEL_HARD },
+			{ "id_SURFACE_CLAY", UniqueBonusCategory.TENNIS_LEVEL_CLAY },
+			{ "id_SURFACE_INDOOR", UniqueBonusCategory.TENNIS_LEVEL_INDOOR },
+			{ "id_SURFACE_GRASS", UniqueBonusCategory.TENNIS_LEVEL_GRASS },
 		};
 
 		private Dictionary<string, StaffClass>	dictionnaryStaffUniqueBonus = new Dictionary<string, StaffClass>();
@@ -79,7 +79,7 @@ namespace LorriTra
 				{
 					// Only classes with a unique bonus go into the table. Every bonus lookup below
 					// ignores all other staff.
-					if (staff.uniqueBonusType != UniqueBonusCategory.None)
+					if (staff.uniqueBonusType != UniqueBonusCategory.NO_UNIQUE_BONUS)
 					{
 						if (!dictionnaryStaffUniqueBonus.ContainsKey(staff.staffClassId))
 						{
@@ -106,7 +106,7 @@ namespace LorriTra
 
 			bonus += GetTennisLevelBonusForSurface(surfaceID);
 
-			bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.bonusForAllSurfaces);
+			bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.TENNIS_LEVEL_ALL_COURTS);
 
 			return bonus;
 		}
@@ -135,7 +135,7 @@ namespace LorriTra
 				staffIDs = GetIDsHiredStaffsWithBonus(DictionnarySurfaceToBonus[surfaceID]);
 			}
 
-			staffIDs.AddRange(GetIDsHiredStaffsWithBonus(UniqueBonusCategory.bonusForAllSurfaces));
+			staffIDs.AddRange(GetIDsHiredStaffsWithBonus(UniqueBonusCategory.TENNIS_LEVEL_ALL_COURTS));
 
 			return staffIDs;
 		}
@@ -182,12 +182,12 @@ namespace LorriTra
 			float		bonus = 0;
 			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.SetPoint))
 			{
-				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.bonusForSetPoints);
+				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET);
 			}
 
 			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.GamePoint))
 			{
-				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.bonusForGamePoints);
+				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK);
 			}
 
 			return bonus;
@@ -204,12 +204,12 @@ namespace LorriTra
 
 			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.SetPoint))
 			{
-				staff = GetBestContributionTo(UniqueBonusCategory.bonusForSetPoints, false);
+				staff = GetBestContributionTo(UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET, false);
 			}
 
 			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.GamePoint))
 			{
-				StaffClass		staff2 = GetBestContributionTo(UniqueBonusCategory.bonusForGamePoints, false);
+				StaffClass		staff2 = GetBestContributionTo(UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK, false);
 
 				if (staff == null)
 				{

@@ -91,8 +91,8 @@ namespace LorriTra.DataModelView
             // bonus gives ceil(37.5) = 38. World map unlock chests get no staff bonus.
             if (!isWorldMapUnlockChest)
             {
-                earnings.scAmmountBonusStaff = Mathf.CeilToInt(earnings.scAmount * UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.SoftCurrency) / 100f);
-                earnings.hcAmmountBonusStaff = Mathf.CeilToInt(earnings.hcAmount * UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.HardCurrency) / 100f);
+                earnings.scAmmountBonusStaff = Mathf.CeilToInt(earnings.scAmount * UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_SC) / 100f);
+                earnings.hcAmmountBonusStaff = Mathf.CeilToInt(earnings.hcAmount * UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_HC) / 100f);
             }
 
             // Reported currency totals include the staff bonus; the event currency id is empty

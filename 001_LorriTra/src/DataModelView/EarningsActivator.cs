@@ -41,7 +41,7 @@ namespace LorriTra.DataModelView
             // content.
             if (value.hcAmmountBonusStaff > 0)
             {
-                LorriTra.DataModel.StaffClass bestStaffTC = UniqueBonusManager.Instance.GetBestContributionTo(LorriTra.DataModel.UniqueBonusCategory.HardCurrency, true);
+                LorriTra.DataModel.StaffClass bestStaffTC = UniqueBonusManager.Instance.GetBestContributionTo(LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_HC, true);
                 if (bestStaffTC != null)
                 {
                     StaffHc.SetStaff(value.hcAmmountBonusStaff, bestStaffTC.portraitId, "ID_STAFF_UNIQUE_BONUS_BONUS", string.Empty);
@@ -61,7 +61,7 @@ namespace LorriTra.DataModelView
 
             if (value.scAmmountBonusStaff > 0)
             {
-                LorriTra.DataModel.StaffClass bestStaffTC = UniqueBonusManager.Instance.GetBestContributionTo(LorriTra.DataModel.UniqueBonusCategory.SoftCurrency, true);
+                LorriTra.DataModel.StaffClass bestStaffTC = UniqueBonusManager.Instance.GetBestContributionTo(LorriTra.DataModel.UniqueBonusCategory.REWARD_TOURNAMENT_SC, true);
                 if (bestStaffTC != null)
                 {
                     StaffSc.SetStaff(value.scAmmountBonusStaff, bestStaffTC.portraitId, "ID_STAFF_UNIQUE_BONUS_BONUS", string.Empty);

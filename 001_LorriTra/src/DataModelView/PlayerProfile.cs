@@ -1861,7 +1861,7 @@ namespace LorriTra.DataModelView
 					skillResult = skillResult * gndgEnergyUsageByLevel;
 
                     // Apply unique bonus
-                    float uniqueBonusFactor = 1f - (UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.CR) / 100f);
+                    float uniqueBonusFactor = 1f - (UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.ENERGY_LOSE_MATCHES) / 100f);
                     if( uniqueBonusFactor < 0f ) uniqueBonusFactor = 0f;
                     skillResult = skillResult * uniqueBonusFactor;
 

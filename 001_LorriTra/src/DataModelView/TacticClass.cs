@@ -909,7 +909,7 @@ namespace LorriTra.DataModelView
             // so a self tennis level gain of 5 becomes 6.
             if (isPlayer)
             {
-                float boost = UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(LorriTra.DataModel.UniqueBonusCategory.CATEGORY_AUDIOVISUAL) / 100.0f;
+                float boost = UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(LorriTra.DataModel.UniqueBonusCategory.TACTIC_POSITIVE_EFFECT) / 100.0f;
                 if (boost > 0)
                 {
                     float actualBoost = 1.0f + boost;
