@@ -12,6 +12,6 @@ namespace LorriTra
 		/// Redundant with public, but marks editor serialization intent.
 		/// </summary>
 		[SerializeField]
-		public TrainingCategory m_ThisCatergory = TrainingCategory.MATH;
+		public TrainingCategory m_ThisCatergory = TrainingCategory.Mental;
 	}
 }

@@ -760,23 +760,23 @@ namespace LorriTra
                             int cmax = 0;
                             int trainingEffectLevel6 = 0;
                             // Eighteen is three categories times six trainings. For example,
-                            // Forehand 6, Backhand 4 and Game 2 give 12/18 ≈ 0.67, and only
-                            // Forehand is listed as complete.
+                            // Physical 6, Technical 4 and Mental 2 give 12/18 ≈ 0.67, and only
+                            // Physical is listed as complete.
                             int maxReachToValidate = 18;
 
-                            trainingEffectLevel6 = playerProfile.inventory.GetNumberOfMaxTrainingFromCategory(TrainingCategory.Forehand);
+                            trainingEffectLevel6 = playerProfile.inventory.GetNumberOfMaxTrainingFromCategory(TrainingCategory.Physical);
                             if (trainingEffectLevel6 == 6)
-                                data.savedArgsString.Add(TrainingCategory.Forehand.ToString());
+                                data.savedArgsString.Add(TrainingCategory.Physical.ToString());
                             cmax += trainingEffectLevel6;
 
-                            trainingEffectLevel6 = playerProfile.inventory.GetNumberOfMaxTrainingFromCategory(TrainingCategory.Backhand);
+                            trainingEffectLevel6 = playerProfile.inventory.GetNumberOfMaxTrainingFromCategory(TrainingCategory.Technical);
                             if (trainingEffectLevel6 == 6)
-                                data.savedArgsString.Add(TrainingCategory.Backhand.ToString());
+                                data.savedArgsString.Add(TrainingCategory.Technical.ToString());
                             cmax += trainingEffectLevel6;
 
-                            trainingEffectLevel6 = playerProfile.inventory.GetNumberOfMaxTrainingFromCategory(TrainingCategory.Game);
+                            trainingEffectLevel6 = playerProfile.inventory.GetNumberOfMaxTrainingFromCategory(TrainingCategory.Mental);
                             if (trainingEffectLevel6 == 6)
-                                data.savedArgsString.Add(TrainingCategory.Game.ToString());
+                                data.savedArgsString.Add(TrainingCategory.Mental.ToString());
                             cmax += trainingEffectLevel6;
 
                             data.savedArgInt = Math.Max(cmax, data.savedArgInt);

@@ -117,7 +117,7 @@ namespace LorriTra
                     discountRate = CommunityGiftManager.Instance.GetPriceReductionBonus(
                         DM.CommunityGift.CommunityGiftType.Credits, 
                         staffClass.category,
-                        DM.TrainingCategory.Speed, 
+                        DM.TrainingCategory.Physical, 
                         true);
                 } 
             }

@@ -367,7 +367,7 @@ namespace LorriTra
             return timeLeft;
         }
 
-        public void CommunityGiftHasBeenUsed(string CommunityGiftId, int overrideDuration, float overrideDiscount, bool staffCategoryOverride = false, StaffCategory staffCategory = StaffCategory.ALL, bool trainingCategoryOverride = false, TrainingCategory trainingCategory = TrainingCategory.ALL) {
+        public void CommunityGiftHasBeenUsed(string CommunityGiftId, int overrideDuration, float overrideDiscount, bool staffCategoryOverride = false, StaffCategory staffCategory = StaffCategory.ALL, bool trainingCategoryOverride = false, TrainingCategory trainingCategory = TrainingCategory.Physical) {
                 var CommunityGift = GetCommunityGift(CommunityGiftId);
                 // Only enabled, code-activated gifts already in the dictionary under this raw id
                 // can be redeemed. The overrides are stored before the state is marked SHOWN.

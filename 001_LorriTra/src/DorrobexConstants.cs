@@ -19,9 +19,9 @@ namespace LorriTra
 		/// </summary>
 		public static Dictionary<TrainingCategory, int> TRAINING_TENNIS_LEVEL_MAX_COUNT = new Dictionary<TrainingCategory, int>()
 		{ 
-			{ TrainingCategory.Defense, 18 }, 
-			{ TrainingCategory.Attack, 12 },
-			{ TrainingCategory.Agility, 15 }
+			{ TrainingCategory.Physical, 18 }, 
+			{ TrainingCategory.Technical, 12 },
+			{ TrainingCategory.Mental, 15 }
 		};
 
 		/// <summary>

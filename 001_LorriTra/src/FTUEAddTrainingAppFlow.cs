@@ -13,7 +13,7 @@ namespace LorriTra
 
 		[Header("Requirements")]
 		[SerializeField]
-		private DataModel.TrainingCategory	m_SpecificTrainingCategory	= DataModel.TrainingCategory.Mid;
+		private DataModel.TrainingCategory	m_SpecificTrainingCategory	= DataModel.TrainingCategory.Physical;
 		[SerializeField]
 		private DataModel.StaffCategory		m_RequiredStaffCategory		= DataModel.StaffCategory.Junior;
 

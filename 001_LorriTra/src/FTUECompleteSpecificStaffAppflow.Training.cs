@@ -19,7 +19,7 @@ public class FTUECompleteTrainingProgressAppFlow : SimplePrefabAppFlow<bool, FTU
 	
 	[Header("Configuration")]
 	[SerializeField] private string m_TrainingTypeIdInProgress = string.Empty;
-	[SerializeField] private TrainingCategory m_SpecificTrainingCategory = TrainingCategory.Training;
+	[SerializeField] private TrainingCategory m_SpecificTrainingCategory = TrainingCategory.Physical;
 	
 	[Header("Routing")]
 	[SerializeField] private string m_FTUERoute = "#speedUpTraining";

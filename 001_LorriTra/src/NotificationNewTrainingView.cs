@@ -75,8 +75,8 @@ namespace LorriTra
                 return;
             }
 
-            // Category None is passed to ask for the count across all categories.
-            int number = inventory.GetNewTrainingCount((int)DataModel.TrainingCategory.None);
+            // Category 0 is passed to ask for the count across all categories.
+            int number = inventory.GetNewTrainingCount(0);
             if (number > 0)
             {
                 if (!m_PastilleTactique.gameObject.activeSelf)

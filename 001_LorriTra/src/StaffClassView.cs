@@ -243,7 +243,7 @@ namespace LorriTra
 				hcReduction = CommunityGiftManager.Instance.GetPriceReductionBonus(
 					CommunityGift.CommunityGiftType.PRICE_REDUCTION,
 					this.value.category,
-					TrainingCategory.NONE 
+					TrainingCategory.Physical 
 				);
 				// The reduction is a fraction of the soft-currency cost, e.g. cost 1000 with
 				// reduction 0.15 gives 850 after rounding.

@@ -90,7 +90,7 @@ namespace LorriTra
             int trainingTimeValue = 0;
             float energyCostValue = 0f;
             int experienceEarningOnStartValue = 0;
-            DataModel.TrainingCategory categoryValue = DataModel.TrainingCategory.Practice;
+            DataModel.TrainingCategory categoryValue = DataModel.TrainingCategory.Physical;
             // Comparer with null tells whether a class is set, so an empty binding still runs the
             // view updates below.
             bool dataExistValue = System.Collections.Generic.Comparer<DataModel.TrainingClass>.Default.Compare(value, null) != 0;

@@ -162,7 +162,7 @@ namespace LorriTra
         m_FTUEAddTrainingDetailsPopupAppFlow = null;
         #endregion
 
-        TrainingCategory m_CurrentTrainingCategory = TrainingCategory.Standard;
+        TrainingCategory m_CurrentTrainingCategory = TrainingCategory.Physical;
         string m_CurrentTrainingTypeId = string.Empty;
         /// <summary>
         /// Holds only the FTUE flow, added in Awake when it is assigned; Dispatch and Dismiss walk
@@ -442,7 +442,7 @@ namespace LorriTra
             Match match = null;
             DataModel.PlayerProfile mPlayerProfile = null;
             string trainingTypeId = null;
-            TrainingCategory trainingCategory = TrainingCategory.Standard;
+            TrainingCategory trainingCategory = TrainingCategory.Physical;
             // Fallback order: the profile comes from POST, then the cached profile, then the game
             // state; the type id comes from the URL, then the cached id, then POST. The cached id
             // therefore overrides a type id sent in POST.

@@ -1942,7 +1942,7 @@ namespace LorriTra.DataModelView
 				}
 				else
 				{
-					reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireSCDiscount, mStaffClass.category, LorriTra.DataModel.TrainingCategory.OTHER, refreshCommunityGiftAndClear);
+					reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireSCDiscount, mStaffClass.category, LorriTra.DataModel.TrainingCategory.Physical, refreshCommunityGiftAndClear);
 				}
 				int hireCostReducedPercent = Util.Round(reduction * 100);
 				// A reduction is a fraction: a cost of 1000 at 0.15 gives 850 and a display value
@@ -4966,7 +4966,7 @@ namespace LorriTra.DataModelView
 				}
 				
 				bool all = false;
-				LorriTra.DataModel.TrainingCategory catToSee = LorriTra.DataModel.TrainingCategory.OTHER;
+				LorriTra.DataModel.TrainingCategory catToSee = LorriTra.DataModel.TrainingCategory.Physical;
 				
 				// Bypass the int conversion problem with enum
 				if(trainingCategory == 0)
@@ -5019,7 +5019,7 @@ namespace LorriTra.DataModelView
 				}
 				
 				bool all = false;
-				LorriTra.DataModel.TrainingCategory catToSee = LorriTra.DataModel.TrainingCategory.OTHER;
+				LorriTra.DataModel.TrainingCategory catToSee = LorriTra.DataModel.TrainingCategory.Physical;
 				
 				// Bypass the int conversion problem with enum
 				if(trainingCategory == 0)
@@ -5098,9 +5098,9 @@ namespace LorriTra.DataModelView
 			public int GetNumberOfMaxTrainingFromCategory(LorriTra.DataModel.TrainingCategory trainingCategory)
 			{
 				Dictionary<LorriTra.DataModel.TrainingCategory, int> maxTrainingsRemainingCountByCategory = new Dictionary<LorriTra.DataModel.TrainingCategory, int>();
-				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.SKILLS, 0);
-				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.INTENSIVE_TRAINING_COURSE, 0);
-				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.OTHER, 0);
+				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.Physical, 0);
+				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.Technical, 0);
+				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.Mental, 0);
 
 				for(int i=0;i<m_Source.inventory.inventoryTrainings.Count;i++)
 				{

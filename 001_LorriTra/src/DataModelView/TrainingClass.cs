@@ -138,9 +138,9 @@ namespace LorriTra.DataModelView
 		{
 			InitializeIfNecessary();
 
-			// All is written even on failure, so the out value must be ignored when the method
+			// Physical is written even on failure, so the out value must be ignored when the method
 			// returns false.
-			trainingCategory = TrainingCategory.All;
+			trainingCategory = TrainingCategory.Physical;
 			for (int i = 0; i < s_TrainingClassStorage.Count; ++i)
 			{
 				if (s_TrainingClassStorage[i].trainingTypeId == trainingTypeId)
@@ -261,7 +261,7 @@ namespace LorriTra.DataModelView
 
 		public int						trainingDuration			{ get { return IsValid() ? m_Source.trainingTime : 0; } }
 
-		public TrainingCategory			category					{ get { return IsValid() ? m_Source.category : TrainingCategory.All; } }
+		public TrainingCategory			category					{ get { return IsValid() ? m_Source.category : TrainingCategory.Physical; } }
 
 		public int 						experienceEarnedOnStart 	{ get { return IsValid() ? m_Source.experienceEarningOnStart : 0;} }
 
