@@ -44,18 +44,18 @@ namespace LorriTra.DataModelView
                     {
                         switch (m_Source.trigger)
                         {
-                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SURFACE:
+                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.Surface:
                                 return TacticContext.GetSurfaceContextById(m_Source.surfaceId);
-                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.POINT_SERVE:
-                                return TacticContext.GetContextByType(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.POINT_SERVE, m_Source.target);
-                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.POINT_BREAK:
-                                return TacticContext.GetContextByType(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.POINT_BREAK, m_Source.target);
-                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.ENERGY_LEVEL:
+                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.TieBreak:
+                                return TacticContext.GetContextByType(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.TieBreak, m_Source.target);
+                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.FinalSet:
+                                return TacticContext.GetContextByType(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.FinalSet, m_Source.target);
+                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowEnergy:
                                 return TacticContext.GetEnergyContextByLevel(m_Source.energyLevel, m_Source.target);
-                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LOW_TENNIS_LEVEL:
-                                return TacticContext.GetContextByType(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LOW_TENNIS_LEVEL, m_Source.target);
-                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.HIGH_TENNIS_LEVEL:
-                                return TacticContext.GetContextByType(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.HIGH_TENNIS_LEVEL, m_Source.target);
+                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowTL:
+                                return TacticContext.GetContextByType(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowTL, m_Source.target);
+                            case LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.HighTL:
+                                return TacticContext.GetContextByType(LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.HighTL, m_Source.target);
                         }
                     }
 
@@ -774,27 +774,27 @@ namespace LorriTra.DataModelView
         /// </summary>
         private bool IsContextFor(LorriTra.DataModel.PlayerProfileId selfId, LorriTra.DataModel.PlayerProfileId otherId, LorriTra.DataModel.MatchTacticCardClass.ContextTrigger trigger, IMatchState matchState, bool withLastCardPut)
         {
-            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SURFACE
+            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.Surface
                 && trigger.surfaceId == matchState.surfaceId)
             {
                 return true;
             }
 
-            // Serve and break triggers depend only on the current key moments; their target is not
+            // TieBreak and FinalSet triggers depend only on the current key moments; their target is not
             // consulted here.
-            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.POINT_SERVE
+            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.TieBreak
                 && matchState.currentKeyMoments.Contains(LorriTra.DataModel.MatchKeyMoment.POINT_SERVE) == true)
             {
                 return true;
             }
 
-            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.POINT_BREAK
+            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.FinalSet
                 && matchState.currentKeyMoments.Contains(LorriTra.DataModel.MatchKeyMoment.POINT_BREAK) == true)
             {
                 return true;
             }
             
-            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.ENERGY_LEVEL 
+            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowEnergy 
                 && matchState.GetPlayerEnergyLevel(selfId) == trigger.energyLevel)
             {
                 if (trigger.target == "Self" && matchState.GetPlayerEnergyLevel(selfId) == trigger.energyLevel)
@@ -803,7 +803,7 @@ namespace LorriTra.DataModelView
                 if (trigger.target == "Other" && matchState.GetPlayerEnergyLevel(otherId) == trigger.energyLevel)
                     return true;
             }
-            else if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LOW_TENNIS_LEVEL)
+            else if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowTL)
             {
                 if (trigger.target == "Self" && matchState.HasPlayerLowTL(selfId, withLastCardPut) == true)
                     return true;
@@ -811,7 +811,7 @@ namespace LorriTra.DataModelView
                 if (trigger.target == "Other" && matchState.HasPlayerLowTL(otherId, withLastCardPut) == true)
                     return true;
             }
-            else if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.HIGH_TENNIS_LEVEL)
+            else if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.HighTL)
             {
                 if (trigger.target == "Self" && matchState.HasPlayerHighTL(selfId, withLastCardPut) == true)
                     return true;
@@ -1273,7 +1273,7 @@ namespace LorriTra.DataModelView
                         ret += "opponent";
                     }
                     // Energy levels other than 1 and 2 add nothing for the trigger part.
-                    if (_source.favorableTrigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.ENERGY_LEVEL)
+                    if (_source.favorableTrigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowEnergy)
                     {
                         if (_source.favorableTrigger.energyLevel == 1)
                         {
@@ -1288,7 +1288,7 @@ namespace LorriTra.DataModelView
                     {
                         ret += _source.favorableTrigger.trigger.ToString();
                     }
-                    if (_source.favorableTrigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SURFACE)
+                    if (_source.favorableTrigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.Surface)
                     {
                         ret += I18N.GetFormat(_source.favorableTrigger.surfaceId); 
                     }
@@ -1304,7 +1304,7 @@ namespace LorriTra.DataModelView
                     {
                         ret += "opponent";
                     }
-                    if (_source.unfavorableTrigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.ENERGY_LEVEL)
+                    if (_source.unfavorableTrigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowEnergy)
                     {
                         if (_source.unfavorableTrigger.energyLevel == 1)
                         {
@@ -1319,7 +1319,7 @@ namespace LorriTra.DataModelView
                     {
                         ret += _source.unfavorableTrigger.trigger.ToString();
                     }
-                    if (_source.unfavorableTrigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.SURFACE)
+                    if (_source.unfavorableTrigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.Surface)
                     {
                         ret += I18N.GetFormat(_source.unfavorableTrigger.surfaceId); 
                     }

@@ -50,7 +50,7 @@ namespace LorriTra.DataModelView
 			{
 				// The target is compared as an exact, case-sensitive string, so it must be spelled
 				// as in the configuration.
-				if (s_TacticContextStorage[i].type == MatchTacticCardClass.ContextTriggerType.Energy
+				if (s_TacticContextStorage[i].type == MatchTacticCardClass.ContextTriggerType.LowEnergy
 					&& s_TacticContextStorage[i].m_Source.energyLevel == level
 					&& s_TacticContextStorage[i].m_Source.target == target)
 				{
