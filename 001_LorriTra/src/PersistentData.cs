@@ -98,7 +98,7 @@ namespace LorriTra
 
             BackupLastDate = default(DateTime);
 
-            currentCondition = InterviewCondition.NONE;
+            currentCondition = default(InterviewCondition);
             m_sizeImage = 512;
 
             retiredProfilesIds = new List<string>();

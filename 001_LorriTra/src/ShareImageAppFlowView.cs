@@ -50,7 +50,7 @@ namespace LorriTra
         {
             if (isUltimateInterview)
             {
-                PersistentData.Instance.currentCondition = InterviewCondition.OnClickUltimateInterview;
+                PersistentData.Instance.currentCondition = InterviewCondition.ULTIMATE_INTERVIEW;
                 m_HeaderTitle.formatId = "ID_SHARE_IMAGE_TITLE_ULTIMATE_INTERVIEW";
                 // The ultimate interview cannot be left with the Android back button or the close
                 // control; the normal one can.

@@ -280,28 +280,28 @@ namespace LorriTra
             // an unknown condition uses layout 0.
             switch (PersistentData.Instance.currentCondition)
             {
-				case (InterviewCondition.OnHomeScreenNewSeason):
+				case (InterviewCondition.NEW_SEASON_START):
                     choicePossibility = m_CoverMagazine.afterNewSeasonStart;
                     break;
-				case InterviewCondition.OnHomeScreenAIPromoted:
+				case InterviewCondition.UNLOCKING_RANK:
                     choicePossibility = m_CoverMagazine.afterUnlockingRank;
                     break;
-                case InterviewCondition.OnClickCategory:
+                case InterviewCondition.UNLOCKING_TOURNAMENT_CATEGORY:
                     choicePossibility = m_CoverMagazine.afterUnlockingTournamentCategory;
                     break;
-                case InterviewCondition.AfterResultsWin_Clay:
+                case InterviewCondition.WINNING_CLAY_TOURNAMENT:
                     choicePossibility = m_CoverMagazine.afterWinningClayTournament;
                     break;
-                case InterviewCondition.AfterResultsWin_Grass:
+                case InterviewCondition.WINNING_GRASS_TOURNAMENT:
                     choicePossibility = m_CoverMagazine.afterWinningGrassTournament;
                     break;
-                case InterviewCondition.AfterResultsWin_Hard:
+                case InterviewCondition.WINNING_HARD_TOURNAMENT:
                     choicePossibility = m_CoverMagazine.afterWinningHardTournament;
                     break;
-                case InterviewCondition.AfterResultsWin_Indoor:
+                case InterviewCondition.WINNING_INDOOR_TOURNAMENT:
                     choicePossibility = m_CoverMagazine.afterWinningIndoorTournament;
                     break;
-                case InterviewCondition.OnClickUltimateInterview:
+                case InterviewCondition.ULTIMATE_INTERVIEW:
                     choicePossibility = m_CoverMagazine.ultimateInterview;
                     break;
                 

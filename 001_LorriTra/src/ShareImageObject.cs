@@ -263,38 +263,38 @@ namespace LorriTra
 		public bool ShouldDisplayInterview()
 		{
 			bool shouldShowInterview = false;
-			InterviewCondition interviewCondition = InterviewCondition.NEW_SEASON;
+			InterviewCondition interviewCondition = InterviewCondition.NEW_SEASON_START;
 			List<InterviewConditionPriorityOrder> sortDefinition = m_interviewConditionPriorityOrderObject.definitions.OrderBy(x => x.priorityOrder).ToList();
 
 			for (int i = 0; i < sortDefinition.Count; ++i)
 			{
 				switch (sortDefinition[i].interviewCondition)
 				{
-					case InterviewCondition.NEW_SEASON:
+					case InterviewCondition.NEW_SEASON_START:
 						shouldShowInterview = ShouldDisplayInterviewNewSeasonStart();
 						break;
 
-					case InterviewCondition.REACHING_NEW_RANK:
+					case InterviewCondition.UNLOCKING_RANK:
 						shouldShowInterview = ShouldDisplayInterviewReachingNewRank();
 						break;
 
-					case InterviewCondition.UNLOCK_NEW_TOURNAMENT:
+					case InterviewCondition.UNLOCKING_TOURNAMENT_CATEGORY:
 						shouldShowInterview = ShouldDisplayInterviewUnlockingNewTournament();
 						break;
 
-					case InterviewCondition.CLAY_TOURNAMENT:
+					case InterviewCondition.WINNING_CLAY_TOURNAMENT:
 						shouldShowInterview = ShouldDisplayInterviewAfterTournament("id_SURFACE_CLAY");
 						break;
 
-					case InterviewCondition.GRASS_TOURNAMENT:
+					case InterviewCondition.WINNING_GRASS_TOURNAMENT:
 						shouldShowInterview = ShouldDisplayInterviewAfterTournament("id_SURFACE_GRASS");
 						break;
 
-					case InterviewCondition.HARD_TOURNAMENT:
+					case InterviewCondition.WINNING_HARD_TOURNAMENT:
 						shouldShowInterview = ShouldDisplayInterviewAfterTournament("id_SURFACE_HARD");
 						break;
 
-					case InterviewCondition.INDOOR_TOURNAMENT:
+					case InterviewCondition.WINNING_INDOOR_TOURNAMENT:
 						shouldShowInterview = ShouldDisplayInterviewAfterTournament("id_SURFACE_INDOOR");
 						break;
 

@@ -257,34 +257,34 @@ namespace LorriTra
 			//Items position
 			switch(specialOfferLayout.middleItemsPosition)
 			{
-				// Left, Middle and Right apply only below 3 items. MiddleLeft and MiddleRight
+				// LEFT, MIDDLE and RIGHT apply only below 3 items. MIDDLE_LEFT and MIDDLE_RIGHT
 				// apply only to a single item. Otherwise the item-count layout decides placement
 				// on its own.
-				case SpecialOfferPosition.Left :
+				case SpecialOfferPosition.LEFT :
 					if (specialOffer.item.Count < 3)
 					{
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("LeftItems");
 					}
 					break;
-				case SpecialOfferPosition.Middle :
+				case SpecialOfferPosition.MIDDLE :
 					if (specialOffer.item.Count < 3)
 					{
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("MiddleItems");
 					}
 					break;
-				case SpecialOfferPosition.Right :
+				case SpecialOfferPosition.RIGHT :
 					if (specialOffer.item.Count < 3)
 					{
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("RightItems");
 					}
 					break;
-				case SpecialOfferPosition.MiddleLeft :
+				case SpecialOfferPosition.MIDDLE_LEFT :
 					if (specialOffer.item.Count < 2)
 					{
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("MiddleLeftItems");
 					}
 					break;
-				case SpecialOfferPosition.MiddleRight :
+				case SpecialOfferPosition.MIDDLE_RIGHT :
 					if (specialOffer.item.Count < 2)
 					{
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("MiddleRightItems");
@@ -300,7 +300,7 @@ namespace LorriTra
 			}
 
 			//Fake price
-			if (specialOfferLayout.bottomTextPosition == SpecialOfferPosition.Middle)
+			if (specialOfferLayout.bottomTextPosition == SpecialOfferPosition.MIDDLE)
 			{
 				if (specialOfferLayout.truePackLeft == 1)
 				{
@@ -325,19 +325,19 @@ namespace LorriTra
 			//Bottom texts
 			switch (specialOfferLayout.bottomTextPosition) 
 			{
-				case SpecialOfferPosition.Left :
+				case SpecialOfferPosition.LEFT :
 					GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("LeftPrice");
 					break;
-				case SpecialOfferPosition.Middle :
+				case SpecialOfferPosition.MIDDLE :
 					GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("MiddlePrice");
 					break;
-				case SpecialOfferPosition.MiddleLeft :
+				case SpecialOfferPosition.MIDDLE_LEFT :
 					GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("MiddleLeftPrice");
 					break;
-				case SpecialOfferPosition.MiddleRight :
+				case SpecialOfferPosition.MIDDLE_RIGHT :
 					GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("MiddleRightPrice");
 					break;
-				case SpecialOfferPosition.Right :
+				case SpecialOfferPosition.RIGHT :
 					GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("RightPrice");
 					break;
 				default :
@@ -352,19 +352,19 @@ namespace LorriTra
 				GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("ThematicImageOn");
 				switch (specialOfferLayout.thematicImagePosition) 
 				{
-					case SpecialOfferPosition.Left :
+					case SpecialOfferPosition.LEFT :
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("LeftImage");
 						break;
-					case SpecialOfferPosition.Middle :
+					case SpecialOfferPosition.MIDDLE :
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("MiddleImage");
 						break;
-					case SpecialOfferPosition.Right :
+					case SpecialOfferPosition.RIGHT :
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("RightImage");
 						break;
-					case SpecialOfferPosition.MiddleLeft :
+					case SpecialOfferPosition.MIDDLE_LEFT :
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("MiddleLeftImage");
 						break;
-					case SpecialOfferPosition.MiddleRight :
+					case SpecialOfferPosition.MIDDLE_RIGHT :
 						GetComponent<LateUpdateAnimatorTrigger>().SetTrigger("MiddleRightImage");
 						break;
 					default :
