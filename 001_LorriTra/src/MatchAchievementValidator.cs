@@ -78,7 +78,7 @@ namespace LorriTra
                 // The step counts only when the point is flagged as an ace, break point or game
                 // point, or when it ends the set; other points won on the opponent's serve are
                 // ignored.
-                if ((stepLog.pointLog.pointType & PointLog.PointType.Ace) != 0 ||
+                if (stepLog.pointLog.serviceResult == ServiceResult.Ace ||
                     (stepLog.pointLog.pointType & PointLog.PointType.BreakPoint) != 0 ||
                     (stepLog.pointLog.pointType & PointLog.PointType.GamePoint) != 0 ||
                     stepLog.setLog.hasAWinner)
@@ -117,7 +117,7 @@ namespace LorriTra
         {
             if (stepLog.gameLog.gameType == GameLog.GameType.Normal)
             {
-                if ((stepLog.pointLog.pointType & PointLog.PointType.Ace) != 0 ||
+                if (stepLog.pointLog.serviceResult == ServiceResult.Ace ||
                     (stepLog.pointLog.pointType & PointLog.PointType.BreakPoint) != 0 ||
                     (stepLog.pointLog.pointType & PointLog.PointType.GamePoint) != 0)
                 {

@@ -145,7 +145,7 @@ namespace LorriTra
         static void Evaluate_PlayerConcedeBreak(MatchSimulator.StepLog stepLog, List<TriggeredRule> triggeredRules)
         {
             //can be caused either by a missed serve or missed return
-            if (stepLog.gameLog.hasAWinner && ((stepLog.pointLog.pointType & PointLog.PointType.Service) == PointLog.PointType.Service))
+            if (stepLog.gameLog.hasAWinner && ((stepLog.pointLog.pointType & PointLog.PointType.BreakPoint) == PointLog.PointType.BreakPoint))
             {
                 // The loser is derived as the other player of the game winner, e.g. winner 1 gives
                 // loser 0.

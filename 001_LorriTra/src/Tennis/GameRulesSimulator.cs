@@ -327,19 +327,19 @@ namespace LorriTra.Tennis
 
         private static void UpdatePointLog(MatchSimulator.State state, TennisRules rules, PointLog lastPointLog, GameLog lastGameLog)
         {
-            // The gap between the two game scores picks the sub-flags: 2 or more adds Point1, 3 or
-            // more adds Point2.
+            // The gap between the two game scores picks the sub-flags: 2 or more adds Double, 3 or
+            // more adds Triple.
             var pointIndex = Mathf.Abs(lastGameLog.teamGameScores[0] - lastGameLog.teamGameScores[1]);
             if (IsBreakPoint(state, rules))
             {
                 lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.BreakPoint;
                 if (pointIndex >= 2)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.BreakPointPoint1;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.DoubleBreakPoint;
                 }
                 if (pointIndex >= 3)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.BreakPointPoint2;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.TripleBreakPoint;
                 }
             }
             if (IsGamePoint(state, rules))
@@ -348,11 +348,11 @@ namespace LorriTra.Tennis
 
                 if (pointIndex >= 2)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.GamePointPoint1;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.DoubleGamePoint;
                 }
                 if (pointIndex >= 3)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.GamePointPoint2;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.TripleGamePoint;
                 }
             }
         }

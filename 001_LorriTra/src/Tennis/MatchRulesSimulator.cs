@@ -62,12 +62,12 @@ namespace LorriTra.Tennis
                 var pointIndex = UnityEngine.Mathf.Abs(lastGameLog.teamGameScores[0] - lastGameLog.teamGameScores[1]);
                 if (pointIndex >= 2)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.MatchPointPoint1;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.DoubleMatchPoint;
                 }
 
                 if (pointIndex >= 3)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.MatchPointPoint2;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.TripleMatchPoint;
                 }
             }
             state.teamMatchScores.CopyTo(lastMatchLog.teamMatchScores);
@@ -141,8 +141,8 @@ namespace LorriTra.Tennis
 
         private static bool IsMatchPoint(MatchSimulator.State state, PointLog lastPointLog, TennisRules rules)
         {
-            // Only points already tagged inside a set point segment can be match points.
-            if((lastPointLog.pointType & LorriTra.DataModel.PointLog.PointType.SetPointSegment) == 0)
+            // Only points already tagged as SetPoint can be match points.
+            if((lastPointLog.pointType & LorriTra.DataModel.PointLog.PointType.SetPoint) == 0)
             {
                 return false;
             }

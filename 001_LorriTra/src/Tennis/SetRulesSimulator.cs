@@ -59,9 +59,9 @@ namespace LorriTra.Tennis
 				// -- Append double or triple setpoint tag
 				int gameDeltaScore = UnityEngine.Mathf.Abs(lastGameLog.teamGameScores[0] - lastGameLog.teamGameScores[1]);
 				if (gameDeltaScore >= 2)
-					lastPointLog.pointType |= PointLog.PointType.SetPoint_Double;
+					lastPointLog.pointType |= PointLog.PointType.DoubleSetPoint;
 				if (gameDeltaScore >= 3)
-					lastPointLog.pointType |= PointLog.PointType.SetPoint_Triple;
+					lastPointLog.pointType |= PointLog.PointType.TripleSetPoint;
 			}
 
 			// === Update set scores ===

@@ -165,7 +165,7 @@ namespace LorriTra._MatchMentalSkills
         static void Evaluate_PlayerConcedeBreak(MatchSimulator.StepLog stepLog, List<TriggeredRule> triggeredRules)
         {
             //can be caused either by a missed serve or missed return
-            if (stepLog.gameLog.hasAWinner && ((stepLog.pointLog.pointType & PointLog.PointType.Service) == PointLog.PointType.Service))
+            if (stepLog.gameLog.hasAWinner && ((stepLog.pointLog.pointType & PointLog.PointType.BreakPoint) == PointLog.PointType.BreakPoint))
             {
                 TriggeredRule rule = new TriggeredRule(CalculateOtherPlayer(stepLog.gameLog.winningPlayerIndex), TriggerRule.PlayerConcedeBreak);
                 triggeredRules.Add(rule);
