@@ -115,7 +115,7 @@ namespace LorriTra
                 if(staffClass != null)
                 {
                     discountRate = CommunityGiftManager.Instance.GetPriceReductionBonus(
-                        DM.CommunityGift.CommunityGiftType.Credits, 
+                        DM.CommunityGift.CommunityGiftType.StaffHireScPriceReduction, 
                         staffClass.category,
                         DM.TrainingCategory.Physical, 
                         true);
@@ -172,7 +172,7 @@ namespace LorriTra
                     // The fraction becomes a percentage clamped to 0..100. For example, 0.25
                     // becomes 25 and is formatted "25"; 0.05 becomes 5 and is formatted "05".
                     discountRate = Mathf.Clamp(discountRate * 100.0f, 0.0F, 100.0F);
-                    string spriteName = CommunityGiftManager.Instance.GetSpriteInfo(DM.CommunityGift.CommunityGiftType.Credits, CommunityIconContext.StaffAndTraining);
+                    string spriteName = CommunityGiftManager.Instance.GetSpriteInfo(DM.CommunityGift.CommunityGiftType.StaffHireScPriceReduction, CommunityIconContext.StaffAndTraining);
                     Sprite sprite = spriteName != null ? Sprites.GetSprite(spriteName) : null;
                     discount.UpdateView(
                         sprite, 

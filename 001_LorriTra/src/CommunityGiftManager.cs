@@ -131,7 +131,7 @@ namespace LorriTra
         }
        
         #region For Objects
-        public List<CommunityGift> GetAllActiveGifts(CommunityGift.CommunityGiftType requestedCommunityGiftType = CommunityGift.CommunityGiftType.ALL, bool refreshOffersAndClear = true) {
+        public List<CommunityGift> GetAllActiveGifts(CommunityGift.CommunityGiftType requestedCommunityGiftType = CommunityGift.CommunityGiftType.Any, bool refreshOffersAndClear = true) {
             List<CommunityGift> checkCommunityGifts = new List<CommunityGift>();
 
             // Only SHOWN gifts count as active, and the lookup uses the raw id, not the full key.
@@ -144,7 +144,7 @@ namespace LorriTra
                         // and left out. This changes saved state as a side effect of the query.
                         if (refreshOffersAndClear && !IsRealTimeAvailableForCommunityGift(cg, GiftRealTimeTest.BetweenStartTimeAndEndTime)) {
                             item.Value.communityGiftState = CommunityGiftHistory.CommunityGiftState.OUTDATED;
-                        } else if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.ALL || requestedCommunityGiftType == cg.communityGiftType) {
+                        } else if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.Any || requestedCommunityGiftType == cg.communityGiftType) {
                             checkCommunityGifts.Add(GetCommunityGift(item.Value.idCommunityGift));
                         }
                     }
@@ -198,9 +198,9 @@ namespace LorriTra
                      
                     // A category override limits the discount to one staff or training category,
                     // and any other category gets no discount from this gift.
-                    if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.StaffPriceReduction && CommunityGifts[cg.communityGiftId].staffCategoryOverride && staffCategory != CommunityGifts[cg.communityGiftId].staffCategoryType) {
+                    if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.StaffHireScPriceReduction && CommunityGifts[cg.communityGiftId].staffCategoryOverride && staffCategory != CommunityGifts[cg.communityGiftId].staffCategoryType) {
                         continue;
-                    } else if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.TrainingPriceReduction && CommunityGifts[cg.communityGiftId].trainingCategoryOverride && trainingCategory != CommunityGifts[cg.communityGiftId].trainingCategory) {
+                    } else if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.TrainingScPriceReduction && CommunityGifts[cg.communityGiftId].trainingCategoryOverride && trainingCategory != CommunityGifts[cg.communityGiftId].trainingCategory) {
                         continue;
                     }
 
@@ -218,7 +218,7 @@ namespace LorriTra
             // multiplied together, so values of 1.5 and 2 give 3.
             var bonus = 1f;
 
-            List<CommunityGift> cgs = GetAllActiveGifts(CommunityGift.CommunityGiftType.SC_BONUS_POST_WIN_MATCH,true);
+            List<CommunityGift> cgs = GetAllActiveGifts(CommunityGift.CommunityGiftType.MatchScBonus,true);
             foreach(var cg in cgs)
             {
                 if(cg.giftArguments != null && cg.giftArguments.Count > 0)

@@ -46,7 +46,7 @@ namespace LorriTra
                 uiLimitedListNoData.DeactivateAllInstances();
 
                 int dataIndex = 0;
-                List<CommunityGift> allCommunityGifts = CommunityGiftManager.Instance.GetAllActiveGifts( CommunityGift.CommunityGiftType.WorldMap, true);
+                List<CommunityGift> allCommunityGifts = CommunityGiftManager.Instance.GetAllActiveGifts( CommunityGift.CommunityGiftType.Any, true);
                 // Gifts are laid out in the order set by CompareGiftByEndDate.
                 allCommunityGifts.Sort(CommunityGiftManager.CompareGiftByEndDate);
 

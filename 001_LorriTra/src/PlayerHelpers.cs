@@ -4140,9 +4140,9 @@ namespace LorriTra
 
             foreach (StaffCategory value in (StaffCategory[])System.Enum.GetValues(typeof(StaffCategory)))
             {
-                // Computes the training-cost reduction per staff category, with the category fixed
+                // Computes the staff-hire reduction per staff category, with the category fixed
                 // to Physical.
-                float reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(CommunityGift.CommunityGiftType.ReduceTrainingCost, value, TrainingCategory.Physical, false);
+                float reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(CommunityGift.CommunityGiftType.StaffHireScPriceReduction, value, TrainingCategory.Physical, false);
 
                 CachedReductionsPerStaffCategory.Add(value, reduction);
             }

@@ -241,7 +241,7 @@ namespace LorriTra
 				}
 
 				hcReduction = CommunityGiftManager.Instance.GetPriceReductionBonus(
-					CommunityGift.CommunityGiftType.PRICE_REDUCTION,
+					CommunityGift.CommunityGiftType.StaffHireScPriceReduction,
 					this.value.category,
 					TrainingCategory.Physical 
 				);

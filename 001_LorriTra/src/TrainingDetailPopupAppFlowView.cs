@@ -355,7 +355,7 @@ namespace LorriTra
 
 			// When refreshCommunityOfferAndClear is false (cache-updated path), the offer is read
 			// without refreshing or clearing it.
-			float priceReduction = CommunityGiftManager.Instance.GetPriceReductionBonus(CommunityGift.CommunityGiftType.SOFT_COST, StaffCategory.Training, startableTrainingClass.category, refreshCommunityOfferAndClear);
+			float priceReduction = CommunityGiftManager.Instance.GetPriceReductionBonus(CommunityGift.CommunityGiftType.TrainingScPriceReduction, StaffCategory.Training, startableTrainingClass.category, refreshCommunityOfferAndClear);
 			// The discount is a fraction. For example, a cost of 250 with a reduction of 0.2 gives
 			// Round(200) = 200.
 			int softCurrencyCostValueWithReduction = global::Util.Round(startableTrainingClass.softCurrencyCost * (1f - priceReduction));
@@ -372,7 +372,7 @@ namespace LorriTra
 					// price above has already used the fraction.
 					priceReduction = Mathf.Clamp(priceReduction * 100, 0, 100);
 
-					var iconLocalization = CommunityGiftManager.Instance.GetSpriteInfo(LorriTra.DataModel.CommunityGift.CommunityGiftType.SOFT_COST, CommunityIconContext.StaffAndTraining);
+					var iconLocalization = CommunityGiftManager.Instance.GetSpriteInfo(LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingScPriceReduction, CommunityIconContext.StaffAndTraining);
 
 					Sprite communitySprite = iconLocalization != null ? Sprites.GetSprite(iconLocalization) : null;
 

@@ -1942,7 +1942,7 @@ namespace LorriTra.DataModelView
 				}
 				else
 				{
-					reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireSCDiscount, mStaffClass.category, LorriTra.DataModel.TrainingCategory.Physical, refreshCommunityGiftAndClear);
+					reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireScPriceReduction, mStaffClass.category, LorriTra.DataModel.TrainingCategory.Physical, refreshCommunityGiftAndClear);
 				}
 				int hireCostReducedPercent = Util.Round(reduction * 100);
 				// A reduction is a fraction: a cost of 1000 at 0.15 gives 850 and a display value
@@ -4378,7 +4378,7 @@ namespace LorriTra.DataModelView
 				int softCurrencyCostAmount = (int)mTrainingClass.softCurrencyCost;
 				// The DOCTOR category is passed only to fill the signature. The training discount
 				// is looked up by training category.
-				float reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingSCDiscount, LorriTra.DataModel.StaffCategory.DOCTOR, mTrainingClass.category, refreshCommunityGiftAndClear);
+				float reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingScPriceReduction, LorriTra.DataModel.StaffCategory.DOCTOR, mTrainingClass.category, refreshCommunityGiftAndClear);
 				int softCurrencyCostReducedPercent = Util.Round(reduction * 100);
 				// With the same rounding as hiring: a cost of 500 with a reduction of 0.2 gives
 				// 400.
