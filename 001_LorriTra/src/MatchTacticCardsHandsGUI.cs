@@ -525,7 +525,7 @@ namespace LorriTra
 				var record = matchTacticCardEffect[j];
 				switch (record.targetPlayer)
 				{
-					case MatchPlayerTarget.Player:
+					case MatchPlayerTarget.Self:
 						{
 							if (record.tennisLevelOffset > 0)
 							{
@@ -537,7 +537,7 @@ namespace LorriTra
 							}
 						}
 						break;
-					case MatchPlayerTarget.Opponent:
+					case MatchPlayerTarget.Other:
 						{
 							if (record.tennisLevelOffset > 0)
 							{

@@ -893,7 +893,7 @@ namespace LorriTra
                 for (int i = 0; i < listSelected.Count; i++)
                 {
                     TacticClass.Effect effectSelected = listSelected[i];
-                    if (effectSelected.playerTarget == MatchPlayerTarget.MatchPlayer)
+                    if (effectSelected.playerTarget == MatchPlayerTarget.Self)
                     {
                         if (allValues[0] == 0)
                         {
@@ -904,7 +904,7 @@ namespace LorriTra
                             allValues[1] = effectSelected.energy;
                         }
                     }
-                  else if (effectSelected.playerTarget == MatchPlayerTarget.Opponent)
+                  else if (effectSelected.playerTarget == MatchPlayerTarget.Other)
                     {
                         if (allValues[2] == 0)
                         {

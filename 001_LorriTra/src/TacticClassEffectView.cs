@@ -129,12 +129,12 @@ namespace LorriTra {
 				// None; a trigger with a duration but type None still shows the "misses" state.
 				hasFavourableEffects = favorableContextTactic != null && favorableContextTactic.type != MatchTacticCardClass.ContextTriggerType.None;
 				hasUnfavorableEffects = unfavorableContextTactic != null && unfavorableContextTactic.type != MatchTacticCardClass.ContextTriggerType.None;
-				value.GetBaseEffects(MatchPlayerTarget.Me, baseEffectsForPlayer);
-				value.GetBaseEffects(MatchPlayerTarget.Opponent, baseEffectsForOpponent);
-				value.GetFavorableContextEffects(MatchPlayerTarget.Me, favorableEffectsForPlayer);
-				value.GetFavorableContextEffects(MatchPlayerTarget.Opponent, favorableEffectsForOpponent);
-				value.GetUnfavorableContextEffects(MatchPlayerTarget.Me, unfavorableEffectsForPlayer);
-				value.GetUnfavorableContextEffects(MatchPlayerTarget.Opponent, unfavorableEffectsForOpponent);
+				value.GetBaseEffects(MatchPlayerTarget.Self, baseEffectsForPlayer);
+				value.GetBaseEffects(MatchPlayerTarget.Other, baseEffectsForOpponent);
+				value.GetFavorableContextEffects(MatchPlayerTarget.Self, favorableEffectsForPlayer);
+				value.GetFavorableContextEffects(MatchPlayerTarget.Other, favorableEffectsForOpponent);
+				value.GetUnfavorableContextEffects(MatchPlayerTarget.Self, unfavorableEffectsForPlayer);
+				value.GetUnfavorableContextEffects(MatchPlayerTarget.Other, unfavorableEffectsForOpponent);
 			}
 
 			UIHelpers.SetViewValue(m_BaseDuration, baseDurationValue);

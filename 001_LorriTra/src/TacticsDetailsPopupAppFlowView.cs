@@ -127,7 +127,7 @@ namespace LorriTra
 			}
 			
 			UpdateEffectList(matchTacticCardClass, ref m_MyEffectList, MatchPlayerTarget.Self);
-			UpdateEffectList(matchTacticCardClass, ref m_OpponentEffectList, MatchPlayerTarget.Opponent);
+			UpdateEffectList(matchTacticCardClass, ref m_OpponentEffectList, MatchPlayerTarget.Other);
 			
 			return true;
 		}

@@ -127,17 +127,17 @@ namespace LorriTra
                 {
                     // Only the section matching the class's trainingEffectDisplay is shown. The
                     // progress bars belong to the level preview.
-                    if (m_CurrentProgressBar) global::Util.SetGameObjectActive(m_CurrentProgressBar.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.LEVEL);
-                    if (m_NextProgressBar) global::Util.SetGameObjectActive(m_NextProgressBar.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.LEVEL);
+                    if (m_CurrentProgressBar) global::Util.SetGameObjectActive(m_CurrentProgressBar.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.TennisLevel);
+                    if (m_NextProgressBar) global::Util.SetGameObjectActive(m_NextProgressBar.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.TennisLevel);
 
-                    if (m_TennisLevelTransform) global::Util.SetGameObjectActive(m_TennisLevelTransform.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.LEVEL);
-                    if (m_TrainingSlotsTransform) global::Util.SetGameObjectActive(m_TrainingSlotsTransform.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.TRAINING_SLOT);
-                    if (m_EnergyGainTransform) global::Util.SetGameObjectActive(m_EnergyGainTransform.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.ENERGY_GAIN);
-                    if (m_EnergyLossTransform) global::Util.SetGameObjectActive(m_EnergyLossTransform.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.ENERGY_LOSS);
+                    if (m_TennisLevelTransform) global::Util.SetGameObjectActive(m_TennisLevelTransform.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.TennisLevel);
+                    if (m_TrainingSlotsTransform) global::Util.SetGameObjectActive(m_TrainingSlotsTransform.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.TrainingSlots);
+                    if (m_EnergyGainTransform) global::Util.SetGameObjectActive(m_EnergyGainTransform.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.EnergyGain);
+                    if (m_EnergyLossTransform) global::Util.SetGameObjectActive(m_EnergyLossTransform.gameObject, trainingclass.trainingEffectDisplay == DataModel.TrainingEffectDisplay.EnergyLoss);
 
                     switch (trainingclass.trainingEffectDisplay)
                     {
-                        case DataModel.TrainingEffectDisplay.LEVEL:
+                        case DataModel.TrainingEffectDisplay.TennisLevel:
                             //NEW TENNIS LEVEL SYSTEM
                             float currentTennisLevel = PlayerHelpers.GetTennisLevel();
                             // The pooled list is released unused. The level delta is computed
@@ -179,7 +179,7 @@ namespace LorriTra
                             UpdateFormat(m_TennisLevelValueDelta, "+" + format);
 
                             break;
-                    case DataModel.TrainingEffectDisplay.TRAINING_SLOT:
+                    case DataModel.TrainingEffectDisplay.TrainingSlots:
                             int currentCapacity = player.inventory.trainingQueueCapacity;
                             int updatedCapacity = currentCapacity + trainingclass.trainingSlotsDelta;
 
@@ -189,7 +189,7 @@ namespace LorriTra
 
                             break;
 
-                        case DataModel.TrainingEffectDisplay.ENERGY_GAIN:
+                        case DataModel.TrainingEffectDisplay.EnergyGain:
                             // The rates are rounded to 4 decimals before unit conversion, so
                             // per-hour values show the rounding error multiplied by 3600.
                             float currentEnergyGain = (float)Math.Round((double) player.inventory.GetEnergyGainRate(SkillContext.Training), 4);
@@ -211,7 +211,7 @@ namespace LorriTra
                             UIHelpers.SetViewValue(m_EnergyGainRateValueDelta, updatedEnergyGain - currentEnergyGain);
                             break;
                         
-                        case DataModel.TrainingEffectDisplay.ENERGY_LOSS:
+                        case DataModel.TrainingEffectDisplay.EnergyLoss:
                             float currentEnergyLoss = (float)Math.Round((double) player.inventory.GetEnergyLossDeltaNoUnlimited(SkillContext.Training), 4);
                             
                             // Unlike energy gain, the loss rates are shown without unit

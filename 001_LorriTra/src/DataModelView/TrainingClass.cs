@@ -282,7 +282,7 @@ namespace LorriTra.DataModelView
 
 		public TrainingEffectDisplay	trainingEffectDisplay
 		{
-			get { return IsValid() ? m_Source.trainingEffectDisplay : TrainingEffectDisplay.PlayerSkills; }
+			get { return IsValid() ? m_Source.trainingEffectDisplay : TrainingEffectDisplay.TennisLevel; }
 		}
 
 		#endregion

@@ -215,8 +215,8 @@ namespace LorriTra.Tennis
             NumberTable report,
             float cachedTennisLevelGameSimulatedPlayer0 = -1f,
             float cachedTennisLevelGameSimulatedPlayer1 = -1f,
-            LorriTra.DataModel.NPCWinTag tag0 = LorriTra.DataModel.NPCWinTag.None,
-            LorriTra.DataModel.NPCWinTag tag1 = LorriTra.DataModel.NPCWinTag.None)
+            LorriTra.DataModel.NPCWinTag tag0 = LorriTra.DataModel.NPCWinTag.NoNPCWinTag,
+            LorriTra.DataModel.NPCWinTag tag1 = LorriTra.DataModel.NPCWinTag.NoNPCWinTag)
         {
             playerTennisLevel.Clear();
 

@@ -35,8 +35,8 @@ namespace LorriTra.Tennis
             ref MatchLog lastMatchLog, List<EventLog> eventLogs, EventSimulator eventSimulator,
             float cachedTennisLevelGameSimulatedPlayer0 = -1f,
             float cachedTennisLevelGameSimulatedPlayer1 = -1f,
-            LorriTra.DataModel.NPCWinTag tag0 = LorriTra.DataModel.NPCWinTag.None,
-            LorriTra.DataModel.NPCWinTag tag1 = LorriTra.DataModel.NPCWinTag.None)
+            LorriTra.DataModel.NPCWinTag tag0 = LorriTra.DataModel.NPCWinTag.NoNPCWinTag,
+            LorriTra.DataModel.NPCWinTag tag1 = LorriTra.DataModel.NPCWinTag.NoNPCWinTag)
         {
             if (!lastMatchLog)
             {
@@ -89,12 +89,12 @@ namespace LorriTra.Tennis
                 var noTeamIndex = winningTeamIndex;
                 // noTeamIndex is the team that gets the match-winning set: a tagged player with
                 // the higher cached level. When it equals the winner nothing is changed.
-                if ((tag0 == LorriTra.DataModel.NPCWinTag.Weak || tag0 == LorriTra.DataModel.NPCWinTag.Strong) &&
+                if ((tag0 == LorriTra.DataModel.NPCWinTag.Win_Against_Weaker || tag0 == LorriTra.DataModel.NPCWinTag.StraightsetWin_Against_Weaker) &&
                     cachedTennisLevelGameSimulatedPlayer0 > cachedTennisLevelGameSimulatedPlayer1)
                 {
                     noTeamIndex = 0;
                 }
-                else if ((tag1 == LorriTra.DataModel.NPCWinTag.Weak || tag1 == LorriTra.DataModel.NPCWinTag.Strong) &&
+                else if ((tag1 == LorriTra.DataModel.NPCWinTag.Win_Against_Weaker || tag1 == LorriTra.DataModel.NPCWinTag.StraightsetWin_Against_Weaker) &&
                      cachedTennisLevelGameSimulatedPlayer1 > cachedTennisLevelGameSimulatedPlayer0)
                 {
                     noTeamIndex = 1;

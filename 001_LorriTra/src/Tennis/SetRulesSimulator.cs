@@ -32,7 +32,7 @@ namespace LorriTra.Tennis
 		/// \remark Some rules may override the natural going of the simulations, such has forcing a set to win while it shouldn't, hence some artificial events may be introduced in <see cref="outEventLogs"/>
 		public static void ApplySetRules(ref MatchSimulator.State state, TennisRules rules, GameLog lastGameLog, ref SetLog lastSetLog, List<EventLog> eventLogs, List<EventLog> outEventLogs, EventSimulator eventSimulator, 
 		                                 float cachedTennisLevelGameSimulatedPlayer0 = -1f, float cachedTennisLevelGameSimulatedPlayer1 = -1f, 
-		                                 NPCWinTag tag0 = NPCWinTag.DoNothing, NPCWinTag tag1 = NPCWinTag.DoNothing)
+		                                 NPCWinTag tag0 = NPCWinTag.NoNPCWinTag, NPCWinTag tag1 = NPCWinTag.NoNPCWinTag)
 		{
 			if(!lastSetLog)
 			{
@@ -87,11 +87,11 @@ namespace LorriTra.Tennis
 
 				// Player 0's force tag is checked first; player 1's is used only when player 0's
 				// does not apply.
-				if (tag0 == NPCWinTag.ForceWinIfWinPercentHigher && cachedTennisLevelGameSimulatedPlayer0 > cachedTennisLevelGameSimulatedPlayer1)
+				if (tag0 == NPCWinTag.StraightsetWin_Against_Weaker && cachedTennisLevelGameSimulatedPlayer0 > cachedTennisLevelGameSimulatedPlayer1)
 				{
 					chosenWinnerTeamId = 0;
 				}
-				else if (tag1 == NPCWinTag.ForceWinIfWinPercentHigher && cachedTennisLevelGameSimulatedPlayer1 > cachedTennisLevelGameSimulatedPlayer0)
+				else if (tag1 == NPCWinTag.StraightsetWin_Against_Weaker && cachedTennisLevelGameSimulatedPlayer1 > cachedTennisLevelGameSimulatedPlayer0)
 				{
 					chosenWinnerTeamId = 1;
 				}
