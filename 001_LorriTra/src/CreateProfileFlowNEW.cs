@@ -104,7 +104,7 @@ public class CreateProfileFlowNEW : SimplePrefabAppFlow<bool, CreateProfileFlowV
                     if (PersistentData.Instance.FTUENewCareerInProgress)
                     {
                         AppAnalytics.PlayerRetired(AppAnalytics.ScreenName.NewCareerFtue.ToString(), PersistentData.Instance.EndOfCareerRequestedStatus.ToString());
-                        Game.currentGameState.currentNTUEStep = DataModel.GameState.NTUECheckPoint.FTUENewCareerPostStep;
+                        Game.currentGameState.currentNTUEStep = DataModel.GameState.NTUECheckPoint.PlayerCreated;
                         Router.DispatchTo(new Request("/home/newcareerftue/post"), true);
                     }
                     else

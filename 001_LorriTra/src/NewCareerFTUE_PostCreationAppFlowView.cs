@@ -182,7 +182,7 @@ namespace LorriTra
                 }
 
                 PersistentData.Instance.TweetOldPlayerWelcomeToDisplay = Game.currentGameState.currentCareer > 1; //tweet only if there was at least one previous career
-                Game.currentGameState.currentNTUEStep = DataModel.GameState.NTUECheckPoint.CareerCreationFinished;
+                Game.currentGameState.currentNTUEStep = DataModel.GameState.NTUECheckPoint.NoNTUE;
                 LeaderBoardManager.Instance.UpdateCachedTopSeedpoints();
                 Game.SaveGameState();
                 Router.DispatchTo(new _Router.Request("/home"), true);

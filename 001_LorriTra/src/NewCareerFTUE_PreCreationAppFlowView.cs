@@ -94,7 +94,7 @@ namespace LorriTra
 
             // The checkpoint is saved right away, so the career-creation step is on record in the
             // saved game state.
-            Game.currentGameState.currentNTUEStep = GameState.NTUECheckPoint.CareerCreation;
+            Game.currentGameState.currentNTUEStep = GameState.NTUECheckPoint.NTUEBegan;
             Game.SaveGameState();
         }
 

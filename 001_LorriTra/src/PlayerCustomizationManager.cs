@@ -141,11 +141,11 @@ namespace LorriTra
             {
                 // on check qu'il est dispo : pour un slot, 2 item dispoo minimum est nécessaire pour afficher le slot dans la col de gauche
                 bool available = false;
-                if (bodyPart.itemState == BodyItemState.STATE_ALWAYS_AVAILABLE)
+                if (bodyPart.itemState == BodyItemState.IS_UNLOCK)
                 {
                     available = true;
                 }
-                else if (bodyPart.itemState == BodyItemState.STATE_AVAILABLE_ON_CONDITION && IsItemUnlocked(bodyPart.playerPortraitId))
+                else if (bodyPart.itemState == BodyItemState.IS_LOCK && IsItemUnlocked(bodyPart.playerPortraitId))
                 {
                     available = true;
                 }
@@ -506,8 +506,8 @@ namespace LorriTra
                     m_ActualParts[(int)first.playerPortraitSlot - 1] = m_ListNamesSpritesBySlotColorShape[(int)first.playerPortraitSlot][randomColorIndex][Random.Range(0, m_ListNamesSpritesBySlotColorShape[(int)first.playerPortraitSlot][randomColorIndex].Count)];
 
 
-                    bool available = m_ActualParts[(int)first.playerPortraitSlot - 1].itemState == BodyItemState.STATE_ALWAYS_AVAILABLE
-                        || (m_ActualParts[(int)first.playerPortraitSlot - 1].itemState == BodyItemState.STATE_AVAILABLE_ON_CONDITION && IsItemUnlocked(m_ActualParts[(int)first.playerPortraitSlot - 1].playerPortraitId));
+                    bool available = m_ActualParts[(int)first.playerPortraitSlot - 1].itemState == BodyItemState.IS_UNLOCK
+                        || (m_ActualParts[(int)first.playerPortraitSlot - 1].itemState == BodyItemState.IS_LOCK && IsItemUnlocked(m_ActualParts[(int)first.playerPortraitSlot - 1].playerPortraitId));
 
                     if (m_ActualParts[(int)first.playerPortraitSlot - 1].playerPortraitSlot != SlotPortrait.General && available)
                     {
@@ -1041,14 +1041,14 @@ namespace LorriTra
                 PlayerBodyPart element = configurationObject.definitions[i];
 
                 // Do not show always not available
-                if (element.itemState == BodyItemState.STATE_NOT_AVAILABLE)
+                if (element.itemState == BodyItemState.IS_HIDE)
                 {
                     continue;
                 }
 
                 // only add value if this is available
                 bool mustBeAdded = true;
-                if (element.itemState == BodyItemState.STATE_AVAILABLE_ON_CONDITION)
+                if (element.itemState == BodyItemState.IS_LOCK)
                 {
                     mustBeAdded = IsItemUnlocked(element.playerPortraitId);
                 }
@@ -1065,7 +1065,7 @@ namespace LorriTra
                     m_ListNamesSpritesBySlotColorShape[(int)element.playerPortraitSlot][(int)element.playerPortraitColor][element.playerPortraitShape] = element;
 
                     // If default, I select it very simply for now
-                    if (element.isDefault == DefaultEntryPortrait.IS_DEFAULT)
+                    if (element.isDefault == DefaultEntryPortrait.ISDEFAULT)
                     {
                         m_ActualParts.Add(configurationObject.definitions[i]);
                     }
@@ -1230,7 +1230,7 @@ namespace LorriTra
         {
             foreach (PlayerBodyPart part in actualParts)
             {
-                if (part.isDefault == DefaultEntryPortrait.IS_NOT_DEFAULT)
+                if (part.isDefault == DefaultEntryPortrait.OTHER)
                 {
                     return false;
                 }
@@ -1405,7 +1405,7 @@ namespace LorriTra
                     foreach (PlayerBodyPart element in GameConfiguration.playerPortraitObject.definitions)
                     {
                         // Ok regarding the slot
-                        if (i + 1 == (int)element.playerPortraitSlot && element.isDefault == DefaultEntryPortrait.IS_DEFAULT)
+                        if (i + 1 == (int)element.playerPortraitSlot && element.isDefault == DefaultEntryPortrait.ISDEFAULT)
                         {
                             // For Color dependance, is there an item with the same color 
                             SlotPortrait slotDependance = GetSlotThatDecideTheColorForThisSlot(element.playerPortraitSlot);
@@ -1551,7 +1551,7 @@ namespace LorriTra
                 // Set by default
                 foreach (PlayerBodyPart element in GameConfiguration.playerPortraitObject.definitions)
                 {
-                    if (element.isDefault == DefaultEntryPortrait.IS_DEFAULT)
+                    if (element.isDefault == DefaultEntryPortrait.ISDEFAULT)
                     {
                         parts.Add(element);
                     }

@@ -3148,7 +3148,7 @@ namespace LorriTra
             {
                 foreach (PlayerBodyPart bodyPart in GameConfiguration.playerPortraitObject.definitions)
                 {
-                    if (bodyPart.isDefault == DefaultEntryPortrait.Yes && bodyPart.playerPortraitId.Contains("SKIN"))
+                    if (bodyPart.isDefault == DefaultEntryPortrait.ISDEFAULT && bodyPart.playerPortraitId.Contains("SKIN"))
                     {
                         skinId = bodyPart.playerPortraitId;
                         return skinId;

@@ -179,7 +179,7 @@ namespace LorriTra
 
                 foreach (PlayerBodyPart part in m_Definitions)
                 {
-                    if (part.isDefault == DefaultEntryPortrait.YES)
+                    if (part.isDefault == DefaultEntryPortrait.ISDEFAULT)
                     {
                         m_DefaultBodyPartList.Add(part);
                     }

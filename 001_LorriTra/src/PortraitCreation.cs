@@ -273,7 +273,7 @@ namespace LorriTra
                 List<PlayerBodyPart> defaultBodyParts = new List<PlayerBodyPart>();
                 foreach (var bodyPart in GameConfiguration.playerPortraitObject.definitions)
                 {
-                    if (bodyPart.isDefault == DefaultEntryPortrait.Default)
+                    if (bodyPart.isDefault == DefaultEntryPortrait.ISDEFAULT)
                     {
                         defaultBodyParts.Add(bodyPart);
                     }

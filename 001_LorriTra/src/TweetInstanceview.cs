@@ -125,13 +125,13 @@ public override void DoPerformUpdate()
 
                 List<PlayerBodyPart> finalValueData = new List<PlayerBodyPart>();
                 List<PlayerBodyPart> defaultData = new List<PlayerBodyPart>();
-                // Collects the "TotallyDefault" parts so that jersey-related slots can be swapped
+                // Collects the "ISDEFAULT" parts so that jersey-related slots can be swapped
                 // for them.
                 if (GameConfiguration.playerPortraitObject != null)
                 {
                     foreach(PlayerBodyPart bp in GameConfiguration.playerPortraitObject.definitions)
 					{
-                        if (bp.isDefault == DefaultEntryPortrait.TotallyDefault)
+                        if (bp.isDefault == DefaultEntryPortrait.ISDEFAULT)
 						{
                             defaultData.Add(bp);
 						}

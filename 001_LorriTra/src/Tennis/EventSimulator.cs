@@ -16,8 +16,8 @@ namespace LorriTra.Tennis
         {
             { ServiceResult.Ace, EventLog.EventType.Ace},
             { ServiceResult.DoubleFault, EventLog.EventType.DoubleFault},
-            { ServiceResult.Fault, EventLog.EventType.Fault},
-            { ServiceResult.LetCord, EventLog.EventType.Fault }
+            { ServiceResult.Fault, EventLog.EventType.ClassicRally},
+            { ServiceResult.LetCord, EventLog.EventType.ClassicRally }
         };
         #endregion
 
@@ -50,14 +50,14 @@ namespace LorriTra.Tennis
                 }
                 result.Add(exchangeEvent);
             }
-            EventLog endPointEvent = CreateEvent(EventLog.EventType.EndOfPoint, null);
+            EventLog endPointEvent = CreateEvent(EventLog.EventType.PauseBetweenPoints, null);
             result.Add(endPointEvent);
             return result;
         }
 
         public EventLog CreateChangeSideEvent()
         {
-            EventLog result = CreateEvent(EventLog.EventType.ChangeSideInAnimation, null);
+            EventLog result = CreateEvent(EventLog.EventType.ChangeSide, null);
             return result;
         }
 

@@ -414,7 +414,7 @@ namespace LorriTra.Tennis
 
                 //Apply to both players between both level for this game point
                 TennisLevelModifier tennisLevelModifier;
-                if (matchGameplayConfiguration.TryGetTennisLevelModifier(TennisLevelModifierContext.GamePoint, tennisLevelGapPercentage, out tennisLevelModifier))
+                if (matchGameplayConfiguration.TryGetTennisLevelModifier(TennisLevelModifierContext.GAMEPOINT, tennisLevelGapPercentage, out tennisLevelModifier))
                 {
                     // Every skill gets the same offset and scale, so the whole level moves
                     // together.

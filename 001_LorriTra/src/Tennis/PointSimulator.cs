@@ -141,7 +141,7 @@ namespace LorriTra.Tennis
 
 				// On a failed lookup the modifier stays null; the rally then logs an error and
 				// keeps the raw contextual weights.
-				if (!matchGameplayConfiguration.TryGetTennisLevelModifier(TennisLevelModifierContext.Point, ratio, out tennisLevelModifier))
+				if (!matchGameplayConfiguration.TryGetTennisLevelModifier(TennisLevelModifierContext.CONSTANT, ratio, out tennisLevelModifier))
 				{
 					UnityEngine.Debug.LogError("Cant find modifier " + ratio + " " + tennisLevelModifier);
 				}
