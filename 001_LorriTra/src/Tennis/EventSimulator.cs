@@ -35,7 +35,7 @@ namespace LorriTra.Tennis
 
         #region Public Methods
         /// <summary>
-        /// Always ends with an EndOfPoint event, even when no serve event is added. A positive FTUE
+        /// Always ends with a PauseBetweenPoints event, even when no serve event is added. A positive FTUE
         /// duration replaces only the serve event's random duration.
         /// </summary>
         public List<EventLog> SimulatePointEvent(PointLog pointLog, FTUEMatchScriptStep FTUEStep = null)
