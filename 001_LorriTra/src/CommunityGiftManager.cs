@@ -160,7 +160,7 @@ namespace LorriTra
             List<CommunityGift> checkCommunityGift = GetAllActiveGifts(requestedCommunityGiftType, false);
 
             if (checkCommunityGift.Count > 0) {
-                if (iconContext == CommunityIconContext.Popup) {
+                if (iconContext == CommunityIconContext.CommunityGiftPopup) {
                     return checkCommunityGift[0].communityIconPopUp;
                 }
                 if (iconContext == CommunityIconContext.StaffAndTraining) {

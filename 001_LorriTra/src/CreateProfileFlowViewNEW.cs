@@ -294,7 +294,7 @@ namespace LorriTra
 				m_ConfirmationBackHand.text = I18N.GetFormat("ID_FTUE_CREATE_PLAYER_TWO_HANDED");
 			}
 
-			if(tOwner.playerProfile.personal.mainHand == PlayerProfile.PersonalInformation.MainHand.Right)
+			if(tOwner.playerProfile.personal.mainHand == PlayerProfile.PersonalInformation.MainHand.RightHanded)
 			{
 				if(!m_ConfirmationMainHandRightImage.enabled)
 					m_ConfirmationMainHandRightImage.enabled = true;

@@ -202,7 +202,7 @@ namespace LorriTra {
 				SetLog setLog = match.matchLog.setLogs[setIndex];
 				for (int gameIndex = 0; gameIndex < setLog.gameLogs.Count; gameIndex++) {
 					GameLog gameLog = setLog.gameLogs[gameIndex];
-					if (gameLog.gameType == GameLog.GameType.TIEBREAK) {
+					if (gameLog.gameType == GameLog.GameType.TieBreak) {
 						// A set counts once per tie-break game, so the same set number may repeat.
 						list.Add(setIndex + 1);//c'est le setIndex +1 qui donne le tieBreak
 					}

@@ -270,7 +270,7 @@ namespace LorriTra
 			height = 179;
 			weight = 67;
 			backHand = PlayerProfile.PersonalInformation.BackHand.Left;
-			mainHand = PlayerProfile.PersonalInformation.MainHand.Left;
+			mainHand = PlayerProfile.PersonalInformation.MainHand.LeftHanded;
 			portraitSpriteId = "ID_PLAYER_PORTRAIT_2";
 			potential = 580;
 			playStyle = "id_AgressiveBaseliner";

@@ -1153,7 +1153,7 @@ namespace LorriTra
 
         public bool GoogleSignedIn;
         public DorrobexCloudPopupState CloudPopUpCurrentState = DorrobexCloudPopupState.Resolved;
-        public CloudPlatform LastCloudPlatform = CloudPlatform.Null;
+        public CloudPlatform LastCloudPlatform = CloudPlatform.Total;
         public bool MustCheckFacebookCloud = false;
 
         public bool IsCloudSaveOlder(CloudPlatform cloudPlatform)

@@ -348,9 +348,9 @@ namespace LorriTra
 
 			int tacticSlotIndex = draggableSlotView.value != null ? draggableSlotView.value.slotIndex : 0;
 
-			// Normal means the equip would be accepted and Error means it would be refused.
+			// Valid means the equip would be accepted and Forbidden means it would be refused.
 			// Nothing is equipped until the drop.
-			tacticSlotDropZoneComponent.value = profile.inventory.CanEquipTacticAt(tacticSlotIndex, selectedTactic.tacticClass) ? TacticSlotDropZoneStateState.Normal : TacticSlotDropZoneStateState.Error;
+			tacticSlotDropZoneComponent.value = profile.inventory.CanEquipTacticAt(tacticSlotIndex, selectedTactic.tacticClass) ? TacticSlotDropZoneStateState.Valid : TacticSlotDropZoneStateState.Forbidden;
 		}
 
 		private void OnDrag(EventTrigger eventTrigger, BaseEventData eventData)

@@ -238,8 +238,8 @@ namespace LorriTra {
             // Turns the hover highlight to accept or reject, using the same slot rule the
             // inventory would apply.
             var state = profile.inventory.CanEquipTacticAt(dropData, dragData.tacticClass)
-                ? TacticSlotDropZoneStateState.AcceptingDrop
-                : TacticSlotDropZoneStateState.RejectingDrop;
+                ? TacticSlotDropZoneStateState.Valid
+                : TacticSlotDropZoneStateState.Forbidden;
 
             source.value = state;
         }

@@ -16,7 +16,7 @@ namespace LorriTra
 
         protected override bool CanDo(DataModelView.CanSpeedUpTrainingResult canDo)
         {
-            return canDo.reasons == DataModelView.CanSpeedUpTrainingResult.Reason.None;
+            return canDo.reasons == default(DataModelView.CanSpeedUpTrainingResult.Reason);
         }
 
         protected override DataModelView.CanSpeedUpTrainingResult TryAcceptAction(DataModel.PlayerProfile playerProfile, DataModel.TrainingInstance trainingInstance)

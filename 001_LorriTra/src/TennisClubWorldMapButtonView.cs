@@ -182,8 +182,8 @@ namespace LorriTra
 
                         foreach (KeyValuePair<string, FriendInfoBase> friendInfoData in DorrobexServerManager.Instance.FriendsInfosBase)
                         {
-                            // A friend whose ClubAction is None counts as a collectable gift.
-                            if (friendInfoData.Value.ClubAction == PersistentData.TennisClubAction.None && PersistentData.Instance.IsTennisClubActionCooldownCompleted(friendInfoData.Value.FacebookId, friendInfoData.Value.ClubAction, ref timeLimitCol))
+                            // A friend whose ClubAction is Collect counts as a collectable gift.
+                            if (friendInfoData.Value.ClubAction == PersistentData.TennisClubAction.Collect && PersistentData.Instance.IsTennisClubActionCooldownCompleted(friendInfoData.Value.FacebookId, friendInfoData.Value.ClubAction, ref timeLimitCol))
                             {
                                 nbCollectAvail++;
                             }
