@@ -270,7 +270,7 @@ namespace LorriTra
 		/// </summary>
 		public void DisplayConfirmationPopup()
 		{
-			m_ConfirmationName.text = PlayerHelpers.GetFullName(tOwner.playerProfile.personal, tOwner.playerProfile.id.type == ProfileType.Bot);
+			m_ConfirmationName.text = PlayerHelpers.GetFullName(tOwner.playerProfile.personal, tOwner.playerProfile.id.type == ProfileType.NONPLAYABLE);
 			m_ConfirmationCountry.text = I18N.GetFormat("ID_COUNTRY_" + tOwner.playerProfile.personal.countryCode);
 			m_ConfirmationFlag.sprite = Sprites.GetSprite(tOwner.playerProfile.personal.countryCode);
 			if(tOwner.playerProfile.personal.backHand == PlayerProfile.PersonalInformation.BackHand.OneHanded)
@@ -294,7 +294,7 @@ namespace LorriTra
 				m_ConfirmationBackHand.text = I18N.GetFormat("ID_FTUE_CREATE_PLAYER_TWO_HANDED");
 			}
 
-			if(tOwner.playerProfile.personal.mainHand == PlayerProfile.PersonalInformation.MainHand.Right)
+			if(tOwner.playerProfile.personal.mainHand == PlayerProfile.PersonalInformation.MainHand.RightHanded)
 			{
 				if(!m_ConfirmationMainHandRightImage.enabled)
 					m_ConfirmationMainHandRightImage.enabled = true;

@@ -123,7 +123,7 @@ namespace LorriTra
 				id = new PlayerProfileId
 				{
 					id = selectedDefinition.id,
-					type = ProfileType.NPC
+					type = ProfileType.NONPLAYABLE
 				},
 				gameplay = new PlayerProfile.GameplayState
 				{
@@ -203,7 +203,7 @@ namespace LorriTra
 				id = new PlayerProfileId
 				{
 					id = newProfileId,
-					type = ProfileType.NPC
+					type = ProfileType.NONPLAYABLE
 				},
 				gameplay = new PlayerProfile.GameplayState
 				{
@@ -270,7 +270,7 @@ namespace LorriTra
 			height = 179;
 			weight = 67;
 			backHand = PlayerProfile.PersonalInformation.BackHand.OneHanded;
-			mainHand = PlayerProfile.PersonalInformation.MainHand.Left;
+			mainHand = PlayerProfile.PersonalInformation.MainHand.LeftHanded;
 			portraitSpriteId = "ID_PLAYER_PORTRAIT_2";
 			potential = 580;
 			playStyle = "id_AgressiveBaseliner";

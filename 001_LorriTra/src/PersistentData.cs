@@ -98,7 +98,7 @@ namespace LorriTra
 
             BackupLastDate = default(DateTime);
 
-            currentCondition = InterviewCondition.NONE;
+            currentCondition = default(InterviewCondition);
             m_sizeImage = 512;
 
             retiredProfilesIds = new List<string>();
@@ -1153,7 +1153,7 @@ namespace LorriTra
 
         public bool GoogleSignedIn;
         public DorrobexCloudPopupState CloudPopUpCurrentState = DorrobexCloudPopupState.None;
-        public CloudPlatform LastCloudPlatform = CloudPlatform.Null;
+        public CloudPlatform LastCloudPlatform = CloudPlatform.Total;
         public bool MustCheckFacebookCloud = false;
 
         public bool IsCloudSaveOlder(CloudPlatform cloudPlatform)

@@ -228,11 +228,11 @@ namespace LorriTra
 						int myPlayerIndex = -1;
 						int myTeamIndex = -1;
 
-						// Finds the first participant whose profile is SwissTennis; with none
+						// Finds the first participant whose profile is PLAYABLE; with none
 						// found, both indices stay -1 and victory is false.
 						for (int p = 0; p < m_TournamentMatch.participants.Count; p++)
 						{
-							if (m_TournamentMatch.participants[p] && m_TournamentMatch.participants[p].profileId && m_TournamentMatch.participants[p].profileId.type == ProfileType.SwissTennis)
+							if (m_TournamentMatch.participants[p] && m_TournamentMatch.participants[p].profileId && m_TournamentMatch.participants[p].profileId.type == ProfileType.PLAYABLE)
 							{
 								myPlayerIndex = p;
 								myTeamIndex = m_TournamentMatch.participants[p].teamId;
@@ -306,8 +306,8 @@ namespace LorriTra
 								opponentName = grindingOpponent.OpponentProfile.personal.fullName;
 								args.Add(opponentName);
 								
-								AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.LimeLanternGrindingMatchCount, args, false);
-								AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.LimeLanternCoachStudentPlayedGameTogetherMatchCount, 1);
+								AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayGrindingWithDifferentOpponents, args, false);
+								AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.PlayGrinding, 1);
 							}
 
 							// Achievements, event currency and Collect run only for an earning not
@@ -318,14 +318,14 @@ namespace LorriTra
 								PlayerProfile playerA = Game.currentGameState.playerProfileDB.GetPlayerProfile(m_TournamentMatch.participants[0].profileId);
 								PlayerProfile playerB = Game.currentGameState.playerProfileDB.GetPlayerProfile(m_TournamentMatch.participants[1].profileId);
 								// Assumes exactly two participants and that one of them is the
-								// local player; whichever is not SwissTennis is the opponent.
-								PlayerProfile opponentProfile = playerA.id.type != ProfileType.SwissTennis ? playerA : playerB;
+								// local player; whichever is not PLAYABLE is the opponent.
+								PlayerProfile opponentProfile = playerA.id.type != ProfileType.PLAYABLE ? playerA : playerB;
 
 								if (victory)
 								{
 									if (PlayerHelpers.CurrentMatchIsOfficialTournament())
 									{
-										AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.VictoryMatchesCount, 1);
+										AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinTournamentMatches, 1);
 									}
 
 									string currentMatchSurface = string.Empty;
@@ -355,17 +355,17 @@ namespace LorriTra
 									// victory achievements, and never get in-game event currency.
 									if (!PlayerHelpers.CurrentMatchIsEventTournament())
 									{
-										AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.VictoryMatchesCountOnSpecificSurface, new List<string>() { currentMatchSurface }, false);
+										AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.WinMatchesOnSurfaceType, new List<string>() { currentMatchSurface }, false);
 										if (currentMatchAgainstBetterOpponentThanPlayer)
 										{
-											AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.VictoryMatchesCountAgainstBetterOpponent, 1);
+											AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BeatHigherRankedPlayer, 1);
 										}
 									}
 								}
 
 								if (PlayerHelpers.CurrentMatchIsOfficialTournament())
 								{
-									AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.MatchesCount, new List<string>() { opponentProfile.id.id }, victory);
+									AchievementsManager.Instance.RefreshProgress(TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement, new List<string>() { opponentProfile.id.id }, victory);
 									PlayerHelpers.IncrementMatchPlayedForRecommendationEligibility();
 								}
 
@@ -473,7 +473,7 @@ namespace LorriTra
 			{
 				int winningPlayerIndex = m_TournamentMatch.matchLog.winningPlayerIndex;
 				PlayerProfileId winningPlayerProfileId = m_TournamentMatch.participants[winningPlayerIndex].profileId;
-				victory = winningPlayerProfileId.type == ProfileType.SwissTennis;
+				victory = winningPlayerProfileId.type == ProfileType.PLAYABLE;
 			}
 
 			string musicId = victory ? m_VictoryMusicId : m_DefeatMusicId;
@@ -558,7 +558,7 @@ namespace LorriTra
 			PlayerProfile playerB = Game.currentGameState.playerProfileDB.GetPlayerProfile(m_TournamentMatch.participants[1].profileId);
 			// A profile with no id is treated as the opponent, so player B is then shown as the
 			// local player.
-			bool isPlayerAOpponent = playerA.id ? playerA.id.type != ProfileType.SwissTennis : true;
+			bool isPlayerAOpponent = playerA.id ? playerA.id.type != ProfileType.PLAYABLE : true;
 
 			m_Instance.DisplayPlayer(playerA, isPlayerAOpponent);
 			m_Instance.DisplayPlayer(playerB, !isPlayerAOpponent);

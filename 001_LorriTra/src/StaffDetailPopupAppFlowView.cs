@@ -170,13 +170,12 @@ namespace LorriTra
 				{
 					switch (m_StaffInstance.status)
 					{
-						case DataModel.StaffInstance.Status.Available:
-						case DataModel.StaffInstance.Status.Declined:
-						case DataModel.StaffInstance.Status.Escaped:
+						case DataModel.StaffInstance.Status.Unavailable:
+						case DataModel.StaffInstance.Status.OffDuty:
 						default:
 							break;
 
-						case DataModel.StaffInstance.Status.Cooldown:
+						case DataModel.StaffInstance.Status.HiringInProcess:
 							triggerName = SelectTriggerHiring();
 							break;
 
@@ -227,13 +226,12 @@ namespace LorriTra
 					{
 						switch (m_StaffInstance.status)
 						{
-							case DataModel.StaffInstance.Status.Available:
-							case DataModel.StaffInstance.Status.Declined:
-							case DataModel.StaffInstance.Status.Escaped:
+							case DataModel.StaffInstance.Status.Unavailable:
+							case DataModel.StaffInstance.Status.OffDuty:
 							default:
 								break;
 
-							case DataModel.StaffInstance.Status.Cooldown:
+							case DataModel.StaffInstance.Status.HiringInProcess:
 								triggerName = SelectTriggerHiring();
 								break;
 
@@ -318,7 +316,7 @@ namespace LorriTra
 		/// </summary>
 		private string SelectTriggerHiring()
 		{
-			if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.Peon) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.StaffHiringNegociationCompleted, true))
+			if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(AdsUnitType.RVStaff) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.StaffHiringNegociationCompleted, true))
 			{
 				SetTextButtonTimeToReduce();
 				ShowProgressBarOrSpeedUpButton();
@@ -338,11 +336,11 @@ namespace LorriTra
 		/// </summary>
 		private void ShowProgressBarOrSpeedUpButton()
 		{
-			if(AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(AdsUnitType.Peon) == true)
+			if(AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(AdsUnitType.RVStaff) == true)
 			{
 				if(IronSourceManager.Instance.RewardVideoAvailable() == true)
 				{
-					m_AdsUnitLauncher.ShowButtonSpeedUp(AdsUnitType.Peon);
+					m_AdsUnitLauncher.ShowButtonSpeedUp(AdsUnitType.RVStaff);
 				}
 				else
 				{
@@ -352,7 +350,7 @@ namespace LorriTra
 			else
 			{
 				m_AdsUnitLauncher.ShowProgressBarForNextVideo();
-				m_AdsUnitLauncher.InitProgressBarAdsUnit(AdsUnitType.Peon);
+				m_AdsUnitLauncher.InitProgressBarAdsUnit(AdsUnitType.RVStaff);
 			}
 		}
 
@@ -383,7 +381,7 @@ namespace LorriTra
 
 			var timeRemaining = m_StaffInstanceView.GetRemainingTime();
 			var timeRemainingSeconds = (int)Math.Abs(timeRemaining.TotalSeconds);
-			return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(AdsUnitType.Peon, timeRemainingSeconds);
+			return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(AdsUnitType.RVStaff, timeRemainingSeconds);
 		}
 
 
@@ -423,7 +421,7 @@ namespace LorriTra
 		public void SpeedUpAdUnit()
 		{
 			//Miramos si el jugador puede acelerar con la ofera actual, si no mostramos la barra.
-			AdsUnitType adsUnitType = AdsUnitType.Peon;
+			AdsUnitType adsUnitType = AdsUnitType.RVStaff;
 			// This check is repeated at launch time because the allowance may have run out since
 			// the button was shown.
 			if (!AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(adsUnitType))
@@ -466,7 +464,7 @@ namespace LorriTra
 				GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnit);
 			}
 
-			AdsUnitType adsUnitType = AdsUnitType.Peon;
+			AdsUnitType adsUnitType = AdsUnitType.RVStaff;
 			// m_StaffInstanceView is read here before GetStaffInstanceView is called below, so it
 			// must already be cached by an earlier call.
 			var timeRemaining = m_StaffInstanceView.GetRemainingTime();
@@ -517,7 +515,7 @@ namespace LorriTra
 
 		public void SetTextButtonTimeToReduce()
 		{
-			AdsUnitType type = AdsUnitType.Peon;
+			AdsUnitType type = AdsUnitType.RVStaff;
 			m_StaffInstanceView = GetStaffInstanceView();
 			if (m_StaffInstanceView == null)
 			{

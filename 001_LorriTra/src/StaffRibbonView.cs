@@ -77,7 +77,7 @@ namespace LorriTra
             {
                 switch (value.status)
                 {
-                    case DataModel.StaffInstance.Status.HIRED:
+                    case DataModel.StaffInstance.Status.Hired:
                         // The warning shows once the weeks left drop to the class's warning
                         // threshold or below. Classes marked isFromInAppPurchase never show it.
                         if (value.simulatedWeekLeft <= staffClass.contractEndingWarningBeforeWeek
@@ -96,7 +96,7 @@ namespace LorriTra
                             m_GraphicDraggableClickable.raycastTarget = true;
                             animatorTriggerProperty = m_StaffHired_AnimatorTriggerProperty;
 
-                            if (staffClass._source.uniqueBonusType == DataModel.UniqueBonusCategory.UNAVAILABLE)
+                            if (staffClass._source.uniqueBonusType == DataModel.UniqueBonusCategory.NO_UNIQUE_BONUS)
                             {
                                 uniqueBonusAnimatorTriggerProperty = m_StaffHideUniqueBonus;
                             }
@@ -108,7 +108,7 @@ namespace LorriTra
 
                         break;
 
-                    case DataModel.StaffInstance.Status.HIRING_IN_PROGRESS:
+                    case DataModel.StaffInstance.Status.HiringInProcess:
                         m_GraphicDraggableClickable.raycastTarget = true;
                         // The button text without ads is the default. It changes only when a video
                         // can actually be offered.
@@ -118,13 +118,13 @@ namespace LorriTra
                         // speed-up is allowed, enough time is left, and the FTUE check passes.
                         if (
                             //Check if adsunit video button have to be shown
-                            AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.STAFF_FINALIZE) &&
+                            AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.RVStaff) &&
                             PlayerHasEnoughTimeRemaining() &&
                             //Feature unlock is necessary for first video(The rest of videos can't have this feature locked)
                             (PlayerHelpers.WasFtuePerformed(
                             DataModel.AppStatistics.FTUE.FTUEType.StaffHiringNegociationCompleted, true)))
                         {
-                            if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(DataModel.AdsUnitType.STAFF_FINALIZE))
+                            if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(DataModel.AdsUnitType.RVStaff))
                             {
                                 m_TextButtonCompleteHC.formatId = m_IDLocalizationWithAdsUnit;
                                 // Only show video alert
@@ -147,9 +147,8 @@ namespace LorriTra
                         }
                         break;
 
-                    case DataModel.StaffInstance.Status.FIRED:
-                    case DataModel.StaffInstance.Status.DESTROYED:
-                    case DataModel.StaffInstance.Status.AVAILABLE:
+                    case DataModel.StaffInstance.Status.OffDuty:
+                    case DataModel.StaffInstance.Status.Unavailable:
                     default:
                         // Statuses other than hired or hiring cannot be clicked or dragged.
                         m_GraphicDraggableClickable.raycastTarget = false;
@@ -198,11 +197,11 @@ namespace LorriTra
 
             // The ad button is shown only after the animator state is chosen. If no rewarded video
             // is ready, the loading button appears instead.
-            if (value && value.status == DataModel.StaffInstance.Status.HIRING_IN_PROGRESS && animatorTriggerProperty == m_StaffHiringInProcessWithAdUnit_AnimatorTriggerProperty)
+            if (value && value.status == DataModel.StaffInstance.Status.HiringInProcess && animatorTriggerProperty == m_StaffHiringInProcessWithAdUnit_AnimatorTriggerProperty)
             {
                 if (IronSourceManager.Instance.RewardVideoAvailable() == true)
                 {
-                    StartCoroutine(m_AdsUnitLauncher.ShowButtonSpeedUpDelayedOneFrame(DataModel.AdsUnitType.STAFF_FINALIZE));
+                    StartCoroutine(m_AdsUnitLauncher.ShowButtonSpeedUpDelayedOneFrame(DataModel.AdsUnitType.RVStaff));
                 }
                 else
                 {
@@ -240,7 +239,7 @@ namespace LorriTra
             // were time still remaining.
             int remainingSeconds = (int)(Math.Abs(remainingTime.TotalSeconds));
 
-            return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(DataModel.AdsUnitType.STAFF_FINALIZE, remainingSeconds);
+            return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(DataModel.AdsUnitType.RVStaff, remainingSeconds);
         }
         //------------------------------------------------------------------------------
     }

@@ -242,7 +242,7 @@ namespace LorriTra
 				{
 					// The speed-up button needs a ready ad timer, enough remaining time, and the
 					// training-completed tutorial step done.
-					if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.Training) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.TrainingCompleted, true))
+					if (AdsUnitTimerManager.Instance.PlayerCanSpeedUp(DataModel.AdsUnitType.RVTraining) && PlayerHasEnoughTimeRemaining() && PlayerHelpers.WasFtuePerformed(FTUE.FTUEType.TrainingCompleted, true))
 					{
 						SetTextButtonTimeToReduce();
 
@@ -355,7 +355,7 @@ namespace LorriTra
 
 			// When refreshCommunityOfferAndClear is false (cache-updated path), the offer is read
 			// without refreshing or clearing it.
-			float priceReduction = CommunityGiftManager.Instance.GetPriceReductionBonus(CommunityGift.CommunityGiftType.SOFT_COST, StaffCategory.NONE, startableTrainingClass.category, refreshCommunityOfferAndClear);
+			float priceReduction = CommunityGiftManager.Instance.GetPriceReductionBonus(CommunityGift.CommunityGiftType.TrainingScPriceReduction, StaffCategory.NONE, startableTrainingClass.category, refreshCommunityOfferAndClear);
 			// The discount is a fraction. For example, a cost of 250 with a reduction of 0.2 gives
 			// Round(200) = 200.
 			int softCurrencyCostValueWithReduction = global::Util.Round(startableTrainingClass.softCurrencyCost * (1f - priceReduction));
@@ -372,7 +372,7 @@ namespace LorriTra
 					// price above has already used the fraction.
 					priceReduction = Mathf.Clamp(priceReduction * 100, 0, 100);
 
-					var iconLocalization = CommunityGiftManager.Instance.GetSpriteInfo(LorriTra.DataModel.CommunityGift.CommunityGiftType.SOFT_COST, CommunityIconContext.StaffAndTraining);
+					var iconLocalization = CommunityGiftManager.Instance.GetSpriteInfo(LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingScPriceReduction, CommunityIconContext.StaffAndTraining);
 
 					Sprite communitySprite = iconLocalization != null ? Sprites.GetSprite(iconLocalization) : null;
 
@@ -580,7 +580,7 @@ namespace LorriTra
 			// The absolute value keeps an overdue, negative time as a positive count of seconds.
 			var timeRemaining = (Int32)Math.Abs(timeLeft.TotalSeconds);
 			
-			return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(DataModel.AdsUnitType.Training, timeRemaining);
+			return AdsUnitTimerManager.Instance.PlayerHasEnoughTimeRemaining(DataModel.AdsUnitType.RVTraining, timeRemaining);
 		}
 
 
@@ -602,17 +602,17 @@ namespace LorriTra
 		{
 			// Once the ad cooldown has passed, the button shows speed-up or loading depending on
 			// whether a video is available. Otherwise it shows the cooldown progress bar.
-			if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(DataModel.AdsUnitType.Training))
+			if (AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(DataModel.AdsUnitType.RVTraining))
 			{
 				if (IronSourceManager.Instance.RewardVideoAvailable())
-					m_AdsUnitLauncher.ShowButtonSpeedUp(DataModel.AdsUnitType.Training);
+					m_AdsUnitLauncher.ShowButtonSpeedUp(DataModel.AdsUnitType.RVTraining);
 				else
 					m_AdsUnitLauncher.ShowButtonRVLoading();
 			}
 			else
 			{
-				m_AdsUnitLauncher.ShowButtonSpeedUp(DataModel.AdsUnitType.Training);
-				m_AdsUnitLauncher.InitProgressBarAdsUnit(DataModel.AdsUnitType.Training);
+				m_AdsUnitLauncher.ShowButtonSpeedUp(DataModel.AdsUnitType.RVTraining);
+				m_AdsUnitLauncher.InitProgressBarAdsUnit(DataModel.AdsUnitType.RVTraining);
 				m_AdsUnitLauncher.ShowProgressBarForNextVideo();
 			}
 
@@ -635,12 +635,12 @@ namespace LorriTra
 
 			animator.SetTrigger(m_InProgressWithSpeedUpButton_AnimatorTriggerProperty);
 
-			var type = DataModel.AdsUnitType.Training;
+			var type = DataModel.AdsUnitType.RVTraining;
 
 			if (!AdsUnitTimerManager.Instance.PlayerCanSeeNextVideoOfThisType(type))
 			{
 				m_AdsUnitLauncher.ShowProgressBarForNextVideo();
-				m_AdsUnitLauncher.InitProgressBarAdsUnit(DataModel.AdsUnitType.Training);
+				m_AdsUnitLauncher.InitProgressBarAdsUnit(DataModel.AdsUnitType.RVTraining);
 				return;
 			}
 
@@ -667,7 +667,7 @@ namespace LorriTra
 				GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnit);
 			}
 
-			var type = DataModel.AdsUnitType.Training;
+			var type = DataModel.AdsUnitType.RVTraining;
 			var view = GetTrainingInstanceView();
 			// The skip amount is based on the time left when the reward arrives, not when the
 			// video started.
@@ -696,7 +696,7 @@ namespace LorriTra
 		//-------------------------------------------------------------------------------------------------------
 		public void SetTextButtonTimeToReduce()
 		{
-			var type = DataModel.AdsUnitType.Training;
+			var type = DataModel.AdsUnitType.RVTraining;
 			var view = GetTrainingInstanceView();
 			var timetoSustract = GetTimeToSubstractInSecond(view.GetRemainingTime(), type);
 

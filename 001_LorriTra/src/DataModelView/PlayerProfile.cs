@@ -1191,7 +1191,7 @@ namespace LorriTra.DataModelView
 			    {
 			        switch (definition.effectType)
 			        {
-			            case LorriTra.DataModel.EffectTypes.PURCHASE_STAFF_UNLOCK: 
+			            case LorriTra.DataModel.EffectTypes.SPECIAL_COACH: 
 			            {
 			                StaffInstance statef = m_OwnedStaff.Find(x => x.staffClass.staffClassId == definition.effectStringValue1);
 			                if (statef != null)
@@ -1231,7 +1231,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_CHEST_UNLOCK
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.UNLIMITED_CHESTS
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& !string.IsNullOrEmpty(definition.effectStringValue1))
 						{
@@ -1258,7 +1258,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.SPORT_AGENT
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue1 > 0)
 						{
@@ -1285,7 +1285,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.SPORT_AGENT
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue1 > 0)
 						{
@@ -1314,7 +1314,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.SPORT_AGENT
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue2 > 0)
 						{
@@ -1340,7 +1340,7 @@ namespace LorriTra.DataModelView
 					var definition = BankManager.Instance.GetBankPurchaseDefinition(productId);
 					if (definition != null)
 					{
-						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
+						if (definition.effectType == LorriTra.DataModel.EffectTypes.SPORT_AGENT
 							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue2 > 0)
 						{
@@ -1379,7 +1379,7 @@ namespace LorriTra.DataModelView
 
 					// Add the missing loot pieces from the configuration, this is part of the save
 					if(GameConfiguration.lootPiecesConfigurationObject != null
-						&& _source.id.type == LorriTra.DataModel.ProfileType.User
+						&& _source.id.type == LorriTra.DataModel.ProfileType.PLAYABLE
 						)
 					{
 						foreach(LorriTra.DataModel.LootPiecesConfiguration definition in GameConfiguration.lootPiecesConfigurationObject.definitions)
@@ -1721,7 +1721,7 @@ namespace LorriTra.DataModelView
 				SkillContext skillContext,
 				List<TrainingClass> additionalTrainingClasses)
 			{
-				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)
+				if(m_Source.id.type == LorriTra.DataModel.ProfileType.PLAYABLE)
 				{
 					float energyRegenFactor = GetSkill(
 						LorriTra.DataModel.SkillType.Recovery,
@@ -1744,7 +1744,7 @@ namespace LorriTra.DataModelView
 				List<TrainingClass> additionalTrainingClasses)
 			{
 
-				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)
+				if(m_Source.id.type == LorriTra.DataModel.ProfileType.PLAYABLE)
 				{
 					// No energy is lost while unlimited matches remain.
 					// GetEnergyLossDeltaNoUnlimited ignores this, so it can preview the normal
@@ -1788,7 +1788,7 @@ namespace LorriTra.DataModelView
 				List<TrainingClass> additionalTrainingClasses)
 			{
 
-				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)
+				if(m_Source.id.type == LorriTra.DataModel.ProfileType.PLAYABLE)
 				{
 
 					float gndgEnergyUsageByLevel = 1f;
@@ -1825,7 +1825,7 @@ namespace LorriTra.DataModelView
 				LorriTra.DataModel.PlayerProfile playerProfile,
 				EconomicsConfigurationObject economicsConfigurationObject)
 			{
-				if(playerProfile.id.type == LorriTra.DataModel.ProfileType.User)
+				if(playerProfile.id.type == LorriTra.DataModel.ProfileType.PLAYABLE)
 				{
 					if(playerProfile.gameplay.unlimitedEnergyMatches > 0)
 					{
@@ -1861,7 +1861,7 @@ namespace LorriTra.DataModelView
 					skillResult = skillResult * gndgEnergyUsageByLevel;
 
                     // Apply unique bonus
-                    float uniqueBonusFactor = 1f - (UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.CR) / 100f);
+                    float uniqueBonusFactor = 1f - (UniqueBonusManager.Instance.GetTotalValueForUniqueBonus(DataModel.UniqueBonusCategory.ENERGY_LOSE_MATCHES) / 100f);
                     if( uniqueBonusFactor < 0f ) uniqueBonusFactor = 0f;
                     skillResult = skillResult * uniqueBonusFactor;
 
@@ -1942,7 +1942,7 @@ namespace LorriTra.DataModelView
 				}
 				else
 				{
-					reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireSCDiscount, mStaffClass.category, LorriTra.DataModel.TrainingCategory.OTHER, refreshCommunityGiftAndClear);
+					reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.StaffHireScPriceReduction, mStaffClass.category, LorriTra.DataModel.TrainingCategory.Physical, refreshCommunityGiftAndClear);
 				}
 				int hireCostReducedPercent = Util.Round(reduction * 100);
 				// A reduction is a fraction: a cost of 1000 at 0.15 gives 850 and a display value
@@ -2171,7 +2171,7 @@ namespace LorriTra.DataModelView
 					mStaffInstance.SetAsHired();
 					mStaffInstance.SetJustUnlocked(true);
 
-					AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.StaffCount);
+					AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.AssembleFullStaffOfLevel);
 						
 	                mStaffInstance._source.justUnlockedPopup = true;
 
@@ -2486,7 +2486,7 @@ namespace LorriTra.DataModelView
 					
 					if((notifications & LorriTra.DataModel.StaffInstance.NotificationStatus.CloseToEnd) != 0)
 					{
-						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Owned, staffInstances);
+						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Hired, staffInstances);
 						for(int i=0;i<staffInstances.Count;i++)
 						{
 							if(staffInstances[i].IsNotificationSeen(
@@ -3037,9 +3037,9 @@ namespace LorriTra.DataModelView
 
 				foreach (StaffInstance staffInstance in m_OwnedStaff)
 				{
-					if (staffInstance.status == DataModel.StaffInstance.Status.Owned)
+					if (staffInstance.status == DataModel.StaffInstance.Status.Hired)
 					{
-						// Keeps the highest Owned level per category. The result counts categories
+						// Keeps the highest Hired level per category. The result counts categories
 						// whose best level is at least staffLevel, from 0 to 5.
 						staffCategoryMap[staffInstance.category] = Math.Max(staffCategoryMap[staffInstance.category], staffInstance.staffClass.level);
 					}
@@ -3068,7 +3068,7 @@ namespace LorriTra.DataModelView
 				foreach (StaffInstance staffInstance in m_OwnedStaff)
 				{
 					// When several staff share a category and level, the last one wins.
-					if (staffInstance.status == DataModel.StaffInstance.Status.Owned && staffInstance.staffClass.level == staffLevel)
+					if (staffInstance.status == DataModel.StaffInstance.Status.Hired && staffInstance.staffClass.level == staffLevel)
 					{
 						staffCategoryMap[staffInstance.category] = staffInstance;
 					}
@@ -3088,7 +3088,7 @@ namespace LorriTra.DataModelView
 
 				foreach (StaffInstance staffInstance in m_OwnedStaff)
 				{
-					if (staffInstance.status == DataModel.StaffInstance.Status.Owned && staffInstance.staffClass.level == staffLevel)
+					if (staffInstance.status == DataModel.StaffInstance.Status.Hired && staffInstance.staffClass.level == staffLevel)
 					{
 						staffCategoryMap[staffInstance.category]++;
 					}
@@ -4325,7 +4325,7 @@ namespace LorriTra.DataModelView
 					CanStartTrainingResult.StaffMemberRequirement failedStaffRequirement = new CanStartTrainingResult.StaffMemberRequirement(staffRequirement.category, staffRequirement.level);
 					failedStaffRequirements.Add(failedStaffRequirement);
 					
-					GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Owned, staffRequirement.category, staffsInstances);
+					GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Hired, staffRequirement.category, staffsInstances);
 					
 					int maxHiredStaffClassLevel = 0;
 					for (int j=0; j<staffsInstances.Count;j++)
@@ -4378,7 +4378,7 @@ namespace LorriTra.DataModelView
 				int softCurrencyCostAmount = (int)mTrainingClass.softCurrencyCost;
 				// The DOCTOR category is passed only to fill the signature. The training discount
 				// is looked up by training category.
-				float reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingSCDiscount, LorriTra.DataModel.StaffCategory.DOCTOR, mTrainingClass.category, refreshCommunityGiftAndClear);
+				float reduction = CommunityGiftManager.Instance.GetPriceReductionBonus(LorriTra.DataModel.CommunityGift.CommunityGiftType.TrainingScPriceReduction, LorriTra.DataModel.StaffCategory.DOCTOR, mTrainingClass.category, refreshCommunityGiftAndClear);
 				int softCurrencyCostReducedPercent = Util.Round(reduction * 100);
 				// With the same rounding as hiring: a cost of 500 with a reduction of 0.2 gives
 				// 400.
@@ -4407,7 +4407,7 @@ namespace LorriTra.DataModelView
 						CanStartTrainingResult.StaffMemberRequirement failedStaffRequirement = new CanStartTrainingResult.StaffMemberRequirement(staffRequirement.category, staffRequirement.level);
 						failedStaffRequirements.Add(failedStaffRequirement);
 						
-						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Owned, staffRequirement.category, staffsInstances);
+						GetStaffInstances(LorriTra.DataModel.StaffInstance.Status.Hired, staffRequirement.category, staffsInstances);
 						
 						int maxHiredStaffClassLevel = 0;
 						for (int j=0; j<staffsInstances.Count;j++)
@@ -4518,8 +4518,8 @@ namespace LorriTra.DataModelView
 							TrainingClass mTrainingClass = mTrainingInstance.trainingClass;
 	                        mTrainingInstance.SetJustUnlocked(true);
 							
-							AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.TrainingCount);
-							AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.TrainingTotalLevel);
+							AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllCategorySkillsToMaxLevelBeforeAge);
+							AchievementsManager.Instance.RefreshProgress(DataModel.TopSeedAchievement.AchievementValidationGroup.BringAllSkillsToMaxLevel);
 							
 	                        mTrainingInstance._source.justUnlockedPopup = true;
 
@@ -4966,7 +4966,7 @@ namespace LorriTra.DataModelView
 				}
 				
 				bool all = false;
-				LorriTra.DataModel.TrainingCategory catToSee = LorriTra.DataModel.TrainingCategory.OTHER;
+				LorriTra.DataModel.TrainingCategory catToSee = LorriTra.DataModel.TrainingCategory.Physical;
 				
 				// Bypass the int conversion problem with enum
 				if(trainingCategory == 0)
@@ -5019,7 +5019,7 @@ namespace LorriTra.DataModelView
 				}
 				
 				bool all = false;
-				LorriTra.DataModel.TrainingCategory catToSee = LorriTra.DataModel.TrainingCategory.OTHER;
+				LorriTra.DataModel.TrainingCategory catToSee = LorriTra.DataModel.TrainingCategory.Physical;
 				
 				// Bypass the int conversion problem with enum
 				if(trainingCategory == 0)
@@ -5098,9 +5098,9 @@ namespace LorriTra.DataModelView
 			public int GetNumberOfMaxTrainingFromCategory(LorriTra.DataModel.TrainingCategory trainingCategory)
 			{
 				Dictionary<LorriTra.DataModel.TrainingCategory, int> maxTrainingsRemainingCountByCategory = new Dictionary<LorriTra.DataModel.TrainingCategory, int>();
-				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.SKILLS, 0);
-				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.INTENSIVE_TRAINING_COURSE, 0);
-				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.OTHER, 0);
+				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.Physical, 0);
+				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.Technical, 0);
+				maxTrainingsRemainingCountByCategory.Add(LorriTra.DataModel.TrainingCategory.Mental, 0);
 
 				for(int i=0;i<m_Source.inventory.inventoryTrainings.Count;i++)
 				{

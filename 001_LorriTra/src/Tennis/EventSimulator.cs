@@ -16,8 +16,8 @@ namespace LorriTra.Tennis
         {
             { ServiceResult.Ace, EventLog.EventType.Ace},
             { ServiceResult.DoubleFault, EventLog.EventType.DoubleFault},
-            { ServiceResult.SecondService, EventLog.EventType.Fault},
-            { ServiceResult.FirstService, EventLog.EventType.Fault }
+            { ServiceResult.SecondService, EventLog.EventType.ClassicRally},
+            { ServiceResult.FirstService, EventLog.EventType.ClassicRally }
         };
         #endregion
 
@@ -35,7 +35,7 @@ namespace LorriTra.Tennis
 
         #region Public Methods
         /// <summary>
-        /// Always ends with an EndOfPoint event, even when no serve event is added. A positive FTUE
+        /// Always ends with a PauseBetweenPoints event, even when no serve event is added. A positive FTUE
         /// duration replaces only the serve event's random duration.
         /// </summary>
         public List<EventLog> SimulatePointEvent(PointLog pointLog, FTUEMatchScriptStep FTUEStep = null)
@@ -50,14 +50,14 @@ namespace LorriTra.Tennis
                 }
                 result.Add(exchangeEvent);
             }
-            EventLog endPointEvent = CreateEvent(EventLog.EventType.EndOfPoint, null);
+            EventLog endPointEvent = CreateEvent(EventLog.EventType.PauseBetweenPoints, null);
             result.Add(endPointEvent);
             return result;
         }
 
         public EventLog CreateChangeSideEvent()
         {
-            EventLog result = CreateEvent(EventLog.EventType.ChangeSideInAnimation, null);
+            EventLog result = CreateEvent(EventLog.EventType.ChangeSide, null);
             return result;
         }
 

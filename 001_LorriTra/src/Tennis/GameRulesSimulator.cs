@@ -215,8 +215,8 @@ namespace LorriTra.Tennis
             NumberTable report,
             float cachedTennisLevelGameSimulatedPlayer0 = -1f,
             float cachedTennisLevelGameSimulatedPlayer1 = -1f,
-            LorriTra.DataModel.NPCWinTag tag0 = LorriTra.DataModel.NPCWinTag.None,
-            LorriTra.DataModel.NPCWinTag tag1 = LorriTra.DataModel.NPCWinTag.None)
+            LorriTra.DataModel.NPCWinTag tag0 = LorriTra.DataModel.NPCWinTag.NoNPCWinTag,
+            LorriTra.DataModel.NPCWinTag tag1 = LorriTra.DataModel.NPCWinTag.NoNPCWinTag)
         {
             playerTennisLevel.Clear();
 
@@ -327,19 +327,19 @@ namespace LorriTra.Tennis
 
         private static void UpdatePointLog(MatchSimulator.State state, TennisRules rules, PointLog lastPointLog, GameLog lastGameLog)
         {
-            // The gap between the two game scores picks the sub-flags: 2 or more adds Point1, 3 or
-            // more adds Point2.
+            // The gap between the two game scores picks the sub-flags: 2 or more adds Double, 3 or
+            // more adds Triple.
             var pointIndex = Mathf.Abs(lastGameLog.teamGameScores[0] - lastGameLog.teamGameScores[1]);
             if (IsBreakPoint(state, rules))
             {
                 lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.BreakPoint;
                 if (pointIndex >= 2)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.BreakPointPoint1;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.DoubleBreakPoint;
                 }
                 if (pointIndex >= 3)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.BreakPointPoint2;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.TripleBreakPoint;
                 }
             }
             if (IsGamePoint(state, rules))
@@ -348,11 +348,11 @@ namespace LorriTra.Tennis
 
                 if (pointIndex >= 2)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.GamePointPoint1;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.DoubleGamePoint;
                 }
                 if (pointIndex >= 3)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.GamePointPoint2;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.TripleGamePoint;
                 }
             }
         }
@@ -401,7 +401,7 @@ namespace LorriTra.Tennis
                 SkillsModifier lastSkillModifier = selfSkillModifier;
                 // The gap is signed from the human player's side, which also decides which
                 // modifier gets the player values and which the opponent values.
-                if (state.players[candidatePlayerIndex].id.type == ProfileType.Player)
+                if (state.players[candidatePlayerIndex].id.type == ProfileType.PLAYABLE)
                 {
                     firstSkillModifier = selfSkillModifier;
                     lastSkillModifier = opponentSkillModifier;
@@ -414,7 +414,7 @@ namespace LorriTra.Tennis
 
                 //Apply to both players between both level for this game point
                 TennisLevelModifier tennisLevelModifier;
-                if (matchGameplayConfiguration.TryGetTennisLevelModifier(TennisLevelModifierContext.GamePoint, tennisLevelGapPercentage, out tennisLevelModifier))
+                if (matchGameplayConfiguration.TryGetTennisLevelModifier(TennisLevelModifierContext.GAMEPOINT, tennisLevelGapPercentage, out tennisLevelModifier))
                 {
                     // Every skill gets the same offset and scale, so the whole level moves
                     // together.

@@ -35,8 +35,8 @@ namespace LorriTra.Tennis
             ref MatchLog lastMatchLog, List<EventLog> eventLogs, EventSimulator eventSimulator,
             float cachedTennisLevelGameSimulatedPlayer0 = -1f,
             float cachedTennisLevelGameSimulatedPlayer1 = -1f,
-            LorriTra.DataModel.NPCWinTag tag0 = LorriTra.DataModel.NPCWinTag.None,
-            LorriTra.DataModel.NPCWinTag tag1 = LorriTra.DataModel.NPCWinTag.None)
+            LorriTra.DataModel.NPCWinTag tag0 = LorriTra.DataModel.NPCWinTag.NoNPCWinTag,
+            LorriTra.DataModel.NPCWinTag tag1 = LorriTra.DataModel.NPCWinTag.NoNPCWinTag)
         {
             if (!lastMatchLog)
             {
@@ -62,12 +62,12 @@ namespace LorriTra.Tennis
                 var pointIndex = UnityEngine.Mathf.Abs(lastGameLog.teamGameScores[0] - lastGameLog.teamGameScores[1]);
                 if (pointIndex >= 2)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.MatchPointPoint1;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.DoubleMatchPoint;
                 }
 
                 if (pointIndex >= 3)
                 {
-                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.MatchPointPoint2;
+                    lastPointLog.pointType |= LorriTra.DataModel.PointLog.PointType.TripleMatchPoint;
                 }
             }
             state.teamMatchScores.CopyTo(lastMatchLog.teamMatchScores);
@@ -89,12 +89,12 @@ namespace LorriTra.Tennis
                 var noTeamIndex = winningTeamIndex;
                 // noTeamIndex is the team that gets the match-winning set: a tagged player with
                 // the higher cached level. When it equals the winner nothing is changed.
-                if ((tag0 == LorriTra.DataModel.NPCWinTag.Weak || tag0 == LorriTra.DataModel.NPCWinTag.Strong) &&
+                if ((tag0 == LorriTra.DataModel.NPCWinTag.Win_Against_Weaker || tag0 == LorriTra.DataModel.NPCWinTag.StraightsetWin_Against_Weaker) &&
                     cachedTennisLevelGameSimulatedPlayer0 > cachedTennisLevelGameSimulatedPlayer1)
                 {
                     noTeamIndex = 0;
                 }
-                else if ((tag1 == LorriTra.DataModel.NPCWinTag.Weak || tag1 == LorriTra.DataModel.NPCWinTag.Strong) &&
+                else if ((tag1 == LorriTra.DataModel.NPCWinTag.Win_Against_Weaker || tag1 == LorriTra.DataModel.NPCWinTag.StraightsetWin_Against_Weaker) &&
                      cachedTennisLevelGameSimulatedPlayer1 > cachedTennisLevelGameSimulatedPlayer0)
                 {
                     noTeamIndex = 1;
@@ -141,8 +141,8 @@ namespace LorriTra.Tennis
 
         private static bool IsMatchPoint(MatchSimulator.State state, PointLog lastPointLog, TennisRules rules)
         {
-            // Only points already tagged inside a set point segment can be match points.
-            if((lastPointLog.pointType & LorriTra.DataModel.PointLog.PointType.SetPointSegment) == 0)
+            // Only points already tagged as SetPoint can be match points.
+            if((lastPointLog.pointType & LorriTra.DataModel.PointLog.PointType.SetPoint) == 0)
             {
                 return false;
             }
