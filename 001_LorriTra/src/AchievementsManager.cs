@@ -5,6 +5,8 @@ using System;
 using UnityEngine.SocialPlatforms;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
+using GameState = LorriTra.DataModel.GameState;
+using StaffInstance = LorriTra.DataModelView.StaffInstance;
 
 namespace LorriTra
 {

@@ -6,6 +6,7 @@ using com.adjust.sdk;
 using DeltaDNA;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
+using PlayerProfile = LorriTra.DataModelView.PlayerProfile;
 
 namespace LorriTra {
 	public partial class AppAnalytics {

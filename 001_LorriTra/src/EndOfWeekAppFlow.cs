@@ -11,6 +11,8 @@ namespace LorriTra
     using System.Linq;
     using UnityEngine;
     using Random = UnityEngine.Random;
+    using GameState = LorriTra.DataModel.GameState;
+    using TournamentCategory = LorriTra.DataModel.TournamentCategory;
 
     // ------------------------------------------------------------------------------------------------
     // DECLARATION

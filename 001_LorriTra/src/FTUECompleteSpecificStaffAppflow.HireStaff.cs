@@ -7,6 +7,8 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Internal;
 using System.Diagnostics;
+using PlayerProfile = LorriTra.DataModelView.PlayerProfile;
+using StaffClass = LorriTra.DataModelView.StaffClass;
 namespace LorriTra
 {
 

@@ -7,6 +7,8 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Internal;
 using System;
+using PlayerProfile = LorriTra.DataModelView.PlayerProfile;
+using TrainingClass = LorriTra.DataModelView.TrainingClass;
 
 namespace LorriTra
 {

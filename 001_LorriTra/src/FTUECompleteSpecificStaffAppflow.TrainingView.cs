@@ -4,6 +4,7 @@ using LorriTra.DataModel;
 using LorriTra.Internal;
 using System.Collections.Generic;
 using LorriTra.DataModelView;
+using TrainingClass = LorriTra.DataModelView.TrainingClass;
 namespace LorriTra
 {
 /// <summary>

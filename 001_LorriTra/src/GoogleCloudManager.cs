@@ -10,6 +10,7 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Tennis;
 using LorriTra.UI;
+using GameState = LorriTra.DataModel.GameState;
 
 namespace LorriTra
 {

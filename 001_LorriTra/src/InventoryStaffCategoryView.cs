@@ -7,6 +7,8 @@ using LorriTra.Internal;
 using LorriTra.UI;
 using UnityEngine;
 using UnityEngine.UI;
+using StaffInstance = LorriTra.DataModel.StaffInstance;
+using StaffClass = LorriTra.DataModelView.StaffClass;
 
 namespace LorriTra
 {

@@ -6,6 +6,7 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
+using PlayerProfile = LorriTra.DataModelView.PlayerProfile;
 
 namespace LorriTra
 {

@@ -4,6 +4,7 @@ using LorriTra.DataModel;
 using LorriTra.UI;
 using LorriTra.DataModelView;
 using System.Linq;
+using TacticInstance = LorriTra.DataModel.TacticInstance;
 
 namespace LorriTra
 {

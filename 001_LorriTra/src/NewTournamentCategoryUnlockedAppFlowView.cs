@@ -5,6 +5,7 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.UI;
 using LorriTra.Tennis;
+using TournamentCategory = LorriTra.DataModel.TournamentCategory;
 
 namespace LorriTra {
 	/// <summary>

@@ -14,6 +14,10 @@ using TrainingClass = LorriTra.DataModelView.TrainingClass;
 using TacticClass = LorriTra.DataModelView.TacticClass;
 using TacticInstance = LorriTra.DataModelView.TacticInstance;
 using StaffClass = LorriTra.DataModelView.StaffClass;
+using GameState = LorriTra.DataModel.GameState;
+using StaffInstance = LorriTra.DataModel.StaffInstance;
+using TournamentCategory = LorriTra.DataModel.TournamentCategory;
+using TrainingInstance = LorriTra.DataModelView.TrainingInstance;
 
 namespace LorriTra
 {

@@ -4,6 +4,7 @@ using UnityEngine;
 using LorriTra.DataModel;
 using LorriTra.Tennis;
 using System.Linq;
+using Helpers = LorriTra.Tennis.Helpers;
 
 namespace LorriTra
 {

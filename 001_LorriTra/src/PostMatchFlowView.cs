@@ -5,6 +5,7 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Tennis;
 using LorriTra.UI;
+using PlayerProfile = LorriTra.DataModel.PlayerProfile;
 
 namespace LorriTra
 {

@@ -7,6 +7,7 @@ using LorriTra.UI;
 using LorriTra.DataModelView;
 using LorriTra;
 using LorriTra._Router;
+using PlayerProfile = LorriTra.DataModel.PlayerProfile;
 
 namespace LorriTra
 {

@@ -5,6 +5,12 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
+using GameState = LorriTra.DataModel.GameState;
+using PlayerProfile = LorriTra.DataModelView.PlayerProfile;
+using StaffClass = LorriTra.DataModelView.StaffClass;
+using StaffInstance = LorriTra.DataModelView.StaffInstance;
+using TrainingClass = LorriTra.DataModelView.TrainingClass;
+using TrainingInstance = LorriTra.DataModelView.TrainingInstance;
 
 
 namespace LorriTra

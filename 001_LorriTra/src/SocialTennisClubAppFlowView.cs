@@ -7,6 +7,7 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.UI;
 using Facebook.Unity;
+using PlayerProfile = LorriTra.DataModelView.PlayerProfile;
 
 namespace LorriTra
 {

@@ -5,6 +5,7 @@ namespace LorriTra {
 	using DataModel;
 	using DataModelView;
 	using Internal;
+	using TacticContext = LorriTra.DataModelView.TacticContext;
 
 	/// <summary>
 	/// Shows one tactic class as base, favorable and unfavorable effects, each split between the

@@ -5,6 +5,8 @@ namespace LorriTra
 	using LorriTra._Tournaments;
 	using DataModelView;
 	using Tennis;
+	using GameState = LorriTra.DataModel.GameState;
+	using TournamentCategory = LorriTra.DataModel.TournamentCategory;
 
 	/// <summary>
 	/// Static front for the registered tournaments service. Without one, reads log a warning and

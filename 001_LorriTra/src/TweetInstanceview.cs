@@ -5,6 +5,7 @@ using LorriTra.UI;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using System.Collections.Generic;
+using StaffClass = LorriTra.DataModelView.StaffClass;
 
 /// <summary>
 /// Shows one social-feed post; the author's typeId decides where the name, portrait and flag come

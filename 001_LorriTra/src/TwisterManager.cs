@@ -12,6 +12,7 @@ using TournamentMatch = LorriTra.DataModel.TournamentMatch; // pour filtrer avec
 using PlayerProfile = LorriTra.DataModelView.PlayerProfile;
 using StaffInstance = LorriTra.DataModelView.StaffInstance;
 using Tournament = LorriTra.DataModel.Tournament;
+using GameState = LorriTra.DataModel.GameState;
 
 public class TwisterManager : MonoBehaviour {
     #region Inspector Members

@@ -7,6 +7,9 @@ using ProtoBuf.Meta;
 
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
+using GameState = LorriTra.DataModel.GameState;
+using GameStateLogs = LorriTra.DataModel.GameStateLogs;
+using PlayerProfile = LorriTra.DataModelView.PlayerProfile;
 
 namespace LorriTra
 {

@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
+using GameState = LorriTra.DataModel.GameState;
 namespace LorriTra.UI {
     public class PlayerProfileMostFacedManager : MonoBehaviour
     {

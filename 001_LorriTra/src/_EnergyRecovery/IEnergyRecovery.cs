@@ -2,6 +2,7 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Tennis;
 using UnityEngine;
+using GameState = LorriTra.DataModel.GameState;
 
 namespace LorriTra._EnergyRecovery
 {

@@ -3,6 +3,7 @@ using LorriTra.DataModelView;
 using System.Collections.Generic;
 using LorriTra;
 using UnityEngine.Profiling;
+using GameState = LorriTra.DataModel.GameState;
 
 namespace LorriTra._Ranking
 {

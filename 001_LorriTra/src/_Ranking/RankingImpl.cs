@@ -8,6 +8,9 @@ using LorriTra.Tennis;
 using LorriTra.DataModelView;
 using LorriTra.DataModel;
 using PlayerProfile = LorriTra.DataModel.PlayerProfile;
+using GameState = LorriTra.DataModel.GameState;
+using TournamentCategory = LorriTra.DataModel.TournamentCategory;
+using Helpers = LorriTra.Tennis.Helpers;
 
 namespace LorriTra._Ranking
 {

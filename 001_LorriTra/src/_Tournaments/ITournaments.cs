@@ -6,6 +6,8 @@ using LorriTra.Tennis;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Profiling;
+using GameState = LorriTra.DataModel.GameState;
+using TournamentCategory = LorriTra.DataModel.TournamentCategory;
 
 namespace LorriTra._Tournaments
 {

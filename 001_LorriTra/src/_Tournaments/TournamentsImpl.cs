@@ -9,6 +9,8 @@ using LorriTra.Tennis;
 using MatchSimulator = LorriTra.Tennis.MatchSimulator;
 using PlayerProfile = LorriTra.DataModel.PlayerProfile;
 using TournamentsInProgress = LorriTra.DataModel.GameState.TournamentsInProgress;
+using GameState = LorriTra.DataModel.GameState;
+using TournamentCategory = LorriTra.DataModel.TournamentCategory;
 
 /// <summary>
 /// Tournament implementation
