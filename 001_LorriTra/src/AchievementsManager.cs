@@ -1689,7 +1689,7 @@ namespace LorriTra
             {
                 // Replays the finished matches of the current open tournament, which are not yet
                 // in the calendar save.
-                TournamentDefinition activeTournament = Tournaments.GetActiveTournament(Tournament.TournamentType.OPEN, null);
+                Tournament activeTournament = Tournaments.GetActiveTournament(Tournament.TournamentType.OPEN, null);
                 if (activeTournament != null)
                 {
                     PlayerProfileId playerId = Game.currentGameState.playerProfileDB.player.id;

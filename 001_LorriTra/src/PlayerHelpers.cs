@@ -23,6 +23,19 @@ namespace LorriTra
 {
     public static class PlayerHelpers
     {
+        /// <summary>
+        /// Display ids of the regular chest recommendation cooldowns on the tactics screen; without
+        /// an id the recommendation calls mean the prematch one.
+        /// </summary>
+        public static class RegChestRecommendationCD
+        {
+            public static class Type
+            {
+                public const int Popup = RecommendationEligibilityDisplayParamsObject.ID_TACTIC_MAIN_SCREEN_POPUP_INDEX;
+                public const int VisualIndication = RecommendationEligibilityDisplayParamsObject.ID_TACTIC_MAIN_SCREEN_VISUAL_INDEX;
+            }
+        }
+
         public static DateTime m_BootDate;
 
         public enum OptimizedNotifications
@@ -3931,7 +3944,7 @@ namespace LorriTra
             }
         }
 
-        public static void IncrementRegularChestRecommendationTimesSeen(int displayID)
+        public static void IncrementRegularChestRecommendationTimesSeen(int displayID = RecommendationEligibilityDisplayParamsObject.ID_PREMATCH_VISUAL_INDEX)
         {
             if (Game.currentGameState == null || Game.currentGameState.recommendationEligibilitySaved == null)
             {
@@ -3949,7 +3962,7 @@ namespace LorriTra
 
         }
 
-        public static bool ShouldDisplayRegChestRecommendation(int displayID)
+        public static bool ShouldDisplayRegChestRecommendation(int displayID = RecommendationEligibilityDisplayParamsObject.ID_PREMATCH_VISUAL_INDEX)
         {
             if (Game.currentGameState == null || GameConfiguration.RecommendationEligibilityDisplayParamsObject == null)
             {

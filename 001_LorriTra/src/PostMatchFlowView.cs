@@ -141,7 +141,7 @@ namespace LorriTra
                 PlayerHelpers.HasPlayerCompletedFTUEWithPlayerPref = true;
             }
 
-            UniqueBonusManager.Instance.SetTennisLevelUniqueBonusToBaseTL();
+            UniqueBonusManager.Instance.SetTennisLevelUniqueBonusToBaseTL(0f);
 
             if (m_StateAnimator != null)
             {

@@ -153,7 +153,7 @@ namespace LorriTra
             // only built while the player's energy is below it.
             if (playerEnergy < timeMAxGetFullNotif)
             {
-                float energyRate = player.inventory.GetEnergyGainRate();
+                float energyRate = player.inventory.GetEnergyGainRate(PlayerProfile.Inventory.SkillContext.All, null);
                 float missingEnergy = 100 - playerEnergy;
                 // The time to full energy is taken as missing energy divided by the gain rate and
                 // then floored. Example: energy 40 at a rate of 0.5 gives (100 - 40) / 0.5 = 120,
@@ -179,9 +179,9 @@ namespace LorriTra
 
             PlayerProfile player          = Game.gameState.players.firstPlayer;
             List<StaffInstance> instances = new List<StaffInstance>();
-            player.inventory.GetStaffInstancesByStatus(StaffInstance.Status.TRAINING, instances);
+            player.inventory.GetStaffInstancesByStatus(DataModel.StaffInstance.Status.TRAINING, instances);
 
-            List<TrainingClass> classes = new List<TrainingClass>();
+            List<DataModel.TrainingClass> classes = new List<DataModel.TrainingClass>();
             classes.AddRange(GameConfiguration.trainingClasses);
             // sort by endTime
             instances = instances.OrderBy(o => o.GetNegoDurationRemaining()).ToList();
@@ -236,7 +236,7 @@ namespace LorriTra
 
             PlayerProfile player = Game.gameState.players.firstPlayer;
             List<TrainingInstance> instances = new List<TrainingInstance>();
-            player.inventory.GetTrainingInstancesByStatus(TrainingInstance.Status.TRAINING, instances);
+            player.inventory.GetTrainingInstancesByStatus(DataModel.TrainingInstance.Status.TRAINING, instances);
 
             List<MatchTacticCardClass> classes = new List<MatchTacticCardClass>();
             classes.AddRange(GameConfiguration.matchTacticCardClasses);

@@ -735,10 +735,10 @@ namespace LorriTra
 
         public void OnClickRelogin()
         {
-            PlayerHelpers.GoToGDPRPopupIfNecessary(gdprSourcePopup       : 0,
-                                                   alwaysPopup           : true,
-                                                   screenName            : AppAnalytics.ScreenName.TennisClub,
-                                                   facebookLoginCallback : FacebookManager.Instance.SendFacebookLogin);
+            PlayerHelpers.GoToGDPRPopupIfNecessary(state                 : 0,
+                                                   fromFlow              : true,
+                                                   fromScreenName        : AppAnalytics.ScreenName.TennisClub,
+                                                   nextAction            : FacebookManager.Instance.SendFacebookLogin);
         }
 
         public void OnClickCreateMyClub()

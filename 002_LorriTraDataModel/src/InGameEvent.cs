@@ -42,6 +42,14 @@ namespace LorriTra.DataModel
             Local = 1
         }
 
+        /// <summary>
+        /// Converts to true for any non-null instance, regardless of content.
+        /// </summary>
+        public static implicit operator bool(InGameEvent exists)
+        {
+            return exists != null;
+        }
+
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         {

@@ -638,6 +638,20 @@ namespace LorriTra.DataModel
             }
 
             /// <summary>
+            /// Fills result, cleared first, with the staff of category whose status is one of the
+            /// flags in status.
+            /// </summary>
+            public void GetStaffInstances(StaffInstance.Status status, StaffCategory category, List<StaffInstance> result)
+            {
+                result.Clear();
+                foreach (StaffInstance staff in inventoryStaff)
+                {
+                    if (staff.category == category && (staff.status & status) != 0)
+                        result.Add(staff);
+                }
+            }
+
+            /// <summary>
             /// The staff member of the class staffClassId, or null when none is in the inventory.
             /// </summary>
             public StaffInstance GetStaffInstance(string staffClassId)

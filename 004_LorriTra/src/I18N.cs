@@ -1,4 +1,5 @@
 using LorriTra._I18N;
+using LorriTra.DataModel;
 using UnityEngine;
 
 namespace LorriTra
@@ -40,6 +41,64 @@ namespace LorriTra
 
 			Debug.LogWarning ("Access to unavailable service: I18N");
 			return default(string);
+		}
+
+		/// <summary>
+		/// GetFormat, with the Arabic text fix only when fix is set.
+		/// </summary>
+		public static string GetFormat (string key, bool fix) {
+			if(instance != null) {
+				return instance.GetFormat (key, fix);
+			}
+
+			Debug.LogWarning ("Access to unavailable service: I18N");
+			return default(string);
+		}
+
+		public static TranslateSystemObject GetCurrentLanguageObject () {
+			if(instance != null) {
+				return instance.GetCurrentLanguageObject ();
+			}
+
+			Debug.LogWarning ("Access to unavailable service: I18N");
+			return null;
+		}
+
+		public static string GetIDDeviceLanguage () {
+			if(instance != null) {
+				return instance.GetIDDeviceLanguage ();
+			}
+
+			Debug.LogWarning ("Access to unavailable service: I18N");
+			return default(string);
+		}
+
+		/// <summary>
+		/// isDeviceLanguage: the player picked the device's language, so the game keeps following
+		/// the device.
+		/// </summary>
+		public static void SetLanguage (TranslateSystemObject language, AssetBundle bundle, bool loadFromBundle, bool isDeviceLanguage) {
+			if(instance != null) {
+				instance.SetLanguage (language, bundle, loadFromBundle, isDeviceLanguage);
+			}
+		}
+
+		public static Font GetCurrentLanguageFont () {
+			if(instance != null) {
+				return instance.GetCurrentLanguageFont ();
+			}
+
+			Debug.LogWarning ("Access to unavailable service: I18N");
+			return null;
+		}
+
+		public static bool GetCurrentLanguageFontStyleOverride () {
+			if(instance != null) {
+				return instance.GetCurrentLanguageFontStyleOverride ();
+			}
+
+			Debug.LogWarning ("Access to unavailable service: I18N");
+			return false;
 		}
 
 		public static void SetCurrentLanguage (string language) {

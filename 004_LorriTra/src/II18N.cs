@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using LorriTra._I18N;
+using LorriTra.DataModel;
 using UnityEngine;
 
 namespace LorriTra
@@ -27,5 +29,27 @@ namespace LorriTra
         void LoadDictionariesFromBundle(AssetBundle bundle);
 
         void LoadBundle(AssetBundle bundle, bool loadFromBundle);
+
+        string GetFormat(string key, bool fix);
+
+        TranslateSystemObject GetCurrentLanguageObject();
+
+        string GetCurrentLanguageDorrobexSystemID();
+
+        string GetIDDeviceLanguage();
+
+        TranslateSystemObject GetActualSystemLanguage();
+
+        TranslateSystemObject[] GetAvailableLanguages();
+
+        void SetLanguageFromSaveOrSystem(AssetBundle bundle, bool loadFromBundle);
+
+        void SetLanguage(TranslateSystemObject language, AssetBundle bundle, bool loadFromBundle, bool isDeviceLanguage);
+
+        Font GetCurrentLanguageFont();
+
+        bool GetCurrentLanguageFontStyleOverride();
+
+        void CreateCustomDictionnaries(List<GameState.ServerI18NConfig> configs);
     }
 }

@@ -745,7 +745,7 @@ namespace LorriTra._Tournaments
                     return null;
                 }
 
-                var playerContext = new PlayerContext(new LorriTra.DataModelView.PlayerProfile(playerProfile));
+                var playerContext = new PlayerContext(new LorriTra.DataModelView.PlayerProfile(playerProfile, 0));
                 realSimulationBuilder.AddPlayer(playerProfile, playerContext, match.participants[i].teamId);
             }
 

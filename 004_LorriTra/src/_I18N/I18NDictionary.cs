@@ -20,6 +20,26 @@ namespace LorriTra._I18N
 
         private Dictionary<string, _Entry> m_EntriesDict = new Dictionary<string, _Entry>();
 
+        public I18NDictionary()
+        {
+        }
+
+        /// <summary>
+        /// A dictionary made at run time from key/value pairs, such as translations sent by the server.
+        /// </summary>
+        public I18NDictionary(string language, string region, Dictionary<string, string> values)
+        {
+            m_Language = language;
+            m_Region = region;
+            m_Entries = new _Entry[values.Count];
+            int e = 0;
+            foreach(KeyValuePair<string, string> pair in values)
+            {
+                m_Entries[e++] = new _Entry(pair.Key, pair.Value);
+            }
+            OnAfterDeserialize();
+        }
+
         public string   language    { get { return m_Language; } }
         public string   region      { get { return m_Region; } }
         /// <summary>
@@ -34,6 +54,12 @@ namespace LorriTra._I18N
             private string m_Key;
             [SerializeField]
             private string m_Value;    
+
+            public _Entry(string key, string value)
+            {
+                m_Key = key;
+                m_Value = value;
+            }
 
             public string key   { get { return m_Key; } }
             public string value { get { return m_Value; } }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using ArabicSupport;
+using LorriTra.DataModel;
 using UnityEngine;
 
 namespace LorriTra._I18N
@@ -21,7 +23,35 @@ namespace LorriTra._I18N
         private bool                m_DebugCalls            = false;
         [SerializeField]
         private I18NDictionaryObject[] m_DictionariesToLoad = new I18NDictionaryObject[0];
+        /// <summary>
+        /// The languages the player can pick, ids as in TranslateToDevice ("ID_" + SystemLanguage).
+        /// </summary>
+        [SerializeField]
+        private TranslateSystemObject[] m_Languages         = new TranslateSystemObject[0];
+        [SerializeField]
+        private _Font[]             m_Fonts                 = new _Font[0];
         #endregion
+
+        /// <summary>
+        /// A language's font, found by the IDFont of the language.
+        /// </summary>
+        [Serializable]
+        private struct _Font
+        {
+            [SerializeField]
+            private string m_Id;
+            [SerializeField]
+            private Font m_Font;
+            /// <summary>
+            /// Set for fonts without bold or italic faces: texts using them are shown in normal style.
+            /// </summary>
+            [SerializeField]
+            private bool m_FontStyleOverride;
+
+            public string id                { get { return m_Id; } }
+            public Font font                { get { return m_Font; } }
+            public bool fontStyleOverride   { get { return m_FontStyleOverride; } }
+        }
 
         private HashSet<string>     m_CalledIds             = new HashSet<string>();
         private HashSet<string>     m_CalledMissingIds      = new HashSet<string>();
@@ -32,6 +62,10 @@ namespace LorriTra._I18N
         public string               m_CurrentLanguage;
         private List<I18NDictionary>
                                     m_CurrentDictionaries;
+        private TranslateSystemObject
+                                    m_CurrentLanguageObject;
+        private List<I18NDictionary>
+                                    m_CustomDictionaries    = new List<I18NDictionary>();
         #endregion
 
         public  I18NImpl()
@@ -66,6 +100,15 @@ namespace LorriTra._I18N
             }
         }
 
+        /// <summary>
+        /// GetFormat, with the Arabic text fix only when fix is set.
+        /// </summary>
+        public string GetFormat(string key, bool fix)
+        {
+            string value = GetFormat(key);
+            return fix && IsArabic() ? ArabicFixer.Fix(value) : value;
+        }
+
         public string Format(string key, params object[] values)
         {
             // The translated text is the format string, so it must hold only placeholders that
@@ -96,6 +139,124 @@ namespace LorriTra._I18N
             m_CurrentDictionaries = m_Dictionaries.ContainsKey(language) ? m_Dictionaries[language] : null;
         }
         
+        /// <summary>
+        /// Null until a language object is set by SetLanguage or SetLanguageFromSaveOrSystem.
+        /// </summary>
+        public TranslateSystemObject GetCurrentLanguageObject()
+        {
+            return m_CurrentLanguageObject;
+        }
+
+        public string GetCurrentLanguageDorrobexSystemID()
+        {
+            return m_CurrentLanguageObject != null ? m_CurrentLanguageObject.DorrobexIDSystem : string.Empty;
+        }
+
+        /// <summary>
+        /// The id of the device's own language, whatever the player chose.
+        /// </summary>
+        public string GetIDDeviceLanguage()
+        {
+            return TranslateToDevice.GetDeviceTrueLangageIDDorrobex();
+        }
+
+        public TranslateSystemObject GetActualSystemLanguage()
+        {
+            return GetLanguage(GetIDDeviceLanguage());
+        }
+
+        /// <summary>
+        /// The languages in the order of their Position.
+        /// </summary>
+        public TranslateSystemObject[] GetAvailableLanguages()
+        {
+            List<TranslateSystemObject> languages = new List<TranslateSystemObject>(m_Languages);
+            languages.Sort((l, r) => l.Position.CompareTo(r.Position));
+            return languages.ToArray();
+        }
+
+        /// <summary>
+        /// Applies the language the player chose, or the device's language when he chose none.
+        /// LoadBundle has already taken every language's dictionaries from the bundle, so nothing
+        /// more is read from it here or in SetLanguage.
+        /// </summary>
+        public void SetLanguageFromSaveOrSystem(AssetBundle bundle, bool loadFromBundle)
+        {
+            SystemLanguage language = TranslateToDevice.GetApplicationLanguageSystem();
+            ApplyLanguage(GetLanguage("ID_" + language));
+        }
+
+        /// <summary>
+        /// Keeps the player's choice for the next starts; choosing the device's language keeps none,
+        /// so the game follows the device's language.
+        /// </summary>
+        public void SetLanguage(TranslateSystemObject language, AssetBundle bundle, bool loadFromBundle, bool isDeviceLanguage)
+        {
+            if(isDeviceLanguage)
+            {
+                PlayerPrefs.DeleteKey("LangageChosen");
+            }
+            else
+            {
+                PlayerPrefs.SetString("LangageChosen", language.DorrobexIDSystem);
+            }
+            PlayerPrefs.Save();
+
+            ApplyLanguage(language);
+        }
+
+        /// <summary>
+        /// Null when the current language names no configured font.
+        /// </summary>
+        public Font GetCurrentLanguageFont()
+        {
+            int index = GetCurrentFontIndex();
+            return index >= 0 ? m_Fonts[index].font : null;
+        }
+
+        public bool GetCurrentLanguageFontStyleOverride()
+        {
+            int index = GetCurrentFontIndex();
+            return index >= 0 && m_Fonts[index].fontStyleOverride;
+        }
+
+        /// <summary>
+        /// Replaces the dictionaries made by an earlier call with one per language of the server's
+        /// entries, keyed by the config ids. A language's first entry for an id wins; regions are not
+        /// told apart, as the service looks dictionaries up by language only.
+        /// </summary>
+        public void CreateCustomDictionnaries(List<GameState.ServerI18NConfig> configs)
+        {
+            for(int i = 0; i < m_CustomDictionaries.Count; i++)
+            {
+                UnloadDictionary(m_CustomDictionaries[i].language, m_CustomDictionaries[i]);
+            }
+            m_CustomDictionaries.Clear();
+
+            Dictionary<string, Dictionary<string, string>> values = new Dictionary<string, Dictionary<string, string>>();
+            foreach(GameState.ServerI18NConfig config in configs)
+            {
+                foreach(GameState.ServerI18NConfigEntry entry in config.entries)
+                {
+                    if(!values.ContainsKey(entry.language))
+                    {
+                        values[entry.language] = new Dictionary<string, string>();
+                    }
+                    if(!values[entry.language].ContainsKey(config.id))
+                    {
+                        values[entry.language][config.id] = entry.value;
+                    }
+                }
+            }
+
+            foreach(KeyValuePair<string, Dictionary<string, string>> language in values)
+            {
+                I18NDictionary dictionary = new I18NDictionary(language.Key, string.Empty, language.Value);
+                m_CustomDictionaries.Add(dictionary);
+                LoadDictionary(language.Key, dictionary);
+            }
+        }
+
         /// <summary>
         /// Swaps the configured dictionaries for copies of the same name from the bundle.
         /// Dictionaries already in the bundle are not unloaded before a repeat load, so calling it
@@ -179,6 +340,53 @@ namespace LorriTra._I18N
             {
                 UnloadDictionary(m_DictionariesToLoad[i].dictionary.language, m_DictionariesToLoad[i].dictionary);
             }
+        }
+
+        /// <summary>
+        /// The language of that id, else the English one; null when neither is configured.
+        /// </summary>
+        private TranslateSystemObject GetLanguage(string dorrobexId)
+        {
+            TranslateSystemObject english = null;
+            for(int i = 0; i < m_Languages.Length; i++)
+            {
+                if(m_Languages[i].DorrobexIDSystem == dorrobexId)
+                {
+                    return m_Languages[i];
+                }
+                if(m_Languages[i].DorrobexIDSystem == "ID_" + SystemLanguage.English)
+                {
+                    english = m_Languages[i];
+                }
+            }
+            return english;
+        }
+
+        private void ApplyLanguage(TranslateSystemObject language)
+        {
+            if(language == null)
+            {
+                Debug.LogError("[I18N] No language configured");
+                return;
+            }
+
+            m_CurrentLanguageObject = language;
+            SetCurrentLanguage(language.IDSystem);
+        }
+
+        private int GetCurrentFontIndex()
+        {
+            if(m_CurrentLanguageObject != null)
+            {
+                for(int i = 0; i < m_Fonts.Length; i++)
+                {
+                    if(m_Fonts[i].id == m_CurrentLanguageObject.IDFont)
+                    {
+                        return i;
+                    }
+                }
+            }
+            return -1;
         }
 
         /// <summary>
