@@ -109,7 +109,7 @@ namespace LorriTra
 		/// These values are compared with definition.productType. Negative values are priced in
 		/// game currency; zero and above go through the platform store and are never debited here.
 		/// </summary>
-		enum BankProductType
+		internal enum BankProductType
 		{
 			BankSC = -2,
 			BankHC = -1,
@@ -371,7 +371,7 @@ namespace LorriTra
                 {
                     // Matches only External-category items whose effect and first string value
                     // both equal the inputs; the first match wins. Returns null when none match.
-                    if (bankItem.effectType == bankType && bankItem.effectStringValue1 == value && bankItem.bankCategory == (int)BankPurchasesDefinition.BankCategory.External)
+                    if (bankItem.effectType == bankType && bankItem.effectStringValue1 == value && bankItem.bankCategory == (int)BankCategory.External)
                     {
                         return bankItem.productId;
                     }
@@ -508,7 +508,7 @@ namespace LorriTra
 		private void ShowConfirmPopup(LorriTra.DataModel.BankPurchasesDefinition definition, bool basicPopup)
 		{
 			// ONLY FOR BANK PAGE!
-			if (definition.bankCategory == (int)BankPurchasesDefinition.BankCategory.External)
+			if (definition.bankCategory == (int)BankCategory.External)
 			{
 				bool hasTheItem = true;
 				PlayerProfile currentPlayerProfile = PlayerHelpers.GetManagedPlayerProfile();
@@ -715,8 +715,8 @@ namespace LorriTra
 				{
 					ShowConfirmPopup(definition, true);
 				}
-				else if (definition.bankCategory == (int)BankPurchasesDefinition.BankCategory.ConsumableIAP ||
-					definition.bankCategory == (int)BankPurchasesDefinition.BankCategory.Promotion || isHCiscounted == true)
+				else if (definition.bankCategory == (int)BankCategory.ConsumableIAP ||
+					definition.bankCategory == (int)BankCategory.Promotion || isHCiscounted == true)
 				{
 					if (playerProfile != null)
 					{
@@ -745,7 +745,7 @@ namespace LorriTra
 				
 
                         string itemValue = string.Empty;
-                        if(definition.bankCategory == (int)BankPurchasesDefinition.BankCategory.Promotion)
+                        if(definition.bankCategory == (int)BankCategory.Promotion)
                         {
                             LorriTra.DataModel.SpecialOfferLayoutConfig layout = (GameConfiguration.specialOfferLayoutObject != null) ? GameConfiguration.specialOfferLayoutObject.GetLayout(definition.productId) : null;
                             if (layout != null)

@@ -37,7 +37,7 @@ namespace LorriTra
                 // gift to start or expire.
                 if ( now > timeLimit.startDate && now <= timeLimit.endDate )   // Double Check to see if the date has changed since the app has started
                 {
-                    if ( communityGift.timeReference == CommunityGift.TimeReference.RealTime )  // We use System.DateTime.Now to account for TimeZone for AppsFlyer Analytics
+                    if ( communityGift.timeReference == (int)CommunityGift.TimeReference.RealTime )  // We use System.DateTime.Now to account for TimeZone for AppsFlyer Analytics
                     {
                         now = DateTime.Now;
                     }

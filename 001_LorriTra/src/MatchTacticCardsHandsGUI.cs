@@ -452,7 +452,7 @@ namespace LorriTra
 
 				var effectBlock = PlayerHelpers.GetEffectofTacticClass(context, tacticClass);
 
-				AppAnalytics.TacticUsed(PersistentData.Instance.GrindingMatchStarted ? AppAnalytics.MatchTypeValues[(int)AppAnalytics.MatchTypes.Grind] : AppAnalytics.MatchTypeValues[(int)AppAnalytics.MatchTypes.AcceptDuel],
+				AppAnalytics.TacticUsed(PersistentData.Instance.GrindingMatchStarted ? AppAnalytics.MatchTypeValues[(int)AppAnalytics.MatchType.Friendly] : AppAnalytics.MatchTypeValues[(int)AppAnalytics.MatchType.Official],
 						tacticClass.tacticClassId,
 						tacticClass.title,
 						playerProfile.currency.experienceLevel,

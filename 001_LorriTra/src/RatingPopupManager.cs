@@ -709,9 +709,9 @@ public class RatingPopupManager : MonoBehaviour
                 return IsDisplayed;
             }
             int probability = GetDisplayProbability();
-            LogManager.DebugLog("RatingPopUpManager> probability = " + probability, LogManager.DebugChanel.Default, true);
+            LogManager.DebugLog("RatingPopUpManager> probability = " + probability, "Default", true);
             IsDisplayed = GetResultProbability(probability);
-            LogManager.DebugLog("RatingPopUpManager> display = " + IsDisplayed, LogManager.DebugChanel.Default, true);
+            LogManager.DebugLog("RatingPopUpManager> display = " + IsDisplayed, "Default", true);
             if (IsDisplayed)
             {
                 // The spacing reference, shown flag and display count are updated before showing,

@@ -199,7 +199,7 @@ namespace LorriTra
 						// a profile lookup that would already have thrown if the game state had no
 						// player.
 						var hireStaffResult = match.mPlayerProfile.inventory.SpeedUpHireStaff(match.mStaffInstance);
-						if (hireStaffResult.reasons == CanSpeedUpHireStaffResult.Reasons.OK)
+						if (hireStaffResult.reasons == CanSpeedUpHireStaffResult.Reason.None)
 						{
 							// The game state is saved only after a successful speed-up; a failure
 							// changes nothing to persist.

@@ -190,7 +190,7 @@ namespace LorriTra
 						// profile, so both routes read them under the same names.
 						var hireStaffResult = match.mPlayerProfile.inventory.SpeedUpHireStaff(match.mStaffInstance);
 						string dispatchRouteBuilt = string.Empty;
-						if (hireStaffResult.reasons == CanSpeedUpHireStaffResult.Reasons.OK)
+						if (hireStaffResult.reasons == CanSpeedUpHireStaffResult.Reason.None)
 						{
                             // The id is read from the view model before the null check used for
                             // the post value, so a null instance fails here.

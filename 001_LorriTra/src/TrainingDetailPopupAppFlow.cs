@@ -260,7 +260,7 @@ namespace LorriTra
                     // Passing false here, unlike the instant path, means the result is checked and
                     // failures are routed below.
                     DataModelView.CanStartTrainingResult result = requestMatch.mPlayerProfile.inventory.StartTraining(requestMatch.mTrainingClass, default(System.DateTime), false);
-                    if (result.reasons == DataModelView.CanStartTrainingResult.Reasons.None)
+                    if (result.reasons == DataModelView.CanStartTrainingResult.Reason.None)
                     {
                         if (m_Instance)
                         {
@@ -334,7 +334,7 @@ namespace LorriTra
                 case RequestMatch.Type.ActionSpeedUpImmediate:
                     DataModelView.CanSpeedUpTrainingResult speedupResult = requestMatch.mPlayerProfile.inventory.SpeedUpTraining(requestMatch.mTrainingInstance, false);
                     string forwardRoute = string.Empty;
-                    if (speedupResult.reasons == DataModelView.CanSpeedUpTrainingResult.Reasons.None)
+                    if (speedupResult.reasons == DataModelView.CanSpeedUpTrainingResult.Reason.None)
                     {
 
                         // This format puts the type id at index 0 and the category at index 1, the

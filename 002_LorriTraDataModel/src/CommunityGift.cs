@@ -41,6 +41,14 @@ namespace LorriTra.DataModel
             [ProtoEnum(Value = 4, Name = @"Any")]
             Any = 4
         }
+
+        /// <summary>
+        /// The values of timeReference: 0 (no member) is UTC, RealTime is the device's local time.
+        /// </summary>
+        public enum TimeReference
+        {
+            RealTime = 1
+        }
         
         /// <summary>
         /// Unity serializes the backing field, protobuf-net the property; both must stay, and

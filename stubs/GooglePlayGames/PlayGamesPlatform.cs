@@ -1,16 +1,22 @@
 // Stand-in for Google Play Games plugin's GooglePlayGames.PlayGamesPlatform: the Play Games service with a local player and saved games kept on this machine.
+using System;
+using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.SocialPlatforms;
 using GooglePlayGames.BasicApi;
 using GooglePlayGames.BasicApi.SavedGame;
 
 namespace GooglePlayGames
 {
-    public class PlayGamesPlatform
+    /// <summary>Achievements and best scores are kept while the program runs, for the signed-in player only.</summary>
+    public class PlayGamesPlatform : ISocialPlatform
     {
         static PlayGamesPlatform s_Instance;
 
         readonly PlayGamesClientConfiguration m_Configuration;
         readonly SavedGameClient m_SavedGameClient;
+        readonly Dictionary<string, PlayGamesAchievement> m_Achievements = new Dictionary<string, PlayGamesAchievement>();
+        readonly Dictionary<string, long> m_BestScores = new Dictionary<string, long>();
 
         PlayGamesPlatform(PlayGamesClientConfiguration configuration)
         {
@@ -38,6 +44,11 @@ namespace GooglePlayGames
         /// </summary>
         public PlayGamesLocalUser localUser { get; private set; }
 
+        ILocalUser ISocialPlatform.localUser
+        {
+            get { return localUser; }
+        }
+
         /// <summary>The saved games client; null unless the configuration enabled saved games.</summary>
         public ISavedGameClient SavedGame
         {
@@ -49,8 +60,10 @@ namespace GooglePlayGames
             s_Instance = new PlayGamesPlatform(configuration);
         }
 
+        /// <summary>Makes this the social platform behind Unity's Social.</summary>
         public static PlayGamesPlatform Activate()
         {
+            Social.Active = Instance;
             return Instance;
         }
 
@@ -63,6 +76,59 @@ namespace GooglePlayGames
         public void ShowLeaderboardUI()
         {
             Debug.Log("PlayGames> leaderboard UI asked for: nothing is shown");
+        }
+
+        /// <summary>No achievements screen is drawn here.</summary>
+        public void ShowAchievementsUI()
+        {
+            Debug.Log("PlayGames> achievements UI asked for: nothing is shown");
+        }
+
+        /// <summary>progress is a percentage; an achievement keeps the highest reported.</summary>
+        public void ReportProgress(string achievementID, double progress, Action<bool> callback)
+        {
+            if (localUser.authenticated)
+            {
+                PlayGamesAchievement achievement;
+                if (!m_Achievements.TryGetValue(achievementID, out achievement))
+                {
+                    achievement = new PlayGamesAchievement(achievementID);
+                    m_Achievements[achievementID] = achievement;
+                }
+                achievement.Report(progress);
+            }
+            Answer(callback, localUser.authenticated);
+        }
+
+        public void LoadAchievements(Action<IAchievement[]> callback)
+        {
+            callback(localUser.authenticated ? new List<IAchievement>(m_Achievements.Values).ToArray() : new IAchievement[0]);
+        }
+
+        /// <summary>A board keeps the best score reported to it.</summary>
+        public void ReportScore(long score, string board, Action<bool> callback)
+        {
+            if (localUser.authenticated)
+            {
+                long best;
+                m_BestScores[board] = m_BestScores.TryGetValue(board, out best) ? Math.Max(best, score) : score;
+            }
+            Answer(callback, localUser.authenticated);
+        }
+
+        /// <summary>The local player is the only one on the boards here, so a score of his is first.</summary>
+        public void LoadScores(string leaderboardID, Action<IScore[]> callback)
+        {
+            bool ranked = localUser.authenticated && m_BestScores.ContainsKey(leaderboardID);
+            callback(ranked ? new IScore[] { new PlayGamesScore(localUser.id, 1) } : new IScore[0]);
+        }
+
+        static void Answer(Action<bool> callback, bool success)
+        {
+            if (callback != null)
+            {
+                callback(success);
+            }
         }
     }
 }

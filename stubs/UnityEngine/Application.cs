@@ -2,6 +2,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -43,6 +44,12 @@ namespace UnityEngine
         public static string streamingAssetsPath
         {
             get { return Path.Combine(dataPath, "StreamingAssets"); }
+        }
+
+        /// <summary>The version of the running program (its entry assembly), as "major.minor.build.revision".</summary>
+        public static string version
+        {
+            get { return (Assembly.GetEntryAssembly() ?? typeof(Application).Assembly).GetName().Version.ToString(); }
         }
 
         public static SystemLanguage systemLanguage

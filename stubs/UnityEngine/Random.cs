@@ -16,6 +16,12 @@ namespace UnityEngine
             return max > min ? s_Random.Next(min, max) : max < min ? s_Random.Next(max + 1, min + 1) : min;
         }
 
+        /// <summary>A float in [0, 1], both ends included.</summary>
+        public static float value
+        {
+            get { return Range(0f, 1f); }
+        }
+
         /// <summary>A float in [min, max], both ends included.</summary>
         public static float Range(float min, float max)
         {

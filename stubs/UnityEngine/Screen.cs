@@ -12,5 +12,8 @@ namespace UnityEngine
         {
             get { return 1080; }
         }
+
+        /// <summary>The orientation the game asks for; the undrawn screen keeps its size.</summary>
+        public static ScreenOrientation orientation { get; set; }
     }
 }

@@ -24,7 +24,7 @@ namespace LorriTra.DataModelView
 
         AppAnalytics.ScreenName screenName { get; set; }
 
-        GameStateLogs.Log pendingLog { get; set; }
+        LorriTra.DataModel.GameStateLogs.Log pendingLog { get; set; }
     }
 
     public interface ITime

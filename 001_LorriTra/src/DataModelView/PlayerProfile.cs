@@ -1083,13 +1083,13 @@ namespace LorriTra.DataModelView
 					int softCurrency = mPlayerProfile.inventory.softCurrency;
 					int hardCurrency = mPlayerProfile.inventory.hardCurrency;
 					// Analytics get the balances as they were before the purchase: the spent price
-					// is added back for SOFT and HARD products.
+					// is added back for BankSC and BankHC products.
 					switch (definition.productType)
 					{
-						case LorriTra.DataModel.BankPurchasesDefinition.ProductType.SOFT: softCurrency += definition.productPrice; break;
-						case LorriTra.DataModel.BankPurchasesDefinition.ProductType.HARD: hardCurrency += definition.productPrice; break;
-						case LorriTra.DataModel.BankPurchasesDefinition.ProductType.REAL_MONEY: break;
-						case LorriTra.DataModel.BankPurchasesDefinition.ProductType.REWARD: break;
+						case (int)BankManager.BankProductType.BankSC: softCurrency += definition.productPrice; break;
+						case (int)BankManager.BankProductType.BankHC: hardCurrency += definition.productPrice; break;
+						case (int)BankManager.BankProductType.ConsumableIAP: break;
+						case (int)BankManager.BankProductType.NonConsumableIAP: break;
 					}
 
 					int currentSeason = Game.currentGameState.currentSeason;

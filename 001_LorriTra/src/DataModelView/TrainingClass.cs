@@ -49,7 +49,7 @@ namespace LorriTra.DataModelView
 			staffInstances.AddRange(ownedStaffInFuture);
 			// Staff waiting for a contract extension count as available, and are added to the list
 			// after the future staff.
-			profile.inventory.GetStaffInstancesByStatus(StaffInstance.Status.WaitingForContractExtension, staffInstances);
+			profile.inventory.GetStaffInstancesByStatus(LorriTra.DataModel.StaffInstance.Status.WaitingForContractExtension, staffInstances);
 
 
 			// A staff member can satisfy more than one requirement, because matching does not use

@@ -33,6 +33,32 @@ namespace UnityEngine.SceneManagement
             return s_Active;
         }
 
+        /// <summary>The loaded scene of that name; an invalid scene when none is.</summary>
+        public static Scene GetSceneByName(string name)
+        {
+            Init();
+            foreach (KeyValuePair<int, SceneInfo> scene in s_Scenes)
+            {
+                if (scene.Key != s_DontDestroyOnLoad.m_Handle && scene.Value.Name == name)
+                {
+                    return new Scene(scene.Key);
+                }
+            }
+            return default(Scene);
+        }
+
+        /// <summary>False, leaving the active scene as it is, for a scene that is not loaded.</summary>
+        public static bool SetActiveScene(Scene scene)
+        {
+            Init();
+            if (!scene.IsValid() || scene.Equals(s_DontDestroyOnLoad))
+            {
+                return false;
+            }
+            s_Active = scene;
+            return true;
+        }
+
         public static void LoadScene(string sceneName)
         {
             Load(sceneName, LoadSceneMode.Single);

@@ -5,6 +5,8 @@ namespace UnityEngine.SocialPlatforms
 {
     public interface ILocalUser
     {
+        string id { get; }
+
         bool authenticated { get; }
 
         void Authenticate(Action<bool> callback);
