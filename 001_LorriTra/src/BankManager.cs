@@ -369,9 +369,9 @@ namespace LorriTra
             {
                 foreach (BankPurchasesDefinition bankItem in GameConfiguration.bankPurchases)
                 {
-                    // Matches only External-category items whose effect and first string value
+                    // Matches only Extra-category items whose effect and first string value
                     // both equal the inputs; the first match wins. Returns null when none match.
-                    if (bankItem.effectType == bankType && bankItem.effectStringValue1 == value && bankItem.bankCategory == (int)BankCategory.External)
+                    if (bankItem.effectType == bankType && bankItem.effectStringValue1 == value && bankItem.bankCategory == (int)BankCategories.Extra)
                     {
                         return bankItem.productId;
                     }
@@ -508,7 +508,7 @@ namespace LorriTra
 		private void ShowConfirmPopup(LorriTra.DataModel.BankPurchasesDefinition definition, bool basicPopup)
 		{
 			// ONLY FOR BANK PAGE!
-			if (definition.bankCategory == (int)BankCategory.External)
+			if (definition.bankCategory == (int)BankCategories.Extra)
 			{
 				bool hasTheItem = true;
 				PlayerProfile currentPlayerProfile = PlayerHelpers.GetManagedPlayerProfile();
@@ -715,8 +715,8 @@ namespace LorriTra
 				{
 					ShowConfirmPopup(definition, true);
 				}
-				else if (definition.bankCategory == (int)BankCategory.ConsumableIAP ||
-					definition.bankCategory == (int)BankCategory.Promotion || isHCiscounted == true)
+				else if (definition.bankCategory == (int)BankCategories.Gold ||
+					definition.bankCategory == (int)BankCategories.SpecialOffer || isHCiscounted == true)
 				{
 					if (playerProfile != null)
 					{
@@ -745,7 +745,7 @@ namespace LorriTra
 				
 
                         string itemValue = string.Empty;
-                        if(definition.bankCategory == (int)BankCategory.Promotion)
+                        if(definition.bankCategory == (int)BankCategories.SpecialOffer)
                         {
                             LorriTra.DataModel.SpecialOfferLayoutConfig layout = (GameConfiguration.specialOfferLayoutObject != null) ? GameConfiguration.specialOfferLayoutObject.GetLayout(definition.productId) : null;
                             if (layout != null)

@@ -15,15 +15,6 @@ namespace LorriTra.DataModel
         Energy = 2,
 
         [ProtoEnum(Name=@"Special", Value=3)]
-        Special = 3,
-
-        [ProtoEnum(Name=@"External", Value=4)]
-        External = 4,
-
-        [ProtoEnum(Name=@"ConsumableIAP", Value=5)]
-        ConsumableIAP = 5,
-
-        [ProtoEnum(Name=@"Promotion", Value=6)]
-        Promotion = 6
+        Special = 3
     }
 }

@@ -48,9 +48,9 @@ namespace LorriTra.Tennis
                 /// FormerlySerializedAs keeps values saved under the old field names when assets
                 /// load after the rename.
                 /// </summary>
-                [SerializeField, Serialization.FormerlySerializedAs("m_SkillOffset")]
+                [SerializeField, UnityEngine.Serialization.FormerlySerializedAs("m_SkillOffset")]
                 private float m_InputOffset;
-                [SerializeField, Serialization.FormerlySerializedAs("m_Offset")]
+                [SerializeField, UnityEngine.Serialization.FormerlySerializedAs("m_Offset")]
                 public float m_WeightOffset;
 
                 public SkillType skillName      { get { return m_SkillName; } }

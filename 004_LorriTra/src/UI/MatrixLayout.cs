@@ -32,7 +32,7 @@ namespace LorriTra.UI
 		/// </summary>
 		[SerializeField] int m_ConstraintCount = 1; // How many columns or rows there should be (depends on the constraint type). 
 		[SerializeField] RectOffset m_Padding = new RectOffset(); // The padding to add around the children.
-		[SerializeField] Vector2 m_Space = Vector2.zero; // The space to add between the children (or elements of the matrix).
+		[SerializeField] internal Vector2 m_Space = Vector2.zero; // The space to add between the children (or elements of the matrix).
 		[SerializeField] Vector2 m_ItemSize = Vector2.one * 100;
 		/// <summary>
 		/// Width over height when height expands and width doesn't; height over width in the
@@ -64,6 +64,7 @@ namespace LorriTra.UI
 		#region Public Properties
 			public RectOffset padding {get { return m_Padding; }}
 			public float CustomRatio {get { return m_CustomRatio; } set { m_CustomRatio = value; }}
+			public int ConstraintCount {get { return m_ConstraintCount; } set { m_ConstraintCount = value; }}
 		#endregion
 
 		#region Properties
