@@ -5,6 +5,8 @@ using System;
 using UnityEngine.SocialPlatforms;
 using LorriTra.DataModel;
 using LorriTra.DataModelView;
+using GameState = LorriTra.DataModel.GameState;
+using StaffInstance = LorriTra.DataModelView.StaffInstance;
 
 namespace LorriTra
 {
@@ -1687,7 +1689,7 @@ namespace LorriTra
             {
                 // Replays the finished matches of the current open tournament, which are not yet
                 // in the calendar save.
-                TournamentDefinition activeTournament = Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, null);
+                Tournament activeTournament = Tournaments.GetActiveTournament(Tournament.TournamentType.Normal, null);
                 if (activeTournament != null)
                 {
                     PlayerProfileId playerId = Game.currentGameState.playerProfileDB.player.id;

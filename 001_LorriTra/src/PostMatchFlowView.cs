@@ -5,6 +5,7 @@ using LorriTra.DataModel;
 using LorriTra.DataModelView;
 using LorriTra.Tennis;
 using LorriTra.UI;
+using PlayerProfile = LorriTra.DataModel.PlayerProfile;
 
 namespace LorriTra
 {
@@ -140,7 +141,7 @@ namespace LorriTra
                 PlayerHelpers.HasPlayerCompletedFTUEWithPlayerPref = true;
             }
 
-            UniqueBonusManager.Instance.SetTennisLevelUniqueBonusToBaseTL();
+            UniqueBonusManager.Instance.SetTennisLevelUniqueBonusToBaseTL(0f);
 
             if (m_StateAnimator != null)
             {

@@ -9,6 +9,8 @@ using LorriTra.Tennis;
 using MatchSimulator = LorriTra.Tennis.MatchSimulator;
 using PlayerProfile = LorriTra.DataModel.PlayerProfile;
 using TournamentsInProgress = LorriTra.DataModel.GameState.TournamentsInProgress;
+using GameState = LorriTra.DataModel.GameState;
+using TournamentCategory = LorriTra.DataModel.TournamentCategory;
 
 /// <summary>
 /// Tournament implementation
@@ -743,7 +745,7 @@ namespace LorriTra._Tournaments
                     return null;
                 }
 
-                var playerContext = new PlayerContext(new LorriTra.DataModelView.PlayerProfile(playerProfile));
+                var playerContext = new PlayerContext(new LorriTra.DataModelView.PlayerProfile(playerProfile, 0));
                 realSimulationBuilder.AddPlayer(playerProfile, playerContext, match.participants[i].teamId);
             }
 
