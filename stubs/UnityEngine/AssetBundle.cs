@@ -26,6 +26,11 @@ namespace UnityEngine
             return null;
         }
 
+        public T LoadAsset<T>(string name) where T : Object
+        {
+            return LoadAsset(name) as T;
+        }
+
         public AssetBundleRequest LoadAssetAsync<T>(string name)
         {
             return new AssetBundleRequest { asset = LoadAsset(name) };

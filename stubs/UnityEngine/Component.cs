@@ -34,6 +34,13 @@ namespace UnityEngine
             return m_GameObject.GetComponent(type);
         }
 
+        public T[] GetComponents<T>()
+        {
+            List<T> results = new List<T>();
+            GetComponents(results);
+            return results.ToArray();
+        }
+
         public void GetComponents<T>(List<T> results)
         {
             results.Clear();

@@ -16,6 +16,11 @@ namespace UnityEngine
             this.height = height;
         }
 
+        public Rect(Vector2 position, Vector2 size)
+            : this(position.x, position.y, size.x, size.y)
+        {
+        }
+
         public Vector2 position
         {
             get { return new Vector2(x, y); }
@@ -56,6 +61,12 @@ namespace UnityEngine
         {
             get { return y + height; }
             set { height = value - y; }
+        }
+
+        /// <summary>True when the two rectangles share some area; touching edges do not count.</summary>
+        public bool Overlaps(Rect other)
+        {
+            return other.xMax > xMin && other.xMin < xMax && other.yMax > yMin && other.yMin < yMax;
         }
 
         public override string ToString()

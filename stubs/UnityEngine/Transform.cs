@@ -82,7 +82,7 @@ namespace UnityEngine
             return m_Parent == null ? p : m_Parent.TransformPoint(p);
         }
 
-        internal Vector3 InverseTransformPoint(Vector3 point)
+        public Vector3 InverseTransformPoint(Vector3 point)
         {
             Vector3 p = m_Parent == null ? point : m_Parent.InverseTransformPoint(point);
             p = Quaternion.Rotate(Quaternion.Inverse(m_LocalRotation), p - localPosition);
@@ -152,6 +152,19 @@ namespace UnityEngine
                 position = pos;
             }
             PlayerObjects.HierarchyActivityChanged(m_GameObject, wasActive);
+        }
+
+        /// <summary>True for the transform itself and for every transform below it.</summary>
+        public bool IsChildOf(Transform parent)
+        {
+            for (Transform t = this; t != null; t = t.m_Parent)
+            {
+                if (t == parent)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         public Transform GetChild(int index)
