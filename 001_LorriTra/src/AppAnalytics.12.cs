@@ -51,6 +51,14 @@ namespace LorriTra
         }
 
         /// <summary>
+        /// Sends the event to the platforms whose bits the uint mask of AnalyticsPlatform holds.
+        /// </summary>
+        public static void DorrobexEvent(EventName eventName, List<EventParam> m_Params, uint analyticsPlatform)
+        {
+            DorrobexEvent(eventName, m_Params, (int)analyticsPlatform);
+        }
+
+        /// <summary>
         /// Sends the event to the platforms whose bits the target holds.
         /// </summary>
         public static void DorrobexEvent(EventName eventName, List<EventParam> m_Params, AnalyticsTarget target)

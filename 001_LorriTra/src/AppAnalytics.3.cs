@@ -216,9 +216,9 @@ namespace LorriTra
             // receives.
             AddEventCurrencyParams(eventParams);
             // Added after the currency parameters, which keeps the order fixed: explicit fields,
-            // then currencies, then in-game statistics. The isMatch flag is passed by name, so a
-            // reader sees which statistics variant is requested without looking up the signature.
-            AddInGameEventStatistics(eventParams, isMatch: true);
+            // then currencies, then in-game statistics. The withEventId flag is passed by name, so a
+            // reader sees that the event id is added without looking up the signature.
+            AddInGameEventStatistics(eventParams, withEventId: true);
 
             // This is sent to every target, unlike most events in this file, which use the default
             // target. The event name used here is matchStartedGA, not a plain matchStarted, so
@@ -462,10 +462,9 @@ namespace LorriTra
             // The same currency step used when a match starts is applied here, so a tournament
             // start carries the same shared currency fields as a match start.
             AddEventCurrencyParams(eventParams);
-            // The in-game statistics are requested with isMatch set to true even though this is a
-            // tournament event. Changing the flag would change which statistics this event
-            // carries.
-            AddInGameEventStatistics(eventParams, isMatch: true);
+            // The in-game statistics are requested with withEventId set to true, as the fields above
+            // carry no event id.
+            AddInGameEventStatistics(eventParams, withEventId: true);
 
             // Like a match start, a tournament start goes to all targets, while an advance or a
             // finish goes only to the default target.
@@ -554,9 +553,9 @@ namespace LorriTra
             // Currency fields are added here on top of the explicit ones, although this method
             // takes no player currency parameters.
             AddEventCurrencyParams(eventParams);
-            // Uses the match variant of the in-game statistics, the same flag as for a tournament
+            // Adds the event id with the in-game statistics, the same flag as for a tournament
             // start.
-            AddInGameEventStatistics(eventParams, isMatch: true);
+            AddInGameEventStatistics(eventParams, withEventId: true);
 
             // Unlike a tournament start, this is sent only to the default target.
             DorrobexEvent(AppAnalytics.EventName.tournamentFinished, eventParams, AppAnalytics.EventTarget.Default);

@@ -245,12 +245,12 @@ namespace LorriTra
 				eventParams.Add(new EventParam(ParamName.userNbCareers, PlayerHelpers.GetCareerNb()));
 				// Counts careers reaching public rank 1; the call below does the same for the top
 				// 10.
-				eventParams.Add(new EventParam(ParamName.userNbNumberOnes, PlayerHelpers.GetUserNbTop(publicRank: 1)));
+				eventParams.Add(new EventParam(ParamName.userNbNumberOnes, PlayerHelpers.GetUserNbTop(rank: 1)));
 				eventParams.Add(new EventParam(ParamName.userNbTop10, PlayerHelpers.GetUserNbTop(10)));
-				// With won false this is the match count, and with won true below it is the
+				// With onlyVictory false this is the match count, and with onlyVictory true below it is the
 				// victory count.
-				eventParams.Add(new EventParam(ParamName.userNbMatches, PlayerHelpers.GetUserNbMatches(won: false)));
-				eventParams.Add(new EventParam(ParamName.userNbVictories, PlayerHelpers.GetUserNbMatches(won:true)));
+				eventParams.Add(new EventParam(ParamName.userNbMatches, PlayerHelpers.GetUserNbMatches(onlyVictory: false)));
+				eventParams.Add(new EventParam(ParamName.userNbVictories, PlayerHelpers.GetUserNbMatches(onlyVictory:true)));
 				eventParams.Add(new EventParam(ParamName.userNbCareerTitles, PlayerHelpers.GetUserAllCareerTitles()));
 				eventParams.Add(new EventParam(ParamName.userNb1StarTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Career, 1)));
 				eventParams.Add(new EventParam(ParamName.userNb2StarsTitles, PlayerHelpers.GetUserNbCareerTitles(TournamentType.Career, 2)));

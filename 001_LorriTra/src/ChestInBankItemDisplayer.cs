@@ -271,7 +271,7 @@ namespace LorriTra
                         m_TimeProgressBar.value = new TimeLimit(timeSinceLastReset, timeRemaining, 0);
                         // Tells the bar whether to measure against local time, depending on the
                         // chest's reset reference.
-                        m_TimeProgressBar.UseLocalTime = thisChest.UIInfos.resetTimeReference == LorriTra.DataModel.ResetTimeReferenceType.LOCAL_TIME;
+                        m_TimeProgressBar.UseLocalTime = thisChest.UIInfos.resetTimeReference == (int)LorriTra.DataModel.ResetTimeReferenceType.LOCAL_TIME;
                     }
 
                     //disable remaining purchase displaying

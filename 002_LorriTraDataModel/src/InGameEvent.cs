@@ -42,6 +42,14 @@ namespace LorriTra.DataModel
             Local = 1
         }
 
+        /// <summary>
+        /// Lets callers write "if (inGameEvent)" as a null test.
+        /// </summary>
+        public static implicit operator bool(InGameEvent exists)
+        {
+            return exists != null;
+        }
+
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         {

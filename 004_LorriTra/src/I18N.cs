@@ -42,6 +42,15 @@ namespace LorriTra
 			return default(string);
 		}
 
+		/// <summary>
+		/// With fix false the text comes as the dictionary holds it, without the Arabic reshaping,
+		/// for text that is joined or formatted before it is shown.
+		/// </summary>
+		public static string GetFormat (string key, bool fix) {
+			string text = GetFormat (key);
+			return fix && text != null && IsArabic () ? ArabicSupport.ArabicFixer.Fix (text) : text;
+		}
+
 		public static void SetCurrentLanguage (string language) {
 			if(instance != null) {
 				instance.SetCurrentLanguage (language);

@@ -8,7 +8,7 @@ namespace LorriTra.DataModelView
     /// One object serves every state view. The IGameState accessors below all return this same
     /// instance.
     /// </summary>
-    internal sealed class GameState : IAppStatistics, IFlow, IPlayerProfileDB, IRanking, ITime, _Tournaments.ITournaments, IGameState
+    internal sealed class GameState : IAppStatistics, IFlow, IPlayerProfileDB, IRanking, ITime, ITournaments, IGameState
     {
         internal GameState(DataModel.GameState source)
         {
@@ -262,7 +262,7 @@ namespace LorriTra.DataModelView
             get { return this; }
         }
 
-        public _Tournaments.ITournaments tournaments
+        public ITournaments tournaments
         {
             get { return this; }
         }

@@ -12,7 +12,7 @@ namespace LorriTra.DataModelView
     {
         IPlayerProfileDB players { get; }
 
-        _Tournaments.ITournaments tournaments { get; }
+        ITournaments tournaments { get; }
 
         ITime time { get; }
 
@@ -24,7 +24,7 @@ namespace LorriTra.DataModelView
 
         AppAnalytics.ScreenName screenName { get; set; }
 
-        GameStateLogs.Log pendingLog { get; set; }
+        DataModel.GameStateLogs.Log pendingLog { get; set; }
     }
 
     public interface ITime

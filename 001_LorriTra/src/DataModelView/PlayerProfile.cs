@@ -1232,7 +1232,7 @@ namespace LorriTra.DataModelView
 					if (definition != null)
 					{
 						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_CHEST_UNLOCK
-							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
+							&& definition.bankCategory == (int)LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& !string.IsNullOrEmpty(definition.effectStringValue1))
 						{
 							list.Add(definition.effectStringValue1);
@@ -1259,7 +1259,7 @@ namespace LorriTra.DataModelView
 					if (definition != null)
 					{
 						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
-							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
+							&& definition.bankCategory == (int)LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue1 > 0)
 						{
 							// Bonuses multiply: two sponsorships at 10% and 20% give 1.1 × 1.2 =
@@ -1286,7 +1286,7 @@ namespace LorriTra.DataModelView
 					if (definition != null)
 					{
 						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
-							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
+							&& definition.bankCategory == (int)LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue1 > 0)
 						{
 							// Returns the sprite of the first qualifying product only, even when
@@ -1315,7 +1315,7 @@ namespace LorriTra.DataModelView
 					if (definition != null)
 					{
 						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
-							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
+							&& definition.bankCategory == (int)LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue2 > 0)
 						{
 							// Same stacking as the sponsorship bonus, but driven by effectValue2.
@@ -1341,7 +1341,7 @@ namespace LorriTra.DataModelView
 					if (definition != null)
 					{
 						if (definition.effectType == LorriTra.DataModel.EffectTypes.PURCHASE_REDUCE_TRAINING_PRICE
-							&& definition.bankCategory == LorriTra.DataModel.BankCategory.SPONSORSHIP
+							&& definition.bankCategory == (int)LorriTra.DataModel.BankCategory.SPONSORSHIP
 							&& definition.effectValue2 > 0)
 						{
 							return definition.spriteId;

@@ -20,10 +20,20 @@ namespace LorriTra.UI
     [SerializeField] [RestrictWithComponent( typeof( IValueView<TimeSpan> ) )] Transform[] m_TimeLeftTimeSpanViews = null;
     [SerializeField] float m_UpdateDelay = 1f;
     [SerializeField] UnityEvent m_OnTimeLimitCompleteEvent = new UnityEvent();
+    /// <summary>
+    /// While false the update loop leaves the bar as it is; a new value still redraws it once.
+    /// </summary>
+    public bool m_EnableStartTimer = true;
     #endregion
 
 
     #region Properties
+    /// <summary>
+    /// The limit's dates are device-local times, so they are compared with DateTime.Now instead
+    /// of DateTime.UtcNow.
+    /// </summary>
+    public bool UseLocalTime { get; set; }
+
     public TimeLimit value
     {
       get { return m_Value; }
@@ -88,7 +98,8 @@ namespace LorriTra.UI
       // The loop ends once there is no progress rect, and it restarts only on the next OnEnable.
       while (IsActive ())
       {
-        UpdateGUI();
+        if (m_EnableStartTimer)
+          UpdateGUI();
         yield return new WaitForSeconds (m_UpdateDelay);
       }
     }
@@ -102,14 +113,18 @@ namespace LorriTra.UI
       float percent = 0f;
       TimeSpan timeLeft = TimeSpan.Zero;
       TimeSpan duration = TimeSpan.Zero;
+      DateTime now = UseLocalTime ? DateTime.Now : DateTime.UtcNow;
+      // The seconds already cut end the limit earlier but leave its duration whole, so the cut
+      // shows as time already passed.
+      DateTime endDate = value.endDate.AddSeconds(-value.reducedSeconds);
 
       // Before the start, time left, duration and percent all stay zero.
-      if (DateTime.UtcNow > value.startDate 
-          && DateTime.UtcNow <= value.endDate)
+      if (now > value.startDate 
+          && now <= endDate)
       {
         // Time limit in progress
         duration = value.endDate.Subtract(value.startDate);
-        timeLeft = value.endDate.Subtract(DateTime.UtcNow);
+        timeLeft = endDate.Subtract(now);
 
         // A zero-length limit keeps percent at 0 while it is running.
         if (duration.Ticks > 0)
@@ -118,7 +133,7 @@ namespace LorriTra.UI
           percent = 1 - ((float)timeLeft.Ticks / (float)duration.Ticks);
         }
       }
-      else if (DateTime.UtcNow > value.endDate)
+      else if (now > endDate)
       {
         // Time limit ended
         percent = 1f;
@@ -182,6 +197,10 @@ namespace LorriTra
     public DateTime startDate;
     public DateTime endDate;
     public bool isInitialized;
+    /// <summary>
+    /// Seconds cut from the limit, kept apart from endDate so a view can show the cut.
+    /// </summary>
+    public int reducedSeconds;
 
 
     public static TimeLimit Now
@@ -198,6 +217,15 @@ namespace LorriTra
       this.startDate = startDate;
       this.endDate = endDate;
       isInitialized = true;
+      reducedSeconds = 0;
+    }
+
+    public TimeLimit(DateTime startDate, DateTime endDate, int reducedSeconds)
+    {
+      this.startDate = startDate;
+      this.endDate = endDate;
+      isInitialized = true;
+      this.reducedSeconds = reducedSeconds;
     }
 
     /// <summary>
