@@ -690,7 +690,7 @@ namespace LorriTra
                         // displayed. Any negative entry would also be overwritten by the next
                         // element, so negative deltas are not kept as the minimum.
                         int minimum = -1;
-                        int[] rankedDeltas = PlayerHelpers.GetRankEvolution();
+                        int[] rankedDeltas = PlayerHelpers.GetRankEvolution().ToArray();
                         for(int i = 0; i < rankedDeltas.Length; i++)
                         {
                             if(rankedDeltas[i] < minimum || minimum < 0)

@@ -490,7 +490,7 @@ public class DiscountBankManager {
     /// or header alone while there are See All News notifications; 3: header always, footer unless
     /// there are See All News notifications.
     /// </summary>
-    public bool ShouldBeDisplayed(bool isFooter, Text feedbackText) {
+    public bool ShouldBeDisplayed(bool isFooter, Text feedbackText = null) {
         DiscountHC discountCampaign = this.GetCurrentAppliableDiscountDefinition();
         if (discountCampaign == null) {
             return false;

@@ -145,7 +145,7 @@ namespace LorriTra
 
 		private bool HasPlayerStaffRequirements()
 		{
-			DataModel.PlayerProfile profile = null;
+			DataModelView.PlayerProfile profile = null;
 			bool result;
 
 			// With no game state or first player, the requirement counts as unmet and the request

@@ -53,7 +53,7 @@ namespace LorriTra
                     .Type
                     .ForwardToRequest:
                     Router.ForwardTo(
-                        requestToForward:
+                        request:
                         parsed.requestToForward
                     );
                     break;
@@ -65,7 +65,7 @@ namespace LorriTra
                         request: request
                     );
                     ForwardToSubflow(
-                        subFlow: parsed.forwardTo,
+                        subflow: parsed.forwardTo,
                         request: request
                     );
                     break;

@@ -4,7 +4,6 @@ using System;
 
 namespace LorriTra
 {
-    using _Router = LorriTra._Router;
     /// <summary>
     /// Tutorial step at low energy. It makes sure the player has at least one energy drink, then
     /// waits until the drink is consumed or a completion hash arrives.

@@ -97,7 +97,7 @@ namespace LorriTra
                     Dismiss();
                     
                     ExitFlow(
-                        forceExitOnRoot: true
+                        exitStatus: true
                     );
                     Router.DispatchTo(request, false);
                     break;

@@ -470,7 +470,8 @@ namespace LorriTra {
 					result.ranking, 
 					result.playerProfileDB,
 					result.currentSeason,
-					result.currentWeek
+					result.currentWeek,
+					GameConfiguration.tournamentCategorySpecificRulesObject
 				);
 
 				// The active tournament is replaced on each pass, so only the last created one

@@ -833,7 +833,7 @@ namespace LorriTra
 
         public void OnClickShowAchievement()
         {
-           AchievementsManager.Instance.DisplayAchievementsUI("debug");
+           AchievementsManager.Instance.DisplayAchievementsUI("debug", null);
         }
         public void OnEndAchievementIDInputed(string value)
         {

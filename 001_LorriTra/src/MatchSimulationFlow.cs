@@ -32,14 +32,14 @@ namespace LorriTra
 		private string m_ActionRoute_PostMatch = string.Empty;
 
 		[SerializeField]
-		private UnityEvent m_OnEnergyDrinkConsumed = new UnityEvent();
+		private UnityEvent<LorriTra.DataModel.PlayerProfile> m_OnEnergyDrinkConsumed = new UnityEvent<LorriTra.DataModel.PlayerProfile>();
 
 		private TournamentMatch m_Match;
 		private Tournament m_Tournament;
 		private bool m_IsFTUE;
 		private AnticheatMatchInfos m_AnticheatInfos;
 
-		public UnityEvent onEnergyDrinkConsumed { get { return m_OnEnergyDrinkConsumed; } }
+		public UnityEvent<LorriTra.DataModel.PlayerProfile> onEnergyDrinkConsumed { get { return m_OnEnergyDrinkConsumed; } }
 
 		internal override void PrepareDispatch(Request request)
 		{
@@ -147,7 +147,7 @@ namespace LorriTra
 			m_View.simulationRunner.SetPlayerEnergyLevelInMatchSimulator(playerProfile.id, savedProfile.gameplay.energy);
 
 			GlobalEvents.PushEvent(GlobalEventsIds.GEVENT_PLAYER_ENERGY_CHANGED, savedProfile.gameplay.energy);
-			m_OnEnergyDrinkConsumed.Invoke();
+			m_OnEnergyDrinkConsumed.Invoke(savedProfile);
 		}
 
 		/// <summary>

@@ -378,7 +378,7 @@ namespace LorriTra
 
 			if (tacticClass != null)
 			{
-				context = tacticClass.GetContextTriggered(playerProfile.id, opponentPlayerProfile.id, m_SimulationRunner);
+				context = tacticClass.GetContextTriggered(playerProfile.id, opponentPlayerProfile.id, m_SimulationRunner, true);
 				effectual = tacticClass.GetTriggerAnalyticsName(context);
 				// Only the first context seen for a tactic class is kept. Later plays of the same
 				// class do not overwrite it.

@@ -336,7 +336,7 @@ namespace LorriTra
 
             // Get a list with all the available tactics
             var allTactics = LorriTra.Internal.ListPool<TacticClass>.Get();
-            DataModelView.TacticClass.GetAllTacticsClasses(allTactics, showOnlyObtainableTactics: true, showEventTactictAtStart: true, hideTacticUnavailable: false);
+            DataModelView.TacticClass.GetAllTacticsClasses(allTactics, showOnlyObtainable: true, showEventTacticAtStart: true, hideTacticUnavailable: false);
 
             // Display them
             SynchronizeInstanceCount(allTactics.Count);
@@ -466,7 +466,7 @@ namespace LorriTra
             var allTactics = LorriTra.Internal.ListPool<TacticClass>.Get();
             // Owned tactics are reordered into catalogue order; any owned tactic missing from this
             // filtered catalogue is left out.
-            DataModelView.TacticClass.GetAllTacticsClasses(allTactics, showOnlyObtainableTactics: true, showEventTactictAtStart: false, hideTacticUnavailable: true);
+            DataModelView.TacticClass.GetAllTacticsClasses(allTactics, showOnlyObtainable: true, showEventTacticAtStart: false, hideTacticUnavailable: true);
             for (int tacticIndex = 0; tacticIndex < allTactics.Count; tacticIndex++)
             {
                      var orderedTactic = availableTactics.Find(tacticInstance => tacticInstance.tacticClass == allTactics[tacticIndex]);

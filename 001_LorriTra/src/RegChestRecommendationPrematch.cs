@@ -38,7 +38,7 @@ namespace LorriTra
         /// </summary>
         public void CheckAndEnableRegularChestRecommendation()
         {
-            if (PlayerHelpers.ShouldDisplayRegChestRecommendation())
+            if (PlayerHelpers.ShouldDisplayRegChestRecommendation(RecommendationEligibilityDisplayParamsObject.ID_PREMATCH_VISUAL_INDEX))
             {
                 m_BankButtonObject.SetActive(true);
                 StartCoroutine(StartVisualIndicationAnimation());
@@ -51,7 +51,7 @@ namespace LorriTra
             if (!m_VisualIndicationImg.enabled) return;
 
             m_VisualIndicationAnimator.SetTrigger(m_AnimatorTriggerProperty_Dismiss);
-            PlayerHelpers.IncrementRegularChestRecommendationTimesSeen();
+            PlayerHelpers.IncrementRegularChestRecommendationTimesSeen(RecommendationEligibilityDisplayParamsObject.ID_PREMATCH_VISUAL_INDEX);
 
             // With the tactic picker open the button stays, because the picker itself shows it
             // while a weekly chest remains.

@@ -258,7 +258,7 @@ namespace LorriTra
                 LaunchTransition();
                 AppAnalytics.RewardedVideoStarted(
                     "Post Match",
-                    "TBD : rewardedVideoAdSource");
+                    "TBD : rewardedVideoAdSource", -1, 0, 0, 0, "NA", 0, "NA", 0);
             }
         }
 
@@ -318,7 +318,7 @@ namespace LorriTra
             AppAnalytics.RewardedVideoFinished(
                 "Viewed",
                 "Post Match",
-                "TBD : rewardedVideoAdSource", -1, baseReward);
+                "TBD : rewardedVideoAdSource", -1, baseReward, 0, 0, "NA", 0, "NA", 0);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace LorriTra
                 AppAnalytics.RewardedVideoFinished(
                     "Skipped",
                     "Post Match",
-                    "TBD : rewardedVideoAdSource");
+                    "TBD : rewardedVideoAdSource", -1, 0, 0, 0, "NA", 0, "NA", 0);
             }
 
             m_AdVideoCompleted = false;

@@ -432,16 +432,16 @@ namespace LorriTra
 				m_AdsUnitLauncher.InitProgressBarAdsUnit(adsUnitType);
 				return;
 			}
-			AppAnalytics.RewardedVideoStarted(	category: "Staff",
+			AppAnalytics.RewardedVideoStarted(	rewardedVideoTriggerSource: "Staff",
 				rewardedVideoAdSource: "TBD : rewardedVideoAdSource",
-				appSessionIndex: -1,
-				inGameTimePlayedInHours: 0,
-				totalMoneySpent: 0,
-				countSessionsSpenders: 0,
-				pobolStaffId: m_StaffInstance.staffClassId,
-				timeReduced: 0,
-				clandestineChannel: "NA",
-				clandestineConnectionDeviceId: 0);
+				rewardedVideoDuration: -1,
+				rewardSC: 0,
+				rewardHC: 0,
+				rewardEnergy: 0,
+				rewardStaffId: m_StaffInstance.staffClassId,
+				rewardStaffTime: 0,
+				rewardTrainingId: "NA",
+				rewardTrainingTime: 0);
 
 			//Abrimos el anuncio de Ironsource
 			if (!m_RegisterAdsUnitEvent)
@@ -474,35 +474,35 @@ namespace LorriTra
 
 			if (skipVideo == true)
 			{
-				AppAnalytics.RewardedVideoFinished(rewardedVideoAdResult: "Skipped",
-					category: "Staff",
+				AppAnalytics.RewardedVideoFinished(rewardedVideoResult: "Skipped",
+					rewardedVideoTriggerSource: "Staff",
 					rewardedVideoAdSource: "TBD : rewardedVideoAdSource",
-					appSessionIndex: -1,
-					inGameTimePlayedInHours: 0,
-					totalMoneySpent: 0,
-					countSessionsSpenders: 0,
-					pobolStaffId: m_StaffInstance.staffClassId,
-					timeReduced: 0,
-					clandestineChannel: "NA",
-					clandestineConnectionDeviceId: 0,
-					adIndex: AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(adsUnitType));
+					rewardedVideoDuration: -1,
+					rewardSC: 0,
+					rewardHC: 0,
+					rewardEnergy: 0,
+					rewardStaffId: m_StaffInstance.staffClassId,
+					rewardStaffTime: 0,
+					rewardTrainingId: "NA",
+					rewardTrainingTime: 0,
+					indexSerie: AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(adsUnitType));
 				// A skipped video is only logged. No time is removed and the ad timer does not
 				// advance.
 				return;
 			}
 
-			AppAnalytics.RewardedVideoFinished(rewardedVideoAdResult: "Viewed",
-				category: "Staff",
+			AppAnalytics.RewardedVideoFinished(rewardedVideoResult: "Viewed",
+				rewardedVideoTriggerSource: "Staff",
 				rewardedVideoAdSource: "TBD : rewardedVideoAdSource",
-				appSessionIndex: -1,
-				inGameTimePlayedInHours: 0,
-				totalMoneySpent: 0,
-				countSessionsSpenders: 0,
-				pobolStaffId: m_StaffInstance.staffClassId,
-				timeReduced: timeToSubstract,
-				clandestineChannel: "NA",
-				clandestineConnectionDeviceId: 0,
-				adIndex: AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(adsUnitType));
+				rewardedVideoDuration: -1,
+				rewardSC: 0,
+				rewardHC: 0,
+				rewardEnergy: 0,
+				rewardStaffId: m_StaffInstance.staffClassId,
+				rewardStaffTime: timeToSubstract,
+				rewardTrainingId: "NA",
+				rewardTrainingTime: 0,
+				indexSerie: AdsUnitTimerManager.Instance.GetCurrentAdUnitIndex(adsUnitType));
 
 			m_StaffInstanceView = GetStaffInstanceView();
 			m_StaffInstanceView.SubstractRemainingTimeToNegociation(timeToSubstract);

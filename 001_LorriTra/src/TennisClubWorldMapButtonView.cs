@@ -147,7 +147,7 @@ namespace LorriTra
                         if (FacebookManager.Instance.AllFacebookFriendsIds.Count > 0)
                         {
                             // Get dorrobex object with facebook Ids
-                            DorrobexServerManager.Instance.SendGetAllFriendsData();
+                            DorrobexServerManager.Instance.SendGetAllFriendsData(false);
 
                             m_CurrentState = ButtonTennisClubState.WaitDorrobexData;
                         }

@@ -269,7 +269,7 @@ namespace LorriTra
                 // default.
                 var trainingCategory = m_DefaultTrainingCategory;
                 if (outMatch.Groups["trainingCategory"] != null &&
-                    !EnumHelper.TryParseTrainingCategoryEnum(outMatch.Groups["trainingCategory"].Value, ref trainingCategory)) {
+                    !EnumHelper.TryParseTrainingCategoryEnum(outMatch.Groups["trainingCategory"].Value, out trainingCategory)) {
                     trainingCategory = m_DefaultTrainingCategory;
                 }
 
@@ -293,7 +293,7 @@ namespace LorriTra
                 var selectCategory = DataModel.TrainingCategory.Physical;
                 if ((selectCategoryMatch = hashSelectCategoryAction.Match(request.hash)).Success &&
                     selectCategoryMatch.Groups["trainingCategory"] != null &&
-                    EnumHelper.TryParseEnum(selectCategoryMatch.Groups["trainingCategory"].Value, ref selectCategory)) {
+                    EnumHelper.TryParseEnum(selectCategoryMatch.Groups["trainingCategory"].Value, out selectCategory)) {
                     return new RequestMatch(RequestMatch.Type.ActionSelectCategory, selectCategory, mPlayerProfile, trainingTypeId, parallelFlow);
                 }
 

@@ -460,7 +460,7 @@ namespace LorriTra
                 {
                     DataModelView.TrainingClass mTrainingClass = null;
                     DataModelView.TrainingInstance mTrainingInstance = null;
-                    DataModelView.CanStartTrainingResult canStartTrainingResult = null;
+                    DataModelView.CanStartTrainingResult canStartTrainingResult = DataModelView.CanStartTrainingResult.Invalid;
                     bool playerConditionsAreMet = false;
                     // The profile from POST or cache is used only for its id; actions run on the
                     // live profile from the game state.

@@ -80,7 +80,7 @@ public static class Util
         return Mathf.RoundToInt((float)value / nearest) * nearest;
     }
 
-    public static int Clamp(int value, int min, int max)
+    public static int Clamp(this int value, int min, int max)
     {
         return Mathf.Clamp(value, min, max);
     }
@@ -126,7 +126,7 @@ public static class Util
     /// Reads "RRGGBB" or "RRGGBBAA", with or without a leading '#'. An unreadable string gives
     /// white.
     /// </summary>
-    public static Color GetColorFromStringHexa(string hexa)
+    public static Color GetColorFromStringHexa(this string hexa)
     {
         string digits = hexa != null ? hexa.TrimStart('#') : string.Empty;
         try

@@ -109,7 +109,7 @@ namespace LorriTra {
 		/// out to be.
 		/// </summary>
 		internal override void Dispatch(_Router.Request request) {
-			PersistentData.Instance.RennoviaOfficialMatchStarted = false;
+			PersistentData.Instance.WimbledonOfficialMatchStarted = false;
 			RequestMatch requestMatch = this.ParseRequest(request);
 			switch(requestMatch.type) {
 				case RequestMatch.Type.ForwardToSubflow: {
@@ -268,13 +268,13 @@ namespace LorriTra {
 						  .SetPost<Tournament>(this.m_PostKey_Tournament, tournament)
 						  .SetPost<bool>(this.m_PostKey_FTUE, isFTUE)
 						  , true);
-					this.ExitFlow();
+					this.ExitFlow(true);
 				} else {
 					Router.DispatchTo(new _Router.Request(this.m_ActionRoute_PlayMatch)
 						   .SetPost<TournamentMatch>(this.m_PostKey_Match, nextMatch)
 						   .SetPost<Tournament>(this.m_PostKey_Tournament, tournament)
 						   , true);
-					this.ExitFlow();
+					this.ExitFlow(true);
 				}
 
 			}
@@ -287,7 +287,7 @@ namespace LorriTra {
 				Router.DispatchTo(new _Router.Request(this.m_ActionRoute_TournamentBracket)
 					.SetPost<Tournament>("tournament", tournament),
 					true);
-				this.ExitFlow();
+				this.ExitFlow(true);
 			}
 		}
 

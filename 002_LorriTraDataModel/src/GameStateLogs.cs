@@ -214,6 +214,14 @@ namespace LorriTra.DataModel
                 TournamentRankingDelta = 3
             }
 
+            /// <summary>
+            /// Lets callers write "if (log)" as a null test.
+            /// </summary>
+            public static implicit operator bool(Log exists)
+            {
+                return exists != null;
+            }
+
             private IExtension extensionObject;
             IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             {

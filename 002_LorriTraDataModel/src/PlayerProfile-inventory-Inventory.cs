@@ -32,6 +32,14 @@ namespace LorriTra.DataModel
                 get { return _inventoryTrainings; }
             }
 
+            /// <summary>
+            /// How many of the trainings are in progress now; it is not saved.
+            /// </summary>
+            public int trainingInProgressCount
+            {
+                get { return _inventoryTrainings.FindAll(t => t.status == TrainingInstance.Status.InProgress).Count; }
+            }
+
             [SerializeField]
             private List<MatchTacticCardDeck> _matchTacticCardDecks = new List<MatchTacticCardDeck>();
             [ProtoMember(3, Name=@"matchTacticCardDecks", DataFormat = DataFormat.Default)]

@@ -38,12 +38,16 @@ namespace LorriTra
             return false;
         }
 
-        public static void LoadDictionary(LorriTra._Sprites.SpriteDictionary dictionary, bool replaceOldDictionary = false)
+        /// <summary>
+        /// Returns the dictionary's place in the lookup order, or -1 when no service is registered.
+        /// </summary>
+        public static int LoadDictionary(LorriTra._Sprites.SpriteDictionary dictionary, bool replaceOldDictionary = false)
         {
             if (instance != null)
             {
-                instance.LoadDictionary(dictionary, replaceOldDictionary);
+                return instance.LoadDictionary(dictionary, replaceOldDictionary);
             }
+            return -1;
         }
 
         public static void UnloadDictionary(LorriTra._Sprites.SpriteDictionary dictionary)

@@ -36,6 +36,11 @@ namespace UnityEngine
             LogWarning(string.Format(format, args));
         }
 
+        public static void LogWarningFormat(Object context, string format, params object[] args)
+        {
+            LogWarningFormat(format, args);
+        }
+
         public static void LogError(object message)
         {
             Console.Error.WriteLine("Error: " + message);

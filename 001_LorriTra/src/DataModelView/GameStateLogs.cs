@@ -30,9 +30,8 @@ namespace LorriTra.DataModelView
 
 			public SeasonTime seasonTime
 			{
-				// Invalid logs map to SeasonTime.Origin; the casts to uint turn negative season or
-				// week numbers into large values.
-				get { return IsValid() ? new SeasonTime((uint)m_Source.seasonNumber, (uint)m_Source.weekNumber) : SeasonTime.Origin; }
+				// Invalid logs map to SeasonTime.Origin.
+				get { return IsValid() ? new SeasonTime(m_Source.seasonNumber, m_Source.weekNumber) : SeasonTime.Origin; }
 			}
 			public int season
 			{

@@ -1719,7 +1719,7 @@ namespace LorriTra.DataModelView
 
 			public float GetEnergyGainRate(
 				SkillContext skillContext,
-				List<TrainingClass> additionalTrainingClasses)
+				List<TrainingClass> additionalTrainingClasses = null)
 			{
 				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)
 				{
@@ -1785,7 +1785,7 @@ namespace LorriTra.DataModelView
 
 			public float GetEnergyLossDeltaNoUnlimited(
 				SkillContext skillContext,
-				List<TrainingClass> additionalTrainingClasses)
+				List<TrainingClass> additionalTrainingClasses = null)
 			{
 
 				if(m_Source.id.type == LorriTra.DataModel.ProfileType.User)

@@ -300,7 +300,7 @@ namespace LorriTra.DataModelView
         {
             // Needs a resolvable staff class because the hiring duration and contract length come
             // from it.
-            if (!IsValid() || staffClass == null)
+            if (!IsValid() || this.staffClass == null)
             {
                 Debug.LogWarning("Invalid state");
                 return;
@@ -319,7 +319,7 @@ namespace LorriTra.DataModelView
             }
             // Stamping the start, the full contract length and clearing notifications happens on
             // every call, so rehiring resets all three.
-            m_Source.hiringStartTimestamp = Timestamp.FromDateTime(hiringDate, false);
+            m_Source.hiringStartTimestamp = Timestamp.FromDateTime(hiringDate);
             m_Source.simulatedWeekLeft = staffClass.contractWeekDuration;
             m_Source.notificationSeen = LorriTra.DataModel.StaffInstance.NotificationStatus.NotificationNone;
 

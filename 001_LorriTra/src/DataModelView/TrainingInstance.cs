@@ -25,7 +25,7 @@ namespace LorriTra.DataModelView
             m_Source.status = LorriTra.DataModel.TrainingInstance.Status.InProgress;
             m_Source.trainingClassId = mTrainingClass.trainingClassId;
             m_Source.trainingInstanceId = System.Guid.NewGuid().ToString();
-            m_Source.trainingStartTimestamp = Timestamp.FromDateTime(startDate, false);
+            m_Source.trainingStartTimestamp = Timestamp.FromDateTime(startDate);
             m_Source.secondsToReduceTraining = 0;
             PerformanceOptimizer.Instance.ResetCanStartTrainingCached();
         }

@@ -393,7 +393,7 @@ namespace LorriTra.Tennis
                 }
 
                 float weakestPlayerTennisLevelWithModifiers = playerProfileConfiguration.CalculateTennisLevel(state.players[opponentPlayerIndex], state.playerContexts[opponentPlayerIndex], true,
-                    simulationProperties: TennisLevelImpactTags);
+                    includedTags: TennisLevelImpactTags);
 
                 //Calculate Gap Percentage Tennis level between the two players
                 float tennisLevelGapPercentage = 0f;
@@ -461,7 +461,7 @@ namespace LorriTra.Tennis
             }
 
             weakestTennisLevel = playerProfileConfiguration.CalculateTennisLevel(state.players[candidatePlayerIndex], state.playerContexts[candidatePlayerIndex], true,
-                    simulationProperties: TennisLevelImpactTags);
+                    includedTags: TennisLevelImpactTags);
 
             bool foundStrongestPlayer = true;
             for (int i = 0; i < state.players.Count; ++i)
@@ -471,7 +471,7 @@ namespace LorriTra.Tennis
                     continue;
                 }
                 float tennisLevel = playerProfileConfiguration.CalculateTennisLevel(state.players[i], state.playerContexts[i], true,
-                    simulationProperties: TennisLevelImpactTags);
+                    includedTags: TennisLevelImpactTags);
                 if(tennisLevel < weakestTennisLevel)
                 {
                     foundStrongestPlayer = false;

@@ -178,6 +178,14 @@ namespace LorriTra.UI
 			// Not to be used, use UILimitedList
 			return false;
 		}
+		public override void TeleportTo(int dataIndex, float anchor = 0)
+		{
+			// Not to be used, use UILimitedList
+		}
+		public override void ScrollTo(int dataIndex, float anchor = 0)
+		{
+			// Not to be used, use UILimitedList
+		}
 		
 		public override bool IsActive()
 		{

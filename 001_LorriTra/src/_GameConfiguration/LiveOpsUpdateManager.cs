@@ -1120,7 +1120,7 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 				});
 
 				m_StopWatch.Stop();
-				AppAnalytics.LiveopsFinished((float)m_StopWatch.Elapsed.TotalSeconds);
+				AppAnalytics.LiveopsFinished((float)m_StopWatch.Elapsed.TotalSeconds, true);
 
 				// If needed, we can resend batched messages at the first tick just after LiveOps
 				if (ReminderManager.Instance != null)

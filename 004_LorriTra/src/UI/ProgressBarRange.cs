@@ -20,6 +20,15 @@ namespace LorriTra.UI
       return base.IsActive() && m_Max != m_Min;
     }
 
+    /// <summary>
+    /// Sets the value that fills the bar and redraws it.
+    /// </summary>
+    public void SetMax(float max)
+    {
+      m_Max = max;
+      Scheduler.Schedule(this);
+    }
+
     protected override float CalculateProgress(float value)
     {
       // Min 0, max 200 and value 50 give 0.25.

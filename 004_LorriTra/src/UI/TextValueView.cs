@@ -29,6 +29,15 @@ namespace LorriTra.UI
       // Without a Text component the view counts as inactive and never draws.
       return base.IsActive() && textComponent;
     }
+    /// <summary>
+    /// Replaces the format and redraws the value with it.
+    /// </summary>
+    public void SetFormat(string newFormat)
+    {
+      m_Format = newFormat;
+      Scheduler.Schedule(this);
+    }
+
     public override void DoPerformUpdate()
     {
       // Only one argument is passed, so the format may use {0} alone, for example "{0:0.0}".

@@ -11,7 +11,10 @@ namespace LorriTra._Sprites
 
         bool HasSprite(string key);
 
-        void LoadDictionary(SpriteDictionary dictionary, bool replaceOldDictionary = false);
+        /// <summary>
+        /// Returns the dictionary's place in the lookup order.
+        /// </summary>
+        int LoadDictionary(SpriteDictionary dictionary, bool replaceOldDictionary = false);
 
         void UnloadDictionary(SpriteDictionary dictionary);
     }

@@ -93,6 +93,16 @@ namespace LorriTra._Sprites
                 }
             }
         }
+
+        /// <summary>
+        /// Drops every sprite, so nothing holds them once the bundle's assets are unloaded; the
+        /// dictionary is empty afterwards.
+        /// </summary>
+        public void UnloadSprites()
+        {
+            m_Entries = new _Entry[0];
+            m_EntriesDict.Clear();
+        }
         #endregion
     }
 }

@@ -22,13 +22,14 @@ namespace LorriTra._Sprites
         /// With replaceOldDictionary the dictionary goes first, so its sprites replace those of the
         /// dictionaries loaded before on a shared key.
         /// </summary>
-        public void LoadDictionary(LorriTra._Sprites.SpriteDictionary dictionary, bool replaceOldDictionary = false)
+        public int LoadDictionary(LorriTra._Sprites.SpriteDictionary dictionary, bool replaceOldDictionary = false)
         {
             // The same dictionary can be added twice; Remove then removes only one copy.
             if (replaceOldDictionary)
                 m_Dictionaries.Insert(0, dictionary);
             else
                 m_Dictionaries.Add(dictionary);
+            return replaceOldDictionary ? 0 : m_Dictionaries.Count - 1;
         }
 
         public void UnloadDictionary(LorriTra._Sprites.SpriteDictionary dictionary)

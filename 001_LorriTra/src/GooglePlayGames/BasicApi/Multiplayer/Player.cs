@@ -1,7 +1,5 @@
 namespace GooglePlayGames.BasicApi.Multiplayer
 {
-    using GooglePlayGames.OurUtils;
-
     /// <summary>
     /// A person participating in a match.
     /// </summary>
