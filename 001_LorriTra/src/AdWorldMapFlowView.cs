@@ -193,8 +193,8 @@ namespace LorriTra
             LogManager.DebugLog("DismissPopup popup worldmap", "Default", false);
 
             // Both subscriptions are dropped before routing home so no ad event reaches a
-            // dismissed popup.
-            Router.DispatchTo(new Request("/home"), dismissDePile: true);
+            // dismissed popup. Home replaces the popup's entry in the history.
+            Router.ForwardTo(new Request("/home"));
         }
 
         public void ResetTrigger()

@@ -59,7 +59,8 @@ namespace LorriTra
             PersistentData.Instance.BackupPopupToShow = false;
             PersistentData.Instance.BackupPopupShown = false;
             base.DismissView();
-            Router.DispatchTo(new Request("/home"), dismissDePile: true);
+            // Home replaces the popup's entry in the history.
+            Router.ForwardTo(new Request("/home"));
         }
 
         /// <summary>

@@ -188,8 +188,7 @@ namespace LorriTra
 					{
 						// Forwards the underlying data-model instance; the view-model lookup can
 						// return null, in which case a null instance is posted.
-						Router.DispatchTo(new _Router.Request(this.m_DispatchRouteForStaffDetails).SetPost<DataModel.StaffInstance>(this.m_PostKeyStaffInstanceForStaffDetailsDispatch, match.mStaffInstance != null ? match.mStaffInstance._source : null), 
-							immediate: true);
+						Router.DispatchTo(new _Router.Request(this.m_DispatchRouteForStaffDetails).SetPost<DataModel.StaffInstance>(this.m_PostKeyStaffInstanceForStaffDetailsDispatch, match.mStaffInstance != null ? match.mStaffInstance._source : null));
 					}
 					break;
 

@@ -9,8 +9,8 @@ namespace LorriTra.Tennis.Test
 
         void Start()
         {
-            // Dispatched once on Start, silently, with no posted data.
-            Router.DispatchTo(new LorriTra._Router.Request(m_EndOfSeasonRoute), silent: true);
+            // Dispatched once on Start, silently (not kept in the history), with no posted data.
+            Router.DispatchTo(new LorriTra._Router.Request(m_EndOfSeasonRoute), recordInHistory: false);
         }
     }
 }
