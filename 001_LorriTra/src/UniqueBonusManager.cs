@@ -182,12 +182,12 @@ namespace LorriTra
 			float		bonus = 0;
 			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.TieBreak))
 			{
-				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET);
+				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK);
 			}
 
 			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.FinalSet))
 			{
-				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK);
+				bonus += GetTotalValueForUniqueBonus(UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET);
 			}
 
 			return bonus;
@@ -204,12 +204,12 @@ namespace LorriTra
 
 			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.TieBreak))
 			{
-				staff = GetBestContributionTo(UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET, false);
+				staff = GetBestContributionTo(UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK, false);
 			}
 
 			if (currentMatch.currentKeyMoments.Contains(MatchKeyMoment.FinalSet))
 			{
-				StaffClass		staff2 = GetBestContributionTo(UniqueBonusCategory.TENNIS_LEVEL_TIE_BREAK, false);
+				StaffClass		staff2 = GetBestContributionTo(UniqueBonusCategory.TENNIS_LEVEL_FINAL_SET, false);
 
 				if (staff == null)
 				{
