@@ -122,7 +122,7 @@ namespace UnityEngine
         }
 
         /// <summary>Field types the engine serializes: plain values, engine objects and structs, [Serializable] non-generic classes, arrays and Lists of these, UnityEvents.</summary>
-        static bool Serializable(Type t)
+        internal static bool Serializable(Type t)
         {
             if (t.IsArray)
             {

@@ -1,6 +1,8 @@
-// The engine's own part that has no Unity API: runs frames of the player loop over all objects, and resets everything.
+// The engine's own part that has no Unity API: its settings (data and web folders, scene builders), frames of the player loop, a reset, and the blank references of scene data.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -10,6 +12,9 @@ namespace UnityEngine
     /// </summary>
     public static class Engine
     {
+        /// <summary>How deep placeholder components are made inside placeholder components.</summary>
+        const int k_MaxPlaceholderDepth = 5;
+
         static string s_PersistentDataPath;
 
         /// <summary>
@@ -30,6 +35,104 @@ namespace UnityEngine
                 return s_PersistentDataPath;
             }
             set { s_PersistentDataPath = value; }
+        }
+
+        /// <summary>
+        /// Folder that answers web GETs (WWW): scheme://host/path is the file WebRoot/host/path. Defaults to the UNITY_WEB_ROOT
+        /// environment variable; null: no web at all.
+        /// </summary>
+        public static string WebRoot { get; set; } = Environment.GetEnvironmentVariable("UNITY_WEB_ROOT");
+
+        /// <summary>Registers what loading the scene of that name makes: build runs in the load, and the game objects it creates belong to that scene.</summary>
+        public static void RegisterScene(string name, Action build)
+        {
+            SceneManagement.SceneManager.Register(name, build);
+        }
+
+        /// <summary>
+        /// What a scene's data gives the serialized fields (public or [SerializeField], inherited) of the game's component that
+        /// it left unset: an Object field gets a blank placeholder (a Component type: a child game object with that component,
+        /// itself filled the same way; a GameObject: a child game object; a ScriptableObject: a new instance), other fields
+        /// what the engine keeps ("" strings, empty arrays and lists, new serializable classes). Left null: Object arrays and
+        /// lists, abstract types, asset types (Sprite, Texture, AudioClip, Font, Material, ...), types skip accepts, and a
+        /// component type already being filled further up.
+        /// </summary>
+        public static void FillBlankReferences(Component component, Func<Type, bool> skip = null)
+        {
+            FillBlankReferences(component, skip, new List<Type> { component.GetType() });
+        }
+
+        /// <summary>filling: the component types on the way down, which are not made again; at k_MaxPlaceholderDepth no more are made.</summary>
+        static void FillBlankReferences(Component component, Func<Type, bool> skip, List<Type> filling)
+        {
+            foreach (FieldInfo f in JsonUtility.SerializedFields(component.GetType()))
+            {
+                Type type = f.FieldType;
+                object value = f.GetValue(component);
+                if (f.DeclaringType.Assembly == typeof(Engine).Assembly || (skip != null && skip(type)))
+                {
+                    continue;
+                }
+                if (!typeof(Object).IsAssignableFrom(type))
+                {
+                    if (value == null)
+                    {
+                        f.SetValue(component, JsonUtility.MakeBlank(type));
+                    }
+                }
+                else if ((Object)value == null && !type.IsAbstract)
+                {
+                    f.SetValue(component, Placeholder(component, f.Name, type, skip, filling));
+                }
+            }
+        }
+
+        static Object Placeholder(Component owner, string name, Type type, Func<Type, bool> skip, List<Type> filling)
+        {
+            if (typeof(ScriptableObject).IsAssignableFrom(type))
+            {
+                ScriptableObject so = (ScriptableObject)Activator.CreateInstance(type, true);
+                JsonUtility.FillBlank(so);
+                PlayerObjects.Register(so);
+                return so;
+            }
+            bool component = typeof(Component).IsAssignableFrom(type);
+            if ((type != typeof(GameObject) && !component) || (component && (filling.Contains(type) || filling.Count >= k_MaxPlaceholderDepth)))
+            {
+                return null;
+            }
+            GameObject child = new GameObject(name);
+            child.SetActive(false);
+            child.transform.SetParent(owner.transform, false);
+            Object made = child;
+            if (component)
+            {
+                Component c = type == typeof(Transform) ? child.transform : child.AddComponent(type);
+                if (c != null)
+                {
+                    filling.Add(type);
+                    FillBlankReferences(c, skip, filling);
+                    filling.Remove(type);
+                }
+                made = c;
+            }
+            child.SetActive(true);
+            return made;
+        }
+
+        /// <summary>Sets a field of any access, declared by the object's type or a base type.</summary>
+        public static void SetField(object target, string field, object value)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null)
+                {
+                    f.SetValue(target, value);
+                    return;
+                }
+            }
+            throw new MissingFieldException(target.GetType().FullName, field);
         }
 
         /// <summary>True once the game called Application.Quit.</summary>

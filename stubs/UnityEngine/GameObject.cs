@@ -18,7 +18,7 @@ namespace UnityEngine
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
-            m_Scene = SceneManager.GetActiveScene();
+            m_Scene = SceneManager.SceneForNewObjects;
             bool rect = Array.IndexOf(components, typeof(RectTransform)) >= 0;
             Component t = rect ? new RectTransform() : new Transform();
             t.m_GameObject = this;

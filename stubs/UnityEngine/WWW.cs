@@ -1,17 +1,40 @@
-// Stand-in for the Unity engine's UnityEngine.WWW: a web request; this player has no network, so each one ends at once with an error.
+// Stand-in for the Unity engine's UnityEngine.WWW: a web request, answered at once from files on this machine.
 using System;
+using System.IO;
+using System.Text;
 
 namespace UnityEngine
 {
+    /// <summary>
+    /// A GET of scheme://host/path answers the file Engine.WebRoot/host/path ("404 Not Found" if the host's folder has no such
+    /// file); a file:// URL reads that local file. Any other request (another host, no web root, a POST) fails with "no network".
+    /// </summary>
     public class WWW : CustomYieldInstruction, IDisposable
     {
+        byte[] m_Bytes = new byte[0];
+        string m_Error = "no network";
+        AssetBundle m_AssetBundle;
+        bool m_AssetBundleRead;
+
         public WWW(string url)
         {
             this.url = url;
+            Uri uri;
+            if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
+            {
+                string path = Path.GetFullPath(Uri.UnescapeDataString(url.Substring("file://".Length)));
+                Answer(path, "Couldn't open file " + path);
+            }
+            else if (Uri.TryCreate(url, UriKind.Absolute, out uri) && !uri.IsFile && uri.Host.Length > 0 && !string.IsNullOrEmpty(Engine.WebRoot)
+                && Directory.Exists(Path.Combine(Engine.WebRoot, uri.Host)))
+            {
+                Answer(Path.Combine(Engine.WebRoot, uri.Host, Uri.UnescapeDataString(uri.AbsolutePath).TrimStart('/')), "404 Not Found");
+            }
         }
 
-        public WWW(string url, WWWForm form) : this(url)
+        public WWW(string url, WWWForm form)
         {
+            this.url = url;
         }
 
         public static WWW LoadFromCacheOrDownload(string url, int version)
@@ -33,22 +56,22 @@ namespace UnityEngine
 
         public string error
         {
-            get { return "no network"; }
+            get { return m_Error; }
         }
 
         public string text
         {
-            get { return ""; }
+            get { return Encoding.UTF8.GetString(m_Bytes).TrimStart('\uFEFF'); }
         }
 
         public byte[] bytes
         {
-            get { return new byte[0]; }
+            get { return m_Bytes; }
         }
 
         public int bytesDownloaded
         {
-            get { return 0; }
+            get { return m_Bytes.Length; }
         }
 
         public Texture2D texture
@@ -56,9 +79,18 @@ namespace UnityEngine
             get { return null; }
         }
 
+        /// <summary>The bundle in the answer, read on first use; null after an error.</summary>
         public AssetBundle assetBundle
         {
-            get { return null; }
+            get
+            {
+                if (!m_AssetBundleRead && m_Error == null)
+                {
+                    m_AssetBundle = AssetBundle.Read(m_Bytes, Path.GetFileName(new Uri(url).AbsolutePath));
+                }
+                m_AssetBundleRead = true;
+                return m_AssetBundle;
+            }
         }
 
         public override bool keepWaiting
@@ -68,6 +100,20 @@ namespace UnityEngine
 
         public void Dispose()
         {
+        }
+
+        /// <summary>The file's bytes, or the error when it does not exist.</summary>
+        void Answer(string path, string missing)
+        {
+            if (File.Exists(path))
+            {
+                m_Bytes = File.ReadAllBytes(path);
+                m_Error = null;
+            }
+            else
+            {
+                m_Error = missing;
+            }
         }
     }
 }

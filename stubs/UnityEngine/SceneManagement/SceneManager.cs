@@ -5,7 +5,8 @@ namespace UnityEngine.SceneManagement
 {
     /// <summary>
     /// Scenes are not read from files: loading one by name makes it the active (Single) or an added (Additive) scene,
-    /// with a build index given to each name in the order first loaded. Single unloads the others; unloading destroys
+    /// with a build index given to each name in the order first loaded, and runs the builder registered for that name
+    /// (Engine.RegisterScene), whose new game objects join the loaded scene. Single unloads the others; unloading destroys
     /// a scene's root objects at the end of the frame, except those kept by DontDestroyOnLoad.
     /// </summary>
     public class SceneManager
@@ -18,9 +19,11 @@ namespace UnityEngine.SceneManagement
 
         static readonly Dictionary<int, SceneInfo> s_Scenes = new Dictionary<int, SceneInfo>();
         static readonly Dictionary<string, int> s_BuildIndices = new Dictionary<string, int>();
+        static readonly Dictionary<string, System.Action> s_Builders = new Dictionary<string, System.Action>();
         static int s_NextHandle;
         static Scene s_Active;
         static Scene s_DontDestroyOnLoad;
+        static Scene s_Building;
 
         internal static Scene DontDestroyOnLoadScene
         {
@@ -85,6 +88,17 @@ namespace UnityEngine.SceneManagement
             return Unload(info => info.BuildIndex == sceneBuildIndex);
         }
 
+        /// <summary>The scene a new game object joins: the one being built, else the active one.</summary>
+        internal static Scene SceneForNewObjects
+        {
+            get { return Info(s_Building) != null ? s_Building : GetActiveScene(); }
+        }
+
+        internal static void Register(string sceneName, System.Action build)
+        {
+            s_Builders[sceneName] = build;
+        }
+
         internal static SceneInfo Info(Scene scene)
         {
             SceneInfo info;
@@ -96,6 +110,7 @@ namespace UnityEngine.SceneManagement
             s_Scenes.Clear();
             s_BuildIndices.Clear();
             s_Active = default(Scene);
+            s_Building = default(Scene);
         }
 
         static void Init()
@@ -131,6 +146,20 @@ namespace UnityEngine.SceneManagement
             if (mode == LoadSceneMode.Single || Info(s_Active) == null)
             {
                 s_Active = scene;
+            }
+            System.Action build;
+            if (s_Builders.TryGetValue(sceneName, out build))
+            {
+                Scene outer = s_Building;
+                s_Building = scene;
+                try
+                {
+                    build();
+                }
+                finally
+                {
+                    s_Building = outer;
+                }
             }
         }
 
