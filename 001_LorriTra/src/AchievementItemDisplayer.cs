@@ -9,6 +9,7 @@ namespace LorriTra
     using static LorriTra.DataModel.GameState;
     using LorriTra.UI;
     using LorriTra.DataModelView;
+    using ChestClass = LorriTra.DataModelView.ChestClass;
 
     /// <summary>
     /// Card for one achievement. Every visual state is driven by animator triggers, and each

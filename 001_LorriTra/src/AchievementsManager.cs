@@ -231,6 +231,16 @@ namespace LorriTra
 
         #region RefreshProgress (overload with only one arg)
         /// <summary>
+        /// Refresh the progress for a group that counts one more occurrence per call, or that reads
+        /// its progress from the player profile and ignores the arg
+        /// </summary>
+        /// <param name="validationGroup">The validation group of the achievement</param>
+        public void RefreshProgress(TopSeedAchievement.AchievementValidationGroup validationGroup)
+        {
+            RefreshProgress(validationGroup, 1);
+        }
+
+        /// <summary>
         /// Refresh the progress for the achievement (if it is in the right achievement validation group)
         /// </summary>
         /// <param name="validationGroup">The validation group of the achievement</param>

@@ -15,7 +15,7 @@ namespace LorriTra
 	using PlayerProfile = LorriTra.DataModelView.PlayerProfile;
 	using StaffClass = LorriTra.DataModelView.StaffClass;
 	using StaffInstance = LorriTra.DataModelView.StaffInstance;
-	using ChestClass = LorriTra.DataModel.ChestClass;
+	using ChestClass = LorriTra.DataModelView.ChestClass;
 	using ChestInstance = LorriTra.DataModelView.ChestInstance;
 
 	public class BankManager : MonoBehaviour

@@ -90,9 +90,9 @@ namespace LorriTra {
         /// <summary>
         /// Gets all ranked chests listed for a chest ID in the per-rank table.
         /// </summary>
-        public List<DataModel.ChestClass> GetAllChestsPerRankForID(string chestID)
+        public List<DataModelView.ChestClass> GetAllChestsPerRankForID(string chestID)
         {
-            var AllChests = new List<DataModel.ChestClass>();
+            var AllChests = new List<DataModelView.ChestClass>();
             var AllStrings = new List<string>();
             foreach (var r in chestPerRankClasses)
             {
@@ -106,7 +106,7 @@ namespace LorriTra {
             {
                 if (AllStrings.Contains(c.chestClassId))
                 {
-                    AllChests.Add(DataModel.ChestClass.GetById(c.chestClassId));
+                    AllChests.Add(DataModelView.ChestClass.GetById(c.chestClassId));
                 }
             }
             return AllChests;

@@ -132,7 +132,7 @@ namespace LorriTra
 
             m_ChronoText.text = I18N.Format("ID_HCDISCOUNT_ENDS_IN",
                 UIUX.TimeSpanToSmartString( m_TimeProgressBar.value.endDate.Subtract(timeReference), 
-                    DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull, false));
+                    DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull));
         }        
 
         public void OnChronoEnded()
@@ -155,7 +155,7 @@ namespace LorriTra
 
             m_ChronoText.text = I18N.Format("ID_HCDISCOUNT_ENDS_IN", 
                 UIUX.TimeSpanToSmartString( m_TimeProgressBar.value.endDate.Subtract(timeRef), 
-                    UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull, false));            
+                    UIConfiguration.TimeDisplayConfiguration.Context.TimeLeftFull));            
         }     
 	}
 }

@@ -110,7 +110,7 @@ namespace LorriTra
                         {                            
                             if (InGameNotificationManager.Instance.GetNotificationDisplayCount(InGameNotificationZoneType.InGameEventButtonWorldMap) == 0)
                             {
-                                InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.InGameEventButtonWorldMap, notify: true);
+                                InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.InGameEventButtonWorldMap, bounceOnAffiliates: true);
                             }
 
                             Game.currentGameState.inGameEventNotificationOnWorldMapDuringWarningSeen = true;
@@ -140,7 +140,7 @@ namespace LorriTra
                             {
                                 if (InGameNotificationManager.Instance.GetNotificationDisplayCount(InGameNotificationZoneType.InGameEventButtonWorldMap) == 0)
                                 {
-                                    InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.InGameEventButtonWorldMap, notify: true);
+                                    InGameNotificationManager.Instance.AddNotification(InGameNotificationZoneType.InGameEventButtonWorldMap, bounceOnAffiliates: true);
                                 }
 
                                 Game.currentGameState.inGameEventNotificationOnWorldMapDuringEndingSeen = true;

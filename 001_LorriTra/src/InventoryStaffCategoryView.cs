@@ -66,9 +66,9 @@ namespace LorriTra
         {
             StaffInstanceStatusMap = new Dictionary<StaffInstance.Status, int>();
             StaffInstanceStatusMap.Add(StaffInstance.Status.Hired, 0);
-            StaffInstanceStatusMap.Add(StaffInstance.Status.Recruiting, 1);
-            StaffInstanceStatusMap.Add(StaffInstance.Status.UnlockNextTier, 2);
-            StaffInstanceStatusMap.Add(StaffInstance.Status.WaitForClick, 2);
+            StaffInstanceStatusMap.Add(StaffInstance.Status.HiringInProcess, 1);
+            StaffInstanceStatusMap.Add(StaffInstance.Status.Unavailable, 2);
+            StaffInstanceStatusMap.Add(StaffInstance.Status.OffDuty, 2);
         }
 
         private StaffCategory m_Category = StaffCategory.NONE;
@@ -136,7 +136,7 @@ namespace LorriTra
                 {
                     // Reuses m_DisplayedStaff as the output list, so GetDataIndexOf matches pager
                     // indices to this list.
-                    player.inventory.GetStaffInstances(StaffInstance.Status.Hired | StaffInstance.Status.Recruiting, m_Category, m_DisplayedStaff);
+                    player.inventory.GetStaffInstances(StaffInstance.Status.Hired | StaffInstance.Status.HiringInProcess, m_Category, m_DisplayedStaff);
                     m_DisplayedStaff.Sort(StaffInstanceSorter);
 
                     // Taken from ListPool, and this method never calls Release on it.
@@ -229,7 +229,7 @@ namespace LorriTra
                     // threshold and the player has not yet looked at it. OnStaffInstanceShowed
                     // sets that seen flag.
                     if (staffInstance.status == StaffInstance.Status.Hired &&
-                        !staffInstance.notificationSeen.Match(StaffInstance.NotificationStatus.EndingContractSeen) &&
+                        !staffInstance.notificationSeen.Match(StaffInstance.NotificationStatus.CloseToEnd) &&
                         staffInstance.simulatedWeekLeft <= staffClass.contractEndingWarningBeforeWeek)
                     {
                         notificationCount++;
@@ -405,11 +405,11 @@ namespace LorriTra
 
             if (staffInstance.status == StaffInstance.Status.Hired
                 && staffInstance.simulatedWeekLeft <= staffClass.contractEndingWarningBeforeWeek
-                && !staffInstance.notificationSeen.Match(StaffInstance.NotificationStatus.EndingContractSeen))
+                && !staffInstance.notificationSeen.Match(StaffInstance.NotificationStatus.CloseToEnd))
             {
                 // Marking the contract as seen on display removes it from the count, so the
                 // counter is rescheduled.
-                staffInstance.notificationSeen |= StaffInstance.NotificationStatus.EndingContractSeen;
+                staffInstance.notificationSeen |= StaffInstance.NotificationStatus.CloseToEnd;
                 m_PendingOperations |= PendingOperations.UpdateNotificationCounter;
                 Scheduler.Schedule(this);
             }

@@ -1964,7 +1964,7 @@ namespace LorriTra
             List<StaffInstance> inventoryStaff = Game.currentGameState.playerProfileDB.player.inventory.inventoryStaff;
             for (int i = 0; i < inventoryStaff.Count; i++)
             {
-                if (inventoryStaff[i].status == StaffInstance.Status.Negotiating)
+                if (inventoryStaff[i].status == StaffInstance.Status.HiringInProcess)
                 {
                     return true;
                 }

@@ -179,7 +179,7 @@ namespace LorriTra
 
             PlayerProfile player          = Game.gameState.players.firstPlayer;
             List<StaffInstance> instances = new List<StaffInstance>();
-            player.inventory.GetStaffInstancesByStatus(DataModel.StaffInstance.Status.TRAINING, instances);
+            player.inventory.GetStaffInstancesByStatus(DataModel.StaffInstance.Status.HiringInProcess, instances);
 
             List<DataModel.TrainingClass> classes = new List<DataModel.TrainingClass>();
             classes.AddRange(GameConfiguration.trainingClasses);
@@ -236,7 +236,7 @@ namespace LorriTra
 
             PlayerProfile player = Game.gameState.players.firstPlayer;
             List<TrainingInstance> instances = new List<TrainingInstance>();
-            player.inventory.GetTrainingInstancesByStatus(DataModel.TrainingInstance.Status.TRAINING, instances);
+            player.inventory.GetTrainingInstancesByStatus(DataModel.TrainingInstance.Status.InProgress, instances);
 
             List<MatchTacticCardClass> classes = new List<MatchTacticCardClass>();
             classes.AddRange(GameConfiguration.matchTacticCardClasses);

@@ -134,25 +134,25 @@ namespace LorriTra
 						DataModelView.StaffInstance staffInstance = playerProfileModel.inventory.GetStaffInstance(match.staffInstance.staffInstanceId);
 						DataModelView.StaffClass staffClass = staffInstance.staffClass;
 						AppAnalytics.StaffContractExpired(
-							staffPOCODEXId: staffClass.staffClassId,
-							staffName: staffClass._source.lastName,
-							staffProvenance: staffClass._source.countryCode,
-							staffType: staffClass.category.ToString(),
-							staffLevel: staffClass.level,
-							staffHiringDuration: staffClass.hiringDuration,
-							staffSpecializationPeon: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.TENNIS_COACH),
-							staffSpecializationDriver: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.FITNESS_TRAINER),
-							staffSpecializationTrainer: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.MASSEUR),
-							staffSpecializationGroomer: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.PSYCHOLOGIST),
-							staffSpecializationVet: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.DOCTOR),
-							playerLvl: playerProfileModel.inventory.experienceLevel,
-							playerPDD: playerProfileModel._source.gameplay.rank,
-							playerDifficultyAcademyOpen: AppAnalytics.GetTennisLevelAnalytics(),
-							playerFitnessLevel: playerProfileModel._source.gameplay.energy,
-							gold: playerProfileModel.inventory.softCurrency,
-							flameCoin: playerProfileModel.inventory.hardCurrency,
-							inGameTimePlayedInHours: PlayerHelpers.GetTotalTimePlayedInHours(),
-							calendarTimePlayedInDays: PlayerHelpers.GetCalendarTimePlayedInDays());
+							staffMemberId: staffClass.staffClassId,
+							staffMemberName: staffClass._source.lastName,
+							staffMemberCountry: staffClass._source.countryCode,
+							staffMemberCategory: staffClass.category.ToString(),
+							staffMemberLevel: staffClass.level,
+							staffNegoDuration: staffClass.hiringDuration,
+							playerTotalCoach: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.TENNIS_COACH),
+							playerTotalFitnessTrainer: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.FITNESS_TRAINER),
+							playerTotalMasseur: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.MASSEUR),
+							playerTotalPsychologist: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.PSYCHOLOGIST),
+							playerTotalDoctor: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.DOCTOR),
+							playerXPLevel: playerProfileModel.inventory.experienceLevel,
+							playerRank: playerProfileModel._source.gameplay.rank,
+							playerTL: AppAnalytics.GetTennisLevelAnalytics(),
+							playerEnergy: playerProfileModel._source.gameplay.energy,
+							playerSC: playerProfileModel.inventory.softCurrency,
+							playerHC: playerProfileModel.inventory.hardCurrency,
+							totalTimePlayed: PlayerHelpers.GetTotalTimePlayedInHours(),
+							calendarTimePlayed: PlayerHelpers.GetCalendarTimePlayedInDays());
 					}
 
 					// Forwarded even when the instance could not be made live.

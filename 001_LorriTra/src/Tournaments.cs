@@ -4,6 +4,7 @@ namespace LorriTra
 	using LorriTra.DataModel;
 	using LorriTra._Tournaments;
 	using DataModelView;
+	using ITournaments = LorriTra._Tournaments.ITournaments;
 	using Tennis;
 	using GameState = LorriTra.DataModel.GameState;
 	using TournamentCategory = LorriTra.DataModel.TournamentCategory;

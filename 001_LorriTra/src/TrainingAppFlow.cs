@@ -180,9 +180,9 @@ namespace LorriTra
                         // The speed-up is attempted here; the result only decides which route
                         // follows, and an empty route string skips the follow-up.
                         var result = match.mPlayerProfile.inventory.SpeedUpTraining(match.mTrainingInstance);
-                        // Any reason other than None is treated as failure, and the whole
+                        // Any reason flag set is treated as failure, and the whole
                         // result is posted so the failure route can show why.
-                        if (result.reasons == DataModelView.CanSpeedUpTrainingResult.Reason.None) {
+                        if (result.reasons == default(DataModelView.CanSpeedUpTrainingResult.Reason)) {
                             if (!string.IsNullOrEmpty(m_DispatchRouteForSpeedUpActionSuccess)) {
                                 // trainingCategory and trainingTypeId were never set for this
                                 // match type, so they hold their defaults here.

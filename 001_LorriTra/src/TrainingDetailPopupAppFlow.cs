@@ -334,7 +334,7 @@ namespace LorriTra
                 case RequestMatch.Type.ActionSpeedUpImmediate:
                     DataModelView.CanSpeedUpTrainingResult speedupResult = requestMatch.mPlayerProfile.inventory.SpeedUpTraining(requestMatch.mTrainingInstance, false);
                     string forwardRoute = string.Empty;
-                    if (speedupResult.reasons == DataModelView.CanSpeedUpTrainingResult.Reason.None)
+                    if (speedupResult.reasons == default(DataModelView.CanSpeedUpTrainingResult.Reason))
                     {
 
                         // This format puts the type id at index 0 and the category at index 1, the

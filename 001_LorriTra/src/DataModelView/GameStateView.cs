@@ -12,7 +12,7 @@ namespace LorriTra.DataModelView
     {
         IPlayerProfileDB players { get; }
 
-        _Tournaments.ITournaments tournaments { get; }
+        ITournaments tournaments { get; }
 
         ITime time { get; }
 

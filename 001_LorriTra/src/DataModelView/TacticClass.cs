@@ -397,7 +397,7 @@ namespace LorriTra.DataModelView
             // Future trainings are added before the owned ones are appended, so both sets are
             // matched together.
             ownedTrainings.AddRange(ownedTrainingsFuture);
-            profile.inventory.GetTrainingInstancesByStatus(LorriTra.DataModel.TrainingInstance.Status.OWNED, ownedTrainings);
+            profile.inventory.GetTrainingInstancesByStatus(LorriTra.DataModel.TrainingInstance.Status.Available, ownedTrainings);
 
             //Check if each requiredTrainingClass is contained in 'ownedTrainings', if not, the player misses it and it will be added to the return list
             for (int iRequiredTraining = 0; iRequiredTraining < requiredTrainingClasses.Count; iRequiredTraining++)

@@ -47,9 +47,9 @@ namespace LorriTra.DataModelView
 
 			List<StaffInstance> staffInstances = new List<StaffInstance>();
 			staffInstances.AddRange(ownedStaffInFuture);
-			// Staff waiting for a contract extension count as available, and are added to the list
+			// Hired staff count as available, and are added to the list
 			// after the future staff.
-			profile.inventory.GetStaffInstancesByStatus(LorriTra.DataModel.StaffInstance.Status.WaitingForContractExtension, staffInstances);
+			profile.inventory.GetStaffInstancesByStatus(LorriTra.DataModel.StaffInstance.Status.Hired, staffInstances);
 
 
 			// A staff member can satisfy more than one requirement, because matching does not use

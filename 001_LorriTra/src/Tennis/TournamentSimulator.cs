@@ -5,6 +5,7 @@ namespace LorriTra.Tennis
 	using LorriTra._Players;
 	using DataModel;
 	using DataModelView;
+	using ITournaments = LorriTra._Tournaments.ITournaments;
 	using Tennis;
 
     public class TournamentSimulator

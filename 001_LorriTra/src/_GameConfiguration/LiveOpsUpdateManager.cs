@@ -14,6 +14,7 @@ using static LorriTra.DataModel.Tournament;
 using LorriTra.DataModelView;
 using static LorriTra.DataModel.GameState;
 using static LorriTra.DataModel.GameStateLogs;
+using ChestClass = LorriTra.DataModel.ChestClass;
 
 using UnityEngine;
 using UnityEngine.UI;
