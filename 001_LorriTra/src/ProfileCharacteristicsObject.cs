@@ -37,12 +37,10 @@ namespace LorriTra {
         public ProfileCharacteristics definition { get { return m_Definition; } }
 
         private void InitArray() {
-            // The probabilities are crossed here: the TwoHanded slot takes the one-handed
-            // probability and the OneHanded slot the two-handed one. The draw result depends on
-            // this pairing.
+            // Each backhand style takes its own probability.
             m_BackHandWeights = new ProfileBackHandStyle[2];
-            m_BackHandWeights[0] = new ProfileBackHandStyle(PlayerProfile.PersonalInformation.BackHand.TwoHanded, m_Definition.oneHandedBackhandProbability);
-            m_BackHandWeights[1] = new ProfileBackHandStyle(PlayerProfile.PersonalInformation.BackHand.OneHanded, m_Definition.twoHandedBackhandProbability);
+            m_BackHandWeights[0] = new ProfileBackHandStyle(PlayerProfile.PersonalInformation.BackHand.OneHanded, m_Definition.oneHandedBackhandProbability);
+            m_BackHandWeights[1] = new ProfileBackHandStyle(PlayerProfile.PersonalInformation.BackHand.TwoHanded, m_Definition.twoHandedBackhandProbability);
 
             m_MainHandWeights = new ProfileMainHandStyle[2];
             m_MainHandWeights[0] = new ProfileMainHandStyle(PlayerProfile.PersonalInformation.MainHand.LeftHanded, m_Definition.leftHandedProbability);
