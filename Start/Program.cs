@@ -1,58 +1,90 @@
 using System;
-using System.Linq;
-using LorriTra._DevTools;
-using LorriTra._I18N;
+using System.IO;
 using LorriTra._Router;
-using LorriTra._Scheduler;
-using LorriTra._Sprites;
-using LorriTra._UIUX;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 namespace LorriTra.Start
 {
     /// <summary>
-    /// The program's start: it does the engine's part. It makes the boot object with the
-    /// framework's service hosts (in their ScriptOrder order), runs the player loop, and
-    /// dispatches each route typed on standard input (the user's taps) through the Router.
+    /// The program's start: it does the engine's part. It loads the Boot scene (its MainMenu follows, see Scenes), runs the
+    /// player loop, and dispatches each route typed on standard input, as a tap on a route button would, printing each
+    /// route that the router dispatches.
     /// </summary>
     public static class Program
     {
         private const float FrameTime = 1f / 30f;
+        private const int MaxBootFrames = 3000;
 
+        /// <summary>args[0]: the persistent data folder (else UNITY_PERSISTENT_DATA_PATH, else the engine's default).</summary>
         public static void Main(string[] args)
         {
-            GameObject boot = new GameObject("Boot");
-            boot.AddComponent<UnitySprites>();
-            boot.AddComponent<UnityI18N>();
-            boot.AddComponent<UnityUIUX>();
-            boot.AddComponent<UnityScheduler>();
-            boot.AddComponent<UnityRouter>();
-            boot.AddComponent<UnityDevTools>();
-            Router.Register(new SceneRouteHandler());
-            Engine.Step(FrameTime);
-
+            Boot(args.Length > 0 ? args[0] : null, Console.Out);
             string line;
             while ((line = Console.ReadLine()) != null)
             {
                 line = line.Trim();
-                if (line.Length == 0)
-                    continue;
-
-                Router.DispatchTo(new Request(line));
-                Engine.Run(3, FrameTime);
-                Console.WriteLine("history: " + string.Join(" ", Router.history.Select(r => r.url)));
+                if (line.Length > 0)
+                {
+                    // As a tap's event handler, an exception is logged and the player loop goes on.
+                    try
+                    {
+                        Router.DispatchTo(new Request(line));
+                    }
+                    catch (Exception e)
+                    {
+                        Debug.LogException(e);
+                    }
+                    Engine.Run(5, FrameTime);
+                }
             }
         }
 
         /// <summary>
-        /// Stands in for the scene's route handler: it takes every route and prints it.
+        /// Starts the game from that persistent data folder (null: the engine's), with the live-ops server's files under
+        /// data/server beside the program (or UNITY_WEB_ROOT), and runs frames until the router has dispatched /boot.
+        /// Each route the router dispatches is written to routes.
         /// </summary>
-        private class SceneRouteHandler : IRouteHandler
+        public static void Boot(string persistentDataPath, TextWriter routes)
         {
+            if (persistentDataPath != null)
+            {
+                Engine.PersistentDataPath = persistentDataPath;
+            }
+            string data = Path.Combine(AppContext.BaseDirectory, "data");
+            Engine.WebRoot = Environment.GetEnvironmentVariable("UNITY_WEB_ROOT") ?? Path.Combine(data, "server");
+            Scenes.Register(AssetBundle.LoadFromFile(Path.Combine(data, "boot", "Boot")), new RoutePrinter(routes));
+            SceneManager.LoadScene("Boot");
+
+            bool updateStarted = false;
+            for (int frame = 0; frame < MaxBootFrames && !(Router.isAvailable && Router.history.Exists(r => r.url == "/boot")); frame++)
+            {
+                Engine.Step(FrameTime);
+                // In the real MainMenu scene the loading screen's animation event calls StartUpdate once the loading
+                // display is up; here the engine's loop does, on the first frame after the scene was built.
+                if (!updateStarted && Scenes.liveOps != null && Time.frameCount > Scenes.mainMenuFrame)
+                {
+                    updateStarted = true;
+                    Scenes.liveOps.StartUpdate();
+                }
+            }
+            Engine.Run(5, FrameTime);
+        }
+
+        /// <summary>Prints each route the router dispatches and leaves it to the other handlers.</summary>
+        private class RoutePrinter : IRouteHandler
+        {
+            private readonly TextWriter m_Out;
+
+            public RoutePrinter(TextWriter output)
+            {
+                m_Out = output;
+            }
+
             public bool OnURL(Request request)
             {
-                Console.WriteLine("handled: " + request.url + " (base " + request.baseURL + ", hash " + request.hash + ")");
-                return true;
+                m_Out.WriteLine(request.url);
+                return false;
             }
         }
     }

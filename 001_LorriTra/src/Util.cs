@@ -18,9 +18,13 @@ public static class Util
     public static string BundleLogs = string.Empty;
 
     /// <summary>
-    /// How many bundles the last live-ops update downloaded.
+    /// How many bundles the last live-ops update downloaded, kept in PlayerPrefs for the next launches.
     /// </summary>
-    public static int LastNumberOfBundlesDownloaded = 0;
+    public static int LastNumberOfBundlesDownloaded
+    {
+        get { return PlayerPrefs.GetInt("LastNumberOfBundlesDownloaded"); }
+        set { PlayerPrefs.SetInt("LastNumberOfBundlesDownloaded", value); PlayerPrefs.Save(); }
+    }
 
     /// <summary>
     /// Replaces asset with the bundle's asset of that name. A missing bundle or asset leaves

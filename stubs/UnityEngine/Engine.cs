@@ -101,13 +101,14 @@ namespace UnityEngine
             {
                 return null;
             }
-            GameObject child = new GameObject(name);
+            // Under a UI object (a RectTransform), a placeholder is a UI object too.
+            GameObject child = owner.transform is RectTransform || type == typeof(RectTransform) ? new GameObject(name, typeof(RectTransform)) : new GameObject(name);
             child.SetActive(false);
             child.transform.SetParent(owner.transform, false);
             Object made = child;
             if (component)
             {
-                Component c = type == typeof(Transform) ? child.transform : child.AddComponent(type);
+                Component c = typeof(Transform).IsAssignableFrom(type) ? child.transform : child.AddComponent(type);
                 if (c != null)
                 {
                     filling.Add(type);

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using LorriTra._Audio;
+using LorriTra._DebugMode;
+using LorriTra._DevTools;
+using LorriTra._Economics;
+using LorriTra._EnergyRecovery;
+using LorriTra._Game;
+using LorriTra._GameConfiguration;
+using LorriTra._I18N;
+using LorriTra._MatchMentalSkill;
+using LorriTra._MatchTacticCard;
+using LorriTra._Players;
+using LorriTra._Ranking;
+using LorriTra._Router;
+using LorriTra._Scheduler;
+using LorriTra._Sprites;
+using LorriTra._Staff;
+using LorriTra._Training;
+using LorriTra._Tournaments;
+using LorriTra._UIUX;
+using LorriTra.UI;
+using UnityEngine;
+
+namespace LorriTra.Start
+{
+    /// <summary>
+    /// What the Boot and MainMenu scenes hold: the objects with the project's own components and the serialized
+    /// fields that the scene data sets. Each object is built inactive, wired, then activated (deserialize, then enable),
+    /// its components in their ScriptOrder order; a reference left unset gets the engine's blank placeholder.
+    /// </summary>
+    internal static class Scenes
+    {
+        /// <summary>The live-ops bundles of the MainMenu scene's LiveOpsUpdateManager, in the scene's order.</summary>
+        static readonly string[] k_LiveOpsBundles =
+        {
+            "Datasources", "I18N", "Bank", "Economics", "Version", "AdRewardedVideo", "AdsUnit", "AppRating", "Audio", "DailyRewards",
+            "Emoji", "EndOfCareer", "FacebookLikePopup", "Grinding", "LoadingQuotes", "Locations", "MatchFacts", "MatchSimulation",
+            "MatchStats", "PlayerPortrait", "PlayerProfile", "Players", "PushNotifications", "ReminderSystem", "Settings", "ShareImage",
+            "SocialFacebook", "Staff", "Tactics", "TournamentBracketGuiParameters", "Tournament", "Trainings", "Twister",
+            "UnlockPlaythrough", "Uiux", "CommunityGifts", "EmergencySprites", "Code", "Backup", "GameCenter",
+            "InGameNotificationConfiguration", "SaveParameters", "InGameEventsConfiguration", "GDPR", "FTUE", "FUOIPopup",
+        };
+
+        static AssetBundle s_BuiltIn;
+        static IRouteHandler s_RoutePrinter;
+
+        /// <summary>The MainMenu scene's LiveOpsUpdateManager, once that scene is built.</summary>
+        internal static LiveOpsUpdateManager liveOps { get; private set; }
+
+        /// <summary>The frame in which the MainMenu scene was built.</summary>
+        internal static int mainMenuFrame { get; private set; }
+
+        /// <summary>Registers both scenes' builders; builtIn holds the boot scene's own assets, routePrinter joins the router before the AppRouter.</summary>
+        internal static void Register(AssetBundle builtIn, IRouteHandler routePrinter)
+        {
+            s_BuiltIn = builtIn;
+            s_RoutePrinter = routePrinter;
+            liveOps = null;
+            Engine.RegisterScene("Boot", BuildBoot);
+            Engine.RegisterScene("MainMenu", BuildMainMenu);
+        }
+
+        static void BuildBoot()
+        {
+            // The game's persistent objects (Resources prefabs in the game) hold only what it sets at run time.
+            new GameObject("PersistentData").AddComponent<PersistentData>();
+            new GameObject("PerformanceOptimizer").AddComponent<PerformanceOptimizer>();
+            new GameObject("DorrobexServerManager").AddComponent<DorrobexServerManager>();
+
+            GameObject boot = Inactive("Boot");
+            LoadSceneAndDispatch loader = Add<LoadSceneAndDispatch>(boot, "m_SceneToLoad", "MainMenu");
+            Add<BootApplication>(boot, "m_ScenesLoader", loader);
+            BootLocalization localization = Add<BootLocalization>(boot);
+            // English is the only language shipped: the scene's eight dictionaries are all it.
+            foreach (string language in new[] { "English", "French", "German", "Spanish", "Italian", "Portuguese", "Japanese", "Korean" })
+            {
+                Engine.SetField(localization, "m_Localization" + language, s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.English"));
+            }
+            boot.SetActive(true);
+        }
+
+        static void BuildMainMenu()
+        {
+            mainMenuFrame = Time.frameCount;
+            GameObject services = Inactive("Services");
+
+            GameConfigurationImpl configuration = new GameConfigurationImpl();
+            Engine.SetField(configuration, "m_ConfigurationVersionTable", s_BuiltIn.LoadAsset<ConfigurationVersionTable>("default.ConfigurationVersion"));
+            Engine.SetField(configuration, "m_TopSeedAchievementObject", ScriptableObject.CreateInstance<TopSeedAchievementObject>());
+            Add<UnityGameConfiguration>(services, "m_Instance", configuration);
+            Add<UnitySprites>(services);
+
+            I18NImpl i18n = new I18NImpl();
+            Engine.SetField(i18n, "m_DictionariesToLoad", new[] { s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.English") });
+            Engine.SetField(i18n, "m_Languages", new[] { new DataModel.TranslateSystemObject { IDSystem = "en", DorrobexIDSystem = "ID_English" } });
+            Add<UnityI18N>(services, "m_Instance", i18n);
+            Add<UnityUIUX>(services);
+            Add<UnityEconomics>(services);
+            Add<UnityEnergyRecovery>(services);
+            Add<UnityAudio>(services);
+            Add<UnityTournaments>(services);
+            Add<UnityRanking>(services);
+            Add<UnityGame>(services);
+            Add<UnityPlayers>(services);
+
+            List<LiveOpsBundle> bundles = new List<LiveOpsBundle>();
+            foreach (string name in k_LiveOpsBundles)
+            {
+                bundles.Add(new LiveOpsBundle((LiveOpsConfigurationBundle)Enum.Parse(typeof(LiveOpsConfigurationBundle), name), -1, name, name));
+            }
+            liveOps = Add<LiveOpsUpdateManager>(services, "m_LiveOpsBundles", bundles);
+
+            Add<UnityScheduler>(services);
+            Add<UnityRouter>(services);
+            Add<UnityDevTools>(services);
+            Add<UnityMatchTacticCard>(services);
+            Add<UnityStaff>(services);
+            Add<UnityTraining>(services);
+            Add<UnityMatchMentalSkill>(services);
+            Add<UnityDebugMode>(services);
+            Add<FacebookManager>(services);
+            Add<KeepAliveAnalytics>(services);
+            Add<ParentBlackScreenManager>(services);
+            Add<PushNotificationManager>(services);
+            Add<UserData>(services);
+            Add<LogManager>(services);
+            Add<BankManager>(services);
+            Add<GoogleCloudManager>(services);
+            LiveOpsBundle persistentSprites = new LiveOpsBundle(LiveOpsConfigurationBundle.PersistentSprites, -1, "PersistentSprites", "PersistentSprites");
+            Add<LiveOpsIngameEventsManager>(services, "m_PersistentSpriteBundle", persistentSprites);
+            Add<AchievementsManager>(services);
+            Add<InGameNotificationManager>(services);
+            Add<CommunityGiftManager>(services);
+            services.SetActive(true);
+            Router.Register(s_RoutePrinter);
+
+            GameObject canvas = new GameObject("Canvas", typeof(RectTransform));
+            GameObject profileView = Inactive("CreateProfileView");
+            profileView.AddComponent<Animator>();
+            // The country picker's list makes its items from a template that holds a CountryItemView.
+            GameObject countryItem = Child(profileView, "CountryItem");
+            countryItem.SetActive(false);
+            Add<CountryItemView>(countryItem);
+            UILimitedListNoData countries = Add<UILimitedListNoData>(Child(profileView, "Countries"), "m_ItemTemplate", countryItem.transform);
+            Add<CreateProfileFlowViewNEW>(profileView, "m_CountryView", Add<CountryPicker>(Child(profileView, "CountryPicker"), "m_CountryList", countries));
+            GameObject mainMenuView = Inactive("MainMenuView");
+            // The header's portrait holds the player's PortraitCreation.
+            GameObject portrait = Child(mainMenuView, "Portrait");
+            Add<PortraitCreation>(Child(portrait, "PortraitCreation"));
+            MainMenuAppFlowView menuView = Add<MainMenuAppFlowView>(mainMenuView, "m_PortraitContainer", Add<UILimitedListNoData>(portrait));
+            GameObject worldMapView = Inactive("WorldMapView");
+            Add<WorldMapFlowView>(worldMapView);
+
+            GameObject router = Inactive("AppRouter");
+            AppFlow bootFlow = Add<BootAppFlow>(Child(router, "Boot"), "m_MainRoute", "/boot");
+            AppFlow profileFlow = Add<CreateProfileFlowNEW>(Child(router, "CreateProfile"), "m_MainRoute", "/createprofile",
+                "m_PrefabView", profileView.GetComponent<CreateProfileFlowViewNEW>(), "m_GUIParent", canvas.transform);
+            GameObject home = Child(router, "Home");
+            AppFlow worldMap = Add<WorldMapFlow>(Child(home, "WorldMap"), "m_MainRoute", "/home");
+            AppFlow mainMenu = Add<MainMenuAppFlow>(home, "m_MainRoute", "^/home", "m_IsMainRouteRegex", true, "m_View", menuView,
+                "m_Subflows", new[] { worldMap }, "m_WorldmapFlow", worldMap);
+            BaseAppFlowTransition transition = Add<SimpleAppFlowTransition>(router, "m_FilterTransitions", false);
+            Add<AppRouter>(router, "m_RouteRules", new[] { bootFlow, profileFlow, mainMenu }, "m_DefaultFlowTransition", transition);
+            router.SetActive(true);
+        }
+
+        /// <summary>An inactive object on a RectTransform, as UI objects are (so are its placeholders), to be wired, then activated or instantiated.</summary>
+        static GameObject Inactive(string name)
+        {
+            GameObject go = new GameObject(name, typeof(RectTransform));
+            go.SetActive(false);
+            return go;
+        }
+
+        static GameObject Child(GameObject parent, string name)
+        {
+            GameObject go = new GameObject(name, typeof(RectTransform));
+            go.transform.SetParent(parent.transform, false);
+            return go;
+        }
+
+        /// <summary>Adds a component with the serialized fields given as name, value pairs; the references left unset get blank placeholders (flows and transitions excepted).</summary>
+        static T Add<T>(GameObject go, params object[] fields) where T : Component
+        {
+            T component = go.AddComponent<T>();
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                Engine.SetField(component, (string)fields[i], fields[i + 1]);
+            }
+            Engine.FillBlankReferences(component, type => typeof(AppFlow).IsAssignableFrom(type) || typeof(BaseAppFlowTransition).IsAssignableFrom(type));
+            return component;
+        }
+    }
+}
