@@ -53,7 +53,7 @@ namespace LorriTra.Start
             }
             string data = Path.Combine(AppContext.BaseDirectory, "data");
             Engine.WebRoot = Environment.GetEnvironmentVariable("UNITY_WEB_ROOT") ?? Path.Combine(data, "server");
-            Scenes.Register(AssetBundle.LoadFromFile(Path.Combine(data, "boot", "Boot")), new RoutePrinter(routes));
+            Scenes.Register(AssetBundle.LoadFromFile(Path.Combine(data, "boot", "Boot")), Path.Combine(data, "server"), new RoutePrinter(routes));
             SceneManager.LoadScene("Boot");
 
             bool updateStarted = false;
@@ -83,7 +83,7 @@ namespace LorriTra.Start
 
             public bool OnURL(Request request)
             {
-                m_Out.WriteLine(request.url);
+                m_Out.WriteLine("route: " + request.url);
                 return false;
             }
         }

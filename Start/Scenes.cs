@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using LorriTra._Audio;
 using LorriTra._DebugMode;
 using LorriTra._DevTools;
@@ -22,6 +23,7 @@ using LorriTra._Tournaments;
 using LorriTra._UIUX;
 using LorriTra.UI;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 namespace LorriTra.Start
 {
@@ -44,6 +46,8 @@ namespace LorriTra.Start
         };
 
         static AssetBundle s_BuiltIn;
+        static string s_ShippedData;
+        static List<Object> s_Shipped;
         static IRouteHandler s_RoutePrinter;
 
         /// <summary>The MainMenu scene's LiveOpsUpdateManager, once that scene is built.</summary>
@@ -52,10 +56,14 @@ namespace LorriTra.Start
         /// <summary>The frame in which the MainMenu scene was built.</summary>
         internal static int mainMenuFrame { get; private set; }
 
-        /// <summary>Registers both scenes' builders; builtIn holds the boot scene's own assets, routePrinter joins the router before the AppRouter.</summary>
-        internal static void Register(AssetBundle builtIn, IRouteHandler routePrinter)
+        /// <summary>
+        /// Registers both scenes' builders; builtIn holds the boot scene's own assets, shippedData the folder of the bundle
+        /// files shipped with the app (the MainMenu scene's built-in configuration), routePrinter joins the router before the AppRouter.
+        /// </summary>
+        internal static void Register(AssetBundle builtIn, string shippedData, IRouteHandler routePrinter)
         {
             s_BuiltIn = builtIn;
+            s_ShippedData = shippedData;
             s_RoutePrinter = routePrinter;
             liveOps = null;
             Engine.RegisterScene("Boot", BuildBoot);
@@ -71,7 +79,10 @@ namespace LorriTra.Start
 
             GameObject boot = Inactive("Boot");
             LoadSceneAndDispatch loader = Add<LoadSceneAndDispatch>(boot, "m_SceneToLoad", "MainMenu");
-            Add<BootApplication>(boot, "m_ScenesLoader", loader);
+            GameObject getSave = Child(boot, "GetSavePopup");
+            GameObject sendSave = Child(boot, "SendSavePopup");
+            Add<BootApplication>(boot, "m_ScenesLoader", loader, "m_GetSavePopupBoot", Add<GetSavePopupBoot>(getSave, "m_ErrorPopupParent", ErrorPopups(getSave)),
+                "m_SendSavePopup", Add<SendSavePopupBoot>(sendSave, "m_ErrorPopupParent", ErrorPopups(sendSave)));
             BootLocalization localization = Add<BootLocalization>(boot);
             // English is the only language shipped: the scene's eight dictionaries are all it.
             foreach (string language in new[] { "English", "French", "German", "Spanish", "Italian", "Portuguese", "Japanese", "Korean" })
@@ -85,22 +96,31 @@ namespace LorriTra.Start
         {
             mainMenuFrame = Time.frameCount;
             GameObject services = Inactive("Services");
+            s_Shipped = new List<Object>();
+            foreach (string file in Directory.GetFiles(s_ShippedData, "*", SearchOption.AllDirectories))
+            {
+                AssetBundle bundle = AssetBundle.LoadFromFile(file);
+                foreach (string asset in bundle.GetAllAssetNames())
+                {
+                    s_Shipped.Add(bundle.LoadAsset(asset));
+                }
+            }
 
+            // The built-in configuration version stays the boot's, older than the server's, so that the server's bundles apply.
             GameConfigurationImpl configuration = new GameConfigurationImpl();
             Engine.SetField(configuration, "m_ConfigurationVersionTable", s_BuiltIn.LoadAsset<ConfigurationVersionTable>("default.ConfigurationVersion"));
-            Engine.SetField(configuration, "m_TopSeedAchievementObject", ScriptableObject.CreateInstance<TopSeedAchievementObject>());
-            Add<UnityGameConfiguration>(services, "m_Instance", configuration);
+            Add<UnityGameConfiguration>(services, "m_Instance", BuiltIn(configuration));
             Add<UnitySprites>(services);
 
             I18NImpl i18n = new I18NImpl();
             Engine.SetField(i18n, "m_DictionariesToLoad", new[] { s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.English") });
             Engine.SetField(i18n, "m_Languages", new[] { new DataModel.TranslateSystemObject { IDSystem = "en", DorrobexIDSystem = "ID_English" } });
             Add<UnityI18N>(services, "m_Instance", i18n);
-            Add<UnityUIUX>(services);
+            Add<UnityUIUX>(services, "m_Instance", BuiltIn(new UIUXImpl()));
             Add<UnityEconomics>(services);
             Add<UnityEnergyRecovery>(services);
             Add<UnityAudio>(services);
-            Add<UnityTournaments>(services);
+            Add<UnityTournaments>(services, "m_Instance", BuiltIn(new TournamentsImpl()));
             Add<UnityRanking>(services);
             Add<UnityGame>(services);
             Add<UnityPlayers>(services);
@@ -137,6 +157,12 @@ namespace LorriTra.Start
             Router.Register(s_RoutePrinter);
 
             GameObject canvas = new GameObject("Canvas", typeof(RectTransform));
+            // The save feedback, hidden until a save begins.
+            GameObject saveFeedback = Inactive("SaveFeedback");
+            GameObject saving = Child(saveFeedback, "Saving");
+            saving.SetActive(false);
+            Add<SaveFeedbackView>(saveFeedback, "m_Feedback", saving);
+            saveFeedback.SetActive(true);
             GameObject profileView = Inactive("CreateProfileView");
             profileView.AddComponent<Animator>();
             // The country picker's list makes its items from a template that holds a CountryItemView.
@@ -164,6 +190,29 @@ namespace LorriTra.Start
             BaseAppFlowTransition transition = Add<SimpleAppFlowTransition>(router, "m_FilterTransitions", false);
             Add<AppRouter>(router, "m_RouteRules", new[] { bootFlow, profileFlow, mainMenu }, "m_DefaultFlowTransition", transition);
             router.SetActive(true);
+        }
+
+        /// <summary>Sets each unset serialized asset reference of a service to the one shipped asset of its type, as the scene's data would.</summary>
+        static T BuiltIn<T>(T service)
+        {
+            foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                List<Object> fits = s_Shipped.FindAll(asset => f.FieldType.IsInstanceOfType(asset));
+                if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && fits.Count == 1 && !(f.GetValue(service) as Object))
+                {
+                    f.SetValue(service, fits[0]);
+                }
+            }
+            return service;
+        }
+
+        /// <summary>A boot popup's error list, which makes its item from a template that holds an ErrorSendSave.</summary>
+        static UILimitedListNoData ErrorPopups(GameObject parent)
+        {
+            GameObject template = Child(parent, "ErrorSendSave");
+            template.SetActive(false);
+            Add<ErrorSendSave>(template);
+            return Add<UILimitedListNoData>(Child(parent, "ErrorPopups"), "m_ItemTemplate", template.transform);
         }
 
         /// <summary>An inactive object on a RectTransform, as UI objects are (so are its placeholders), to be wired, then activated or instantiated.</summary>

@@ -63,6 +63,8 @@ namespace LorriTra
                 {
                     m_View.Show();
                     m_IsShown = true;
+                    // For a player with a save, home is the first flow displayed after boot.
+                    PersistentData.Instance.FirstFlowIsDisplayed();
                 }
                 m_View.UpdateDisplay(true);
 

@@ -60,6 +60,12 @@ namespace UnityEngine
             return bundle;
         }
 
+        /// <summary>The names of the bundle's assets.</summary>
+        public string[] GetAllAssetNames()
+        {
+            return new List<string>(m_Entries.Keys).ToArray();
+        }
+
         /// <summary>The asset of that name (case ignored, with or without ".asset"); null if there is none.</summary>
         public Object LoadAsset(string name)
         {

@@ -7,7 +7,7 @@ using Xunit;
 namespace LorriTra.Tests
 {
     /// <summary>
-    /// The start's boot, each from its own fresh persistent data folder, with the live-ops server's files beside the tests.
+    /// The start's boot from a fresh persistent data folder (and again in the same folder), with the live-ops server's files beside the tests.
     /// </summary>
     [Collection("Engine")]
     public class BootTests
@@ -28,7 +28,7 @@ namespace LorriTra.Tests
                 Console.SetError(stderr);
             }
 
-            Assert.Equal(new[] { "/boot", "/createprofile" }, Lines(routes));
+            Assert.Equal(new[] { "route: /boot", "route: /createprofile" }, Lines(routes));
             // The one exception logged is the game's own catch of an AppsFlyer event whose advertising id is null:
             // this platform has none (Application.RequestAdvertisingIdentifierAsync answers false).
             string[] logged = errors.ToString().Split('\n');
@@ -42,23 +42,52 @@ namespace LorriTra.Tests
         }
 
         [Fact]
-        public void A_saved_career_boots_to_home()
+        public void A_career_with_staff_and_a_training_boots_again_to_home()
         {
-            string first = NewFolder();
-            Boot(first, TextWriter.Null);
+            string folder = NewFolder();
+            Boot(folder, TextWriter.Null);
             Router.DispatchTo(new _Router.Request("/createprofile#submit"));
-            // The next launch has only the save: no PlayerPrefs, whose boot point would take BootApplication's crash path.
-            string second = NewFolder();
-            Directory.CreateDirectory(Path.Combine(second, "Savegames"));
-            foreach (string file in Directory.GetFiles(Path.Combine(first, "Savegames")))
-            {
-                File.Copy(file, Path.Combine(second, "Savegames", Path.GetFileName(file)));
-            }
+            // As the staff hire and training start popups do.
+            DataModelView.PlayerProfile player = Game.gameState.players.firstPlayer;
+            Assert.Equal(DataModelView.CanHireStaffResult.Reason.None, player.inventory.HireStaff(DataModelView.StaffClass.GetById("ID_STAFF_TENNIS_COACH_1")).reasons);
+            Assert.Equal(DataModelView.CanStartTrainingResult.Reason.None,
+                player.inventory.StartTraining(DataModelView.TrainingClass.GetById("ID_TRAINING_POWER_1"), new DateTime(), false).reasons);
+            Game.SaveGameState();
 
             StringWriter routes = new StringWriter();
-            Boot(second, routes);
+            Boot(folder, routes);
 
-            Assert.Equal(new[] { "/boot", "/home" }, Lines(routes));
+            Assert.Equal(new[] { "route: /boot", "route: /home" }, Lines(routes));
+            Assert.Single(Game.currentGameState.playerProfileDB.player.inventory.inventoryStaff);
+            Assert.Single(Game.currentGameState.playerProfileDB.player.inventory.inventoryTrainings);
+        }
+
+        [Fact]
+        public void A_relaunch_after_a_session_that_ended_before_home_shows_the_send_save_popup()
+        {
+            string folder = NewFolder();
+            Boot(folder, TextWriter.Null);
+
+            StringWriter routes = new StringWriter();
+            Boot(folder, routes);
+
+            Assert.Empty(Lines(routes));
+            Assert.True(UnityEngine.Object.FindObjectOfType<SendSavePopupBoot>().isActiveAndEnabled);
+            Assert.NotNull(UnityEngine.Object.FindObjectOfType<ErrorSendSave>());
+        }
+
+        [Fact]
+        public void After_the_tutorial_a_save_reaches_disk_through_the_save_feedback()
+        {
+            Boot(NewFolder(), TextWriter.Null);
+            Router.DispatchTo(new _Router.Request("/createprofile#submit"));
+            // As the world map marks the tutorial completed.
+            Game.currentGameState.appStatistics.ftue.performedActions |= DataModel.AppStatistics.FTUE.FTUEType.FTUECompleted;
+            Game.currentGameState.playerProfileDB.player.personal.lastName = "Saved";
+            Game.SaveGameState();
+
+            Assert.True(Game.LoadGameState(Tennis.BootGame.savegameId));
+            Assert.Equal("Saved", Game.currentGameState.playerProfileDB.player.personal.lastName);
         }
 
         internal static void Boot(string folder, TextWriter routes)
