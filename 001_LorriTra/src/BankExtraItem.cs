@@ -6,8 +6,7 @@ namespace LorriTra
 {
 	/// <summary>
 	/// One item of the bank's extra category (store products kept for good, such as the special
-	/// coach or the unlimited chests): its title, icon, description and store price, and its
-	/// purchase button.
+	/// coach or the unlimited chests): its title, icon, description and store price.
 	/// </summary>
 	public class BankExtraItem : MonoBehaviour
 	{
@@ -39,21 +38,6 @@ namespace LorriTra
 		{
 			m_LinkedItemPurchaseDefinition = bankItem;
 			InitializeContent();
-		}
-
-		/// <summary>
-		/// Purchasing must be initialized first; otherwise it is started, the wait popup shown and
-		/// this tap dropped.
-		/// </summary>
-		public void OnItemPurchaseRequested()
-		{
-			if (!BankManager.Instance.InAppManager.IsInitialized())
-			{
-				BankManager.Instance.InAppManager.InitializePurchasing(false);
-				BankManager.Instance.DisplayPopUpWait();
-				return;
-			}
-			BankManager.Instance.CanBuy(m_LinkedItemPurchaseDefinition, PlayerHelpers.GetManagedPlayerProfile(), false, false);
 		}
 
 		private void InitializeContent()

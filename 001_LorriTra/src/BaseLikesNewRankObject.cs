@@ -14,11 +14,6 @@ namespace LorriTra
 		[SerializeField]
 		private BaseLikeNewRank[] m_Definitions = new BaseLikeNewRank[0];
 
-		public BaseLikeNewRank[] definitions
-		{
-			get { return m_Definitions; }
-		}
-
 		/// <summary>
 		/// Index of the tightest bracket holding the rank; -1 when the rank is past every bracket.
 		/// </summary>

@@ -13,11 +13,6 @@ namespace LorriTra
 		[SerializeField]
 		private BaseLikesRank[] m_Definitions = new BaseLikesRank[0];
 
-		public BaseLikesRank[] definitions
-		{
-			get { return m_Definitions; }
-		}
-
 		/// <summary>
 		/// Index of the tightest bracket holding the rank; -1 when the rank is past every bracket.
 		/// </summary>

@@ -4,14 +4,11 @@ using UnityEngine.UI;
 namespace LorriTra
 {
     /// <summary>
-    /// On/off option of the tournament simulation tool. A click toggles its choice in the tool;
-    /// the tool then shows whether it is chosen and whether it can be used.
+    /// On/off option of the tournament simulation tool: shows whether it is chosen and whether it
+    /// can be used.
     /// </summary>
     public class ButtonToolBool : MonoBehaviour
     {
-        [SerializeField]
-        private ChoicesToolBool m_Choice = ChoicesToolBool.NoChoice;
-
         /// <summary>
         /// Shown while the option is chosen.
         /// </summary>
@@ -39,17 +36,6 @@ namespace LorriTra
             if (selectable)
             {
                 selectable.interactable = interactable;
-            }
-        }
-
-        /// <summary>
-        /// Called by the button.
-        /// </summary>
-        public void OnClick()
-        {
-            if (m_Owner)
-            {
-                m_Owner.OnClickBoolTool(m_Choice);
             }
         }
     }

@@ -13,13 +13,6 @@ namespace LorriTra
 		[SerializeField]
 		private DailyRewards[] m_Definitions = new DailyRewards[0];
 
-		#region Properties
-		public DailyRewards[] definitions
-		{
-			get { return m_Definitions; }
-		}
-		#endregion
-
 		/// <summary>
 		/// The row of the tightest rank bracket holding the rank; a rank past every bracket takes
 		/// the widest one. Null for an empty table.

@@ -54,14 +54,6 @@ namespace LorriTra
             StartCoroutine(m_HideMe);
         }
 
-        /// <summary>
-        /// Called by the popup's close button.
-        /// </summary>
-        public void OnClickClose()
-        {
-            owner.DismissMatchFactsPopup();
-        }
-
         private IEnumerator HideMe()
         {
             yield return new WaitForSeconds(m_HideDelay);

@@ -12,13 +12,6 @@ namespace LorriTra
 		[SerializeField]
 		private MatchTacticCardDeckConfiguration[] m_Definitions = new MatchTacticCardDeckConfiguration[0];
 
-		#region Properties
-		public MatchTacticCardDeckConfiguration[] definitions
-		{
-			get { return m_Definitions; }
-		}
-		#endregion
-
 		/// <summary>
 		/// Returns the first deck of this type whose rank range holds the rank, or null. A bound of
 		/// 0 or less is no bound.

@@ -13,11 +13,6 @@ namespace LorriTra
 		[SerializeField]
 		private NumberOfTweetdisplayedNewRank[] m_Definitions = new NumberOfTweetdisplayedNewRank[0];
 
-		public NumberOfTweetdisplayedNewRank[] definitions
-		{
-			get { return m_Definitions; }
-		}
-
 		/// <summary>
 		/// The {min, max} range of this bracket index; {0, 0} out of range.
 		/// </summary>

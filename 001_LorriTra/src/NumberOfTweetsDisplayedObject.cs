@@ -13,11 +13,6 @@ namespace LorriTra
 		[SerializeField]
 		private NumberOfTweetsDisplayed[] m_Definitions = new NumberOfTweetsDisplayed[0];
 
-		public NumberOfTweetsDisplayed[] definitions
-		{
-			get { return m_Definitions; }
-		}
-
 		/// <summary>
 		/// Adds the star range and the round range (rounds are 1-based) into {min, max}. Entries
 		/// out of their list add nothing.

@@ -11,12 +11,5 @@ namespace LorriTra
 		[CSVImporter("OfferwallCampaign")]
 		[SerializeField]
 		private OfferwallCampaign[] m_Definitions = new OfferwallCampaign[0];
-
-		#region Properties
-		public OfferwallCampaign[] definitions
-		{
-			get { return m_Definitions; }
-		}
-		#endregion
 	}
 }

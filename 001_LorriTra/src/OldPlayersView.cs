@@ -6,7 +6,7 @@ namespace LorriTra
 {
     /// <summary>
     /// One past career in the hall of fame: the player, when the career ended, its best tennis
-    /// level and rank. A click opens that career's profile.
+    /// level and rank.
     /// </summary>
     public class OldPlayersView : MonoBehaviour
     {
@@ -19,29 +19,17 @@ namespace LorriTra
         [SerializeField] private string m_DateFormat = "d";
         [SerializeField] private string m_TennisLevelFormat = "F1";
 
-        private PlayerProfileInfos m_PlayerInfos;
-
         /// <summary>
         /// careerIndex is the career's place in the history, from 0; it shows from 1.
         /// </summary>
         public void SetOldPlayer(PlayerProfileInfos playerInfos, long restartDateTicks, float bestTennisLevel, int bestRank, int careerIndex)
         {
-            m_PlayerInfos = playerInfos;
-
             m_Flag.sprite = Sprites.GetSprite(playerInfos.playerProfile.personal.countryCode);
             m_PlayerName.text = PlayerHelpers.GetFullName(playerInfos.playerProfile.personal, false);
             m_CareerNumber.text = (careerIndex + 1).ToString();
             m_EndDate.text = new DateTime(restartDateTicks).ToString(m_DateFormat);
             m_BestTennisLevel.text = bestTennisLevel.ToString(m_TennisLevelFormat);
             m_BestRank.text = bestRank.ToString();
-        }
-
-        /// <summary>
-        /// Called by the item's button.
-        /// </summary>
-        public void OnClick()
-        {
-            GetComponentInParent<HallOfFameAppFlowView>().OnClickOnCareer(m_PlayerInfos);
         }
     }
 }

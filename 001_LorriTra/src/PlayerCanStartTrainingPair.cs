@@ -13,15 +13,5 @@ namespace LorriTra
             m_PlayerProfile = playerProfile;
             m_CanStartTraining = canStartTraining;
         }
-
-        public DataModel.PlayerProfile playerProfile
-        {
-            get { return m_PlayerProfile; }
-        }
-
-        public DataModelView.CanStartTrainingResult canStartTraining
-        {
-            get { return m_CanStartTraining; }
-        }
     }
 }

@@ -11,8 +11,6 @@ namespace LorriTra
 		[SerializeField, CSVImporter("NPC.retirementAges")]
 		private RetirementAge[] m_Definitions = new RetirementAge[0];
 
-		public RetirementAge[] definitions { get { return m_Definitions; } }
-
 		private bool m_InitWeightsArray;
 		private float[] m_WeightsArray;
 

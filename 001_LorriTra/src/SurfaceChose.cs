@@ -8,13 +8,5 @@ namespace LorriTra
     public class SurfaceChose : MonoBehaviour
     {
         public string m_Surface = string.Empty;
-
-        /// <summary>
-        /// Called by the surface buttons with their surface id.
-        /// </summary>
-        public void ChoseSurface(string surfaceId)
-        {
-            m_Surface = surfaceId;
-        }
     }
 }

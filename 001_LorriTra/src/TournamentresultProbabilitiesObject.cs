@@ -13,11 +13,6 @@ namespace LorriTra
 		[SerializeField]
 		private TournamentresultProbability[] m_Definitions = new TournamentresultProbability[0];
 
-		public TournamentresultProbability[] definitions
-		{
-			get { return m_Definitions; }
-		}
-
 		/// <summary>
 		/// Picks the row with the highest gap not above the ratio (the lowest row when the ratio
 		/// is below all), then the weight of the result. Topics other than victory and defeat give

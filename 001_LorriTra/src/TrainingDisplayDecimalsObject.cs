@@ -12,13 +12,6 @@ namespace LorriTra
 		[SerializeField]
 		private TrainingDisplayDecimals[] m_Definitions = new TrainingDisplayDecimals[0];
 
-		#region Properties
-		public TrainingDisplayDecimals[] definitions
-		{
-			get { return m_Definitions; }
-		}
-		#endregion
-
 		/// <summary>
 		/// First level showing two decimals in the details panel; int.MaxValue (never) for an
 		/// unknown type.

@@ -13,11 +13,6 @@ namespace LorriTra
 		[SerializeField]
 		private Tweet[] m_Definitions = new Tweet[0];
 
-		public Tweet[] definitions
-		{
-			get { return m_Definitions; }
-		}
-
 		/// <summary>
 		/// One post of this topic written for this author, drawn at random among them; null when
 		/// there is none.

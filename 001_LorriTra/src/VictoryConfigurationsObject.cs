@@ -12,11 +12,6 @@ namespace LorriTra
 		[SerializeField]
 		private VictoryConfiguration[] m_Definitions = new VictoryConfiguration[0];
 
-		public VictoryConfiguration[] definitions
-		{
-			get { return m_Definitions; }
-		}
-
 		/// <summary>
 		/// The first configuration with this id, or null.
 		/// </summary>

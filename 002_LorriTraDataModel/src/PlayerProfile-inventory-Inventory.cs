@@ -667,14 +667,6 @@ namespace LorriTra.DataModel
                 return inventoryStaff.Find(staff => staff.staffClassId == staffClassId);
             }
 
-            /// <summary>
-            /// Whether a hired staff member of category is in the inventory.
-            /// </summary>
-            public bool HasStaffInstanceOfCategory(StaffCategory category)
-            {
-                return inventoryStaff.Exists(staff => staff.category == category && staff.status == StaffInstance.Status.Hired);
-            }
-
             private IExtension extensionObject;
             IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             {

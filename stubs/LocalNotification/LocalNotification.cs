@@ -1,17 +1,11 @@
-// Stand-in for the Android local notification plugin's LocalNotification: scheduled notifications are kept in a list; none is ever shown.
+// Stand-in for the Android local notification plugin's LocalNotification: the ids of scheduled notifications are kept in a list; none is ever shown.
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using UnityEngine;
 
 public class LocalNotification
 {
-    static readonly List<Scheduled> s_Scheduled = new List<Scheduled>();
-
-    /// <summary>The notifications scheduled and not cancelled, in the order they were sent.</summary>
-    public static ReadOnlyCollection<Scheduled> ScheduledNotifications
-    {
-        get { return s_Scheduled.AsReadOnly(); }
-    }
+    /// <summary>The ids of the notifications scheduled and not cancelled.</summary>
+    static readonly List<int> s_Scheduled = new List<int>();
 
     /// <summary>Schedules the notification delayMs milliseconds from now, in place of any with the same id; returns the id.</summary>
     public static int SendNotification(int id, long delayMs, string title, string message, string callbackObject, string callbackMethod,
@@ -19,13 +13,13 @@ public class LocalNotification
         params Action[] actions)
     {
         CancelNotification(id);
-        s_Scheduled.Add(new Scheduled(id, System.DateTime.Now.AddMilliseconds(delayMs), title, message, notificationId));
+        s_Scheduled.Add(id);
         return id;
     }
 
     public static void CancelNotification(int id)
     {
-        s_Scheduled.RemoveAll(n => n.Id == id);
+        s_Scheduled.Remove(id);
     }
 
     /// <summary>The id of the notification the app was opened from: none here.</summary>
@@ -37,28 +31,5 @@ public class LocalNotification
     /// <summary>A button of a notification.</summary>
     public class Action
     {
-    }
-
-    /// <summary>A notification waiting to be shown.</summary>
-    public class Scheduled
-    {
-        internal Scheduled(int id, System.DateTime time, string title, string message, string notificationId)
-        {
-            Id = id;
-            Time = time;
-            Title = title;
-            Message = message;
-            NotificationId = notificationId;
-        }
-
-        public int Id { get; private set; }
-
-        public System.DateTime Time { get; private set; }
-
-        public string Title { get; private set; }
-
-        public string Message { get; private set; }
-
-        public string NotificationId { get; private set; }
     }
 }

@@ -67,25 +67,6 @@ namespace UnityEngine
             m_Parameters[id] = value;
         }
 
-        /// <summary>A bool or a trigger (true while set and not reset).</summary>
-        public bool GetBool(string name)
-        {
-            object value;
-            return m_Parameters.TryGetValue(StringToHash(name), out value) && value is bool && (bool)value;
-        }
-
-        public float GetFloat(string name)
-        {
-            object value;
-            return m_Parameters.TryGetValue(StringToHash(name), out value) && value is float ? (float)value : 0f;
-        }
-
-        public int GetInteger(string name)
-        {
-            object value;
-            return m_Parameters.TryGetValue(StringToHash(name), out value) && value is int ? (int)value : 0;
-        }
-
         public void Play(string stateName, int layer, float normalizedTime)
         {
             m_State = stateName;

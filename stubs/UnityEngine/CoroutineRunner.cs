@@ -1,4 +1,4 @@
-// Part of the stand-in engine with no Unity API: runs MonoBehaviours' coroutines and Invoke calls.
+// Part of the stand-in engine with no Unity API: runs MonoBehaviours' coroutines and InvokeRepeating calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,14 +47,7 @@ namespace UnityEngine
                 }
                 else if (i.Due <= Time.time && s_Invocations.Contains(i))
                 {
-                    if (i.Repeat < 0f)
-                    {
-                        s_Invocations.Remove(i);
-                    }
-                    else
-                    {
-                        i.Due += i.Repeat;
-                    }
+                    i.Due += i.Repeat;
                     if (PlayerObjects.FindMethod(i.Owner.GetType(), i.Method) == null)
                     {
                         Debug.LogError("Trying to Invoke method: " + i.Owner.GetType().Name + "." + i.Method + " couldn't be called.");
@@ -85,7 +78,7 @@ namespace UnityEngine
         {
             foreach (Coroutine co in s_Coroutines.ToArray())
             {
-                if (co.m_Owner == (object)owner && (which == null || which == co || which == co.m_Routine))
+                if (co.m_Owner == (object)owner && (which == null || which == co.m_Routine))
                 {
                     co.m_Done = true;
                     s_Coroutines.Remove(co);

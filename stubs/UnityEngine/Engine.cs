@@ -1,4 +1,4 @@
-// The engine's own part that has no Unity API: its settings (data and web folders, scene builders), frames of the player loop, a reset, and the blank references of scene data.
+// Stand-in for the Unity engine's own part, which has no Unity API: its settings (data and web folders, scene builders), frames of the player loop, a reset, and the blank references of scene data.
 using System;
 using System.Collections.Generic;
 using System.IO;

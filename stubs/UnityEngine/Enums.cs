@@ -34,9 +34,6 @@ namespace UnityEngine
     public enum FontStyle
     {
         Normal,
-        Bold,
-        Italic,
-        BoldAndItalic,
     }
 
     /// <summary>Stand-in for UnityEngine.KeyCode.</summary>
@@ -50,18 +47,12 @@ namespace UnityEngine
     public enum TouchPhase
     {
         Began,
-        Moved,
-        Stationary,
-        Ended,
-        Canceled,
     }
 
     /// <summary>Stand-in for UnityEngine.DeviceType.</summary>
     public enum DeviceType
     {
         Unknown,
-        Handheld,
-        Console,
         Desktop,
     }
 }

@@ -28,16 +28,6 @@ namespace UnityEngine
             return m;
         }
 
-        public static int Max(params int[] values)
-        {
-            int m = values.Length > 0 ? values[0] : 0;
-            foreach (int v in values)
-            {
-                m = v > m ? v : m;
-            }
-            return m;
-        }
-
         public static float Min(float a, float b)
         {
             return a < b ? a : b;

@@ -14,11 +14,6 @@ namespace UnityEngine
             return CoroutineRunner.StartCoroutine(this, routine);
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            CoroutineRunner.StopCoroutines(this, routine);
-        }
-
         public void StopCoroutine(IEnumerator routine)
         {
             CoroutineRunner.StopCoroutines(this, routine);
@@ -29,19 +24,9 @@ namespace UnityEngine
             CoroutineRunner.StopCoroutines(this, null);
         }
 
-        public void Invoke(string methodName, float time)
-        {
-            CoroutineRunner.Invoke(this, methodName, time, -1f);
-        }
-
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
             CoroutineRunner.Invoke(this, methodName, time, repeatRate);
-        }
-
-        public void CancelInvoke()
-        {
-            CoroutineRunner.CancelInvoke(this, null);
         }
 
         public void CancelInvoke(string methodName)

@@ -71,10 +71,5 @@ namespace UnityEngine
         {
             return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d);
         }
-
-        public static Vector4 operator *(float d, Vector4 a)
-        {
-            return a * d;
-        }
     }
 }

@@ -14,11 +14,6 @@ namespace UnityEngine
             m_Fields[fieldName] = value;
         }
 
-        public void AddField(string fieldName, int i)
-        {
-            m_Fields[fieldName] = i.ToString();
-        }
-
         public void AddBinaryData(string fieldName, byte[] contents, string fileName)
         {
             m_Fields[fieldName] = contents;

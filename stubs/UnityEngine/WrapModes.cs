@@ -4,12 +4,10 @@ namespace UnityEngine
     public enum HorizontalWrapMode
     {
         Wrap,
-        Overflow,
     }
 
     public enum VerticalWrapMode
     {
         Truncate,
-        Overflow,
     }
 }

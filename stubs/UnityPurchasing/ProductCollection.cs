@@ -12,11 +12,6 @@ namespace UnityEngine.Purchasing
             m_Products = products;
         }
 
-        public Product[] all
-        {
-            get { return m_Products.ToArray(); }
-        }
-
         /// <summary>The product with that id, or null.</summary>
         public Product WithID(string id)
         {

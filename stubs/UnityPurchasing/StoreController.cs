@@ -38,12 +38,6 @@ namespace UnityEngine.Purchasing
             }
         }
 
-        public void InitiatePurchase(string productId)
-        {
-            Product product = products.WithID(productId);
-            InitiatePurchase(product ?? new Product(new ProductDefinition(productId, ProductType.Consumable)));
-        }
-
         public void ConfirmPendingPurchase(Product product)
         {
             Purchase purchase = s_Purchases.Find(p => p.TransactionId == product.transactionID);

@@ -16,10 +16,6 @@ namespace LorriTra.Tennis
 		private string m_Score;
 
 		public float delay { get { return m_Delay; } }
-		public string text { get { return m_Text; } }
-		public Sprite icon { get { return m_Icon; } }
-		public Color color { get { return m_Color; } }
-		public string score { get { return m_Score; } }
 
 		/// <summary>
 		/// The text is formatted at once, because the caller reuses its format values. They are

@@ -15,10 +15,5 @@ namespace LorriTra.Tennis
 		{
 			m_Tags = tags;
 		}
-
-		public string[] tags
-		{
-			get { return m_Tags; }
-		}
 	}
 }

@@ -6,8 +6,6 @@ namespace UnityEngine.EventSystems
         public enum InputButton
         {
             Left,
-            Right,
-            Middle,
         }
 
         public PointerEventData(EventSystem eventSystem) : base(eventSystem)

@@ -10,7 +10,5 @@ namespace UnityEngine.UI
             BottomToTop,
             TopToBottom,
         }
-
-        public Direction direction { get; set; }
     }
 }

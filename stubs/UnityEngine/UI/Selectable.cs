@@ -8,10 +8,5 @@ namespace UnityEngine.UI
         public bool interactable { get; set; } = true;
 
         public SpriteState spriteState { get; set; }
-
-        public virtual bool IsInteractable()
-        {
-            return interactable;
-        }
     }
 }
