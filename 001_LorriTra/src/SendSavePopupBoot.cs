@@ -6,14 +6,32 @@ namespace LorriTra
 {
 	/// <summary>
 	/// Boot popup shown after a crash on boot when no save waits on the server: it offers to send
-	/// the save to support.
+	/// the save to support, shows the upload progress, then lets the game start.
 	/// </summary>
 	public class SendSavePopupBoot : MonoBehaviour
 	{
 		[SerializeField]
 		private UILimitedListNoData m_ErrorPopupParent = null;
+		[SerializeField]
+		private UnityEngine.UI.Image m_UploadingSave = null;
 
 		private Action m_ToDoAfter = null;
+		private bool m_UploadStarted = false;
+
+		void Update()
+		{
+			// Mirrors the shared upload progress into the bar; at exactly 1 the upload is over and
+			// the shared value is reset for the next one. The result shows in the error popup.
+			if (m_UploadStarted)
+			{
+				m_UploadingSave.fillAmount = DorrobexServerManager.Instance.m_ProgressUploading;
+				if (DorrobexServerManager.Instance.m_ProgressUploading == 1f)
+				{
+					DorrobexServerManager.Instance.m_ProgressUploading = 0f;
+					m_UploadStarted = false;
+				}
+			}
+		}
 
 		public void BootInitialize(Action toDoAfter)
 		{
@@ -47,6 +65,29 @@ namespace LorriTra
 		{
 			SetInactive();
 			Restart();
+		}
+
+		public void OnClickButtonSendSave()
+		{
+			AppAnalytics.gameSaveUploadStarted("1stLoading", PersistentData.Instance.m_AdvertisingIdModified);
+			DorrobexServerManager.Instance.m_ProgressUploading = 0f;
+			m_UploadingSave.fillAmount = 0f;
+			m_UploadStarted = true;
+			SendSaveToDorrobex.Instance.SendSaveToServerCoroutined(m_ErrorPopupParent.GetInstanceAtDataIndex(0).GetComponent<ErrorSendSave>().SetStateAfterCallbackSendSave);
+		}
+
+		public void OnClickButtonStartGame()
+		{
+			SetInactive();
+			OnEnd();
+		}
+
+		public void OnEnd()
+		{
+			if (m_ToDoAfter != null)
+			{
+				m_ToDoAfter();
+			}
 		}
 
 		internal void SetInactive()
