@@ -46,10 +46,10 @@ namespace LorriTra.DataModelView
 			PlayerProfile profile = Game.gameState.players.firstPlayer;
 
 			List<StaffInstance> staffInstances = new List<StaffInstance>();
-			staffInstances.AddRange(ownedStaffInFuture);
-			// Hired staff count as available, and are added to the list
-			// after the future staff.
+			// Hired staff count as available. The lookup clears the list before filling it, so the
+			// future staff are added after it.
 			profile.inventory.GetStaffInstancesByStatus(LorriTra.DataModel.StaffInstance.Status.Hired, staffInstances);
+			staffInstances.AddRange(ownedStaffInFuture);
 
 
 			// A staff member can satisfy more than one requirement, because matching does not use
