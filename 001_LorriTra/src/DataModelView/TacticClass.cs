@@ -394,10 +394,10 @@ namespace LorriTra.DataModelView
             PlayerProfile profile = Game.gameState.players.firstPlayer;
 
             List<TrainingInstance> ownedTrainings = new List<TrainingInstance>();
-            // Future trainings are added before the owned ones are appended, so both sets are
-            // matched together.
-            ownedTrainings.AddRange(ownedTrainingsFuture);
+            // The lookup clears the list before filling it with the owned trainings, so the future
+            // ones are added after it and both sets are matched together.
             profile.inventory.GetTrainingInstancesByStatus(LorriTra.DataModel.TrainingInstance.Status.Available, ownedTrainings);
+            ownedTrainings.AddRange(ownedTrainingsFuture);
 
             //Check if each requiredTrainingClass is contained in 'ownedTrainings', if not, the player misses it and it will be added to the return list
             for (int iRequiredTraining = 0; iRequiredTraining < requiredTrainingClasses.Count; iRequiredTraining++)
