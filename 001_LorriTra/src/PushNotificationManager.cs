@@ -197,13 +197,13 @@ namespace LorriTra
                 {
                     TrainingClass trainingClass = TrainingClass.GetById(classes[index].trainingClassId);
                     List<TrainingClass.StaffRequirement> currentRequirements = null;
-                    // Requirements are checked against the staff from index 0 up to k - 2 in
-                    // end-time order, so k = 1 passes an empty list and k = 3 passes two. Whenever
-                    // this staff is the only missing requirement of a training class, the
-                    // notification becomes the unlock variant and its weight grows by one.
+                    // Requirements are checked against the k staff that arrive before this one in
+                    // end-time order, so k = 1 passes one and k = 3 passes three. Whenever this
+                    // staff is the only missing requirement of a training class, the notification
+                    // becomes the unlock variant and its weight grows by one.
                     if (k > 0)
                     {
-                        currentRequirements = trainingClass.GetMissingRequirements(instances.GetRange(0, k - 1));
+                        currentRequirements = trainingClass.GetMissingRequirements(instances.GetRange(0, k));
                     }
                     else
                     {
@@ -260,7 +260,7 @@ namespace LorriTra
                     List<TrainingClass> currentRequirements = null;
                     if (k > 0)
                     {
-                        currentRequirements = trainingClass.GetMissingRequirements(instances.GetRange(0, k - 1));
+                        currentRequirements = trainingClass.GetMissingRequirements(instances.GetRange(0, k));
                     }
                     else
                     {
