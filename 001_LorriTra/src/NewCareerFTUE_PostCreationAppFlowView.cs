@@ -141,9 +141,9 @@ namespace LorriTra
             if (retiredPlayer != null)
             {
                 m_LegacyTitle.text = I18N.Format("ID_NEWCAREERFTUE_LEGACY_TITLE", retiredPlayer.personal.firstName.ToUpper(), retiredPlayer.personal.lastName.ToUpper());
-                float hcPercent = GameConfiguration.endOfCareerParameters.GetByIdSimpleValue("ID_HC_TRANSFERT_PERCENT") / 100;
+                float hcPercent = GameConfiguration.endOfCareerParameters.GetByIdSimpleValue("ID_HC_TRANSFERT_PERCENT") / 100f;
                 int hcValue = (int)Math.Round(hcPercent * retiredPlayer.currency.hardCurrency);
-                float scPercent = GameConfiguration.endOfCareerParameters.GetByIdSimpleValue("ID_SC_TRANSFERT_PERCENT") / 100;
+                float scPercent = GameConfiguration.endOfCareerParameters.GetByIdSimpleValue("ID_SC_TRANSFERT_PERCENT") / 100f;
                 int scValue = (int)Math.Round(scPercent * retiredPlayer.currency.softCurrency);
 
                 m_LegacySC.text = scValue.ToString();
