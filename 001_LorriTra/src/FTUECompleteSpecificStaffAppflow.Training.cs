@@ -58,10 +58,10 @@ public class FTUECompleteTrainingProgressAppFlow : SimplePrefabAppFlow<bool, FTU
 				
 				// Ensure the training can be speed up free up, given the player cant miss a training here
 				var speedUpCost = requestMatch.inProgressTrainingInstance.CalculateSpeedUpTrainingCost();
-				// Compares against hard currency but credits energy, by the full cost, whenever
-				// the hard currency falls short.
+				// Credits the full cost in hard currency, rather than the shortfall, whenever the
+				// hard currency falls short.
 				if (requestMatch.playerProfile.inventory.hardCurrency < speedUpCost) {
-					requestMatch.playerProfile.inventory.CreditEnergy(speedUpCost);
+					requestMatch.playerProfile.inventory.CreditHC(speedUpCost);
 				}
 				
 				if (EnsureInstanceIsLive()) {
