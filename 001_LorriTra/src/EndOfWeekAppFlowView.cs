@@ -130,9 +130,7 @@ namespace LorriTra
         public override void DismissView()
         {
             base.DismissView();
-            // This key is lowercase "endOfWeek", while Show displays "EndOfWeek". Whether that
-            // still hides the particles depends on how ParticleSystemManager compares keys.
-            ParticleSystemManager.Instance.HideParticles("endOfWeek");
+            ParticleSystemManager.Instance.HideParticles("EndOfWeek");
         }
 
         /// <summary>
