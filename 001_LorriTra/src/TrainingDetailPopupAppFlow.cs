@@ -482,9 +482,7 @@ namespace LorriTra
                     }
                     if (request.hash == m_HashSpeedUpAction)
                     {
-                        // The route gets the cached type id, though its tooltip labels index 0 as
-                        // the category.
-                        string route = string.Format(m_DispatchRouteForSpeedUpAction, m_CurrentTrainingTypeId);
+                        string route = string.Format(m_DispatchRouteForSpeedUpAction, trainingCategory);
                         return new RequestMatch(new _Router.Request(route)
                             .SetPost(m_PostKeyTrainingInstanceForSpeedUpAction, mTrainingInstance == null ? null : mTrainingInstance._source)
                             .SetPost(m_PostKeyPlayerProfileForSpeedUpAction, mPlayerProfile), parallelFlow);
