@@ -276,9 +276,8 @@ namespace LorriTra
 
             if (descriptionLocaId.Contains(DorrobexConstants.TokenFindI18NPlurialSingle))
             {
-                // Any target of 1 or more takes the plural variant, so a target of 1 also uses
-                // plural. Only 0 or a negative value takes the singular variant.
-                if (validationArg >= 1)
+                // A target above 1 takes the plural variant; 1 or less takes the singular one.
+                if (validationArg > 1)
                 {
                     descriptionLocaId = descriptionLocaId.Replace(DorrobexConstants.TokenFindI18NPlurialSingle, DorrobexConstants.LOCA_CONSTANT_PLURIAL);
                 }
