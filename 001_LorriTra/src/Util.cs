@@ -169,7 +169,7 @@ public static class Util
     /// </summary>
     public static DateTime UnixTimeStampToDateTime(long timestamp)
     {
-        return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(timestamp).ToLocalTime();
+        return LorriTra.Timestamp.ToDateTime(timestamp).ToLocalTime();
     }
 
     /// <summary>
