@@ -1,43 +1,185 @@
 using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using LorriTra._Router;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Debug = UnityEngine.Debug;
+using Object = UnityEngine.Object;
 
 namespace LorriTra.Start
 {
     /// <summary>
     /// The program's start: it does the engine's part. It loads the Boot scene (its MainMenu follows, see Scenes), runs the
-    /// player loop, and dispatches each route typed on standard input, as a tap on a route button would, printing each
-    /// route that the router dispatches.
+    /// player loop, and handles each line typed on standard input as the user's tap or keyboard would (HandleLine), printing
+    /// each route that the router dispatches.
     /// </summary>
     public static class Program
     {
         private const float FrameTime = 1f / 30f;
         private const int MaxBootFrames = 3000;
 
-        /// <summary>args[0]: the persistent data folder (else UNITY_PERSISTENT_DATA_PATH, else the engine's default).</summary>
+        /// <summary>
+        /// args[0]: the persistent data folder (else UNITY_PERSISTENT_DATA_PATH, else the engine's default). The player loop
+        /// runs at the engine's pace while standard input is read; each line is handled at the start of the next frame, one
+        /// a frame, and the end of the input ends the program once the line before it was handled.
+        /// </summary>
         public static void Main(string[] args)
         {
             Boot(args.Length > 0 ? args[0] : null, Console.Out);
-            string line;
-            while ((line = Console.ReadLine()) != null)
+            BlockingCollection<string> lines = new BlockingCollection<string>();
+            Thread reader = new Thread(() =>
             {
-                line = line.Trim();
-                if (line.Length > 0)
+                string read;
+                while ((read = Console.ReadLine()) != null)
                 {
-                    // As a tap's event handler, an exception is logged and the player loop goes on.
-                    try
-                    {
-                        Router.DispatchTo(new Request(line));
-                    }
-                    catch (Exception e)
-                    {
-                        Debug.LogException(e);
-                    }
-                    Engine.Run(5, FrameTime);
+                    lines.Add(read);
+                }
+                lines.CompleteAdding();
+            });
+            reader.IsBackground = true;
+            reader.Start();
+
+            Stopwatch clock = Stopwatch.StartNew();
+            for (long frame = 1; !Engine.QuitRequested; frame++)
+            {
+                string line;
+                if (lines.TryTake(out line))
+                {
+                    HandleLine(line, Console.Out);
+                }
+                else if (lines.IsCompleted)
+                {
+                    break;
+                }
+                Engine.Step(FrameTime);
+                TimeSpan wait = TimeSpan.FromSeconds(frame * FrameTime) - clock.Elapsed;
+                if (wait > TimeSpan.Zero)
+                {
+                    Thread.Sleep(wait);
                 }
             }
+        }
+
+        /// <summary>
+        /// Handles a typed line as the user's tap or keyboard would: a route (/, $ or #), press &lt;Type&gt;.&lt;Method&gt; [argument],
+        /// type &lt;object path&gt; &lt;text&gt;, or screen (the path and text of each active UI Text that shows something). What the
+        /// line itself prints goes to output.
+        /// </summary>
+        public static void HandleLine(string line, TextWriter output)
+        {
+            line = line.Trim();
+            string[] words = line.Split(new[] { ' ' }, 2);
+            string rest = words.Length > 1 ? words[1].Trim() : "";
+            // As a tap's event handler, an exception is logged and the player loop goes on.
+            try
+            {
+                if (line.StartsWith("/") || line.StartsWith("$") || line.StartsWith("#"))
+                {
+                    Router.DispatchTo(new Request(line));
+                }
+                else if (words[0] == "press")
+                {
+                    Press(rest, output);
+                }
+                else if (words[0] == "type")
+                {
+                    TypeText(rest, output);
+                }
+                else if (words[0] == "screen")
+                {
+                    foreach (Text text in Object.FindObjectsOfType<Text>())
+                    {
+                        // An empty text shows nothing.
+                        if (text.isActiveAndEnabled && text.text.Length > 0)
+                        {
+                            output.WriteLine(PathOf(text.transform) + ": " + text.text);
+                        }
+                    }
+                }
+                else if (line.Length > 0)
+                {
+                    output.WriteLine("unknown line: " + line + " (a route, press <Type>.<Method> [argument], type <object path> <text>, or screen)");
+                }
+            }
+            catch (Exception e)
+            {
+                Debug.LogException(e is TargetInvocationException ? e.InnerException : e);
+            }
+        }
+
+        /// <summary>What a button's persistent listener does: calls that public method of the active component of that type enabled last.</summary>
+        static void Press(string call, TextWriter output)
+        {
+            string[] words = call.Split(new[] { ' ' }, 2);
+            int dot = words[0].LastIndexOf('.');
+            string typeName = dot > 0 ? words[0].Substring(0, dot) : words[0];
+            string methodName = words[0].Substring(dot + 1);
+            string argument = words.Length > 1 ? words[1].Trim() : null;
+            System.Type type = FindComponentType(typeName);
+            if (type == null)
+            {
+                output.WriteLine("press: no component type " + typeName);
+                return;
+            }
+            MethodInfo method = Array.Find(type.GetMethods(BindingFlags.Instance | BindingFlags.Public), m => m.Name == methodName
+                && (argument == null ? m.GetParameters().Length == 0 : m.GetParameters().Length == 1 && k_Arguments.Contains(m.GetParameters()[0].ParameterType)));
+            if (method == null)
+            {
+                output.WriteLine("press: " + type.Name + " has no public method " + methodName + (argument == null ? "()" : " taking a string, int, float or bool"));
+                return;
+            }
+            MonoBehaviour target = Engine.LastEnabled(type);
+            if (target == null)
+            {
+                output.WriteLine("press: no active " + type.Name);
+                return;
+            }
+            object[] arguments = argument == null ? null : new[] { Convert.ChangeType(argument, method.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
+            method.Invoke(target, arguments);
+        }
+
+        static readonly System.Type[] k_Arguments = { typeof(string), typeof(int), typeof(float), typeof(bool) };
+
+        /// <summary>The MonoBehaviour type of that name or full name, in the game or the engine.</summary>
+        static System.Type FindComponentType(string name)
+        {
+            foreach (Assembly assembly in new[] { typeof(AppRouter).Assembly, typeof(MonoBehaviour).Assembly })
+            {
+                foreach (System.Type type in assembly.GetTypes())
+                {
+                    if ((type.Name == name || type.FullName == name) && typeof(MonoBehaviour).IsAssignableFrom(type))
+                    {
+                        return type;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>As the keyboard would: sets the text of the InputField on the object at that path and ends its edit.</summary>
+        static void TypeText(string pathAndText, TextWriter output)
+        {
+            string[] words = pathAndText.Split(new[] { ' ' }, 2);
+            GameObject go = GameObject.Find(words[0]);
+            InputField field = go ? go.GetComponent<InputField>() : null;
+            if (field == null || !field.isActiveAndEnabled)
+            {
+                output.WriteLine("type: no active InputField at " + words[0]);
+                return;
+            }
+            field.text = words.Length > 1 ? words[1] : "";
+            field.onEndEdit.Invoke(field.text);
+        }
+
+        static string PathOf(Transform t)
+        {
+            return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace LorriTra.Start
     /// fields that the scene data sets. Each object is built inactive, wired, then activated (deserialize, then enable),
     /// its components in their ScriptOrder order; a reference left unset gets the engine's blank placeholder.
     /// </summary>
-    internal static class Scenes
+    internal static partial class Scenes
     {
         /// <summary>The live-ops bundles of the MainMenu scene's LiveOpsUpdateManager, in the scene's order.</summary>
         static readonly string[] k_LiveOpsBundles =
@@ -163,34 +163,54 @@ namespace LorriTra.Start
             saving.SetActive(false);
             Add<SaveFeedbackView>(saveFeedback, "m_Feedback", saving);
             saveFeedback.SetActive(true);
-            GameObject profileView = Inactive("CreateProfileView");
-            profileView.AddComponent<Animator>();
-            // The country picker's list makes its items from a template that holds a CountryItemView.
-            GameObject countryItem = Child(profileView, "CountryItem");
-            countryItem.SetActive(false);
-            Add<CountryItemView>(countryItem);
-            UILimitedListNoData countries = Add<UILimitedListNoData>(Child(profileView, "Countries"), "m_ItemTemplate", countryItem.transform);
-            Add<CreateProfileFlowViewNEW>(profileView, "m_CountryView", Add<CountryPicker>(Child(profileView, "CountryPicker"), "m_CountryList", countries));
-            GameObject mainMenuView = Inactive("MainMenuView");
-            // The header's portrait holds the player's PortraitCreation.
-            GameObject portrait = Child(mainMenuView, "Portrait");
-            Add<PortraitCreation>(Child(portrait, "PortraitCreation"));
-            MainMenuAppFlowView menuView = Add<MainMenuAppFlowView>(mainMenuView, "m_PortraitContainer", Add<UILimitedListNoData>(portrait));
-            GameObject worldMapView = Inactive("WorldMapView");
-            Add<WorldMapFlowView>(worldMapView);
-
+            // Each group of jobs adds its objects, flows and views from its own partial file; they are joined here.
             GameObject router = Inactive("AppRouter");
-            AppFlow bootFlow = Add<BootAppFlow>(Child(router, "Boot"), "m_MainRoute", "/boot");
-            AppFlow profileFlow = Add<CreateProfileFlowNEW>(Child(router, "CreateProfile"), "m_MainRoute", "/createprofile",
-                "m_PrefabView", profileView.GetComponent<CreateProfileFlowViewNEW>(), "m_GUIParent", canvas.transform);
-            GameObject home = Child(router, "Home");
-            AppFlow worldMap = Add<WorldMapFlow>(Child(home, "WorldMap"), "m_MainRoute", "/home");
-            AppFlow mainMenu = Add<MainMenuAppFlow>(home, "m_MainRoute", "^/home", "m_IsMainRouteRegex", true, "m_View", menuView,
-                "m_Subflows", new[] { worldMap }, "m_WorldmapFlow", worldMap);
+            MainMenuParts parts = new MainMenuParts { canvas = canvas.transform, router = router };
+            AddHome(parts);
+            AddTournament(parts);
+            AddInventory(parts);
+            AddRewards(parts);
+            AddSettings(parts);
+            AddTools(parts);
+            Engine.SetField(parts.homeFlow, "m_Subflows", parts.homeSubflows.ToArray());
+            List<AppFlow> rules = new List<AppFlow> { Add<BootAppFlow>(Child(router, "Boot"), "m_MainRoute", "/boot") };
+            rules.AddRange(parts.rules);
+            // The home's route takes all of /home, so it comes last.
+            rules.Add(parts.homeFlow);
             BaseAppFlowTransition transition = Add<SimpleAppFlowTransition>(router, "m_FilterTransitions", false);
-            Add<AppRouter>(router, "m_RouteRules", new[] { bootFlow, profileFlow, mainMenu }, "m_DefaultFlowTransition", transition);
+            Add<AppRouter>(router, "m_RouteRules", rules.ToArray(), "m_DefaultFlowTransition", transition);
             router.SetActive(true);
         }
+
+        /// <summary>
+        /// What a group of jobs adds to the MainMenu scene from its own partial file (Scenes.&lt;Group&gt;.cs), as the scene's
+        /// data holds it: its flows among the AppRouter's rules (before the home's, whose route takes all of /home) or among
+        /// the home's subflows, each with its view; the home group sets homeFlow and worldMap, which the later groups find here.
+        /// </summary>
+        internal class MainMenuParts
+        {
+            /// <summary>The parent of the flows' views.</summary>
+            internal Transform canvas;
+            /// <summary>The AppRouter's object, the parent of the rules' flows.</summary>
+            internal GameObject router;
+            internal MainMenuAppFlow homeFlow;
+            internal WorldMapFlow worldMap;
+            internal readonly List<AppFlow> rules = new List<AppFlow>();
+            internal readonly List<AppFlow> homeSubflows = new List<AppFlow>();
+        }
+
+        /// <summary>The career, the home hub, level-up and the tutorial (Scenes.Home.cs).</summary>
+        static partial void AddHome(MainMenuParts parts);
+        /// <summary>The tournament week and season, the calendar, the match and grinding (Scenes.Tournament.cs).</summary>
+        static partial void AddTournament(MainMenuParts parts);
+        /// <summary>Training, staff, tactic cards, chests, energy, the profile and portrait (Scenes.Inventory.cs).</summary>
+        static partial void AddInventory(MainMenuParts parts);
+        /// <summary>The bank and offers, daily rewards and the feed, notifications, achievements, ads, live events, the rating popup (Scenes.Rewards.cs).</summary>
+        static partial void AddRewards(MainMenuParts parts);
+        /// <summary>Settings and language, cloud saves, social, promo codes, ranking (Scenes.Settings.cs).</summary>
+        static partial void AddSettings(MainMenuParts parts);
+        /// <summary>Audio, analytics, the debug and dev tools (Scenes.Tools.cs).</summary>
+        static partial void AddTools(MainMenuParts parts);
 
         /// <summary>Sets each unset serialized asset reference of a service to the one shipped asset of its type, as the scene's data would.</summary>
         static T BuiltIn<T>(T service)

@@ -136,6 +136,21 @@ namespace UnityEngine
             throw new MissingFieldException(target.GetType().FullName, field);
         }
 
+        /// <summary>The active and enabled MonoBehaviour of that type (or a subtype) that was enabled last; null when none is.</summary>
+        public static MonoBehaviour LastEnabled(Type type)
+        {
+            MonoBehaviour last = null;
+            foreach (Object o in PlayerObjects.FindObjects(type, false))
+            {
+                MonoBehaviour mb = o as MonoBehaviour;
+                if (mb != null && mb.isActiveAndEnabled && (last == null || mb.m_EnabledOrder > last.m_EnabledOrder))
+                {
+                    last = mb;
+                }
+            }
+            return last;
+        }
+
         /// <summary>True once the game called Application.Quit.</summary>
         public static bool QuitRequested { get; internal set; }
 

@@ -8,6 +8,7 @@ namespace UnityEngine
         internal bool m_Awoken;
         internal bool m_Started;
         internal bool m_OnEnableCalled;
+        internal long m_EnabledOrder;
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {

@@ -263,9 +263,12 @@ namespace UnityEngine
             Send(target, "Awake");
         }
 
+        static long s_Enables;
+
         static void Enable(MonoBehaviour mb)
         {
             mb.m_OnEnableCalled = true;
+            mb.m_EnabledOrder = ++s_Enables;
             Send(mb, "OnEnable");
         }
 

@@ -96,6 +96,18 @@ namespace LorriTra.Tests
             Program.Boot(folder, routes);
         }
 
+        /// <summary>As the start's loop: each line handled at the start of a frame, one a frame; returns what the lines printed.</summary>
+        internal static string Enter(params string[] lines)
+        {
+            StringWriter output = new StringWriter();
+            foreach (string line in lines)
+            {
+                Program.HandleLine(line, output);
+                Engine.Step(1f / 30f);
+            }
+            return output.ToString();
+        }
+
         internal static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "LorriTraTests", Guid.NewGuid().ToString("N"));

@@ -11,9 +11,17 @@ namespace UnityEngine.UI
         {
         }
 
+        [Serializable]
+        public class SubmitEvent : UnityEvent<string>
+        {
+        }
+
         string m_Text = "";
 
         public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
+
+        /// <summary>Invoked with the text when its edit ends (the keyboard closed).</summary>
+        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
 
         /// <summary>A change fires onValueChanged.</summary>
         public string text
