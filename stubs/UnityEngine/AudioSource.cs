@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine.AudioSource: a sound player; nothing is heard.
+// Stand-in for the Unity engine's UnityEngine.AudioSource: a sound player that keeps what it plays (clip, volume, loop, mute, the last one-shot); nothing is heard.
 namespace UnityEngine
 {
     public sealed class AudioSource : Behaviour
@@ -20,10 +20,15 @@ namespace UnityEngine
             get { return m_Playing && !m_Paused; }
         }
 
+        /// <summary>Logs what it starts, as the only trace of a sound here.</summary>
         public void Play()
         {
             m_Playing = clip != null;
             m_Paused = false;
+            if (m_Playing)
+            {
+                Log(clip, volume, loop ? " looped" : "");
+            }
         }
 
         public void Stop()
@@ -42,9 +47,23 @@ namespace UnityEngine
             m_Paused = false;
         }
 
-        /// <summary>A one-shot plays beside the current clip and does not change it.</summary>
+        /// <summary>The stand-in's own record, which Unity does not expose: the clip of the one-shot played last (null: none yet).</summary>
+        public AudioClip oneShotClip { get; private set; }
+
+        /// <summary>The stand-in's own record: the volume scale of the one-shot played last.</summary>
+        public float oneShotVolume { get; private set; }
+
+        /// <summary>A one-shot plays beside the current clip and does not change it; a clip has no length here, so it is kept until the next one-shot.</summary>
         public void PlayOneShot(AudioClip clip, float volumeScale)
         {
+            oneShotClip = clip;
+            oneShotVolume = volumeScale;
+            Log(clip, volumeScale, " once");
+        }
+
+        void Log(AudioClip played, float at, string how)
+        {
+            Debug.Log("AudioSource> plays " + played.name + how + " at volume " + at + (mute ? ", muted" : ""));
         }
     }
 }
