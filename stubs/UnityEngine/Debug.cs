@@ -5,10 +5,17 @@ namespace UnityEngine
 {
     public class Debug
     {
-        /// <summary>A release player: false.</summary>
+        /// <summary>
+        /// Unity's "Development Build" option of the player build: here the environment variable UNITY_DEVELOPMENT_BUILD
+        /// ("1" or "true"); a release player (false) by default.
+        /// </summary>
         public static bool isDebugBuild
         {
-            get { return false; }
+            get
+            {
+                string developmentBuild = Environment.GetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD");
+                return developmentBuild == "1" || string.Equals(developmentBuild, "true", StringComparison.OrdinalIgnoreCase);
+            }
         }
 
         public static void Log(object message)

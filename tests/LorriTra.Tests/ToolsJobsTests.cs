@@ -22,5 +22,25 @@ namespace LorriTra.Tests
             Assert.Equal("sfx_create_player_created", effects.oneShotClip.name);
             Assert.Equal(0.8f, effects.oneShotVolume);
         }
+
+        [Fact]
+        public void In_a_development_build_a_debug_action_changes_the_currency_and_in_a_release_build_the_panel_is_absent()
+        {
+            Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", "1");
+            try
+            {
+                BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+                BootTests.Enter("/createprofile#submit", "press IsDebugBuild.ChangeInputSC 5000", "press IsDebugBuild.SetSC");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", null);
+            }
+            Assert.Equal(5000, Game.currentGameState.playerProfileDB.player.currency.softCurrency);
+
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+
+            Assert.Contains("press: no active IsDebugBuild", BootTests.Enter("/createprofile#submit", "press IsDebugBuild.ChangeInputSC 5000"));
+        }
     }
 }
