@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using LorriTra._Audio;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace LorriTra.Tests
@@ -41,6 +42,22 @@ namespace LorriTra.Tests
             BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
 
             Assert.Contains("press: no active IsDebugBuild", BootTests.Enter("/createprofile#submit", "press IsDebugBuild.ChangeInputSC 5000"));
+        }
+
+        [Fact]
+        public void The_tournament_simulation_tool_simulates_the_chosen_tournament_and_shows_its_winners()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+
+            BootTests.Enter("/createprofile#submit", "/home/tournamentsimulationtool", "press TournamentSimulationTooAppFlowView.ChooseCategory ID_CATEGORY_CLUB",
+                "press TournamentSimulationTooAppFlowView.ChooseSurface id_SURFACE_HARD", "press ToolTournamentTournamentChoose.OnClickThisItem",
+                "press TournamentSimulationTooAppFlowView.OnScrollNumberSimulation 3", "press TournamentSimulationTooAppFlowView.OnClickSimulate");
+            Engine.Run(5, 1f / 30f);
+
+            Assert.Equal(3, TournamentSimulationToolSimulator.Instance.StockedResults.Count);
+            Assert.All(TournamentSimulationToolSimulator.Instance.StockedResults, tournament => Assert.Equal("id_SURFACE_HARD", tournament.definition.surfaceId));
+            Text winners = Array.Find(UnityEngine.Object.FindObjectsOfType<Text>(), text => text.text == "WINNERS");
+            Assert.NotEmpty(winners.transform.parent.Find("m_PlayersText").GetComponent<Text>().text);
         }
     }
 }
