@@ -305,10 +305,13 @@ namespace LorriTra
                 LogManager.DebugLog("Appsflyer ID found: " + m_AppsFlyerId, "Adjust");
             }
 
+            // deltaDNA initialisation; its user id is handed to AppsFlyer in Update
+            DDNA.Instance.StartSDK();
+
             // CONVERSIONDATA
             InitializeAppsflyerConversionData();
 
-            // This flag is set only after both SDKs have been started.
+            // This flag is set only after the SDKs have been started.
             m_AppFlyerInitialized = true;
         }
         public void attributionChangedDelegate(com.adjust.sdk.AdjustAttribution attribution)

@@ -1,4 +1,4 @@
-// Stand-in for DeltaDNA SDK's DeltaDNA.DDNA: the analytics singleton; it is only started by StartSDK, which the game never calls, and recorded events are logged.
+// Stand-in for DeltaDNA SDK's DeltaDNA.DDNA: the analytics singleton; StartSDK gives the device its user id, and recorded events are logged.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -23,15 +23,26 @@ namespace DeltaDNA
             }
         }
 
+        string m_UserId;
+
         /// <summary>Given by StartSDK; null until then.</summary>
         public string UserID
         {
-            get { return null; }
+            get { return m_UserId; }
         }
 
         public bool HasStarted
         {
-            get { return false; }
+            get { return m_UserId != null; }
+        }
+
+        /// <summary>Starts the SDK with the build's configuration: the device gets its user id, made on the device (a new GUID).</summary>
+        public void StartSDK()
+        {
+            if (m_UserId == null)
+            {
+                m_UserId = System.Guid.NewGuid().ToString("N");
+            }
         }
 
         public void RecordEvent(GameEvent gameEvent)

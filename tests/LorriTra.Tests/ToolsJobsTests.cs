@@ -59,5 +59,47 @@ namespace LorriTra.Tests
             Text winners = Array.Find(UnityEngine.Object.FindObjectsOfType<Text>(), text => text.text == "WINNERS");
             Assert.NotEmpty(winners.transform.parent.Find("m_PlayersText").GetComponent<Text>().text);
         }
+
+        [Fact]
+        public void An_event_sent_on_a_route_reaches_the_targets_of_its_mask_with_the_state_values_and_the_keep_alive_goes_on()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+
+            string[] logged = Logged(() => BootTests.Enter("/createprofile#submit"));
+
+            // newWeekStarted goes to the default mask: DeltaDNA, Facebook and Crashlytics (Answers), not AppsFlyer.
+            string softCurrency = Game.currentGameState.playerProfileDB.player.currency.softCurrency.ToString();
+            Assert.Contains(logged, line => line.StartsWith("Facebook> app event newWeekStarted ") && line.Contains("\"playerSC\":" + softCurrency + ","));
+            Assert.Contains(logged, line => line.StartsWith("Answers> newWeekStarted ") && line.Contains("playerSC=" + softCurrency + ","));
+            Assert.Contains(logged, line => line.StartsWith("DeltaDNA> newWeekStarted ") && line.Contains("playerSC=" + softCurrency + ","));
+            Assert.DoesNotContain(logged, line => line.StartsWith("AppsFlyer> event newWeekStarted "));
+
+            // The saved career's keep-alive goes to DeltaDNA alone.
+            logged = Logged(() =>
+            {
+                BootTests.Boot(folder, TextWriter.Null);
+                Engine.Run(5, 1f / 30f);
+            });
+            Assert.Contains(logged, line => line.StartsWith("DeltaDNA> keepAlive [") && line.Contains("playerSC=" + softCurrency + ","));
+            Assert.DoesNotContain(logged, line => line.StartsWith("Facebook> app event keepAlive "));
+        }
+
+        /// <summary>The lines that the game and its stand-ins log while the action runs.</summary>
+        static string[] Logged(Action action)
+        {
+            StringWriter output = new StringWriter();
+            TextWriter stdout = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+            return output.ToString().Split(Environment.NewLine);
+        }
     }
 }
