@@ -35,6 +35,8 @@ namespace UnityEngine
         public WWW(string url, WWWForm form)
         {
             this.url = url;
+            // A store receipt posted for validation is billing: the billing stand-in answers it.
+            m_Error = Purchasing.UnityPurchasing.ValidateReceipt(form, out m_Bytes) ? null : m_Error;
         }
 
         public static WWW LoadFromCacheOrDownload(string url, int version)

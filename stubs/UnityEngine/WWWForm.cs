@@ -7,6 +7,13 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> m_Fields = new Dictionary<string, object>();
 
+        /// <summary>The value added under that field name, or null.</summary>
+        internal object Field(string fieldName)
+        {
+            object value;
+            return m_Fields.TryGetValue(fieldName, out value) ? value : null;
+        }
+
         public Dictionary<string, string> headers { get; } = new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
 
         public void AddField(string fieldName, string value)

@@ -62,11 +62,23 @@ namespace UnityEngine.Purchasing
         {
             Product product = products.WithID(purchase.Definition.id);
             product.transactionID = purchase.TransactionId;
-            product.receipt = "{\"Store\":\"StandIn\",\"TransactionID\":\"" + purchase.TransactionId + "\",\"Payload\":\"" + purchase.Definition.id + "\"}";
+            product.receipt = Receipt(purchase);
             if (m_Listener.ProcessPurchase(new PurchaseEventArgs(product)) == PurchaseProcessingResult.Complete)
             {
                 Finish(purchase);
             }
+        }
+
+        /// <summary>True for the receipt of a purchase that the store account holds (paid, and not yet finished if consumable).</summary>
+        internal static bool Holds(string receipt)
+        {
+            return s_Purchases.Exists(p => Receipt(p) == receipt);
+        }
+
+        /// <summary>A purchase's receipt as JSON (store, transaction id, product id).</summary>
+        static string Receipt(Purchase purchase)
+        {
+            return "{\"Store\":\"StandIn\",\"TransactionID\":\"" + purchase.TransactionId + "\",\"Payload\":\"" + purchase.Definition.id + "\"}";
         }
 
         /// <summary>Logs the transaction; a consumable is used up and leaves the account.</summary>

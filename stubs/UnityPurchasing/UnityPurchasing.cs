@@ -1,5 +1,7 @@
 // Stand-in for Unity Purchasing's UnityEngine.Purchasing.UnityPurchasing: sets up the store; every payment is declined unless a test sets TestPaymentsAccepted.
+// It also stands in for the store's receipt validation that the game's IAP server asks for (ValidateReceipt).
 using System.Collections.Generic;
+using System.Text;
 
 namespace UnityEngine.Purchasing
 {
@@ -34,6 +36,18 @@ namespace UnityEngine.Purchasing
         public static void ClearTransactionLog()
         {
             s_TransactionLog.Clear();
+        }
+
+        /// <summary>
+        /// The store's answer to a receipt posted for validation (a form with a "receipt" field): {"code":"SUCCESS"} for the
+        /// receipt of a paid purchase that the store account holds, else the error code. False when the form holds no receipt.
+        /// </summary>
+        internal static bool ValidateReceipt(WWWForm form, out byte[] answer)
+        {
+            string receipt = form.Field("receipt") as string;
+            string json = receipt == null ? null : StoreController.Holds(receipt) ? "{\"code\":\"SUCCESS\"}" : "{\"code\":\"ERROR\",\"content\":\"invalid receipt\"}";
+            answer = json == null ? new byte[0] : Encoding.UTF8.GetBytes(json);
+            return json != null;
         }
 
         internal static bool IsLogged(string transactionId)

@@ -1,0 +1,119 @@
+using LorriTra.UI;
+using UnityEngine;
+using UnityEngine.Events;
+using Object = UnityEngine.Object;
+
+namespace LorriTra.Start
+{
+    /// <summary>
+    /// The MainMenu scene's bank and offers, daily rewards and the feed, notifications, achievements, ads, live events and
+    /// the rating popup.
+    /// </summary>
+    internal static partial class Scenes
+    {
+        static partial void AddRewards(MainMenuParts parts)
+        {
+            AddBank(parts);
+        }
+
+        /// <summary>
+        /// The bank's page and popups, wired into the services' BankManager, and the header whose buttons open the bank.
+        /// </summary>
+        static void AddBank(MainMenuParts parts)
+        {
+            GameObject page = Inactive("BankView");
+            page.transform.SetParent(parts.canvas, false);
+            page.AddComponent<Animator>();
+            BaseAnimatorAppFlowView pageAnimator = Add<BaseAnimatorAppFlowView>(page);
+            GameObject chests = Child(page, "m_BankChestCategory");
+            GameObject chestItem = Child(chests, "ChestItem");
+            chestItem.SetActive(false);
+            chestItem.AddComponent<LateUpdateAnimatorTrigger>();
+            Add<ChestInBankItemDisplayer>(chestItem);
+            GameObject chestList = Child(chests, "NormalChests");
+            chestList.AddComponent<LateUpdateAnimatorTrigger>();
+            ChestListManager normalChests = Add<ChestListManager>(chestList, "m_NormalChest", Add<UILimitedListNoData>(chestList, "m_ItemTemplate", chestItem.transform));
+            // The gold packs come last, so that their last pack is the bank's item enabled last.
+            Add<BankMainPage>(page, "m_BankSCCategoryItemList", ItemList<BankSimpleItem>(page, "m_BankSCCategory"),
+                "m_BankEnergyCategoryItemList", ItemList<BankSimpleItem>(page, "m_BankEnergyCategory"),
+                "m_BankExtraCategoryItemList", ItemList<BankExtraItem>(page, "m_BankExtraCategory"),
+                "m_BankSpecialOfferCategoryItemList", ItemList<SpecialOfferLayout>(page, "m_BankSpecialOfferCategory", true),
+                "m_ChestsContainer", Add<ChestInBankContainer>(chests, "m_ListChests", normalChests),
+                "m_BankChestCategory", chests.transform,
+                "m_BankGoldCategoryItemList", ItemList<BankSimpleItem>(page, "m_BankGoldCategory"));
+
+            GameObject waitPopup = Inactive("BankPopup");
+            waitPopup.transform.SetParent(parts.canvas, false);
+            waitPopup.AddComponent<Animator>();
+            // The wait popup's show animation ends with WaitHasBeenDisplayed; with no animation, its show event calls it.
+            UnityEvent shown = new UnityEvent();
+            BankPopup bankPopup = Add<BankPopup>(waitPopup, "m_BankPopUpAnimator", Add<BaseAnimatorAppFlowView>(waitPopup, "m_OnShowEvent", shown));
+            shown.AddListener(bankPopup.WaitHasBeenDisplayed);
+
+            BankManager bank = Object.FindObjectOfType<BankManager>();
+            Engine.SetField(bank, "m_BankMainPageBaseAnimator", pageAnimator);
+            Engine.SetField(bank, "m_BankMainPage", page.GetComponent<BankMainPage>());
+            Engine.SetField(bank, "m_BankPopUp", bankPopup);
+            Engine.SetField(bank, "m_BankIAPErrorPopup", Popup(parts, "BankIAPErrorPopup"));
+            GameObject notEnough = Popup(parts, "BankNotEnoughPopup").gameObject;
+            Add<DataModelView.GenericPopUpDisplayView>(notEnough);
+            Engine.SetField(bank, "m_BankNotEnoughSCPopup", notEnough.GetComponent<BaseAnimatorAppFlowView>());
+            GameObject chestPopup = Popup(parts, "BankConfirmChestInBank").gameObject;
+            chestPopup.AddComponent<LateUpdateAnimatorTrigger>();
+            Add<ChestInBankItemDisplayer>(chestPopup);
+            Engine.SetField(bank, "m_BankConfirmChestInBank", chestPopup.GetComponent<BaseAnimatorAppFlowView>());
+            GameObject openChest = Popup(parts, "BankOpenChest").gameObject;
+            Engine.SetField(bank, "m_BankOpenChest", openChest.GetComponent<BaseAnimatorAppFlowView>());
+
+            // The bank's popups under /home: restored and external purchases, the special offer, the HC discount.
+            GameObject restoreView = Inactive("IAPRestoreView");
+            restoreView.AddComponent<Animator>();
+            GameObject restoreOffer = Child(restoreView, "m_SpecialOffer");
+            restoreOffer.AddComponent<LateUpdateAnimatorTrigger>();
+            Add<IAPRestoreAppFlowView>(restoreView, "m_SpecialOffer", Add<SpecialOfferLayout>(restoreOffer));
+            GameObject offerView = Inactive("SpecialOfferView");
+            offerView.AddComponent<Animator>();
+            Add<SpecialOfferAppFlowView>(offerView, "m_SpecialOfferList", ItemList<SpecialOfferLayout>(offerView, "Offers", true),
+                "m_TweetList", ItemList<TweetInstanceview>(offerView, "Tweets"));
+            GameObject discountView = Inactive("HCDiscountView");
+            discountView.AddComponent<Animator>();
+            Add<HCDiscountLayout>(discountView);
+            Add<HCDiscountAppFlowView>(discountView, "m_DiscountedItemsList", ItemList<BankSimpleItem>(discountView, "Packs"));
+            GameObject bankFlows = Child(parts.router, "Bank");
+            parts.homeSubflows.Add(Add<IAPRestoreAppFlow>(Child(bankFlows, "IAPRestore"), "m_MainRoute", "/home/iaprestore",
+                "m_PrefabView", restoreView.GetComponent<IAPRestoreAppFlowView>(), "m_GUIParent", parts.canvas));
+            parts.homeSubflows.Add(Add<SpecialOfferAppFlow>(Child(bankFlows, "SpecialOffer"), "m_MainRoute", "/home/specialOffer",
+                "m_PrefabView", offerView.GetComponent<SpecialOfferAppFlowView>(), "m_GUIParent", parts.canvas));
+            parts.homeSubflows.Add(Add<HCDiscountAppFlow>(Child(bankFlows, "HCDiscount"), "m_MainRoute", "/home/HCDiscount",
+                "m_PrefabView", discountView.GetComponent<HCDiscountAppFlowView>(), "m_GUIParent", parts.canvas));
+
+            GameObject header = Inactive("Header");
+            header.transform.SetParent(parts.canvas, false);
+            Add<HeaderActionBar>(header);
+            header.SetActive(true);
+        }
+
+        /// <summary>A list on a child of that name, whose items are made from a template that holds a T.</summary>
+        static UILimitedListNoData ItemList<T>(GameObject parent, string name, bool animatorTriggers = false) where T : Component
+        {
+            GameObject list = Child(parent, name);
+            GameObject template = Child(list, "Item");
+            template.SetActive(false);
+            if (animatorTriggers)
+            {
+                template.AddComponent<LateUpdateAnimatorTrigger>();
+            }
+            Add<T>(template);
+            return Add<UILimitedListNoData>(list, "m_ItemTemplate", template.transform);
+        }
+
+        /// <summary>A hidden popup under the canvas: an animated view of that name.</summary>
+        static BaseAnimatorAppFlowView Popup(MainMenuParts parts, string name)
+        {
+            GameObject popup = Inactive(name);
+            popup.transform.SetParent(parts.canvas, false);
+            popup.AddComponent<Animator>();
+            return Add<BaseAnimatorAppFlowView>(popup);
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.IO;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using Xunit;
+
+namespace LorriTra.Tests
+{
+    /// <summary>The bank and offers, daily rewards, notifications, achievements, ads, live events and the rating popup, typed on the start's console.</summary>
+    [Collection("Engine")]
+    public class RewardsJobsTests
+    {
+        [Fact]
+        public void A_bank_purchase_is_declined_and_credits_nothing_unless_the_test_lets_the_payment_through()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "press HeaderActionBar.OpenBank 0", "press BankSimpleItem.OnItemPurchaseRequested");
+            Assert.Equal(50, Game.currentGameState.playerProfileDB.player.currency.hardCurrency);
+
+            BuyWithPaymentsAccepted("press BankSimpleItem.OnItemPurchaseRequested");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // The bank's last gold pack: 2000 HC.
+            Assert.Equal(2050, Game.currentGameState.playerProfileDB.player.currency.hardCurrency);
+        }
+
+        [Fact]
+        public void A_chest_bought_in_the_bank_with_HC_is_credited()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "press HeaderActionBar.OpenBank 0");
+            // The HC comes from the bank's last gold pack (2000 HC), bought with the payment let through.
+            BuyWithPaymentsAccepted("press BankSimpleItem.OnItemPurchaseRequested");
+            BootTests.Enter("press ChestInBankItemDisplayer.OnClickThisChest", "press ChestInBankItemDisplayer.OnClickBuyChest");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // The large chest costs 60 HC; it is opened at once, and its purchase counts against its weekly stock.
+            Assert.Equal(2050 - 60, Game.currentGameState.playerProfileDB.player.currency.hardCurrency);
+            Assert.Equal(1, Game.currentGameState.listChestsBought.Find(c => c.chestID == "ID_CHEST_BANK_LARGE").numberOfTimeThisChestBought);
+        }
+
+        /// <summary>The lines, handled while the billing stand-in takes payments.</summary>
+        static void BuyWithPaymentsAccepted(params string[] lines)
+        {
+            UnityPurchasing.TestPaymentsAccepted = true;
+            try
+            {
+                BootTests.Enter(lines);
+                Engine.Run(5, 1f / 30f);
+            }
+            finally
+            {
+                UnityPurchasing.TestPaymentsAccepted = false;
+            }
+        }
+    }
+}
