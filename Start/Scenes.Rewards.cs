@@ -14,6 +14,43 @@ namespace LorriTra.Start
         static partial void AddRewards(MainMenuParts parts)
         {
             AddBank(parts);
+            AddDailyRewardsAndFeed(parts);
+        }
+
+        /// <summary>The daily rewards' flow under /home and the feed's manager with its view.</summary>
+        static void AddDailyRewardsAndFeed(MainMenuParts parts)
+        {
+            GameObject sponsorsView = Inactive("SponsorsView");
+            sponsorsView.AddComponent<Animator>();
+            GameObject days = Child(sponsorsView, "Days");
+            GameObject day = DailyReward(days, "Day");
+            day.SetActive(false);
+            GameObject bonus = Child(sponsorsView, "SponsorshipBonus");
+            Add<SponsorsAppFlowView>(sponsorsView, "m_DayContainer", Add<UILimitedListNoData>(days, "m_ItemTemplate", day.transform),
+                "m_CurrentDayReward", DailyReward(sponsorsView, "CurrentDay").transform, "m_NextDayReward", DailyReward(sponsorsView, "NextDay").transform,
+                "m_DailyRewardTweetView", Add<DailyRewardTweetView>(Child(sponsorsView, "Tweet")).transform,
+                "m_SponsorshipBonusContainer", bonus, "m_SponsorshipBonusText", Child(bonus, "m_SponsorshipBonusText").AddComponent<UnityEngine.UI.Text>());
+            // Leaving the daily rewards tries the Facebook cloud's autosave.
+            if (!Object.FindObjectOfType<FacebookCloudManager>())
+            {
+                Add<FacebookCloudManager>(new GameObject("FacebookCloudManager"));
+            }
+            parts.homeSubflows.Add(Add<SponsorsAppFlow>(Child(parts.router, "Sponsors"), "m_MainRoute", "/home/sponsors",
+                "m_PrefabView", sponsorsView.GetComponent<SponsorsAppFlowView>(), "m_GUIParent", parts.canvas));
+
+            // The feed: its posts are made from a template that holds a TweetInstanceview, under a header.
+            GameObject twister = Inactive("TwisterView");
+            twister.transform.SetParent(parts.canvas, false);
+            GameObject tweet = Child(twister, "Tweet");
+            tweet.SetActive(false);
+            Add<TweetInstanceview>(tweet);
+            GameObject header = Child(twister, "Header");
+            header.SetActive(false);
+            Add<TwisterView>(twister, "TweetTemplate", tweet, "twisterHeader", header);
+            twister.SetActive(true);
+            GameObject manager = Inactive("TwisterManager");
+            Add<TwisterManager>(manager, "TwisterView", twister.transform);
+            manager.SetActive(true);
         }
 
         /// <summary>
@@ -91,6 +128,15 @@ namespace LorriTra.Start
             header.transform.SetParent(parts.canvas, false);
             Add<HeaderActionBar>(header);
             header.SetActive(true);
+        }
+
+        /// <summary>A day of the daily rewards: its SC and HC amounts each on a row that shows only when the day gives some.</summary>
+        static GameObject DailyReward(GameObject parent, string name)
+        {
+            GameObject day = Child(parent, name);
+            Add<DailyRewardItemView>(day, "m_RewardScText", Child(Child(day, "ScRow"), "m_RewardScText").AddComponent<UnityEngine.UI.Text>(),
+                "m_RewardHcText", Child(Child(day, "HcRow"), "m_RewardHcText").AddComponent<UnityEngine.UI.Text>());
+            return day;
         }
 
         /// <summary>A list on a child of that name, whose items are made from a template that holds a T.</summary>

@@ -183,6 +183,17 @@ namespace LorriTra
 			switch (m_SponsorsState)
 			{
 			case SponsorsState.InitialState:
+				// The day's reward is credited once, on its collection.
+				if (dailyRewards.mustDisplay)
+				{
+					DataModelView.PlayerProfile player = PlayerHelpers.GetManagedPlayerProfile();
+					player.inventory.CreditSC(dailyRewards.ScDailyRewardValue);
+					player.inventory.CreditHC(dailyRewards.HcDailyRewardValue);
+					dailyRewards.mustDisplay = false;
+					dailyRewards.lastDayTicks = DateTime.Now.Ticks;
+					Game.SaveGameState();
+					AppAnalytics.DailyRewardsCollected("World Map (auto)", dailyRewards.consecutiveDayCount + 1, dailyRewards.ScDailyRewardValue, dailyRewards.HcDailyRewardValue);
+				}
 				// next day item
 				if (m_RewardAnimator != null)
 				{

@@ -39,7 +39,7 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// Shows the map, then tells the world map widgets it is shown.
+        /// Shows the map, then sends its screen event and tells the world map widgets it is shown.
         /// </summary>
         internal void Show()
         {
@@ -58,6 +58,7 @@ namespace LorriTra
                 animator.SetTrigger(m_AnimatorTriggerProperty_Show);
             }
 
+            AppAnalytics.SendShowScreenEvent(AppAnalytics.ScreenName.WorldMap);
             GlobalEvents.PushEvent<WorldMapFlowView>(GlobalEventsIds.GEVENT_WORLDMAP_SHOWED, this);
         }
 

@@ -40,6 +40,19 @@ namespace LorriTra.Tests
             Assert.Equal(1, Game.currentGameState.listChestsBought.Find(c => c.chestID == "ID_CHEST_BANK_LARGE").numberOfTimeThisChestBought);
         }
 
+        [Fact]
+        public void The_days_reward_is_credited_once_a_day()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "/home/sponsors", "press SponsorsAppFlowView.OnNextState", "press SponsorsAppFlowView.OnNextState",
+                "press SponsorsAppFlowView.OnNextState", "/home/sponsors", "press SponsorsAppFlowView.OnNextState");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // The first day of the DailyRewards bundle gives 100 SC, once.
+            Assert.Equal(1000 + 100, Game.currentGameState.playerProfileDB.player.currency.softCurrency);
+        }
+
         /// <summary>The lines, handled while the billing stand-in takes payments.</summary>
         static void BuyWithPaymentsAccepted(params string[] lines)
         {
