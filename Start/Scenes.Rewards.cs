@@ -15,6 +15,21 @@ namespace LorriTra.Start
         {
             AddBank(parts);
             AddDailyRewardsAndFeed(parts);
+            AddAds(parts);
+        }
+
+        /// <summary>The ad network's manager and the world map's rewarded video popup under /home.</summary>
+        static void AddAds(MainMenuParts parts)
+        {
+            if (!Object.FindObjectOfType<IronSourceManager>())
+            {
+                Add<IronSourceManager>(new GameObject("IronSourceManager"));
+            }
+            GameObject adView = Inactive("AdWorldMapView");
+            adView.AddComponent<Animator>();
+            Add<AdWorldMapFlowView>(adView);
+            parts.homeSubflows.Add(Add<AdWorldMapFlow>(Child(parts.router, "AdWorldMap"), "m_MainRoute", "/home/adWorldMap",
+                "m_PrefabView", adView.GetComponent<AdWorldMapFlowView>(), "m_GUIParent", parts.canvas));
         }
 
         /// <summary>The daily rewards' flow under /home and the feed's manager with its view.</summary>

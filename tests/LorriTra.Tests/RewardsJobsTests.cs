@@ -53,6 +53,22 @@ namespace LorriTra.Tests
             Assert.Equal(1000 + 100, Game.currentGameState.playerProfileDB.player.currency.softCurrency);
         }
 
+        [Fact]
+        public void The_world_maps_ad_gives_its_HC_once_a_week()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            // The ad consent popup's answer, then the ad popup's video (its watch button, whose animation ends by launching it), twice in the week.
+            BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "/home/adWorldMap", "press AdWorldMapFlowView.OnClickWatchVideo", "press AdWorldMapFlowView.LaunchVideo");
+            Engine.Run(5, 1f / 30f);
+            BootTests.Enter("/home/adWorldMap", "press AdWorldMapFlowView.OnClickWatchVideo", "press AdWorldMapFlowView.LaunchVideo");
+            Engine.Run(5, 1f / 30f);
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // 3 HC at the player's rank, in the AdRewardedVideo bundle.
+            Assert.Equal(50 + 3, Game.currentGameState.playerProfileDB.player.currency.hardCurrency);
+        }
+
         /// <summary>The lines, handled while the billing stand-in takes payments.</summary>
         static void BuyWithPaymentsAccepted(params string[] lines)
         {
