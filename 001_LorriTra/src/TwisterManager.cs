@@ -333,7 +333,7 @@ public class TwisterManager : MonoBehaviour {
         try
         {
             // If formatting still throws, the raw localized text is shown unformatted.
-            return I18N.Format(textValue, arguments.ToArray());
+            return string.Format(textValue, arguments.ToArray());
         }
         catch
         {
