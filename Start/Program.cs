@@ -27,7 +27,7 @@ namespace LorriTra.Start
         /// <summary>
         /// args[0]: the persistent data folder (else UNITY_PERSISTENT_DATA_PATH, else the engine's default). The player loop
         /// runs at the engine's pace while standard input is read; each line is handled at the start of the next frame, one
-        /// a frame, and the end of the input ends the program once the line before it was handled.
+        /// a frame, and the end of the input ends the program once the line before it was handled, as the app quits.
         /// </summary>
         public static void Main(string[] args)
         {
@@ -64,6 +64,7 @@ namespace LorriTra.Start
                     Thread.Sleep(wait);
                 }
             }
+            Engine.QuitApplication();
         }
 
         /// <summary>

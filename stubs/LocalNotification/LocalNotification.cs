@@ -1,4 +1,4 @@
-// Stand-in for the Android local notification plugin's LocalNotification: the ids of scheduled notifications are kept in a list; none is ever shown.
+// Stand-in for the Android local notification plugin's LocalNotification: the ids of scheduled notifications are kept in a list and logged; none is ever shown.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -12,14 +12,18 @@ public class LocalNotification
         string notificationId, Color32 bgColor, bool sound, bool vibrate, bool lights, string bigIcon, string soundName, string channel,
         params Action[] actions)
     {
-        CancelNotification(id);
+        s_Scheduled.Remove(id);
         s_Scheduled.Add(id);
+        Debug.Log("LocalNotification> scheduled " + id + " (" + notificationId + ") in " + delayMs / 1000 + " s: " + message);
         return id;
     }
 
     public static void CancelNotification(int id)
     {
-        s_Scheduled.Remove(id);
+        if (s_Scheduled.Remove(id))
+        {
+            Debug.Log("LocalNotification> cancelled " + id);
+        }
     }
 
     /// <summary>The id of the notification the app was opened from: none here.</summary>

@@ -151,6 +151,18 @@ namespace UnityEngine
             return last;
         }
 
+        /// <summary>The application goes to the background (true) or comes back (false): OnApplicationPause to each active component, as on a device.</summary>
+        public static void PauseApplication(bool paused)
+        {
+            PlayerObjects.SendToActive("OnApplicationPause", paused);
+        }
+
+        /// <summary>The application quits: OnApplicationQuit to each active component.</summary>
+        public static void QuitApplication()
+        {
+            PlayerObjects.SendToActive("OnApplicationQuit");
+        }
+
         /// <summary>True once the game called Application.Quit.</summary>
         public static bool QuitRequested { get; internal set; }
 

@@ -353,6 +353,28 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Calls the instance method of that name taking one bool on each started, active and enabled MonoBehaviour, as the engine does with OnApplicationPause.</summary>
+        internal static void SendToActive(string message, bool argument)
+        {
+            foreach (GameObject go in s_Objects.ToArray())
+            {
+                foreach (Component c in go.m_Components.ToArray())
+                {
+                    MonoBehaviour mb = c as MonoBehaviour;
+                    MethodInfo method = mb != null && mb.m_Started && mb.isActiveAndEnabled
+                        ? mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null) : null;
+                    try
+                    {
+                        method?.Invoke(mb, new object[] { argument });
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        Debug.LogException(e.InnerException);
+                    }
+                }
+            }
+        }
+
         internal static void RunPendingDestroys()
         {
             while (s_PendingDestroy.Count > 0)

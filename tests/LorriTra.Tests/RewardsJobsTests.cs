@@ -69,6 +69,18 @@ namespace LorriTra.Tests
             Assert.Equal(50 + 3, Game.currentGameState.playerProfileDB.player.currency.hardCurrency);
         }
 
+        [Fact]
+        public void Leaving_the_game_schedules_the_local_pushes_and_coming_back_clears_them()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+
+            Engine.PauseApplication(true);
+            Assert.NotEmpty(Game.currentGameState.notificationIds);
+            Engine.PauseApplication(false);
+            Assert.Empty(Game.currentGameState.notificationIds);
+        }
+
         /// <summary>The lines, handled while the billing stand-in takes payments.</summary>
         static void BuyWithPaymentsAccepted(params string[] lines)
         {
