@@ -16,6 +16,29 @@ namespace LorriTra.Start
             AddBank(parts);
             AddDailyRewardsAndFeed(parts);
             AddAds(parts);
+            AddLiveEvents(parts);
+        }
+
+        /// <summary>The world map's event button, the black filter it darkens the screen with, and the event page at /inGameEventsPopup.</summary>
+        static void AddLiveEvents(MainMenuParts parts)
+        {
+            if (!Object.FindObjectOfType<FilterSpriteOptiManager>())
+            {
+                // The filter's show animation ends with BlackFilterActions.OnDisplayed; with no animation, its show event calls it.
+                GameObject filter = Inactive("BlackFilter");
+                filter.transform.SetParent(parts.canvas, false);
+                filter.AddComponent<Animator>();
+                UnityEvent shown = new UnityEvent();
+                shown.AddListener(filter.AddComponent<BlackFilterActions>().OnDisplayed);
+                Add<FilterSpriteOptiManager>(new GameObject("FilterSpriteOptiManager"), "m_BlackFilter", Add<BaseAnimatorAppFlowView>(filter, "m_OnShowEvent", shown));
+            }
+            GameObject button = Child(parts.canvas.gameObject, "InGameEventsButton");
+            Add<InGameEventsWorldMapButton>(button);
+            GameObject eventView = Inactive("InGameEventView");
+            eventView.AddComponent<Animator>();
+            Add<InGameEventPopupAppFlowView>(eventView);
+            parts.rules.Add(Add<InGameEventPopupAppFlow>(Child(parts.router, "InGameEventPopup"), "m_MainRoute", "/inGameEventsPopup",
+                "m_PrefabView", eventView.GetComponent<InGameEventPopupAppFlowView>(), "m_GUIParent", parts.canvas));
         }
 
         /// <summary>The ad network's manager and the world map's rewarded video popup under /home.</summary>

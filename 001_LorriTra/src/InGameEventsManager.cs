@@ -30,6 +30,11 @@ namespace LorriTra
 		/// </summary>
 		private List<EventCurrencyEntry> m_CachedMatchReward = null;
 
+		/// <summary>
+		/// The ids of the event bundles already asked of the live-ops event manager.
+		/// </summary>
+		private HashSet<int> m_EventBundlesAsked = new HashSet<int>();
+
 		private bool m_DebugIgnoreConditions = false;
 		private bool m_DebugIgnoreTime = false;
 
@@ -59,10 +64,13 @@ namespace LorriTra
 			get { return m_CurrentEvents; }
 		}
 
+		/// <summary>
+		/// Before a career exists there are no events yet: they are read again on the next request.
+		/// </summary>
 		public void Initialize()
 		{
-			m_Initialized = true;
 			TriggerRefresh();
+			m_Initialized = Game.currentGameState != null;
 		}
 
 		/// <summary>
@@ -94,11 +102,31 @@ namespace LorriTra
 				if (inGameEvent.eventStatus != InGameEventStatus.Finished)
 				{
 					GiveInitialCurrency(definition);
+					LoadEventBundle(definition);
 				}
 			}
 
 			// The event with the highest priority comes first.
 			m_CurrentEvents.Sort(delegate (InGameEvent a, InGameEvent b) { return b.definition.eventPriority.CompareTo(a.definition.eventPriority); });
+		}
+
+		/// <summary>
+		/// The event's bundle of sprites and sounds, once: the live-ops event manager loads it from the save, or else
+		/// downloads it from the event's server and keeps it.
+		/// </summary>
+		private void LoadEventBundle(InGameEventConfiguration definition)
+		{
+			LiveOpsIngameEventsManager liveOpsEvents = LiveOpsIngameEventsManager.Instance;
+			if (liveOpsEvents == null || string.IsNullOrEmpty(definition.remoteAssetBundleName) || !m_EventBundlesAsked.Add(definition.assetBundleID))
+			{
+				return;
+			}
+			liveOpsEvents.AddEventBundle(definition.assetBundleID, definition.remoteAssetBundleName, definition.localAssetBundleName, definition.distantServerURL,
+				definition.assetEventDictionaryName, definition.assetEventAudioDictionaryName);
+			if (!liveOpsEvents.TryLoadBundleFromSave(definition.assetBundleID))
+			{
+				liveOpsEvents.DownloadAndLoadBundle(definition.assetBundleID);
+			}
 		}
 
 		public List<InGameEvent> GetCurrentInGameEvents()

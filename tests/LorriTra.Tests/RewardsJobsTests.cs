@@ -81,6 +81,20 @@ namespace LorriTra.Tests
             Assert.Empty(Game.currentGameState.notificationIds);
         }
 
+        [Fact]
+        public void A_running_event_opens_its_popup_from_the_world_map()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "press InGameEventsWorldMapButton.OnClick");
+            Engine.Run(10, 1f / 30f);
+            string screen = BootTests.Enter("screen");
+
+            // The InGameEventsConfiguration bundle's event runs from 2026 for ten years; its sprite bundle is downloaded and kept.
+            Assert.Contains("InGameEventView(Clone)/m_HeaderText1: The Clay Cup", screen);
+            Assert.Equal(100, Game.currentGameState.playerProfileDB.player.currency.inGameEventCurrencies.Find(c => c.currencyEventID == "ID_EVENT_CURRENCY_CLAY").amount);
+            Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "SaveBundles", "event_clay_cup")));
+        }
+
         /// <summary>The lines, handled while the billing stand-in takes payments.</summary>
         static void BuyWithPaymentsAccepted(params string[] lines)
         {
