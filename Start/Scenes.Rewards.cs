@@ -17,6 +17,32 @@ namespace LorriTra.Start
             AddDailyRewardsAndFeed(parts);
             AddAds(parts);
             AddLiveEvents(parts);
+            AddRatingPopup(parts);
+        }
+
+        /// <summary>The rating popups: the stars, then the invitation to rate in the store or to give feedback.</summary>
+        static void AddRatingPopup(MainMenuParts parts)
+        {
+            GameObject preRating = Inactive("RatingPopupPreRating");
+            preRating.transform.SetParent(parts.canvas, false);
+            Localized(preRating, "Question", "ID_APP_RATING_QUESTION");
+            GameObject ok = Child(preRating, "OKButton");
+            GameObject redirect = Inactive("RatingPopupRedirect");
+            redirect.transform.SetParent(parts.canvas, false);
+            Localized(redirect, "Thanks", "ID_APP_RATING_THANKS");
+            Add<RatingPopupManager>(new GameObject("RatingPopupManager"), "m_RatingPopupPreRating", preRating, "m_RatingPopupredirect", redirect,
+                "m_RatingPopupPreRatingAnimator", preRating.AddComponent<Animator>(), "m_RatingPopupredirectAnimator", redirect.AddComponent<Animator>(),
+                "m_OKButton", ok, "m_OKButtonAnimator", ok.AddComponent<Animator>(), "m_RateButton", Localized(redirect, "RateButton", "ID_APP_RATING_RATE"),
+                "m_ShareFeedbackButton", Localized(redirect, "ShareFeedbackButton", "ID_APP_RATING_FEEDBACK"));
+        }
+
+        /// <summary>A child of that name showing the text of that dictionary id, as a popup's fixed texts do.</summary>
+        static GameObject Localized(GameObject parent, string name, string id)
+        {
+            GameObject text = Child(parent, name);
+            text.AddComponent<UnityEngine.UI.Text>();
+            Add<I18NText>(text, "m_FormatId", id);
+            return text;
         }
 
         /// <summary>The world map's event button, the black filter it darkens the screen with, and the event page at /inGameEventsPopup.</summary>

@@ -39,7 +39,8 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// Shows the map, then sends its screen event and tells the world map widgets it is shown.
+        /// Shows the map, then sends its screen event, tells the world map widgets it is shown and lets the rating popup
+        /// come if its rules say so.
         /// </summary>
         internal void Show()
         {
@@ -58,8 +59,14 @@ namespace LorriTra
                 animator.SetTrigger(m_AnimatorTriggerProperty_Show);
             }
 
+            AppAnalytics.ScreenName previousScreen = Game.gameState != null ? Game.gameState.screenName : AppAnalytics.ScreenName.WorldMap;
             AppAnalytics.SendShowScreenEvent(AppAnalytics.ScreenName.WorldMap);
             GlobalEvents.PushEvent<WorldMapFlowView>(GlobalEventsIds.GEVENT_WORLDMAP_SHOWED, this);
+            // The rating popup is asked for each time the world map is requested, as its rules are.
+            if (RatingPopupManager.Instance != null)
+            {
+                RatingPopupManager.Instance.AppRatingDisplay(previousScreen);
+            }
         }
 
         internal void Dismiss()

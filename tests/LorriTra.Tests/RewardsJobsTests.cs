@@ -95,6 +95,36 @@ namespace LorriTra.Tests
             Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "SaveBundles", "event_clay_cup")));
         }
 
+        [Fact]
+        public void The_rating_popup_comes_when_its_conditions_are_met_and_not_after_never_ask_again()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            // As ten official matches won in two tournaments and an hour of play would leave the save (the AppRating bundle's minimums).
+            for (int t = 0; t < 2; t++)
+            {
+                DataModel.TournamentCalendarSave tournament = new DataModel.TournamentCalendarSave { seasonNumber = 1, tournamentDefinitionId = "STRANDVIK_CLUB" };
+                for (int i = 0; i < 5; i++)
+                {
+                    tournament.playerTournamentMatchs.Add(new DataModel.TournamentMatchCalendarSave { npc = Game.currentGameState.playerProfileDB.npcs[i].id, playerWon = true });
+                }
+                Game.currentGameState.calendarTournaments.Add(tournament);
+            }
+            Game.currentGameState.appStatistics.totalUpTime = 3600;
+            Game.SaveGameState();
+
+            BootTests.Boot(folder, TextWriter.Null);
+            Assert.Contains("RatingPopupPreRating/Question: Enjoying your career? Rate the game!", BootTests.Enter("screen"));
+            // Five stars, OK, then never ask again.
+            BootTests.Enter("press RatingPopupManager.SetSelectedItemIndex 5", "press RatingPopupManager.DismissPreRatingAndShowRatingPopupRedirect",
+                "press RatingPopupManager.NeverAskAgain");
+
+            BootTests.Boot(folder, TextWriter.Null);
+            Assert.DoesNotContain("RatingPopupPreRating", BootTests.Enter("screen"));
+            Assert.True(Game.currentGameState.appRatingPopupStatus.neverAskAgain);
+        }
+
         /// <summary>The lines, handled while the billing stand-in takes payments.</summary>
         static void BuyWithPaymentsAccepted(params string[] lines)
         {
