@@ -303,7 +303,6 @@ namespace LorriTra
             if (Game.hasOfficialActiveTournament)
             {
                 numberOfMatches += Math.Max(0, Tournaments.GetActiveTournament(Tournament.TournamentType.Normal).GetLastTurnOf(mPlayer._source.id) - 1);
-                numberOfMatches += Math.Max(0, Tournaments.GetActiveTournament(Tournament.TournamentType.Normal).GetLastTurnOf(mPlayer._source.id) - 1);
             }
 
             return numberOfMatches;
