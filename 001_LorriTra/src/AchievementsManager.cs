@@ -176,6 +176,12 @@ namespace LorriTra
             if (!m_Initialized)
             {
                 InitializeData();
+                // The daily achievements are drawn again on the first start of each day.
+                if (m_Initialized && PlayerHelpers.IsNewDay(Game.currentGameState.dailyAchievementLastDate))
+                {
+                    RefreshDailyAchievements();
+                    Game.currentGameState.dailyAchievementLastDate = DateTime.Now.Ticks;
+                }
             }
         }
         /// <summary>
@@ -902,6 +908,8 @@ namespace LorriTra
                     AppAnalytics.achievementCompleted(achievement.achievementId, achievement.familyLevel, Game.gameState.screenName.ToString());
                 }
             }
+            // The progress goes to the platform's achievements service.
+            SendProgressOfAllAchievements();
         }
 
         /// <summary>
