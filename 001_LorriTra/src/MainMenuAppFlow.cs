@@ -40,6 +40,15 @@ namespace LorriTra
 
         private bool m_IsShown;
 
+        /// <summary>
+        /// The home and its sections start dismissed: each flow makes its view hidden, so a section that was never
+        /// shown is not shown by its first dismissal.
+        /// </summary>
+        private void Start()
+        {
+            InitializeFlow(this);
+        }
+
         internal override void PrepareDispatch(Request request)
         {
             var subflow = GetSubflowForRequest(request);
