@@ -14,6 +14,161 @@ namespace LorriTra.Start
         {
             GameObject home = parts.homeFlow.gameObject;
             Engine.SetField(parts.homeFlow, "m_TrainingFlow", AddTraining(parts, home));
+            Engine.SetField(parts.homeFlow, "m_StaffFlow", AddStaff(parts, home));
+        }
+
+        /// <summary>The staff in StaffCategory's order, as the staff screen lists them.</summary>
+        static readonly DataModel.StaffCategory[] k_StaffCategories =
+        {
+            DataModel.StaffCategory.TENNIS_COACH, DataModel.StaffCategory.FITNESS_TRAINER, DataModel.StaffCategory.MASSEUR,
+            DataModel.StaffCategory.PSYCHOLOGIST, DataModel.StaffCategory.DOCTOR,
+        };
+
+        /// <summary>
+        /// The staff: /staff/{category} lists a category's staff to hire (a rule of its own, with /staff/cannothire), the home's
+        /// staff section shows each category's hired staff, and its details lead to the speed-up, extension and termination
+        /// confirmations and their refusals; the ended contracts' alert runs beside the section.
+        /// </summary>
+        static AppFlow AddStaff(MainMenuParts parts, GameObject home)
+        {
+            GameObject addView = Inactive("StaffAddView");
+            Add<StaffAddPopupAppFlowView>(addView, "m_StaffPager", InventoryPager(addView, (page, visible) =>
+            {
+                if (visible)
+                {
+                    Add<StaffClassRouteView>(page);
+                }
+                Add<CanHireStaffClassView>(page, "m_HiringRequiredSoftCurrencyIntView", InventoryValue<TextIntView>(page, "m_RequiredSC"),
+                    "m_HiringRequiredExperienceLevelIntView", InventoryValue<TextIntView>(page, "m_RequiredLevel"), "m_HiringRequiredRankIntView", InventoryValue<TextIntView>(page, "m_RequiredRank"));
+                StaffClassViews(page, true);
+            }));
+            GameObject cannotHireView = Inactive("CannotHireStaffView");
+            Add<CannotHireStaffAppFlowView>(cannotHireView);
+            GameObject staffAdd = Child(parts.router, "StaffAdd");
+            CannotHireStaffAppFlow cannotHire = Add<CannotHireStaffAppFlow>(Child(staffAdd, "CannotHireStaff"), "m_MainRoute", "/staff/cannothire",
+                "m_PrefabView", cannotHireView.GetComponent<CannotHireStaffAppFlowView>(), "m_GUIParent", parts.canvas);
+            // A category is in capitals, so /staff/cannothire is not taken for one.
+            parts.rules.Add(Add<StaffAddPopupAppFlow>(staffAdd, "m_MainRoute", "^/staff/(?<staffCategory>[A-Z_]+)$", "m_IsMainRouteRegex", true,
+                "m_DispatchRouteForHireSuccess", "/home/staff", "m_DispatchRouteForUpAction", "/home/staff", "m_Subflows", new AppFlow[] { cannotHire },
+                "m_PrefabView", addView.GetComponent<StaffAddPopupAppFlowView>(), "m_GUIParent", parts.canvas));
+
+            GameObject staffView = Inactive("StaffView");
+            GameObject category = Child(staffView, "StaffCategory");
+            // A category's staff, or the first one to hire when none is, on the pages of its pager.
+            Add<InventoryStaffCategoryView>(category, "m_AddStaffRouteFormat", "/staff/{0}", "m_Pager", InventoryPager(category, (page, visible) =>
+            {
+                GameObject ribbon = Child(page, "Ribbon");
+                ribbon.AddComponent<Animator>();
+                Add<StaffRibbonView>(page, "m_Animator", ribbon.GetComponent<Animator>());
+                if (visible)
+                {
+                    Add<DispatchStaffInstanceView>(page);
+                }
+                StaffInstanceViews(page, true);
+                StaffClassViews(page, true);
+            }));
+            GameObject categories = Child(staffView, "StaffCategories");
+            UILimitedList categoryList = Add<UILimitedList>(categories, "m_Content", categories.transform, "m_ItemTemplate", category.transform,
+                "m_ItemCapacity", k_StaffCategories.Length);
+            Add<StaffAppFlowView>(staffView, "m_StaffCategoriesList", categoryList, "m_StaffCategories", k_StaffCategories);
+
+            GameObject endedView = Inactive("StaffEndedContractView");
+            Add<StaffEndedContractAlertAppFlowView>(endedView, "m_CurrentStaffInstanceViews", new[] { StaffInstanceViews(endedView) });
+            GameObject detailView = Inactive("StaffDetailView");
+            detailView.AddComponent<Animator>();
+            Add<StaffDetailPopupAppFlowView>(detailView, "m_StaffInstanceViews", new[] { StaffInstanceViews(detailView) });
+
+            GameObject staff = Child(home, "Staff");
+            GameObject detail = Child(staff, "StaffDetail");
+            // A confirmed action goes back to the staff screen, a refused one to its popup, whose #back returns to the details.
+            AppFlow[] popups =
+            {
+                StaffConfirm<SpeedUpStaffContractConfirmPopupAppFlow, CheckCanSpeedUpHireStaffResultView>(parts, detail, "speedup", "HC", "m_RequiredHardCurrencyAmounts", "m_PlayerHardCurrencyAmounts"),
+                StaffConfirm<ExtendStaffContractConfirmPopupAppFlow, CheckCanExtendStaffContractView>(parts, detail, "extend", "SC", k_SCAmountViews),
+                StaffConfirm<TerminateStaffContractConfirmPopupAppFlow, CheckCanTerminateStaffContractView>(parts, detail, "terminate", "SC", k_SCAmountViews),
+                StaffCannot<CannotSpeedUpStaffHiringAppFlow, CannotSpeedUpStaffHiringAppFlowView>(parts, detail, "speedup"),
+                StaffCannot<CannotExtendStaffContractPopupAppFlow, CannotExtendStaffContractPopupAppFlowView>(parts, detail, "extend"),
+                StaffCannot<CannotTerminateStaffContractPopupAppFlow, CannotTerminateStaffContractPopupAppFlowView>(parts, detail, "terminate"),
+            };
+            StaffDetailPopupAppFlow details = Add<StaffDetailPopupAppFlow>(detail, "m_MainRoute", "/home/staff/details",
+                "m_DispatchRouteForSpeedUpAction", "/home/staff/details/speedup", "m_DispatchRouteForExtendContract", "/home/staff/details/extend",
+                "m_DispatchRouteForTerminateContract", "/home/staff/details/terminate", "m_Subflows", popups,
+                "m_PrefabView", detailView.GetComponent<StaffDetailPopupAppFlowView>(), "m_GUIParent", parts.canvas);
+            StaffEndedContractAlertAppFlow ended = Add<StaffEndedContractAlertAppFlow>(Child(staff, "StaffEndedContractAlert"), "m_MainRoute", "/home/staff/ended",
+                "m_PrefabView", endedView.GetComponent<StaffEndedContractAlertAppFlowView>(), "m_GUIParent", parts.canvas);
+            // The ended contracts' alert shows over the staff screen, at /home/staff/ended; its #next leads back to /home/staff/.
+            StaffAppFlow staffFlow = Add<StaffAppFlow>(staff, "m_MainRoute", "^/home/staff(/|/ended)?$", "m_IsMainRouteRegex", true,
+                "m_StaffCategories", k_StaffCategories, "m_StaffEndedContractAlertAppFlow", ended, "m_Subflows", new AppFlow[] { details },
+                "m_PrefabView", staffView.GetComponent<StaffAppFlowView>(), "m_GUIParent", parts.canvas);
+            parts.homeSubflows.Add(staffFlow);
+            return staffFlow;
+        }
+
+        /// <summary>The fields of the contract checks' required and owned SC views.</summary>
+        static readonly string[] k_SCAmountViews = { "m_RequiredSoftCurrencyAmountIntViews", "m_PlayerSoftCurrencyAmountIntViews" };
+
+        /// <summary>
+        /// A confirmation of an action on a staff member's contract, at /home/staff/details/{action}, with what it costs in that
+        /// currency and what the player has (the check's fields of those views: required, owned).
+        /// </summary>
+        static TFlow StaffConfirm<TFlow, TCheck>(MainMenuParts parts, GameObject detail, string action, string currency, params string[] amountViews)
+            where TFlow : AppFlow where TCheck : Component
+        {
+            GameObject view = Inactive("StaffConfirm_" + action);
+            Transform check = InventoryValue<TCheck>(view, "Cost", amountViews[0], new[] { InventoryValue<TextIntView>(view, "m_Required" + currency) },
+                amountViews[1], new[] { InventoryValue<TextIntView>(view, "m_Player" + currency) });
+            Add<StaffInstanceConfirmPopupAppFlowBaseView>(view, "m_StaffInstanceViews", new[] { StaffInstanceViews(view), check }, "m_CurrentPlayerProfileViews", new[] { check });
+            return Add<TFlow>(Child(detail, "StaffConfirm_" + action), "m_MainRoute", "/home/staff/details/" + action, "m_PostKeyInstanceMainRequest", "staffInstance",
+                "m_DispatchRouteForSuccessOfAcceptAction", "/home/staff", "m_DispatchRouteForFailureOfAcceptAction", "/home/staff/details/cannot" + action,
+                "m_PrefabView", view.GetComponent<StaffInstanceConfirmPopupAppFlowBaseView>(), "m_GUIParent", parts.canvas);
+        }
+
+        /// <summary>The refusal of an action on a staff member's contract, at /home/staff/details/cannot{action}.</summary>
+        static TFlow StaffCannot<TFlow, TView>(MainMenuParts parts, GameObject detail, string action) where TFlow : AppFlow where TView : Component
+        {
+            GameObject view = Inactive("StaffCannot_" + action);
+            Add<TView>(view, "m_CurrentStaffInstanceViews", new[] { StaffInstanceViews(view) });
+            return Add<TFlow>(Child(detail, "StaffCannot_" + action), "m_MainRoute", "/home/staff/details/cannot" + action, "m_PostKeyInstanceForMainRequest", "Instance",
+                "m_PrefabView", view.GetComponent<TView>(), "m_GUIParent", parts.canvas);
+        }
+
+        /// <summary>A staff member's status, weeks left and time left to hire, with its class.</summary>
+        static Transform StaffInstanceViews(GameObject parent, bool onParent = false)
+        {
+            GameObject views = onParent ? parent : Child(parent, "StaffInstance");
+            Add<StaffInstanceView>(views, "m_Status", InventoryValue<TextValueView<DataModel.StaffInstance.Status>>(views, "m_Status"),
+                "m_SimulatedWeekLeft", InventoryValue<TextIntView>(views, "m_WeeksLeft"),
+                "m_HiringTimeLimit", InventoryValue<TextTimeLimitView>(views, "m_TimeLeft", "m_DisplayOnlyPositiveDelays", true), "m_StaffClass", StaffClassViews(views));
+            return views.transform;
+        }
+
+        /// <summary>A staff class's name, level, cost and contract, on views (where a list's page takes its data) or a child of it.</summary>
+        static Transform StaffClassViews(GameObject parent, bool onParent = false)
+        {
+            GameObject views = onParent ? parent : Child(parent, "StaffClass");
+            Add<StaffClassView>(views, "m_FullNames", new[] { InventoryText(views, "m_Name") }, "m_Level", InventoryValue<TextIntView>(views, "m_Level"),
+                "m_SoftCurrencyCost", InventoryValue<TextFloatView>(views, "m_SoftCurrencyCost"), "m_ContractWeekDuration", InventoryValue<TextIntView>(views, "m_ContractWeeks"));
+            return views.transform;
+        }
+
+        /// <summary>
+        /// A pager of three pages made by page (the previous, the visible and the next one), whose list takes them from the
+        /// scene as they are; the template is the same page, hidden. Only the visible page, the middle one, holds the buttons
+        /// (page's second argument).
+        /// </summary>
+        static LorriTra.UI.Pager InventoryPager(GameObject parent, System.Action<GameObject, bool> page)
+        {
+            GameObject pager = Child(parent, "Pager");
+            GameObject pages = Child(pager, "Pages");
+            GameObject template = Child(pages, "PageTemplate");
+            page(template, false);
+            template.SetActive(false);
+            for (int i = 0; i < 3; i++)
+            {
+                page(Child(pages, "Page"), i == 1);
+            }
+            UILimitedListNoData list = Add<UILimitedListNoData>(pager, "m_Content", pages.transform, "m_ItemTemplate", template.transform, "m_ItemCapacity", 3);
+            return Add<LorriTra.UI.Pager>(pager, "m_ItemList", list);
         }
 
         /// <summary>The training section: the list of a category's trainings, a training's details, and the start and speed-up confirmations.</summary>
@@ -80,6 +235,12 @@ namespace LorriTra.Start
             Add<TrainingInstanceView>(views, "m_Status", InventoryValue<TextValueView<DataModel.TrainingInstance.Status>>(views, "m_Status"),
                 "m_TrainingTimeLimit", InventoryValue<TextTimeLimitView>(views, "m_TimeLeft", "m_DisplayOnlyPositiveDelays", true));
             return views.transform;
+        }
+
+        /// <summary>A child object with a Text that a view sets as a string value.</summary>
+        static Text InventoryText(GameObject parent, string name)
+        {
+            return InventoryValue<TextValueView<string>>(parent, name).GetComponent<Text>();
         }
 
         /// <summary>A child object holding the value view T (and the Text it writes to), whose transform a view's field holds.</summary>

@@ -1,5 +1,6 @@
 using System.IO;
 using LorriTra.DataModel;
+using UnityEngine;
 using Xunit;
 
 namespace LorriTra.Tests
@@ -29,6 +30,42 @@ namespace LorriTra.Tests
             Assert.Single(player.inventory.inventoryTrainings);
             Assert.Equal(50, player.currency.softCurrency);
             Assert.EndsWith("/details/ID_TRAINING_ENDURANCE", Router.history[Router.history.Count - 1].url);
+        }
+
+        [Fact]
+        public void A_staff_member_is_hired_extended_and_terminated_for_their_costs_and_a_refused_hire_changes_nothing()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "/staff/DOCTOR#levelFilter(2)");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            // The pager shows its staff a few frames later.
+            Engine.Run(5, 1f / 30f);
+
+            BootTests.Enter("press StaffClassRouteView.Dispatch");
+
+            Assert.Empty(player.inventory.inventoryStaff);
+            Assert.Equal(1000, player.currency.softCurrency);
+            Assert.Equal("/staff/cannothire", Router.history[Router.history.Count - 1].url);
+
+            BootTests.Enter("/staff/DOCTOR");
+            Engine.Run(5, 1f / 30f);
+            BootTests.Enter("press StaffClassRouteView.Dispatch");
+            Engine.Run(5, 1f / 30f);
+            BootTests.Enter("press DispatchStaffInstanceView.DispatchTo $#staffDetails", "$#speedup", "$#accept");
+            StaffInstance doctor = Assert.Single(player.inventory.inventoryStaff);
+            Assert.Equal(StaffInstance.Status.Hired, doctor.status);
+            Assert.Equal(500, player.currency.softCurrency);
+            Assert.Equal(48, player.currency.hardCurrency);
+
+            // As the end of the week does.
+            Staff.IncreaseWeekFor(Game.gameState.players.firstPlayer);
+            BootTests.Enter("press DispatchStaffInstanceView.DispatchTo /home/staff/details#extendContract", "$#accept");
+            Assert.Equal(10, doctor.simulatedWeekLeft);
+            Assert.Equal(450, player.currency.softCurrency);
+            BootTests.Enter("press DispatchStaffInstanceView.DispatchTo /home/staff/details#terminateContract", "$#accept");
+
+            Assert.Equal(StaffInstance.Status.OffDuty, doctor.status);
+            Assert.Equal(200, player.currency.softCurrency);
         }
     }
 }
