@@ -15,6 +15,103 @@ namespace LorriTra.Start
             GameObject home = parts.homeFlow.gameObject;
             Engine.SetField(parts.homeFlow, "m_TrainingFlow", AddTraining(parts, home));
             Engine.SetField(parts.homeFlow, "m_StaffFlow", AddStaff(parts, home));
+            AddProfile(parts, home);
+        }
+
+        /// <summary>
+        /// The player's profile (/home/playerprofile: stats and records), the portrait's customization (/home/playerportrait)
+        /// and the equipment tab (/home/equipment).
+        /// </summary>
+        static void AddProfile(MainMenuParts parts, GameObject home)
+        {
+            // The black filter shown over the screen while the profile opens.
+            GameObject filter = Inactive("FilterSpriteOpti");
+            filter.transform.SetParent(parts.canvas, false);
+            GameObject blackFilter = Child(filter, "BlackFilter");
+            blackFilter.AddComponent<BlackFilterActions>();
+            Add<FilterSpriteOptiManager>(filter, "m_BlackFilter", Add<BaseAnimatorAppFlowView>(blackFilter));
+            filter.SetActive(true);
+
+            GameObject profileView = Inactive("PlayerProfileView");
+            profileView.AddComponent<Animator>();
+            // The records and stats tabs find each of their panels' managers inside its container; the rank's graph scrolls.
+            GameObject rankEvolution = Child(profileView, "RankEvolution");
+            GameObject rankPanel = Child(rankEvolution, "RankEvolutionPanel");
+            rankPanel.AddComponent<ScrollRect>().viewport = (RectTransform)rankPanel.transform;
+            GameObject graph = Child(rankPanel, "Graph");
+            Add<PlayerProfileRankEvolutionManager>(rankPanel, "m_ValuesVerticalRank", InventoryTextList(rankPanel, "RankValues"),
+                "m_RankEvolutionDisplayer", Add<RankEvolutionDisplayer>(graph, "m_WeekLines", InventoryTextList(graph, "Weeks"),
+                    "m_SeasonLines", InventoryTextList(graph, "Seasons"), "m_ItemsRank", InventoryList(graph, "Ranks", item =>
+                    {
+                        item.AddComponent<Text>();
+                        item.AddComponent<Animator>();
+                        item.AddComponent<LateUpdateAnimatorTrigger>();
+                    })));
+            Add<PlayerProfileAppFlowView>(profileView, "m_ObjectsToDeactivateIfHallOfFame", new System.Collections.Generic.List<GameObject>(),
+                "m_PlayerCommonInformations", Add<PlayerProfileCommonInformations>(Child(profileView, "Common"),
+                    "m_PlayerPortraitContener", InventoryContainer<PortraitCreation>(profileView, "Portrait")),
+                "m_PlayerRecordInformations", Add<PlayerProfileRecordManager>(Child(profileView, "Records"),
+                    "m_ContenerPlayerProfileTitlesWonManager", InventoryContainer<PlayerProfileTitlesWonManager>(profileView, "TitlesWon")),
+                "m_PlayerStatsInformations", Add<PlayerProfileStatsManager>(Child(profileView, "Stats"),
+                    "m_ContenerPlayerProfileRankEvolutionManager", Add<UILimitedListNoData>(rankEvolution),
+                    "m_ContenerPlayerProfileWinRatioManager", InventoryContainer<PlayerProfileWinRatioManager>(profileView, "WinRatio"),
+                    "m_ContenerPlayerProfileTennisStatsManager", InventoryContainer<PlayerProfileTennisStatsManager>(profileView, "TennisStats"),
+                    "m_ContenerPlayerProfileMostFacedManager", InventoryContainer<PlayerProfileMostFacedManager>(profileView, "MostFaced")));
+            // The achievements' tab is the achievements' job (the Rewards group's): it has none here.
+            Engine.SetField(profileView.GetComponent<PlayerProfileAppFlowView>(), "m_AchievementManager", null);
+            parts.homeSubflows.Add(Add<PlayerProfileAppFlow>(Child(home, "PlayerProfile"), "m_MainRoute", "/home/playerprofile",
+                "m_PrefabView", profileView.GetComponent<PlayerProfileAppFlowView>(), "m_GUIParent", parts.canvas));
+
+            GameObject portraitView = Inactive("PlayerPortraitView");
+            portraitView.AddComponent<Animator>();
+            GameObject customization = Child(portraitView, "Customization");
+            PlayerCustomizationManager manager = customization.AddComponent<PlayerCustomizationManager>();
+            PlayerPortraitAppFlowView portraitFlowView = Add<PlayerPortraitAppFlowView>(portraitView, "m_playerCustomizationManager", manager);
+            // The slots' buttons scroll and snap in a row; each slot and colour of the portrait has its button.
+            GameObject slots = Child(customization, "Slots");
+            GameObject slotButtons = Child(slots, "SlotButtons");
+            foreach (DataModel.SlotPortrait slot in System.Enum.GetValues(typeof(DataModel.SlotPortrait)))
+            {
+                if (slot != DataModel.SlotPortrait.NOSLOT)
+                {
+                    GameObject button = Child(slotButtons, slot + " button");
+                    button.AddComponent<LayoutElement>();
+                    Add<PlayerSlotCustomizationButton>(button, "label", slot, "target", manager);
+                }
+            }
+            GameObject colorButtons = Child(customization, "ColorButtons");
+            foreach (DataModel.ColorPortrait color in System.Enum.GetValues(typeof(DataModel.ColorPortrait)))
+            {
+                if (color != DataModel.ColorPortrait.NOCOLOR)
+                {
+                    Add<PlayerCustomizationColorButton>(Child(colorButtons, color + " button"), "label", color, "target", manager);
+                }
+            }
+            Add<SnapScrollViewSettings>(slots, "m_SnapPosition", slots.transform, "m_FirstItemTarget", slotButtons.transform.GetChild(0));
+            SnapScrollView snap = Add<SnapScrollView>(slots);
+            snap.content = (RectTransform)slotButtons.transform;
+            GameObject portrait = Child(customization, "Portrait");
+            Add<PortraitCreation>(Child(portrait, "PortraitCreation"));
+            foreach (object[] field in new[]
+            {
+                new object[] { "m_SlotSnapScrollView", snap }, new object[] { "m_ParentSlotButton", slotButtons.transform },
+                new object[] { "m_ParentColorButtons", colorButtons.transform }, new object[] { "m_PortraitCreator", Add<UILimitedListNoData>(portrait) },
+                new object[] { "m_PlayerPortraitAppFlowView", portraitFlowView },
+                new object[] { "m_QuitMenu", Add<WarningQuitCustomization>(Child(customization, "QuitMenu"), "m_AppFlowView", portraitFlowView, "m_Manager", manager) },
+            })
+            {
+                Engine.SetField(manager, (string)field[0], field[1]);
+            }
+            Engine.FillBlankReferences(manager);
+            parts.homeSubflows.Add(Add<PlayerPortraitAppFlow>(Child(home, "PlayerPortrait"), "m_MainRoute", "/home/playerportrait",
+                "m_PrefabView", portraitFlowView, "m_GUIParent", parts.canvas));
+
+            GameObject equipmentView = Inactive("EquipmentView");
+            Add<EquipmentAppFlowView>(equipmentView);
+            EquipmentAppFlow equipment = Add<EquipmentAppFlow>(Child(home, "Equipment"), "m_MainRoute", "/home/equipment",
+                "m_PrefabView", equipmentView.GetComponent<EquipmentAppFlowView>(), "m_GUIParent", parts.canvas);
+            parts.homeSubflows.Add(equipment);
+            Engine.SetField(parts.homeFlow, "m_EquipmentFlow", equipment);
         }
 
         /// <summary>The staff in StaffCategory's order, as the staff screen lists them.</summary>
@@ -235,6 +332,30 @@ namespace LorriTra.Start
             Add<TrainingInstanceView>(views, "m_Status", InventoryValue<TextValueView<DataModel.TrainingInstance.Status>>(views, "m_Status"),
                 "m_TrainingTimeLimit", InventoryValue<TextTimeLimitView>(views, "m_TimeLeft", "m_DisplayOnlyPositiveDelays", true));
             return views.transform;
+        }
+
+        /// <summary>A container (a list) holding a panel with its manager T, which the container's owner looks up inside it.</summary>
+        static UILimitedListNoData InventoryContainer<T>(GameObject parent, string name, params object[] fields) where T : Component
+        {
+            GameObject container = Child(parent, name);
+            Add<T>(Child(container, name + "Panel"), fields);
+            return Add<UILimitedListNoData>(container);
+        }
+
+        /// <summary>A list whose items are made from its template, which item builds.</summary>
+        static UILimitedListNoData InventoryList(GameObject parent, string name, System.Action<GameObject> item)
+        {
+            GameObject list = Child(parent, name);
+            GameObject template = Child(list, "Item");
+            item(template);
+            template.SetActive(false);
+            return Add<UILimitedListNoData>(list, "m_Content", list.transform, "m_ItemTemplate", template.transform);
+        }
+
+        /// <summary>A list whose items are Texts.</summary>
+        static UILimitedListNoData InventoryTextList(GameObject parent, string name)
+        {
+            return InventoryList(parent, name, item => item.AddComponent<Text>());
         }
 
         /// <summary>A child object with a Text that a view sets as a string value.</summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using LorriTra.DataModel;
 using UnityEngine;
@@ -66,6 +67,24 @@ namespace LorriTra.Tests
 
             Assert.Equal(StaffInstance.Status.OffDuty, doctor.status);
             Assert.Equal(200, player.currency.softCurrency);
+        }
+
+        [Fact]
+        public void A_portrait_changed_and_saved_is_kept_after_a_relaunch()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            // A new career has the portrait's default parts.
+            List<string> before = PlayerCustomizationManager.GetSavedPartIfExistant(new List<PlayerBodyPart>()).ConvertAll(part => part.playerPortraitId);
+
+            BootTests.Enter("/home/playerportrait", "press PlayerSlotCustomizationButton.OnClick", "press PlayerCustomizationManager.OnClicRight",
+                "press PlayerCustomizationManager.SavePortrait", "press PlayerPortraitAppFlowView.Save");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            List<string> after = Game.currentGameState.playerProfileDB.player.personal.bodyPartsIds;
+            Assert.Equal(before.Count, after.Count);
+            Assert.Single(after, id => !before.Contains(id));
         }
     }
 }
