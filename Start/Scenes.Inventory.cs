@@ -16,6 +16,35 @@ namespace LorriTra.Start
             Engine.SetField(parts.homeFlow, "m_TrainingFlow", AddTraining(parts, home));
             Engine.SetField(parts.homeFlow, "m_StaffFlow", AddStaff(parts, home));
             AddProfile(parts, home);
+            AddEnergy(parts);
+        }
+
+        /// <summary>
+        /// The energy popup (/home/energy), which the world map opens when the player has too little energy: the player's
+        /// energy bar and the energy purchases of the popup's layout, whose drink the player buys and drinks.
+        /// </summary>
+        static void AddEnergy(MainMenuParts parts)
+        {
+            GameObject popupView = Inactive("PopupEnergyView");
+            popupView.AddComponent<Animator>();
+            Add<PurchaseEnergyDrinkPopup>(Child(popupView, "EnergyDrink"));
+            PopupEnergyAppFlowView energyView = popupView.AddComponent<PopupEnergyAppFlowView>();
+            GameObject purchases = Child(popupView, "Purchases");
+            GameObject purchase = Child(purchases, "Purchase");
+            GameObject energyBar = Child(popupView, "EnergyBar");
+            energyBar.AddComponent<Animator>();
+            Add<EnergyBarView>(energyBar, "m_EnergyProgressBarAnimator", energyBar.GetComponent<Animator>());
+            // The popup's purchases preview their energy on its bar; no match runs here.
+            PurchaseView purchaseView = purchase.AddComponent<PurchaseView>();
+            Engine.SetField(purchaseView, "m_PopupEnergyAppFlowView", energyView);
+            Engine.SetField(purchaseView, "m_BarView", energyBar.GetComponent<EnergyBarView>());
+            Engine.FillBlankReferences(purchaseView, type => type == typeof(Tennis.SimulationRunner));
+            UILimitedList purchaseList = Add<UILimitedList>(purchases, "m_Content", purchases.transform, "m_ItemTemplate", purchase.transform);
+            Add<EnergyPopupLayoutFiller>(purchases, "m_List", purchaseList);
+            Engine.SetField(energyView, "m_PlayerProfileViews", new[] { energyBar.transform });
+            Engine.FillBlankReferences(energyView);
+            Engine.SetField(parts.worldMap, "m_PopupEnergyAppFlow", Add<PopupEnergyAppFlow>(Child(parts.worldMap.gameObject, "PopupEnergy"), "m_MainRoute", "/home/energy",
+                "m_PrefabView", energyView, "m_GUIParent", parts.canvas));
         }
 
         /// <summary>

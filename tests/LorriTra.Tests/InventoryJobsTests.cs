@@ -86,5 +86,28 @@ namespace LorriTra.Tests
             Assert.Equal(before.Count, after.Count);
             Assert.Single(after, id => !before.Contains(id));
         }
+
+        [Fact]
+        public void An_energy_drink_bought_for_its_SC_refills_energy_and_one_without_the_SC_is_refused()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            int drinks = player.inventory.energyDrinkCount;
+            // As a match does.
+            Game.gameState.players.firstPlayer.inventory.DebitEnergy(50);
+
+            BootTests.Enter("/home/energy", "press PurchaseView.ApplyEffectSwitch true", "press PurchaseView.consumeEnergyDrink");
+
+            Assert.Equal(75f, player.gameplay.energy);
+            Assert.Equal(900, player.currency.softCurrency);
+            Assert.Equal(drinks, player.inventory.energyDrinkCount);
+
+            Game.gameState.players.firstPlayer.inventory.DebitSC(850);
+            BootTests.Enter("press PurchaseView.ApplyEffectSwitch true", "press PurchaseView.consumeEnergyDrink");
+
+            Assert.Equal(50, player.currency.softCurrency);
+            Assert.Equal(drinks - 1, player.inventory.energyDrinkCount);
+        }
     }
 }
