@@ -17,6 +17,52 @@ namespace LorriTra.Start
             Engine.SetField(parts.homeFlow, "m_StaffFlow", AddStaff(parts, home));
             AddProfile(parts, home);
             AddEnergy(parts);
+            AddChests(parts);
+        }
+
+        /// <summary>
+        /// A chest's opening: the bank's chest popup (BankManager's open-chest view), which shows what the chest gave step by
+        /// step (ChestInstanceEarningsAnimation: tactic cards, SC, HC, energy drinks, then dismissed), and the chest button
+        /// that opens the last chest the player has.
+        /// </summary>
+        static void AddChests(MainMenuParts parts)
+        {
+            GameObject openChest = Inactive("OpenChestView");
+            openChest.transform.SetParent(parts.canvas, false);
+            Animator animator = openChest.AddComponent<Animator>();
+            BaseAnimatorAppFlowView chestView = Add<BaseAnimatorAppFlowView>(openChest);
+            Add<DataModelView.ChestInstanceView>(openChest);
+            Add<DataModelView.ChestInstanceEarningsView>(openChest, "m_SCAmount", Child(openChest, "m_SCAmount").AddComponent<Text>(), "m_HCAmount", Child(openChest, "m_HCAmount").AddComponent<Text>(),
+                "m_EnergyDrinkAmount", Child(openChest, "m_EnergyDrinkAmount").AddComponent<Text>(), "m_TacticView", InventoryValue<TacticEarningView>(openChest, "Tactic",
+                    "m_AmountView", InventoryValue<TextIntView>(openChest, "m_TacticAmount")));
+            // The steps in their order: from none, each tactic card, the currencies and drinks, then the popup closes.
+            System.Type steps = typeof(ChestInstanceEarningsAnimation).GetNestedType("Steps", System.Reflection.BindingFlags.NonPublic);
+            string[] stepNames = { "None", "Tactic", "SC", "HC", "EnergyDrinks", "Dismiss" };
+            System.Array stepValues = System.Array.CreateInstance(steps, stepNames.Length);
+            for (int i = 0; i < stepNames.Length; i++)
+            {
+                stepValues.SetValue(System.Enum.Parse(steps, stepNames[i]), i);
+            }
+            UnityEngine.Events.UnityEvent onDismiss = new UnityEngine.Events.UnityEvent();
+            onDismiss.AddListener(chestView.DismissView);
+            Add<ChestInstanceEarningsAnimation>(openChest, "m_Animator", animator, "m_GlobalAnimator", animator, "m_Steps", stepValues, "OnDismiss", onDismiss);
+            Engine.SetField(Object.FindObjectOfType<BankManager>(), "m_BankOpenChest", chestView);
+
+            // The loot piece newly unlocked, at /home/lootpiece; its view's chest piece opens in the chest popup.
+            GameObject lootView = Inactive("LootPieceUnlockedView");
+            lootView.AddComponent<Animator>();
+            Add<LootPieceUnlockedAppFlowView>(lootView);
+            parts.homeSubflows.Add(Add<LootPieceUnlockedAppFlow>(Child(parts.homeFlow.gameObject, "LootPieceUnlocked"), "m_MainRoute", "/home/lootpiece",
+                "m_PrefabView", lootView.GetComponent<LootPieceUnlockedAppFlowView>(), "m_GUIParent", parts.canvas));
+
+            // The special offers' notification beside it is the bank's.
+            // The button shows, with the number of chests, while the player has some.
+            GameObject chests = Child(parts.canvas.gameObject, "Chests");
+            GameObject chestButton = Child(chests, "ChestButton");
+            ButtonChestDisplay chestDisplay = chests.AddComponent<ButtonChestDisplay>();
+            Engine.SetField(chestDisplay, "m_ChestButton", chestButton);
+            Engine.SetField(chestDisplay, "m_Pastille", InventoryValue<TextIntView>(chestButton, "m_Pastille").GetComponent<TextIntView>());
+            Engine.FillBlankReferences(chestDisplay, type => type == typeof(UpdateNotificationSpecialOffer));
         }
 
         /// <summary>

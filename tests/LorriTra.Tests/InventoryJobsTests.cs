@@ -109,5 +109,37 @@ namespace LorriTra.Tests
             Assert.Equal(50, player.currency.softCurrency);
             Assert.Equal(drinks - 1, player.inventory.energyDrinkCount);
         }
+
+        [Fact]
+        public void A_chest_opened_credits_its_contents()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            int cards = Cards(player);
+            // As a chest bought in the bank is.
+            BankManager.Instance.CreditChest("CHEST_CLUB_3");
+
+            BootTests.Enter("press ButtonChestDisplay.OpenChest");
+            Engine.Run(5, 1f / 30f);
+            string printed = BootTests.Enter("screen");
+
+            Assert.Empty(player.inventory.availableChests);
+            int sc = int.Parse(System.Text.RegularExpressions.Regex.Match(printed, "OpenChestView/m_SCAmount: (\\d+)").Groups[1].Value);
+            Assert.InRange(sc, 240, 480);
+            Assert.Equal(1000 + sc, player.currency.softCurrency);
+            Assert.True(Cards(player) > cards);
+        }
+
+        /// <summary>The tactic cards the player owns.</summary>
+        static int Cards(PlayerProfile player)
+        {
+            int count = 0;
+            foreach (TacticInstance tactic in player.inventory.tacticInstances)
+            {
+                count += tactic.count;
+            }
+            return count;
+        }
     }
 }
