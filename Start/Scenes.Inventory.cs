@@ -5,7 +5,7 @@ using UnityEngine.UI;
 namespace LorriTra.Start
 {
     /// <summary>
-    /// The MainMenu scene's training, staff, tactic cards, chests and loot, energy, and the player's profile and portrait:
+    /// The MainMenu scene's training, staff, chests and loot, energy, and the player's profile and portrait:
     /// the home's sections and their popups, with the views and item templates that their lists instantiate.
     /// </summary>
     internal static partial class Scenes
