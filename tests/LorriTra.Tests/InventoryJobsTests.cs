@@ -1,0 +1,145 @@
+using System.Collections.Generic;
+using System.IO;
+using LorriTra.DataModel;
+using UnityEngine;
+using Xunit;
+
+namespace LorriTra.Tests
+{
+    /// <summary>Training, staff, tactic cards, chests, energy and the portrait, typed on the start's console.</summary>
+    [Collection("Engine")]
+    public class InventoryJobsTests
+    {
+        [Fact]
+        public void A_training_started_sped_up_and_completed_raises_its_skill_and_one_without_the_SC_is_refused()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            float tennisLevel = PlayerHelpers.GetPlayersTennisLevel(player);
+
+            BootTests.Enter("/home/training/Physical/details/ID_TRAINING_POWER", "$#start", "$#accept", "$#speedup", "$#accept");
+
+            Assert.Equal(TrainingInstance.Status.Available, Assert.Single(player.inventory.inventoryTrainings).status);
+            Assert.Equal(900, player.currency.softCurrency);
+            Assert.Equal(46, player.currency.hardCurrency);
+            Assert.True(PlayerHelpers.GetPlayersTennisLevel(player) > tennisLevel);
+
+            Game.gameState.players.firstPlayer.inventory.DebitSC(850);
+            BootTests.Enter("/home/training/Physical/details/ID_TRAINING_ENDURANCE", "$#start", "$#accept");
+
+            Assert.Single(player.inventory.inventoryTrainings);
+            Assert.Equal(50, player.currency.softCurrency);
+            Assert.EndsWith("/details/ID_TRAINING_ENDURANCE", Router.history[Router.history.Count - 1].url);
+        }
+
+        [Fact]
+        public void A_staff_member_is_hired_extended_and_terminated_for_their_costs_and_a_refused_hire_changes_nothing()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "/staff/DOCTOR#levelFilter(2)");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            // The pager shows its staff a few frames later.
+            Engine.Run(5, 1f / 30f);
+
+            BootTests.Enter("press StaffClassRouteView.Dispatch");
+
+            Assert.Empty(player.inventory.inventoryStaff);
+            Assert.Equal(1000, player.currency.softCurrency);
+            Assert.Equal("/staff/cannothire", Router.history[Router.history.Count - 1].url);
+
+            BootTests.Enter("/staff/DOCTOR");
+            Engine.Run(5, 1f / 30f);
+            BootTests.Enter("press StaffClassRouteView.Dispatch");
+            Engine.Run(5, 1f / 30f);
+            BootTests.Enter("press DispatchStaffInstanceView.DispatchTo $#staffDetails", "$#speedup", "$#accept");
+            StaffInstance doctor = Assert.Single(player.inventory.inventoryStaff);
+            Assert.Equal(StaffInstance.Status.Hired, doctor.status);
+            Assert.Equal(500, player.currency.softCurrency);
+            Assert.Equal(48, player.currency.hardCurrency);
+
+            // As the end of the week does.
+            Staff.IncreaseWeekFor(Game.gameState.players.firstPlayer);
+            BootTests.Enter("press DispatchStaffInstanceView.DispatchTo /home/staff/details#extendContract", "$#accept");
+            Assert.Equal(10, doctor.simulatedWeekLeft);
+            Assert.Equal(450, player.currency.softCurrency);
+            BootTests.Enter("press DispatchStaffInstanceView.DispatchTo /home/staff/details#terminateContract", "$#accept");
+
+            Assert.Equal(StaffInstance.Status.OffDuty, doctor.status);
+            Assert.Equal(200, player.currency.softCurrency);
+        }
+
+        [Fact]
+        public void A_portrait_changed_and_saved_is_kept_after_a_relaunch()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            // A new career has the portrait's default parts.
+            List<string> before = PlayerCustomizationManager.GetSavedPartIfExistant(new List<PlayerBodyPart>()).ConvertAll(part => part.playerPortraitId);
+
+            BootTests.Enter("/home/playerportrait", "press PlayerSlotCustomizationButton.OnClick", "press PlayerCustomizationManager.OnClicRight",
+                "press PlayerCustomizationManager.SavePortrait", "press PlayerPortraitAppFlowView.Save");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            List<string> after = Game.currentGameState.playerProfileDB.player.personal.bodyPartsIds;
+            Assert.Equal(before.Count, after.Count);
+            Assert.Single(after, id => !before.Contains(id));
+        }
+
+        [Fact]
+        public void An_energy_drink_bought_for_its_SC_refills_energy_and_one_without_the_SC_is_refused()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            int drinks = player.inventory.energyDrinkCount;
+            // As a match does.
+            Game.gameState.players.firstPlayer.inventory.DebitEnergy(50);
+
+            BootTests.Enter("/home/energy", "press PurchaseView.ApplyEffectSwitch true", "press PurchaseView.consumeEnergyDrink");
+
+            Assert.Equal(75f, player.gameplay.energy);
+            Assert.Equal(900, player.currency.softCurrency);
+            Assert.Equal(drinks, player.inventory.energyDrinkCount);
+
+            Game.gameState.players.firstPlayer.inventory.DebitSC(850);
+            BootTests.Enter("press PurchaseView.ApplyEffectSwitch true", "press PurchaseView.consumeEnergyDrink");
+
+            Assert.Equal(50, player.currency.softCurrency);
+            Assert.Equal(drinks - 1, player.inventory.energyDrinkCount);
+        }
+
+        [Fact]
+        public void A_chest_opened_credits_its_contents()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            int cards = Cards(player);
+            // As a chest bought in the bank is.
+            BankManager.Instance.CreditChest("CHEST_CLUB_3");
+
+            BootTests.Enter("press ButtonChestDisplay.OpenChest");
+            Engine.Run(5, 1f / 30f);
+            string printed = BootTests.Enter("screen");
+
+            Assert.Empty(player.inventory.availableChests);
+            int sc = int.Parse(System.Text.RegularExpressions.Regex.Match(printed, "OpenChestView/m_SCAmount: (\\d+)").Groups[1].Value);
+            Assert.InRange(sc, 240, 480);
+            Assert.Equal(1000 + sc, player.currency.softCurrency);
+            Assert.True(Cards(player) > cards);
+        }
+
+        /// <summary>The tactic cards the player owns.</summary>
+        static int Cards(PlayerProfile player)
+        {
+            int count = 0;
+            foreach (TacticInstance tactic in player.inventory.tacticInstances)
+            {
+                count += tactic.count;
+            }
+            return count;
+        }
+    }
+}
