@@ -99,14 +99,6 @@ namespace LorriTra.Start
         /// </summary>
         static void AddProfile(MainMenuParts parts, GameObject home)
         {
-            // The black filter shown over the screen while the profile opens.
-            GameObject filter = Inactive("FilterSpriteOpti");
-            filter.transform.SetParent(parts.canvas, false);
-            GameObject blackFilter = Child(filter, "BlackFilter");
-            blackFilter.AddComponent<BlackFilterActions>();
-            Add<FilterSpriteOptiManager>(filter, "m_BlackFilter", Add<BaseAnimatorAppFlowView>(blackFilter));
-            filter.SetActive(true);
-
             GameObject profileView = Inactive("PlayerProfileView");
             profileView.AddComponent<Animator>();
             // The records and stats tabs find each of their panels' managers inside its container; the rank's graph scrolls.

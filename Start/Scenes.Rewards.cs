@@ -45,19 +45,9 @@ namespace LorriTra.Start
             return text;
         }
 
-        /// <summary>The world map's event button, the black filter it darkens the screen with, and the event page at /inGameEventsPopup.</summary>
+        /// <summary>The world map's event button and the event page at /inGameEventsPopup.</summary>
         static void AddLiveEvents(MainMenuParts parts)
         {
-            if (!Object.FindObjectOfType<FilterSpriteOptiManager>())
-            {
-                // The filter's show animation ends with BlackFilterActions.OnDisplayed; with no animation, its show event calls it.
-                GameObject filter = Inactive("BlackFilter");
-                filter.transform.SetParent(parts.canvas, false);
-                filter.AddComponent<Animator>();
-                UnityEvent shown = new UnityEvent();
-                shown.AddListener(filter.AddComponent<BlackFilterActions>().OnDisplayed);
-                Add<FilterSpriteOptiManager>(new GameObject("FilterSpriteOptiManager"), "m_BlackFilter", Add<BaseAnimatorAppFlowView>(filter, "m_OnShowEvent", shown));
-            }
             GameObject button = Child(parts.canvas.gameObject, "InGameEventsButton");
             Add<InGameEventsWorldMapButton>(button);
             GameObject eventView = Inactive("InGameEventView");
@@ -163,8 +153,7 @@ namespace LorriTra.Start
             chestPopup.AddComponent<LateUpdateAnimatorTrigger>();
             Add<ChestInBankItemDisplayer>(chestPopup);
             Engine.SetField(bank, "m_BankConfirmChestInBank", chestPopup.GetComponent<BaseAnimatorAppFlowView>());
-            GameObject openChest = Popup(parts, "BankOpenChest").gameObject;
-            Engine.SetField(bank, "m_BankOpenChest", openChest.GetComponent<BaseAnimatorAppFlowView>());
+            // The chest opening popup (m_BankOpenChest) is the inventory's chest view (Scenes.Inventory.cs).
 
             // The bank's popups under /home: restored and external purchases, the special offer, the HC discount.
             GameObject restoreView = Inactive("IAPRestoreView");

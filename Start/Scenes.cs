@@ -23,6 +23,7 @@ using LorriTra._Tournaments;
 using LorriTra._UIUX;
 using LorriTra.UI;
 using UnityEngine;
+using UnityEngine.Events;
 using Object = UnityEngine.Object;
 
 namespace LorriTra.Start
@@ -163,6 +164,14 @@ namespace LorriTra.Start
             saving.SetActive(false);
             Add<SaveFeedbackView>(saveFeedback, "m_Feedback", saving);
             saveFeedback.SetActive(true);
+            // The black filter that darkens the screen while a view loads; its show animation ends with BlackFilterActions.OnDisplayed,
+            // which its show event calls, with no animation.
+            GameObject filter = Inactive("BlackFilter");
+            filter.transform.SetParent(canvas.transform, false);
+            filter.AddComponent<Animator>();
+            UnityEvent shown = new UnityEvent();
+            shown.AddListener(filter.AddComponent<BlackFilterActions>().OnDisplayed);
+            Add<FilterSpriteOptiManager>(new GameObject("FilterSpriteOptiManager"), "m_BlackFilter", Add<BaseAnimatorAppFlowView>(filter, "m_OnShowEvent", shown));
             // Each group of jobs adds its objects, flows and views from its own partial file; they are joined here.
             GameObject router = Inactive("AppRouter");
             MainMenuParts parts = new MainMenuParts { canvas = canvas.transform, router = router };
