@@ -63,6 +63,11 @@ namespace LorriTra
 		[SerializeField] Image m_ConfirmationBackHandOneImage = null;
 		[SerializeField] Image m_ConfirmationBackHandTwoImage = null;
 
+		/// <summary>
+		/// Recolours the edit's cost texts on a currency change; removed when the view is disabled.
+		/// </summary>
+		private UnityEngine.Events.UnityAction<int> m_OnCurrencyChanged;
+
 		#endregion
 
 
@@ -374,12 +379,17 @@ namespace LorriTra
 					GetComponent<Animator>().SetTrigger("EditPlayerProfileCost");
 					m_ButtonCostValue.GetComponent<Text>().text = I18N.Format("ID_EDITPROFILE_COST",new object[]{neededHC});
 					m_ButtonCostValue.GetComponent<TextColorBoolView>().value = PlayerHelpers.HasEnoughHC(neededHC);
-					// Keeps the cost text colour in step with currency changes after the view
-					// opens. neededHC is captured at this moment.
-					GlobalEvents.AddListener<int>(GlobalEventsIds.GEVENT_PLAYER_HC_SC_CHANGED,(int uselessInt)=>m_ButtonCostValue.GetComponent<TextColorBoolView>().value = PlayerHelpers.HasEnoughHC(neededHC));
 					m_ButtonCostValuePopup.GetComponent<Text>().text = I18N.Format("ID_EDITPROFILE_COST",new object[]{neededHC});
 					m_ButtonCostValuePopup.GetComponent<TextColorBoolView>().value = PlayerHelpers.HasEnoughHC(neededHC);
-					GlobalEvents.AddListener<int>(GlobalEventsIds.GEVENT_PLAYER_HC_SC_CHANGED,(int uselessInt)=>m_ButtonCostValuePopup.GetComponent<TextColorBoolView>().value = PlayerHelpers.HasEnoughHC(neededHC));
+					// Keeps the cost texts' colour in step with currency changes while the view is
+					// enabled. neededHC is captured at this moment.
+					GlobalEvents.RemoveListener<int>(GlobalEventsIds.GEVENT_PLAYER_HC_SC_CHANGED, m_OnCurrencyChanged);
+					m_OnCurrencyChanged = (int uselessInt) =>
+					{
+						m_ButtonCostValue.GetComponent<TextColorBoolView>().value = PlayerHelpers.HasEnoughHC(neededHC);
+						m_ButtonCostValuePopup.GetComponent<TextColorBoolView>().value = PlayerHelpers.HasEnoughHC(neededHC);
+					};
+					GlobalEvents.AddListener<int>(GlobalEventsIds.GEVENT_PLAYER_HC_SC_CHANGED, m_OnCurrencyChanged);
 				}
 			}
 			else
@@ -397,6 +407,7 @@ namespace LorriTra
 
 		protected void OnDisable()
 		{
+			GlobalEvents.RemoveListener<int>(GlobalEventsIds.GEVENT_PLAYER_HC_SC_CHANGED, m_OnCurrencyChanged);
 			if (m_TextFirstName) {
 				m_TextFirstName.onValueChanged.RemoveListener(this.OnFirstNameChanged);
 			}
