@@ -6,7 +6,8 @@ namespace UnityEngine.UI
 {
     public class ToggleGroup : UIBehaviour
     {
-        internal readonly List<Toggle> m_Toggles = new List<Toggle>();
+        /// <summary>Not readonly, so that an instantiated group holds the copies of its toggles, as the engine serializes them.</summary>
+        internal List<Toggle> m_Toggles = new List<Toggle>();
 
         public bool allowSwitchOff { get; set; }
 
