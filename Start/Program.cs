@@ -79,7 +79,8 @@ namespace LorriTra.Start
             // As a tap's event handler, an exception is logged and the player loop goes on.
             try
             {
-                if (line.StartsWith("/") || line.StartsWith("$") || line.StartsWith("#"))
+                // A route without a leading / (tournament/show/inProgress) is one word with a / in it.
+                if (line.StartsWith("/") || line.StartsWith("$") || line.StartsWith("#") || (words.Length == 1 && line.Contains("/")))
                 {
                     Router.DispatchTo(new Request(line));
                 }
@@ -113,14 +114,16 @@ namespace LorriTra.Start
             }
         }
 
-        /// <summary>What a button's persistent listener does: calls that public method of the active component of that type enabled last.</summary>
+        /// <summary>
+        /// What a button's persistent listener does: calls that public method of the active component of that type enabled
+        /// last, or of the one on the object at the path given before the type (press &lt;object path&gt;/&lt;Type&gt;.&lt;Method&gt;).
+        /// </summary>
         static void Press(string call, TextWriter output)
         {
-            string[] words = call.Split(new[] { ' ' }, 2);
-            int dot = words[0].LastIndexOf('.');
-            string typeName = dot > 0 ? words[0].Substring(0, dot) : words[0];
-            string methodName = words[0].Substring(dot + 1);
-            string argument = words.Length > 1 ? words[1].Trim() : null;
+            System.Text.RegularExpressions.Match words = System.Text.RegularExpressions.Regex.Match(call, @"^(?:(?<path>.*?)/)?(?<type>[\w.]+)\.(?<method>\w+)(?:\s+(?<argument>.*))?$");
+            string typeName = words.Groups["type"].Value;
+            string methodName = words.Groups["method"].Value;
+            string argument = words.Groups["argument"].Success ? words.Groups["argument"].Value.Trim() : null;
             System.Type type = FindComponentType(typeName);
             if (type == null)
             {
@@ -134,10 +137,11 @@ namespace LorriTra.Start
                 output.WriteLine("press: " + type.Name + " has no public method " + methodName + (argument == null ? "()" : " taking a string, int, float or bool"));
                 return;
             }
-            MonoBehaviour target = Engine.LastEnabled(type);
-            if (target == null)
+            GameObject at = words.Groups["path"].Success ? GameObject.Find(words.Groups["path"].Value) : null;
+            MonoBehaviour target = words.Groups["path"].Success ? (at ? at.GetComponent(type) as MonoBehaviour : null) : Engine.LastEnabled(type);
+            if (target == null || !target.isActiveAndEnabled)
             {
-                output.WriteLine("press: no active " + type.Name);
+                output.WriteLine("press: no active " + type.Name + (words.Groups["path"].Success ? " at " + words.Groups["path"].Value : ""));
                 return;
             }
             object[] arguments = argument == null ? null : new[] { Convert.ChangeType(argument, method.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
