@@ -1,35 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using LorriTra.DataModel;
+using LorriTra.Tennis;
 using LorriTra.UI;
 using UnityEngine;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+using FTUEType = LorriTra.DataModel.AppStatistics.FTUE.FTUEType;
 
 namespace LorriTra.Start
 {
-    /// <summary>The MainMenu scene's career and home hub: the profile creation and the home with its world map.</summary>
+    /// <summary>
+    /// The MainMenu scene's career, home hub, level-up and tutorial: the profile creation, the home with its navigation bar and
+    /// its world map, the tutorial's steps that the world map holds and its fallback, the end of career and the new career,
+    /// and the level-up popup.
+    /// </summary>
     internal static partial class Scenes
     {
+        /// <summary>The navigation bar's buttons, in the bar's order; the world tour's is the one selected at start.</summary>
+        static readonly string[] k_NavigationButtons = { "Button Equipment", "Button Staff", "Button World Tour", "Button Training", "Button Tactics" };
+
         static partial void AddHome(MainMenuParts parts)
         {
-            GameObject profileView = Inactive("CreateProfileView");
-            profileView.AddComponent<Animator>();
+            GameObject profileView = CreateProfileView();
+            parts.rules.Add(Add<CreateProfileFlowNEW>(Child(parts.router, "CreateProfile"), "m_MainRoute", "/createprofile",
+                "m_PrefabView", profileView.GetComponent<CreateProfileFlowViewNEW>(), "m_GUIParent", parts.canvas));
+
+            GameObject home = Child(parts.router, "Home");
+            // The tutorial's fallback takes the session's first request to the home and sends it back to a step that /home does
+            // not show by itself: the popup after the first match.
+            parts.homeSubflows.Add(Add<FTUEFallbackAppFlow>(Child(home, "FTUEFallback"), "m_FTUECatchs", FTUECatches(
+                FTUEType.StaffHiringNegociationStarted, FTUEType.MatchCompleted, "/home/ftue/firstmatchcompleted")));
+            parts.worldMap = WorldMap(parts, Child(home, "WorldMap"), profileView);
+            parts.homeSubflows.Add(parts.worldMap);
+            parts.homeSubflows.Add(Popup<EndOfCareerAppFlow>(parts, home, "/home/endOfCareer", EndOfCareerView()));
+            parts.homeSubflows.Add(Popup<NewCareerFTUE_PreCreationAppFlow>(parts, home, "/home/newcareerftue/pre", Add<NewCareerFTUE_PreCreationAppFlowView>(
+                Animated("NewCareerPreView"), "m_ListI18NTitle", Ids("ID_NEWCAREERFTUE_PRE_TITLE_", 3), "m_ListI18NBody", Ids("ID_NEWCAREERFTUE_PRE_DESC_", 3))));
+            parts.homeSubflows.Add(Popup<NewCareerFTUE_PostCreationAppFlow>(parts, home, "/home/newcareerftue/post", Add<NewCareerFTUE_PostCreationAppFlowView>(
+                Animated("NewCareerPostView"), "m_ListI18NTitle", Ids("ID_NEWCAREERFTUE_POST_TITLE_", 4), "m_ListI18NBody", Ids("ID_NEWCAREERFTUE_POST_DESC_", 4),
+                "m_ListAnimationTriggers", new List<string> { "ShowLegacy", "ShowBonus", "CloudPlatformDependant", "ShowWelcome" })));
+            parts.homeSubflows.Add(Popup<XPLevelUpAppFlow>(parts, home, "/home/levelup", LevelUpView()));
+            parts.homeSubflows.Add(Popup<PlayerProfileAppFlow>(parts, home, "/home/playerprofile", Add<PlayerProfileAppFlowView>(Animated("PlayerProfileView"))));
+
+            parts.homeFlow = Add<MainMenuAppFlow>(home, "m_MainRoute", "^/home", "m_IsMainRouteRegex", true, "m_View", MainMenuView(), "m_WorldmapFlow", parts.worldMap);
+        }
+
+        /// <summary>The profile creation's view: the names, the country picker and the hands.</summary>
+        static GameObject CreateProfileView()
+        {
+            GameObject profileView = Animated("CreateProfileView");
             // The country picker's list makes its items from a template that holds a CountryItemView.
             GameObject countryItem = Child(profileView, "CountryItem");
             countryItem.SetActive(false);
             Add<CountryItemView>(countryItem);
             UILimitedListNoData countries = Add<UILimitedListNoData>(Child(profileView, "Countries"), "m_ItemTemplate", countryItem.transform);
-            Add<CreateProfileFlowViewNEW>(profileView, "m_CountryView", Add<CountryPicker>(Child(profileView, "CountryPicker"), "m_CountryList", countries));
+            Add<CreateProfileFlowViewNEW>(profileView,
+                "m_TextFirstName", Name(profileView, "m_TextFirstName"), "m_TextLastName", Name(profileView, "m_TextLastName"),
+                "m_ButtonCostValue", Cost(profileView, "m_ButtonCostValue"), "m_ButtonCostValuePopup", Cost(profileView, "m_ButtonCostValuePopup"), "m_CountryView", Add<CountryPicker>(Child(profileView, "CountryPicker"), "m_CountryList", countries),
+                "m_ToggleGroupMainHand", Choice(profileView, "MainHand", "RightHanded", "LeftHanded"), "m_ToggleGroupBackHand", Choice(profileView, "BackHand", "OneHanded", "TwoHanded"));
+            return profileView;
+        }
+
+        /// <summary>The home's view: the header (player line, currencies, energy, XP) and the navigation bar.</summary>
+        static MainMenuAppFlowView MainMenuView()
+        {
             GameObject mainMenuView = Inactive("MainMenuView");
             // The header's portrait holds the player's PortraitCreation.
             GameObject portrait = Child(mainMenuView, "Portrait");
             Add<PortraitCreation>(Child(portrait, "PortraitCreation"));
-            MainMenuAppFlowView menuView = Add<MainMenuAppFlowView>(mainMenuView, "m_PortraitContainer", Add<UILimitedListNoData>(portrait));
-            GameObject worldMapView = Inactive("WorldMapView");
-            Add<WorldMapFlowView>(worldMapView);
+            GameObject bar = Child(mainMenuView, "NavigationBar");
+            bar.tag = "MainMenuNavigationBar";
+            List<Animator> buttons = new List<Animator>();
+            foreach (string name in k_NavigationButtons)
+            {
+                buttons.Add(Child(bar, name).AddComponent<Animator>());
+            }
+            Animator worldTour = buttons[2];
+            // The arrow shown after the first match points at the staff button, which hides it.
+            MainMenuNavigationBar navigationBar = Add<MainMenuNavigationBar>(bar, "m_Items", buttons.ToArray(), "m_StartAnimator", worldTour, "m_WorldMapAnimator", worldTour,
+                "m_FTUEButtonWhoDisableArrow", buttons[1].gameObject);
+            return Add<MainMenuAppFlowView>(mainMenuView, "m_PortraitContainer", Add<UILimitedListNoData>(portrait), "m_MainMenuNavigationBar", navigationBar);
+        }
 
-            parts.rules.Add(Add<CreateProfileFlowNEW>(Child(parts.router, "CreateProfile"), "m_MainRoute", "/createprofile",
-                "m_PrefabView", profileView.GetComponent<CreateProfileFlowViewNEW>(), "m_GUIParent", parts.canvas));
-            GameObject home = Child(parts.router, "Home");
-            parts.worldMap = Add<WorldMapFlow>(Child(home, "WorldMap"), "m_MainRoute", "/home");
-            parts.homeSubflows.Add(parts.worldMap);
-            parts.homeFlow = Add<MainMenuAppFlow>(home, "m_MainRoute", "^/home", "m_IsMainRouteRegex", true, "m_View", menuView, "m_WorldmapFlow", parts.worldMap);
+        /// <summary>
+        /// The world map's flow at /home and its view: the week's tournaments on the geo map (a card a tournament at its city's
+        /// anchor, whose button goes to /home/tournament/show/&lt;id&gt;), the start and continue popups, and the tutorial's steps
+        /// that the world map holds.
+        /// </summary>
+        static WorldMapFlow WorldMap(MainMenuParts parts, GameObject flow, GameObject profileView)
+        {
+            GameObject view = Inactive("WorldMapView");
+            GameObject map = Child(view, "GeoMap");
+            GameObject anchors = Child(map, "Anchors");
+            int column = 0;
+            foreach (CityDefinitionObject cities in s_Shipped.FindAll(asset => asset is CityDefinitionObject))
+            {
+                foreach (CityDefinition anchor in cities.definitions)
+                {
+                    ((RectTransform)Child(anchors, anchor.id).transform).anchoredPosition = new Vector2(200 * (column % 6), 150 * (column++ / 6));
+                }
+            }
+            GameObject card = Child(map, "TournamentCard");
+            card.SetActive(false);
+            // The hands of the tutorial point at the card's ribbon logo, in its city anchor.
+            GameObject city = Child(card, "City");
+            city.tag = "VisibleAnchorCity";
+            GameObject ribbon = Child(city, "RibbonLogo");
+            ribbon.tag = "VisibleRibbonLogo";
+            card.AddComponent<Button>();
+            Add<SimpleTournamentDefinitionViewModel>(card, "m_RouteButton", card.AddComponent<RouteButton>(), "m_RouteFormat", "/home/tournament/show/{0}",
+                "m_City", city.transform, "m_Ribbon", ribbon.transform, "m_MinimumRankIntView", IntText(card, "MinimumRank"));
+            GeoMapList geoMapList = Add<GeoMapList>(Child(map, "List"), "m_AnchorsParent", anchors.transform, "m_Template", card.transform);
+            // The start popup shows the tournament's rounds, stars, fee and previous winner.
+            GameObject startPopup = Animated("StartTournamentPopup", view);
+            GameObject tournament = Child(startPopup, "Tournament");
+            TournamentDefinitionView definition = Add<TournamentDefinitionView>(tournament, "m_TurnCount", IntText(tournament, "Rounds"), "m_StarCount", IntText(tournament, "Stars"),
+                "m_ParticipationFeeSC", IntText(tournament, "Fee"), "m_PreviousWinner", Add<PlayerLineView>(Child(tournament, "PreviousWinner")).transform);
+            // The continue popup's Finals lines show only for the Finals (its animator's trigger).
+            GameObject continuePopup = Animated("ContinueTournamentPopup", view);
+            GameObject finals = Child(continuePopup, "Finals");
+            finals.SetActive(false);
+            Add<WorldMapFlowView>(view, "m_GeoMap", Add<WeekTournamentGeoMap>(map, "m_GeoMapList", geoMapList),
+                "m_StartTournamentPopup", Add<WorldMapStartTournamentPopupView>(startPopup, "m_TournamentDefinitionView", definition),
+                "m_ContinueTournamentPopup", Add<WorldMapContinueTournamentPopupView>(continuePopup, "m_1stPlayerMTFFinalsDisplay", Add<PlayerLineView>(Child(finals, "Player1")),
+                    "m_2ndPlayerMTFFinalsDisplay", Add<PlayerLineView>(Child(finals, "Player2")), "m_RoundViewMTFFinals", Child(finals, "Round").AddComponent<Text>()));
+
+            GameObject hand = Animated("FTUEHand");
+            Add<FTUEHand>(hand);
+            // With no game state the tutorial's profile creation goes to /createprofile; with one (an edit, a new career) its
+            // subflow edits the player or makes the new one, in a view of its own under Canvas/FTUECreateProfile.
+            GameObject createProfile = Child(flow, "FTUECreateProfile");
+            AppFlow create = Add<CreateProfileFlowNEW>(Child(createProfile, "Create"), "m_MainRoute", "/home/ftue/createProfile/create",
+                "m_PrefabView", profileView.GetComponent<CreateProfileFlowViewNEW>(), "m_GUIParent", Child(parts.canvas.gameObject, "FTUECreateProfile").transform);
+            return Add<WorldMapFlow>(flow, "m_MainRoute", "/home",
+                "m_FTUECreateProfileAppFlow", Add<FTUECreateProfileAppFlow>(createProfile, "m_MainRoute", "/home/ftue/createProfile", "m_DispatchRouteOnFTUE", "/createprofile",
+                    "m_Subflows", new[] { create }, "m_PrefabView", Add<FTUECreateProfileAppFlowView>(Inactive("FTUECreateProfileView")), "m_GUIParent", parts.canvas),
+                "m_FTUEFirstTournamentSelectAppFlow", Add<FTUEFirstTournamentSelectAppFlow>(Child(flow, "FTUEFirstTournamentSelect"), "m_MainRoute", "/home", "m_DefaultExitRoute", "/home",
+                    "m_LeftTournamentId", "STRANDVIK_CLUB", "m_RightTournamentId", "SEEBERG_REGIONAL", "m_CompleteRouteStartWith", "/home/tournament/show/",
+                    "m_PrefabView", Add<FTUEFirstTournamentSelectAppFlowView>(Animated("FTUEFirstTournamentSelectView"), "m_HandPrefab", hand.GetComponent<FTUEHand>()),
+                    "m_GUIParent", parts.canvas),
+                "m_FTUEFirstTournamentStartAppFlow", Add<FTUEFirstTournamentStartAppFlow>(Child(flow, "FTUEFirstTournamentStart"), "m_MainRoute", "/home/ftue/firsttournamentstart",
+                    "m_StartRouteStartWith", "/home/tournament/show/", "m_CompletedRoute", "/match/play",
+                    "m_PrefabView", Add<FTUEFirstTournamentStartAppFlowView>(Animated("FTUEFirstTournamentStartView"), "m_HandPrefab", hand.GetComponent<FTUEHand>()),
+                    "m_GUIParent", parts.canvas),
+                "m_FTUEFirstMatchCompletedPopupAppFlow", Add<FTUEFirstMatchCompletedPopupAppFlow>(Child(flow, "FTUEFirstMatchCompleted"), "m_MainRoute", "/home/ftue/firstmatchcompleted",
+                    "m_DispatchRouteForNext", "/home/ftue/getstaff", "m_PrefabView", Add<GenericPopupAppFlowView>(Animated("FTUEFirstMatchCompletedView")), "m_GUIParent", parts.canvas),
+                "m_FTUEGetStaffAppFlow", Add<FTUEGetStaffAppFlow>(Child(flow, "FTUEGetStaff"), "m_MainRoute", "/home/ftue/getstaff",
+                    "m_PrefabView", Add<FTUEGetStaffAppFlowView>(Animated("FTUEGetStaffView"), "m_HandPrefab", hand.GetComponent<FTUEHand>(),
+                        "m_MainMenuStaffButtonName", k_NavigationButtons[1]), "m_GUIParent", parts.canvas),
+                "m_FTUENotificationAuthorizationPopupAppFlow", Add<NotificationAuthorizationPopupAppFlow>(Child(flow, "FTUENotificationAuthorization"),
+                    "m_MainRoute", "/home/ftue/notifications", "m_PrefabView", Add<NotificationAuthorizationPopupAppFlowView>(Animated("FTUENotificationAuthorizationView")),
+                    "m_GUIParent", parts.canvas));
+        }
+
+        /// <summary>The end of career's pages: the page animator, the bullets (one an item), and the retirement's animation.</summary>
+        static EndOfCareerAppFlowView EndOfCareerView()
+        {
+            GameObject view = Animated("EndOfCareerView");
+            GameObject bullet = Animated("Bullet", view);
+            bullet.SetActive(false);
+            return Add<EndOfCareerAppFlowView>(view, "m_BulletPoints", Add<UILimitedListNoData>(Child(view, "Bullets"), "m_ItemTemplate", bullet.transform),
+                "m_RetirementAnimatorController", Animated("Retirement", view).GetComponent<Animator>());
+        }
+
+        /// <summary>The level-up popup's view; on showing, the main menu's level-up view shows too.</summary>
+        static GenericPopupAppFlowView LevelUpView()
+        {
+            GameObject view = Animated("LevelUpView");
+            LevelUpMainMenuFlowView mainMenu = Add<LevelUpMainMenuFlowView>(Animated("LevelUpMainMenuView", view));
+            UnityEngine.Events.UnityEvent onShow = new UnityEngine.Events.UnityEvent();
+            onShow.AddListener(mainMenu.Show);
+            return Add<GenericPopupAppFlowView>(view, "m_OnShowEvent", onShow);
+        }
+
+        /// <summary>A flow of the home that shows its view (a prefab made under the canvas).</summary>
+        static T Popup<T>(MainMenuParts parts, GameObject home, string route, MonoBehaviour view) where T : AppFlow
+        {
+            return Add<T>(Child(home, typeof(T).Name), "m_MainRoute", route, "m_PrefabView", view, "m_GUIParent", parts.canvas);
+        }
+
+        /// <summary>An inactive UI object with an Animator, as the views that set their triggers are; under parent when one is given.</summary>
+        static GameObject Animated(string name, GameObject parent = null)
+        {
+            GameObject go = parent ? Child(parent, name) : Inactive(name);
+            go.AddComponent<Animator>();
+            return go;
+        }
+
+        /// <summary>The localization ids prefix1 to prefixCount.</summary>
+        static List<string> Ids(string prefix, int count)
+        {
+            List<string> ids = new List<string>();
+            for (int i = 1; i <= count; i++)
+            {
+                ids.Add(prefix + i);
+            }
+            return ids;
+        }
+
+        /// <summary>A name's field, whose validator checks the InputField beside it.</summary>
+        static InputFieldValidator Name(GameObject parent, string name)
+        {
+            GameObject field = Child(parent, name);
+            return Add<InputFieldValidator>(field, "m_InputField", field.AddComponent<InputField>());
+        }
+
+        /// <summary>An int shown as a text.</summary>
+        static Transform IntText(GameObject parent, string name)
+        {
+            return Child(parent, name).AddComponent<TextIntView>().transform;
+        }
+
+        /// <summary>An edit's price, coloured by whether the player has the HC.</summary>
+        static Text Cost(GameObject parent, string name)
+        {
+            Text cost = Child(parent, name).AddComponent<Text>();
+            Add<TextColorBoolView>(cost.gameObject);
+            return cost;
+        }
+
+        /// <summary>A choice of one of its toggles, each named after the value that it picks.</summary>
+        static ToggleGroup Choice(GameObject parent, string name, params string[] values)
+        {
+            ToggleGroup group = Add<ToggleGroup>(Child(parent, name));
+            foreach (string value in values)
+            {
+                Add<Toggle>(Child(group.gameObject, value)).group = group;
+            }
+            return group;
+        }
+
+        /// <summary>
+        /// The fallback's catches, three values each: the step not done yet, the step done before it, and the route of the step;
+        /// all while the tutorial is not completed.
+        /// </summary>
+        static Array FTUECatches(params object[] catches)
+        {
+            Type catchType = typeof(FTUEFallbackAppFlow).GetNestedType("FTUECatch", BindingFlags.NonPublic);
+            Type conditionType = catchType.GetNestedType("Condition", BindingFlags.NonPublic);
+            Array array = Array.CreateInstance(catchType, catches.Length / 3);
+            for (int i = 0; i < array.Length; i++)
+            {
+                object guard = Activator.CreateInstance(conditionType);
+                Engine.SetField(guard, "zeros", FTUEType.FTUECompleted);
+                object check = Activator.CreateInstance(conditionType);
+                Engine.SetField(check, "zeros", (FTUEType)catches[3 * i]);
+                Engine.SetField(check, "isos", (FTUEType)catches[3 * i + 1]);
+                object item = Activator.CreateInstance(catchType);
+                Engine.SetField(item, "guard", guard);
+                Engine.SetField(item, "check", check);
+                Engine.SetField(item, "route", catches[3 * i + 2]);
+                array.SetValue(item, i);
+            }
+            return array;
         }
     }
 }

@@ -149,7 +149,8 @@ public class CreateProfileFlowNEW : SimplePrefabAppFlow<bool, CreateProfileFlowV
     {
         if (!m_CurrentPlayerProfile)
         {
-            m_CurrentPlayerProfile = new DataModel.PlayerProfile();
+            // The profile created or edited is the player's, whose id the confirmation popup reads.
+            m_CurrentPlayerProfile = new DataModel.PlayerProfile() { id = new DataModel.PlayerProfileId() { id = "player", type = DataModel.ProfileType.PLAYABLE } };
         }
     }
 

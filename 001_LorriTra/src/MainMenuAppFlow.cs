@@ -40,6 +40,15 @@ namespace LorriTra
 
         private bool m_IsShown;
 
+        /// <summary>
+        /// The home takes its own routes and those that one of its subflows takes, such as the world
+        /// map's tournament/show/inProgress or a request that completes a tutorial step.
+        /// </summary>
+        internal override bool Match(Request request)
+        {
+            return base.Match(request) || GetSubflowForRequest(request);
+        }
+
         internal override void PrepareDispatch(Request request)
         {
             var subflow = GetSubflowForRequest(request);

@@ -1,0 +1,114 @@
+using System.IO;
+using LorriTra.DataModel;
+using UnityEngine;
+using Xunit;
+
+namespace LorriTra.Tests
+{
+    /// <summary>The career, the home hub and the tutorial, typed on the start's console.</summary>
+    [Collection("Engine")]
+    public class HomeJobsTests
+    {
+        const string k_Profile = "type Canvas/CreateProfileView(Clone)/";
+        /// <summary>The view of the profile's edit and of a new career's profile.</summary>
+        const string k_HomeProfile = "Canvas/FTUECreateProfile/CreateProfileView(Clone)/";
+
+        /// <summary>Boots in a new folder, where Ada Lovelace's career is created; returns the folder.</summary>
+        static string AdaLovelacesCareer()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter(k_Profile + "m_TextFirstName Ada", k_Profile + "m_TextLastName Lovelace", "/createprofile#submit");
+            Engine.Run(30, 1f / 30f);
+            return folder;
+        }
+
+        [Fact]
+        public void A_paid_edit_takes_its_HC_and_one_without_the_HC_is_refused()
+        {
+            string folder = AdaLovelacesCareer();
+            int hardCurrency = Game.currentGameState.playerProfileDB.player.currency.hardCurrency;
+            int price = GameConfiguration.playerProfileParametersObject.GetPriceForEditTime(0);
+
+            BootTests.Enter("/home/playerprofile", "press PlayerProfileAppFlowView.OnEditPlayerNameClicked", "type " + k_HomeProfile + "m_TextLastName Byron",
+                "press CreateProfileFlowViewNEW.OnClickOnEditProfile", "press CreateProfileFlowViewNEW.OnClickConfirmEdit", "press CreateProfileFlowViewNEW.OnEndSavedAnimation",
+                "type " + k_HomeProfile + "m_TextLastName King", "press CreateProfileFlowViewNEW.OnClickConfirmEdit");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // The second edit costs more than what the first one leaves.
+            Assert.True(price > 0 && hardCurrency - price < GameConfiguration.playerProfileParametersObject.GetPriceForEditTime(1));
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            Assert.Equal("Ada Byron", player.personal.firstName + " " + player.personal.lastName);
+            Assert.Equal(hardCurrency - price, player.currency.hardCurrency);
+            Assert.Equal(1, Game.currentGameState.nbTimesPlayerNameEdited);
+        }
+
+        [Fact]
+        public void A_new_career_after_retirement_carries_over_its_share_and_the_old_one_is_backed_up()
+        {
+            string folder = AdaLovelacesCareer();
+            PlayerProfile retired = Game.currentGameState.playerProfileDB.player;
+
+            BootTests.Enter("/home/endOfCareer", "press EndOfCareerAppFlowView.ShowConfirmPopup", "press EndOfCareerAppFlowView.StartRetirement",
+                "/home/newcareerftue/pre", "press NewCareerFTUE_PreCreationAppFlowView.NextState", "press NewCareerFTUE_PreCreationAppFlowView.NextState",
+                "press NewCareerFTUE_PreCreationAppFlowView.NextState", "type " + k_HomeProfile + "m_TextFirstName Grace", "type " + k_HomeProfile + "m_TextLastName Hopper",
+                "press " + k_HomeProfile + "Countries/m_Content/Item: 25/CountryItemView.Select", "press " + k_HomeProfile + "MainHand/RightHanded/Toggle.set_isOn true",
+                "press " + k_HomeProfile + "BackHand/TwoHanded/Toggle.set_isOn true", "$#submit");
+            BootTests.Enter("press NewCareerFTUE_PostCreationAppFlowView.NextState", "press NewCareerFTUE_PostCreationAppFlowView.NextState",
+                "press NewCareerFTUE_PostCreationAppFlowView.NextState", "press NewCareerFTUE_PostCreationAppFlowView.NextState");
+            StringWriter routes = new StringWriter();
+            BootTests.Boot(folder, routes);
+
+            Assert.EndsWith("route: /home", routes.ToString().Trim());
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            Assert.Equal("Grace Hopper ESP RightHanded TwoHanded", string.Join(" ", player.personal.firstName, player.personal.lastName,
+                player.personal.countryCode, player.personal.mainHand, player.personal.backHand));
+            Assert.Equal(2, Game.currentGameState.currentCareer);
+            // Ada retires with the currencies that a new player starts with; the new player gets them and the share of hers
+            // that the end-of-career rules carry over.
+            EndOfCareerParametersObject share = GameConfiguration.endOfCareerParameters;
+            int hardCurrency = retired.currency.hardCurrency, softCurrency = retired.currency.softCurrency;
+            Assert.Equal(hardCurrency + (int)System.Math.Round(share.GetByIdSimpleValue("ID_HC_TRANSFERT_PERCENT") / 100f * hardCurrency), player.currency.hardCurrency);
+            Assert.Equal(softCurrency + (int)System.Math.Round(share.GetByIdSimpleValue("ID_SC_TRANSFERT_PERCENT") / 100f * softCurrency), player.currency.softCurrency);
+            Assert.Equal("Lovelace", Game.currentGameState.careerHistory[0].oldPlayer.personal.lastName);
+            Assert.Equal("Lovelace", UserData.LoadSavegame("TOP_SEED_SAVE_CAREER_1").playerProfileDB.player.personal.lastName);
+        }
+
+        [Fact]
+        public void The_home_shows_its_header_and_the_weeks_tournaments_and_its_bar_selects_the_world_tour()
+        {
+            AdaLovelacesCareer();
+            string screen = BootTests.Enter("screen");
+
+            foreach (string line in new[] { "m_Name: Ada Lovelace", "m_SoftCurrencyText: 1000", "m_HardCurrencyText: 50", "m_EnergyValueText: 100", "m_Rank: ",
+                "m_ExperienceRequiredForNextLevelValueText: ", "m_TournamentDefinitionNameText: Strandvik", "m_TournamentDefinitionNameText: Seeberg" })
+            {
+                Assert.Contains(line, screen);
+            }
+            Transform bar = GameObject.FindWithTag("MainMenuNavigationBar").transform;
+            Assert.Equal("Button World Tour", bar.GetChild(bar.childCount - 1).name);
+        }
+
+        [Fact]
+        public void The_tutorials_steps_advance_their_flags_and_resume_after_a_relaunch()
+        {
+            string folder = AdaLovelacesCareer();
+            BootTests.Boot(folder, TextWriter.Null);
+            // The first step, the choice of a first tournament, is shown again.
+            Assert.NotNull(Object.FindObjectOfType<FTUEFirstTournamentSelectAppFlowView>());
+
+            BootTests.Enter("$#complete", "/home/tournament/show/STRANDVIK_CLUB");
+            StringWriter routes = new StringWriter();
+            BootTests.Boot(folder, routes);
+            BootTests.Enter("tournament/show/inProgress");
+
+            AppStatistics.FTUE.FTUEType done = Game.currentGameState.appStatistics.ftue.performedActions;
+            Assert.True(done.HasFlag(AppStatistics.FTUE.FTUEType.TournamentSelectedOnWorldMap | AppStatistics.FTUE.FTUEType.TournamentStarted));
+            Assert.False(done.HasFlag(AppStatistics.FTUE.FTUEType.MatchCompleted));
+            // The next step, the first match, is offered by the tournament in progress.
+            Assert.Null(Object.FindObjectOfType<FTUEFirstTournamentSelectAppFlowView>());
+            Assert.Equal("STRANDVIK_CLUB", Tournaments.GetActiveTournament().definition.tournamentDefinitionId);
+            Assert.NotNull(Object.FindObjectOfType<WorldMapContinueTournamentPopupView>());
+        }
+    }
+}
