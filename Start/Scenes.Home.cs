@@ -148,10 +148,7 @@ namespace LorriTra.Start
                     "m_DispatchRouteForNext", "/home/ftue/getstaff", "m_PrefabView", Add<GenericPopupAppFlowView>(Animated("FTUEFirstMatchCompletedView")), "m_GUIParent", parts.canvas),
                 "m_FTUEGetStaffAppFlow", Add<FTUEGetStaffAppFlow>(Child(flow, "FTUEGetStaff"), "m_MainRoute", "/home/ftue/getstaff",
                     "m_PrefabView", Add<FTUEGetStaffAppFlowView>(Animated("FTUEGetStaffView"), "m_HandPrefab", hand.GetComponent<FTUEHand>(),
-                        "m_MainMenuStaffButtonName", k_NavigationButtons[1]), "m_GUIParent", parts.canvas),
-                "m_FTUENotificationAuthorizationPopupAppFlow", Add<NotificationAuthorizationPopupAppFlow>(Child(flow, "FTUENotificationAuthorization"),
-                    "m_MainRoute", "/home/ftue/notifications", "m_PrefabView", Add<NotificationAuthorizationPopupAppFlowView>(Animated("FTUENotificationAuthorizationView")),
-                    "m_GUIParent", parts.canvas));
+                        "m_MainMenuStaffButtonName", k_NavigationButtons[1]), "m_GUIParent", parts.canvas));
         }
 
         /// <summary>The end of career's pages: the page animator, the bullets (one an item), and the retirement's animation.</summary>
