@@ -51,7 +51,7 @@ namespace LorriTra.Tests
 
             BootTests.Enter("/home/endOfCareer", "press EndOfCareerAppFlowView.ShowConfirmPopup", "press EndOfCareerAppFlowView.StartRetirement",
                 "/home/newcareerftue/pre", "press NewCareerFTUE_PreCreationAppFlowView.NextState", "press NewCareerFTUE_PreCreationAppFlowView.NextState",
-                "press NewCareerFTUE_PreCreationAppFlowView.NextState", "type " + k_HomeProfile + "m_TextFirstName Grace", "type " + k_HomeProfile + "m_TextLastName Hopper",
+                "type " + k_HomeProfile + "m_TextFirstName Grace", "type " + k_HomeProfile + "m_TextLastName Hopper",
                 "press " + k_HomeProfile + "Countries/m_Content/Item: 25/CountryItemView.Select", "press " + k_HomeProfile + "MainHand/RightHanded/Toggle.set_isOn true",
                 "press " + k_HomeProfile + "BackHand/TwoHanded/Toggle.set_isOn true", "$#submit");
             BootTests.Enter("press NewCareerFTUE_PostCreationAppFlowView.NextState", "press NewCareerFTUE_PostCreationAppFlowView.NextState",
