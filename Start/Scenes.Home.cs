@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using LorriTra.DataModel;
 using LorriTra.Tennis;
 using LorriTra.UI;
 using UnityEngine;
 using UnityEngine.UI;
-using Object = UnityEngine.Object;
 using FTUEType = LorriTra.DataModel.AppStatistics.FTUE.FTUEType;
 
 namespace LorriTra.Start
@@ -40,7 +38,8 @@ namespace LorriTra.Start
             parts.homeSubflows.Add(Popup<NewCareerFTUE_PostCreationAppFlow>(parts, home, "/home/newcareerftue/post", Add<NewCareerFTUE_PostCreationAppFlowView>(
                 Animated("NewCareerPostView"), "m_ListI18NTitle", Ids("ID_NEWCAREERFTUE_POST_TITLE_", 4), "m_ListI18NBody", Ids("ID_NEWCAREERFTUE_POST_DESC_", 4),
                 "m_ListAnimationTriggers", new List<string> { "ShowLegacy", "ShowBonus", "CloudPlatformDependant", "ShowWelcome" })));
-            parts.homeSubflows.Add(Popup<XPLevelUpAppFlow>(parts, home, "/home/levelup", LevelUpView()));
+            parts.homeSubflows.Add(Popup<XPLevelUpAppFlow>(parts, home, "/home/levelup", Add<LevelUpMainMenuFlowView>(Animated("LevelUpView"))));
+            // The player's profile, whose edit button opens the tutorial's profile creation in edit mode (its stats and records: J15).
             parts.homeSubflows.Add(Popup<PlayerProfileAppFlow>(parts, home, "/home/playerprofile", Add<PlayerProfileAppFlowView>(Animated("PlayerProfileView"))));
 
             parts.homeFlow = Add<MainMenuAppFlow>(home, "m_MainRoute", "^/home", "m_IsMainRouteRegex", true, "m_View", MainMenuView(), "m_WorldmapFlow", parts.worldMap);
@@ -55,9 +54,9 @@ namespace LorriTra.Start
             countryItem.SetActive(false);
             Add<CountryItemView>(countryItem);
             UILimitedListNoData countries = Add<UILimitedListNoData>(Child(profileView, "Countries"), "m_ItemTemplate", countryItem.transform);
-            Add<CreateProfileFlowViewNEW>(profileView,
-                "m_TextFirstName", Name(profileView, "m_TextFirstName"), "m_TextLastName", Name(profileView, "m_TextLastName"),
-                "m_ButtonCostValue", Cost(profileView, "m_ButtonCostValue"), "m_ButtonCostValuePopup", Cost(profileView, "m_ButtonCostValuePopup"), "m_CountryView", Add<CountryPicker>(Child(profileView, "CountryPicker"), "m_CountryList", countries),
+            Add<CreateProfileFlowViewNEW>(profileView, "m_TextFirstName", Name(profileView, "m_TextFirstName"), "m_TextLastName", Name(profileView, "m_TextLastName"),
+                "m_ButtonCostValue", Cost(profileView, "m_ButtonCostValue"), "m_ButtonCostValuePopup", Cost(profileView, "m_ButtonCostValuePopup"),
+                "m_CountryView", Add<CountryPicker>(Child(profileView, "CountryPicker"), "m_CountryList", countries),
                 "m_ToggleGroupMainHand", Choice(profileView, "MainHand", "RightHanded", "LeftHanded"), "m_ToggleGroupBackHand", Choice(profileView, "BackHand", "OneHanded", "TwoHanded"));
             return profileView;
         }
@@ -159,16 +158,6 @@ namespace LorriTra.Start
             bullet.SetActive(false);
             return Add<EndOfCareerAppFlowView>(view, "m_BulletPoints", Add<UILimitedListNoData>(Child(view, "Bullets"), "m_ItemTemplate", bullet.transform),
                 "m_RetirementAnimatorController", Animated("Retirement", view).GetComponent<Animator>());
-        }
-
-        /// <summary>The level-up popup's view; on showing, the main menu's level-up view shows too.</summary>
-        static GenericPopupAppFlowView LevelUpView()
-        {
-            GameObject view = Animated("LevelUpView");
-            LevelUpMainMenuFlowView mainMenu = Add<LevelUpMainMenuFlowView>(Animated("LevelUpMainMenuView", view));
-            UnityEngine.Events.UnityEvent onShow = new UnityEngine.Events.UnityEvent();
-            onShow.AddListener(mainMenu.Show);
-            return Add<GenericPopupAppFlowView>(view, "m_OnShowEvent", onShow);
         }
 
         /// <summary>A flow of the home that shows its view (a prefab made under the canvas).</summary>

@@ -2,7 +2,11 @@ using UnityEngine;
 
 namespace LorriTra
 {
-	public class LevelUpMainMenuFlowView : BaseAnimatorAppFlowView
+	/// <summary>
+	/// The view of the level-up popup (XPLevelUpAppFlow) on the main menu, of the view type that
+	/// the popup flow names.
+	/// </summary>
+	public class LevelUpMainMenuFlowView : GenericPopupAppFlowView
 	{
 		[SerializeField] string m_AnimatorTriggerProperty_ShowNoDelay = "ShowNoDelay";
 		string m_AnimatorTriggerProperty_Show_Copy = string.Empty;
