@@ -49,6 +49,15 @@ namespace LorriTra
             InitializeFlow(this);
         }
 
+        /// <summary>
+        /// The home takes its own routes and those that one of its subflows takes, such as the world
+        /// map's tournament/show/inProgress or a request that completes a tutorial step.
+        /// </summary>
+        internal override bool Match(Request request)
+        {
+            return base.Match(request) || GetSubflowForRequest(request);
+        }
+
         internal override void PrepareDispatch(Request request)
         {
             var subflow = GetSubflowForRequest(request);
