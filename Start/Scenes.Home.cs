@@ -39,8 +39,6 @@ namespace LorriTra.Start
                 Animated("NewCareerPostView"), "m_ListI18NTitle", Ids("ID_NEWCAREERFTUE_POST_TITLE_", 4), "m_ListI18NBody", Ids("ID_NEWCAREERFTUE_POST_DESC_", 4),
                 "m_ListAnimationTriggers", new List<string> { "ShowLegacy", "ShowBonus", "CloudPlatformDependant", "ShowWelcome" })));
             parts.homeSubflows.Add(Popup<XPLevelUpAppFlow>(parts, home, "/home/levelup", Add<LevelUpMainMenuFlowView>(Animated("LevelUpView"))));
-            // The player's profile, whose edit button opens the tutorial's profile creation in edit mode (its stats and records: J15).
-            parts.homeSubflows.Add(Popup<PlayerProfileAppFlow>(parts, home, "/home/playerprofile", Add<PlayerProfileAppFlowView>(Animated("PlayerProfileView"))));
 
             parts.homeFlow = Add<MainMenuAppFlow>(home, "m_MainRoute", "^/home", "m_IsMainRouteRegex", true, "m_View", MainMenuView(), "m_WorldmapFlow", parts.worldMap);
         }

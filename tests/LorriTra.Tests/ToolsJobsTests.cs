@@ -66,7 +66,7 @@ namespace LorriTra.Tests
             string folder = BootTests.NewFolder();
             BootTests.Boot(folder, TextWriter.Null);
 
-            string[] logged = Logged(() => BootTests.Enter("/createprofile#submit"));
+            string[] logged = Logged(() => BootTests.Enter("/createprofile#submit", "$#complete"));
 
             // newWeekStarted goes to the default mask: DeltaDNA, Facebook and Crashlytics (Answers), not AppsFlyer.
             string softCurrency = Game.currentGameState.playerProfileDB.player.currency.softCurrency.ToString();
