@@ -639,6 +639,7 @@ namespace LorriTra.Tennis
 						m_ShouldTriggerEventComplete = true;
 						
 						EnergyRecovery.PauseRecovery(false);
+						m_OnSimulationEnd.Invoke();
 
 						if (m_PlayerFreezeEffectFeedback != null)
 						{
@@ -663,6 +664,7 @@ namespace LorriTra.Tennis
 					m_ShouldTriggerEventComplete = true;
 					
 					EnergyRecovery.PauseRecovery(false);
+					m_OnSimulationEnd.Invoke();
 				}
 			}
 		}
