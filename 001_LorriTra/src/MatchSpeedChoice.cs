@@ -66,6 +66,8 @@ public class MatchSpeedChoiceContainer : MonoBehaviour
         /// </summary>
         public void Initialize(bool dontHide, Text detailedText = null, string source = null)
         {
+            // A new career has no settings until they are first needed, as here.
+            PlayerPreferences.SetPlayerSettingsIfNull();
             if (!GameConfiguration.isAvailable
                 || GameConfiguration.matchSimulationSpeedChoiceObject == null
                 || GameConfiguration.sectionUnlockPlaythrough == null
@@ -75,8 +77,7 @@ public class MatchSpeedChoiceContainer : MonoBehaviour
                 || !GameConfiguration.sectionUnlockPlaythrough.IsUnlocked("ID_MATCH_SPEED_POSSIBLE")
             )
             {
-                // This line runs when any check fails, including a missing Game or settings, so it
-                // can throw on the null it just detected.
+                // This line runs when any check fails; without a game it throws.
                 Game.currentGameState.settings.simulationSpeedMultiplier = 1.0f;
                 if (!dontHide)
                 {
