@@ -41,6 +41,14 @@ namespace LorriTra
 
 		public UnityEvent<LorriTra.DataModel.PlayerProfile> onEnergyDrinkConsumed { get { return m_OnEnergyDrinkConsumed; } }
 
+		/// <summary>
+		/// The view of the match scene; looked up again once that scene was unloaded.
+		/// </summary>
+		private MatchSimulationFlowView view
+		{
+			get { return m_View ? m_View : (m_View = FindObjectOfType<MatchSimulationFlowView>()); }
+		}
+
 		internal override void PrepareDispatch(Request request)
 		{
 		}
@@ -51,7 +59,7 @@ namespace LorriTra
 		/// </summary>
 		internal override void Dispatch(Request request)
 		{
-			if (!IsURLMatching(request.baseURL) || !m_View)
+			if (!IsURLMatching(request.baseURL) || !view)
 			{
 				return;
 			}
@@ -151,20 +159,43 @@ namespace LorriTra
 		}
 
 		/// <summary>
-		/// The match is over: its log goes with it to the post match route. The anti-cheat data
-		/// is dropped once the result is saved.
+		/// The match is over: its log goes with it to the post match route, once a tournament
+		/// match has played its tournament on. The anti-cheat data is dropped once the result is
+		/// saved.
 		/// </summary>
 		private void OnSimulationEnd()
 		{
 			SimulationRunner runner = m_View.simulationRunner;
 			runner.onSimulationEnd.RemoveListener(OnSimulationEnd);
 			m_Match.matchLog = runner.GetMatchLog();
+			Game.currentGameState.appStatistics.playedMatchesCount++;
+			if (m_Tournament && !PersistentData.Instance.GrindingMatchStarted)
+			{
+				PlayTournamentOn(runner.GetRules());
+			}
 
 			GlobalEvents.AddListener<bool>(GlobalEventsIds.GEVENT_SAVE_END, AntiCheatMatchManager.Instance.OnSaveEndingResetAnticheatInfos);
 			Router.DispatchTo(new Request(m_ActionRoute_PostMatch)
 				.SetPost(m_PostKey_Match, m_Match)
 				.SetPost(m_PostKey_Tournament, m_Tournament)
 				.SetPost(m_PostKey_FTUE, m_IsFTUE));
+		}
+
+		/// <summary>
+		/// The other matches of the round are simulated and the next round drawn; a player out of
+		/// the tournament sees it played to its end. Then the player's XP and SC are logged for the
+		/// match, the round reward counting the rounds reached.
+		/// </summary>
+		private void PlayTournamentOn(TennisRules rules)
+		{
+			LorriTra.DataModel.PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+			do
+			{
+				Tournaments.SimulateMatches(Game.currentGameState.playerProfileDB, m_Tournament.turns[m_Tournament.turns.Count - 1], rules, m_Tournament);
+			}
+			while (Tournaments.CreateNextTurn(m_Tournament) && !m_Tournament.GetNextMatchToPlayFor(player.id) && !m_Tournament.isOver);
+			Economics.CalculateAndLogMatchExperience(player, m_Match, m_Tournament);
+			Economics.CalculateAndLogMatchSoftCurrencyReward(Game.currentGameState.ranking.GetRank(player.id), m_Tournament, m_Match);
 		}
 	}
 }

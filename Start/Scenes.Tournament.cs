@@ -1,0 +1,194 @@
+using System.Collections.Generic;
+using System.Reflection;
+using LorriTra.Tennis;
+using LorriTra.UI;
+using UnityEngine;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+namespace LorriTra.Start
+{
+    /// <summary>
+    /// The MainMenu scene's tournament week and season (bracket, resolved tournament, end of week and season, NPC retirements,
+    /// new category), the season calendar, the match (its loading, the Tennis_Stadium scene, the post match, the resumed match)
+    /// and grinding; the calendar's additive scene and the Tennis_Stadium scene get their builders here.
+    /// </summary>
+    internal static partial class Scenes
+    {
+        /// <summary>The additive scene that holds the calendar's main page.</summary>
+        const string k_CalendarScene = "Calendar";
+
+        static partial void AddTournament(MainMenuParts parts)
+        {
+            // The bracket, found by its flow among all objects.
+            GameObject bracketView = Inactive("TournamentBracketView");
+            bracketView.AddComponent<Animator>();
+            bracketView.transform.SetParent(parts.canvas, false);
+            GameObject bracket = Child(bracketView, "Bracket");
+            List<RectTransform> rounds = new List<RectTransform>();
+            for (int i = 0; i < 8; i++)
+            {
+                rounds.Add((RectTransform)Child(bracket, "Round" + (i + 1)).transform);
+            }
+            GameObject match = Child(bracket, "Match");
+            match.SetActive(false);
+            Add<TournamentMatchView>(match, "m_PlayableCharacter", PlayerLine(match, "Player").transform, "m_NonPlayableCharacter", PlayerLine(match, "Opponent").transform);
+            Add<TournamentBracketAppFlowView>(bracketView, "m_TournamentView", Add<TournamentView>(Child(bracketView, "TournamentView")),
+                "m_TournamentBracketGUI", Add<TournamentBracketGUI>(bracket, "m_RoundContainers", rounds.ToArray(), "m_MatchTemplate", match.GetComponent<TournamentMatchView>()));
+            // The particles that the bracket and the end of week show for an event's tournament.
+            GameObject particles = Child(parts.router, "Particles");
+            particles.AddComponent<Camera>();
+            Add<ParticleSystemManager>(particles);
+            TournamentBracketAppFlow bracketFlow = Add<TournamentBracketAppFlow>(Child(parts.router, "TournamentBracket"), "m_MainRoute", "/tournament/bracket");
+            parts.rules.Add(bracketFlow);
+
+            // The resolved tournament leads through the end of week, the calendar's narration, the end of season and the retirements.
+            GameObject resolved = Child(parts.router, "ResolvedTournament");
+            GameObject weeks = Child(Prefab("CalendarNarrationView"), "Weeks");
+            GameObject week = Child(weeks, "Week");
+            week.AddComponent<Animator>();
+            Add<TournamentSimpleView>(week, "m_ParentLogosOfTheWeek", List(week, "Logos", Prefab("Logo")));
+            week.SetActive(false);
+            // Its bracket shows the resolved tournament instead of routing back to it.
+            TournamentBracketAppFlow resolvedBracket = Add<TournamentBracketAppFlow>(Child(resolved, "TournamentBracket"), "m_MainRoute", "/tournament/bracket",
+                "m_RerouteOnResolved", false);
+            parts.rules.Add(Add<ResolvedTournamentAppFlow>(resolved, "m_MainRoute", "/tournament/resolved", "m_TournamentBracketAppFlow", resolvedBracket,
+                "m_EndOfWeekAppFlow", View<EndOfWeekAppFlow, EndOfWeekAppFlowView>(parts, resolved, "/endofweek", Prefab("EndOfWeekView")),
+                "m_EndOfSeasonAppFlow", View<EndOfSeasonAppFlow, EndOfSeasonAppFlowView>(parts, resolved, "/endofseason", Prefab("EndOfSeasonView")),
+                "m_CalendarNarrationAppFlow", View<CalendarAnimationAppFlow, CalendarNarrationView>(parts, resolved, "/calendar/narration", weeks.transform.parent.gameObject,
+                    "m_Weeks", List(weeks, "List", week)),
+                "m_NPCRetirementAppFlow", View<NPCRetirementAppFlow, NPCRetirementAppFlowView>(parts, resolved, "/npcretirement", Prefab("NPCRetirementView"))));
+
+            // The match: its loading, the match itself and the post match, as the Tennis_Stadium scene is loaded.
+            GameObject matchFlows = Child(parts.router, "Match");
+            LoadingFlow loading = Add<LoadingFlow>(Child(matchFlows, "Loading"), "m_MainRoute", "/match/loading");
+            MatchSimulationFlow simulation = Add<MatchSimulationFlow>(Child(matchFlows, "MatchSimulation"), "m_MainRoute", "^(/tournament)?/match/play$", "m_IsMainRouteRegex", true,
+                "m_ActionRoute_PostMatch", "/match/postmatch");
+            PostMatchFlow postMatch = Add<PostMatchFlow>(Child(matchFlows, "PostMatch"), "m_MainRoute", "/match/postmatch", "m_DispatchRouteForNextAction", "/tournament/bracket",
+                "m_DispatchRouteForNextActionDuringFTUE", "/home", "m_DispatchRouteForLevelUp", "/home/levelup");
+            parts.rules.Add(Add<MatchTestFlow>(matchFlows, "m_MainRoute", "/match", "m_MatchLoadingFlow", loading, "m_Subflows", new AppFlow[] { simulation, postMatch }));
+            // The match's view is in the Tennis_Stadium scene, where the flow finds it.
+            Object.Destroy(simulation.transform.Find("m_View").gameObject);
+            Engine.SetField(simulation, "m_View", null);
+            parts.rules.Add(View<AntiCheatInMatchAppFlow, AntiCheatInMatchAppFlowView>(parts, parts.router, "/match/anticheat", Prefab("AntiCheatInMatchView")));
+            Engine.RegisterScene("Tennis_Stadium", BuildStadium);
+            // The built-in configuration's card skin, which the match's hands copy.
+            if (!GameConfiguration.matchTacticCardSkin)
+            {
+                GameObject card = Prefab("TacticCard");
+                card.AddComponent<Animator>();
+                Add<MatchTacticCardGUIView>(card, "m_CardClassViews", new[] { Add<TacticCardClassDescriptionView>(Child(card, "Title")).transform });
+                System.Type skinType = typeof(MatchTacticCardSkinsObject).GetNestedType("Skin", BindingFlags.NonPublic);
+                object skin = System.Activator.CreateInstance(skinType);
+                Engine.SetField(skin, "m_SkinId", "ID_TACTIC_SKIN_DEFAULT");
+                Engine.SetField(skin, "m_SkinPrefab", card);
+                System.Array skins = System.Array.CreateInstance(skinType, 1);
+                skins.SetValue(skin, 0);
+                MatchTacticCardSkinsObject skinsObject = ScriptableObject.CreateInstance<MatchTacticCardSkinsObject>();
+                Engine.SetField(skinsObject, "m_Skins", skins);
+                Engine.SetField(GameConfiguration.instance, "m_MatchTacticCardSkinsObject", skinsObject);
+            }
+
+            // The home's subflows: the new category, the calendar (its main page from its additive scene) and grinding.
+            GameObject calendar = Child(parts.homeFlow.gameObject, "Calendar");
+            parts.homeSubflows.Add(Add<CalendarMainPageAppFlow>(calendar, "m_MainRoute", "/home/calendar", "m_GUIParent", parts.canvas, "m_PrefabSceneName", k_CalendarScene));
+            Engine.RegisterScene(k_CalendarScene, BuildCalendar);
+            parts.homeSubflows.Add(View<CalendarDetailsPageAppFlow, CalendarDetailsPageAppFlowView>(parts, calendar, "/home/calendar/details", Prefab("CalendarDetailsView")));
+            parts.homeSubflows.Add(View<NewTournamentCategoryUnlockedAppFlow, NewTournamentCategoryUnlockedAppFlowView>(parts, parts.homeFlow.gameObject,
+                "/home/newTournamentCategoryUnlocked", Prefab("NewTournamentCategoryUnlockedView")));
+            GameObject opponents = Prefab("GrindingDetailsView");
+            GameObject opponent = Child(opponents, "Opponent");
+            opponent.SetActive(false);
+            Add<PlayerLineView>(opponent);
+            Add<GrindingOpponentView>(opponent);
+            parts.homeSubflows.Add(View<GrindingDetailsAppFlow, GrindingDetailsAppFlowView>(parts, parts.homeFlow.gameObject, "/home/grindingdetails", opponents,
+                "m_GrindingPlayers", List(opponents, "Opponents", opponent)));
+        }
+
+        /// <summary>
+        /// The Tennis_Stadium scene: the match's view with its simulation runner, score, the tactic card hands of both sides (the
+        /// opponent's played by its AI), the mental skills and the speed choice, the post match view and the stadium's ball shooter.
+        /// </summary>
+        static void BuildStadium()
+        {
+            GameObject canvas = Inactive("StadiumCanvas");
+            GameObject view = Child(canvas, "MatchSimulationView");
+            SimulationRunner runner = Add<SimulationRunner>(Child(view, "Runner"));
+            MatchTacticCardsGameplayController cards = Add<MatchTacticCardsGameplayController>(Child(view, "Cards"), "m_SimulationRunner", runner);
+            List<MatchTacticCardsHandsGUI> hands = new List<MatchTacticCardsHandsGUI>();
+            foreach (DataModel.ProfileType side in new[] { DataModel.ProfileType.PLAYABLE, DataModel.ProfileType.NONPLAYABLE })
+            {
+                MatchTacticCardsHandsGUI hand = Add<MatchTacticCardsHandsGUI>(Child(view, side + "Hand"), "m_ProfileType", side, "m_MatchTacticCardsGameplayController", cards,
+                    "m_SimulationRunner", runner);
+                // The hands are dealt as the simulation starts.
+                runner.onSimulationStart.AddListener(() => hand.RetrieveHand());
+                hands.Add(hand);
+            }
+            GameObject speeds = Child(view, "Speeds");
+            List<MatchSpeedChoice> choices = new List<MatchSpeedChoice>();
+            foreach (string speed in new[] { "ID_MATCH_SPEED_NORMAL", "ID_MATCH_SPEED_FAST", "ID_MATCH_SPEED_VERY_FAST" })
+            {
+                GameObject choice = Child(speeds, speed);
+                Toggle toggle = choice.AddComponent<Toggle>();
+                MatchSpeedChoice speedChoice = Add<MatchSpeedChoice>(choice, "m_SpeedId", speed);
+                toggle.onValueChanged.AddListener(speedChoice.OnSpeedChoice);
+                choices.Add(speedChoice);
+            }
+            MatchSimulationFlowView matchView = Add<MatchSimulationFlowView>(view, "m_SimulationRunner", runner, "m_MatchTacticCardsGameplayController", cards,
+                "m_HandsGUI", hands.ToArray(), "m_SpeedChoiceLayout", Add<UILimitedListNoData>(speeds), "m_OpponentDisplay", new PlayerLineView[0],
+                "m_MatchSimulationGUI", Add<MatchSimulationGUI>(Child(view, "Score"), "m_MatchScoreViews", new[] { Add<MatchSetScoreView>(Child(view, "SetScores")) }));
+            Add<MatchSpeedChoiceContainer>(speeds, "m_MatchSpeeds", choices);
+            Add<AIMatchBehaviour>(hands[1].gameObject, "m_MatchSimulationFlowView", matchView, "m_HandsGUI", hands[1]);
+            Add<MatchGameplayMentalSkillsController>(Child(view, "MentalSkills"), "m_SimulationRunner", runner,
+                "m_MatchGameplayFXs", Add<MatchGameplayFXs>(Child(view, "FXs"), "m_SimulationRunner", runner));
+
+            GameObject postMatch = Child(canvas, "PostMatchView");
+            GameObject facts = Child(postMatch, "MatchFacts");
+            facts.AddComponent<Animator>();
+            Add<PostMatchFlowView>(postMatch, "m_MatchFactsPopupView", Add<MatchFactsPopupView>(facts), "m_1stPlayerViews", new[] { PlayerLine(postMatch, "Player1") }, "m_2ndPlayerViews", new[] { PlayerLine(postMatch, "Player2") },
+                "m_PlayerEarningViews", new[] { Add<MatchPlayerEarningView>(Child(postMatch, "Earning")).transform },
+                "m_MatchScoreViews", new[] { Add<MatchSetScoreView>(Child(postMatch, "SetScores")) });
+            Add<TennisBallShooterTrigger>(Child(canvas, "BallShooter"));
+            canvas.SetActive(true);
+        }
+
+        /// <summary>The calendar's additive scene: its main page, tagged for the flow that loads it.</summary>
+        static void BuildCalendar()
+        {
+            GameObject page = Prefab("CalendarMainPageView");
+            page.tag = "CalendarMainPage";
+            page.AddComponent<BackButtonAndroid>();
+            GameObject year = Prefab("Year");
+            Add<CalendarYearView>(year);
+            Add<CalendarMainPageAppFlowView>(page, "m_YearDisplayContener", List(page, "Years", year));
+            page.SetActive(true);
+        }
+
+        /// <summary>A flow that shows a copy of its prefab view under the canvas, with the view's fields given as name, value pairs.</summary>
+        static TFlow View<TFlow, TView>(MainMenuParts parts, GameObject parent, string route, GameObject view, params object[] fields)
+            where TFlow : AppFlow where TView : Component
+        {
+            view.AddComponent<Animator>();
+            return Add<TFlow>(Child(parent, typeof(TFlow).Name), "m_MainRoute", route, "m_PrefabView", Add<TView>(view, fields), "m_GUIParent", parts.canvas);
+        }
+
+        /// <summary>An inactive object, the prefab or template that a view or list copies.</summary>
+        static GameObject Prefab(string name)
+        {
+            return Inactive(name);
+        }
+
+        /// <summary>A list whose items are copies of the template, kept inactive.</summary>
+        static UILimitedListNoData List(GameObject parent, string name, GameObject template)
+        {
+            GameObject list = Child(parent, name);
+            template.SetActive(false);
+            return Add<UILimitedListNoData>(list, "m_Content", list.transform, "m_ItemTemplate", template.transform);
+        }
+
+        static PlayerLineView PlayerLine(GameObject parent, string name)
+        {
+            return Add<PlayerLineView>(Child(parent, name));
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System.IO;
+using LorriTra.DataModel;
+using UnityEngine;
+using Xunit;
+
+namespace LorriTra.Tests
+{
+    /// <summary>The tournament week and season, the calendar, a match and grinding, typed on the start's console.</summary>
+    [Collection("Engine")]
+    public class TournamentJobsTests
+    {
+        [Fact]
+        public void A_tournament_match_ends_with_a_score_and_credits_its_XP_and_SC_and_spends_energy()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            int softCurrency = player.currency.softCurrency;
+            int experience = player.currency.experience;
+
+            TournamentMatch match = PlayMatch(player);
+
+            PlayerProfile.PlayerEarning earning = match.matchLog.GetEarning(player.id);
+            Assert.True(match.matchLog.hasAWinner);
+            Assert.True(match.matchLog.setLogs.TrueForAll(set => set.hasAWinner));
+            Assert.True(earning.collected && earning.GetSoftCurrency() > 0 && earning.GetExperience() > 0);
+            Assert.Equal(softCurrency + earning.GetSoftCurrency(), player.currency.softCurrency);
+            Assert.Equal(experience + earning.GetExperience(), player.currency.experience);
+            Assert.True(player.gameplay.energy < 100);
+            // The other matches of the round were played and the next round drawn.
+            Tournament tournament = Tournaments.GetActiveTournament();
+            Assert.True(tournament.turns[0].matches.TrueForAll(m => m.matchLog && m.matchLog.hasAWinner));
+            Assert.True(tournament.turns.Count > 1);
+        }
+
+        [Fact]
+        public void A_tournament_played_to_its_end_and_the_week_after_it_move_the_rank_the_points_and_the_week()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            int rank = player.gameplay.rank;
+            Tournament tournament = Tournaments.GetActiveTournament();
+
+            while (!tournament.isOver)
+            {
+                PlayMatch(player);
+                BootTests.Enter("$#next");
+            }
+            BootTests.Enter("$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
+
+            Assert.Equal(2, Game.currentGameState.currentWeek);
+            Assert.True(player.gameplay.score > 0);
+            Assert.True(player.gameplay.rank < rank);
+            Assert.Null(Tournaments.GetActiveTournament());
+            Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
+        }
+
+        /// <summary>A new career that enters the first tournament of the week from the world map; returns the player.</summary>
+        static PlayerProfile EnterTournament(string folder)
+        {
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "/home/tournament/show/STRANDVIK_CLUB", "press WorldMapStartTournamentPopupView.StartTournament");
+            return Game.currentGameState.playerProfileDB.player;
+        }
+
+        /// <summary>Plays the player's next match from the bracket, up to its post match; returns the match.</summary>
+        static TournamentMatch PlayMatch(PlayerProfile player)
+        {
+            TournamentMatch match = Tournaments.GetActiveTournament().GetNextMatchToPlayFor(player.id);
+            BootTests.Enter("$#startmatch");
+            Engine.Run(300, 0.5f);
+            return match;
+        }
+    }
+}
