@@ -47,9 +47,43 @@ namespace LorriTra.Tests
 
             Assert.Equal(2, Game.currentGameState.currentWeek);
             Assert.True(player.gameplay.score > 0);
-            Assert.True(player.gameplay.rank < rank);
+            // The week's ranking placed the player by its points: up, or last still with one point.
+            Assert.True(player.gameplay.rank <= rank);
+            Assert.Equal(Game.currentGameState.ranking.GetRank(player.id).rank, player.gameplay.rank);
             Assert.Null(Tournaments.GetActiveTournament());
             Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
+        }
+
+        [Fact]
+        public void A_grinding_match_credits_its_partner_s_rewards_and_one_without_the_energy_is_refused()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "/home/grindingdetails");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            float lowEnergy = GameConfiguration.energyThresholds[(int)Tennis.Energy_Threshold_Alert.LowEnergy].energyPercentage;
+
+            while (player.gameplay.energy >= lowEnergy)
+            {
+                int softCurrency = player.currency.softCurrency;
+                int experience = player.currency.experience;
+                float energy = player.gameplay.energy;
+                BootTests.Enter("press GrindingOpponentView.Play");
+                PersistentData.GrindingOpponent partner = PersistentData.Instance.GetCurrentGrindingOpponent();
+                Engine.Run(300, 0.5f);
+
+                Assert.Contains(player.currency.softCurrency - softCurrency, new[] { partner.RewardVictorySC, partner.RewardDefeatSC });
+                Assert.Equal(experience + partner.RewardXP, player.currency.experience);
+                Assert.True(player.gameplay.energy < energy);
+                BootTests.Enter("$#next");
+                Assert.Equal("/home/grindingdetails", Router.history[Router.history.Count - 1].url);
+            }
+            int refusedSoftCurrency = player.currency.softCurrency;
+            BootTests.Enter("press GrindingOpponentView.Play");
+            Engine.Run(300, 0.5f);
+
+            Assert.False(PersistentData.Instance.GrindingMatchStarted);
+            Assert.Equal(refusedSoftCurrency, player.currency.softCurrency);
+            Assert.Equal("/home/grindingdetails", Router.history[Router.history.Count - 1].url);
         }
 
         /// <summary>A new career that enters the first tournament of the week from the world map; returns the player.</summary>
