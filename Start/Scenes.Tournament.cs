@@ -45,10 +45,7 @@ namespace LorriTra.Start
             // The resolved tournament leads through the end of week, the calendar's narration, the end of season and the retirements.
             GameObject resolved = Child(parts.router, "ResolvedTournament");
             GameObject weeks = Child(Prefab("CalendarNarrationView"), "Weeks");
-            GameObject week = Child(weeks, "Week");
-            week.AddComponent<Animator>();
-            Add<TournamentSimpleView>(week, "m_ParentLogosOfTheWeek", List(week, "Logos", Prefab("Logo")));
-            week.SetActive(false);
+            GameObject week = Week(weeks);
             // Its bracket shows the resolved tournament instead of routing back to it.
             TournamentBracketAppFlow resolvedBracket = Add<TournamentBracketAppFlow>(Child(resolved, "TournamentBracket"), "m_MainRoute", "/tournament/bracket",
                 "m_RerouteOnResolved", false);
@@ -68,8 +65,7 @@ namespace LorriTra.Start
                 "m_DispatchRouteForNextActionDuringFTUE", "/home", "m_DispatchRouteForLevelUp", "/home/levelup");
             parts.rules.Add(Add<MatchTestFlow>(matchFlows, "m_MainRoute", "/match", "m_MatchLoadingFlow", loading, "m_Subflows", new AppFlow[] { simulation, postMatch }));
             // The match's view is in the Tennis_Stadium scene, where the flow finds it.
-            Object.Destroy(simulation.transform.Find("m_View").gameObject);
-            Engine.SetField(simulation, "m_View", null);
+            Unset(simulation, "m_View");
             parts.rules.Add(View<AntiCheatInMatchAppFlow, AntiCheatInMatchAppFlowView>(parts, parts.router, "/match/anticheat", Prefab("AntiCheatInMatchView")));
             Engine.RegisterScene("Tennis_Stadium", BuildStadium);
             // The built-in configuration's card skin, which the match's hands copy.
@@ -89,9 +85,13 @@ namespace LorriTra.Start
                 Engine.SetField(GameConfiguration.instance, "m_MatchTacticCardSkinsObject", skinsObject);
             }
 
+            // The black filter that the calendar shows while its scene loads.
+            Add<BlackScreenManager>(Child(parts.router, "BlackScreen"));
+
             // The home's subflows: the new category, the calendar (its main page from its additive scene) and grinding.
             GameObject calendar = Child(parts.homeFlow.gameObject, "Calendar");
-            parts.homeSubflows.Add(Add<CalendarMainPageAppFlow>(calendar, "m_MainRoute", "/home/calendar", "m_GUIParent", parts.canvas, "m_PrefabSceneName", k_CalendarScene));
+            parts.homeSubflows.Add(Unset(Add<CalendarMainPageAppFlow>(calendar, "m_MainRoute", "/home/calendar", "m_GUIParent", parts.canvas, "m_PrefabSceneName", k_CalendarScene),
+                "m_PrefabView"));
             Engine.RegisterScene(k_CalendarScene, BuildCalendar);
             parts.homeSubflows.Add(View<CalendarDetailsPageAppFlow, CalendarDetailsPageAppFlowView>(parts, calendar, "/home/calendar/details", Prefab("CalendarDetailsView")));
             parts.homeSubflows.Add(View<NewTournamentCategoryUnlockedAppFlow, NewTournamentCategoryUnlockedAppFlowView>(parts, parts.homeFlow.gameObject,
@@ -152,16 +152,37 @@ namespace LorriTra.Start
             canvas.SetActive(true);
         }
 
-        /// <summary>The calendar's additive scene: its main page, tagged for the flow that loads it.</summary>
+        /// <summary>
+        /// The calendar's additive scene: its main page, tagged for the flow that loads it, with one view a season whose
+        /// weeks list (five high) shows each week's tournaments and the player's results.
+        /// </summary>
         static void BuildCalendar()
         {
             GameObject page = Prefab("CalendarMainPageView");
             page.tag = "CalendarMainPage";
             page.AddComponent<BackButtonAndroid>();
-            GameObject year = Prefab("Year");
-            Add<CalendarYearView>(year);
+            page.AddComponent<Animator>();
+            page.AddComponent<Canvas>();
+            GameObject year = Child(page, "Year");
+            year.AddComponent<Animator>();
+            GameObject weeks = Child(year, "Weeks");
+            ((RectTransform)weeks.transform).sizeDelta = new Vector2(640f, 665f);
+            UIPoolingList weekList = Add<UIPoolingList>(weeks, "m_ItemTemplate", Week(weeks), "m_Content", weeks.transform, "m_ShouldInitializeOnEnable", false);
+            Add<CalendarYearView>(year, "m_TournamentDisplayContener", Add<TournamentCalendarItemDataProvider>(weeks), "m_TournamentPoolingList", weekList);
             Add<CalendarMainPageAppFlowView>(page, "m_YearDisplayContener", List(page, "Years", year));
             page.SetActive(true);
+        }
+
+        /// <summary>A calendar week's template, with the list of its tournaments' logos.</summary>
+        static GameObject Week(GameObject parent)
+        {
+            GameObject week = Child(parent, "Week");
+            week.SetActive(false);
+            week.AddComponent<Animator>();
+            GameObject stars = Child(week, "Stars");
+            stars.AddComponent<Image>();
+            Add<TournamentSimpleView>(week, "m_ParentLogosOfTheWeek", List(week, "Logos", Prefab("Logo")), "m_ParentStars", Add<CalendarStar>(stars));
+            return week;
         }
 
         /// <summary>A flow that shows a copy of its prefab view under the canvas, with the view's fields given as name, value pairs.</summary>
@@ -170,6 +191,14 @@ namespace LorriTra.Start
         {
             view.AddComponent<Animator>();
             return Add<TFlow>(Child(parent, typeof(TFlow).Name), "m_MainRoute", route, "m_PrefabView", Add<TView>(view, fields), "m_GUIParent", parts.canvas);
+        }
+
+        /// <summary>Leaves a reference unset, as the scene data does for a view that another scene holds: its blank placeholder goes.</summary>
+        static T Unset<T>(T component, string field) where T : Component
+        {
+            Object.Destroy(component.transform.Find(field).gameObject);
+            Engine.SetField(component, field, null);
+            return component;
         }
 
         /// <summary>An inactive object, the prefab or template that a view or list copies.</summary>

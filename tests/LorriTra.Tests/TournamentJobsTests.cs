@@ -36,14 +36,8 @@ namespace LorriTra.Tests
         {
             PlayerProfile player = EnterTournament(BootTests.NewFolder());
             int rank = player.gameplay.rank;
-            Tournament tournament = Tournaments.GetActiveTournament();
 
-            while (!tournament.isOver)
-            {
-                PlayMatch(player);
-                BootTests.Enter("$#next");
-            }
-            BootTests.Enter("$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
+            PlayWeek(player);
 
             Assert.Equal(2, Game.currentGameState.currentWeek);
             Assert.True(player.gameplay.score > 0);
@@ -52,6 +46,23 @@ namespace LorriTra.Tests
             Assert.Equal(Game.currentGameState.ranking.GetRank(player.id).rank, player.gameplay.rank);
             Assert.Null(Tournaments.GetActiveTournament());
             Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
+        }
+
+        [Fact]
+        public void The_calendar_shows_the_season_s_weeks_and_the_result_of_the_week_played()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            PlayWeek(player);
+
+            BootTests.Enter("/home/calendar");
+            Engine.Run(10, 1f / 30f);
+            string screen = BootTests.Enter("screen");
+
+            TournamentCalendarSave played = Game.currentGameState.calendarTournaments.Find(save => save.seasonNumber == 1 && save.tournamentDefinitionId == "STRANDVIK_CLUB");
+            Assert.NotNull(played);
+            Assert.Contains("Years/Item: 1/Weeks/item_0/m_TournamentName: Strandvik Club Open", screen);
+            Assert.Contains("Years/Item: 1/Weeks/item_0/m_PointsEarned: +" + player.gameplay.score + " pt", screen);
+            Assert.Contains("Years/Item: 1/Weeks/item_1/m_Week: Week 2", screen);
         }
 
         [Fact]
@@ -92,6 +103,17 @@ namespace LorriTra.Tests
             BootTests.Boot(folder, TextWriter.Null);
             BootTests.Enter("/createprofile#submit", "/home/tournament/show/STRANDVIK_CLUB", "press WorldMapStartTournamentPopupView.StartTournament");
             return Game.currentGameState.playerProfileDB.player;
+        }
+
+        /// <summary>Plays the player's tournament to its end, then the week's end and its narration, back to the home.</summary>
+        static void PlayWeek(PlayerProfile player)
+        {
+            while (!Tournaments.GetActiveTournament().isOver)
+            {
+                PlayMatch(player);
+                BootTests.Enter("$#next");
+            }
+            BootTests.Enter("$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
         }
 
         /// <summary>Plays the player's next match from the bracket, up to its post match; returns the match.</summary>
