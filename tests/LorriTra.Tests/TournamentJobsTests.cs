@@ -32,6 +32,41 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void A_match_cut_off_by_the_session_s_end_resumes_on_the_next_boot_where_it_was()
+        {
+            string folder = BootTests.NewFolder();
+            EnterTournament(folder);
+            BootTests.Enter("$#startmatch");
+            // The session ends once the first set is over.
+            Tennis.SimulationRunner runner = Object.FindObjectOfType<Tennis.SimulationRunner>();
+            for (int frame = 0; frame < 300 && !(runner.GetMatchLog() != null && runner.GetMatchLog().setLogs.Count > 0 && runner.GetMatchLog().setLogs[0].hasAWinner); frame++)
+            {
+                Engine.Step(0.5f);
+            }
+            MatchLog cut = runner.GetMatchLog();
+
+            StringWriter routes = new StringWriter();
+            BootTests.Boot(folder, routes);
+            BootTests.Enter("press AntiCheatInMatchAppFlowView.OnOkButtonClicked");
+            Engine.Run(300, 0.5f);
+
+            Assert.Contains("route: /match/anticheat", routes.ToString());
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            MatchLog resumed = Tournaments.GetActiveTournament().turns[0].matches.Find(m => m.participants.Exists(p => p.profileId == player.id)).matchLog;
+            Assert.True(resumed.hasAWinner);
+            for (int i = 0; i < cut.setLogs.Count; i++)
+            {
+                SetLog set = cut.setLogs[i];
+                if (set.hasAWinner)
+                {
+                    Assert.Equal(set.teamSetScores[0] + "-" + set.teamSetScores[1], resumed.setLogs[i].teamSetScores[0] + "-" + resumed.setLogs[i].teamSetScores[1]);
+                }
+                Assert.True(resumed.setLogs[i].teamSetScores[0] + resumed.setLogs[i].teamSetScores[1] >= set.teamSetScores[0] + set.teamSetScores[1]);
+            }
+            Assert.False(PlayerPrefs.HasKey("ANTICHEAT_MATCH_LOG"));
+        }
+
+        [Fact]
         public void A_tournament_played_to_its_end_and_the_week_after_it_move_the_rank_the_points_and_the_week()
         {
             PlayerProfile player = EnterTournament(BootTests.NewFolder());
