@@ -32,7 +32,10 @@ namespace LorriTra.Start
             }
             GameObject match = Child(bracket, "Match");
             match.SetActive(false);
-            Add<TournamentMatchView>(match, "m_PlayableCharacter", PlayerLine(match, "Player").transform, "m_NonPlayableCharacter", PlayerLine(match, "Opponent").transform);
+            // An opponent shown in the draw gets the AI deck of its rank and play style.
+            PlayerLineView opponent = PlayerLine(match, "Opponent");
+            Add<NPCDeckBuilder>(opponent.gameObject);
+            Add<TournamentMatchView>(match, "m_PlayableCharacter", PlayerLine(match, "Player").transform, "m_NonPlayableCharacter", opponent.transform);
             Add<TournamentBracketAppFlowView>(bracketView, "m_TournamentView", Add<TournamentView>(Child(bracketView, "TournamentView")),
                 "m_TournamentBracketGUI", Add<TournamentBracketGUI>(bracket, "m_RoundContainers", rounds.ToArray(), "m_MatchTemplate", match.GetComponent<TournamentMatchView>()));
             // The particles that the bracket and the end of week show for an event's tournament.
@@ -97,12 +100,12 @@ namespace LorriTra.Start
             parts.homeSubflows.Add(View<NewTournamentCategoryUnlockedAppFlow, NewTournamentCategoryUnlockedAppFlowView>(parts, parts.homeFlow.gameObject,
                 "/home/newTournamentCategoryUnlocked", Prefab("NewTournamentCategoryUnlockedView")));
             GameObject opponents = Prefab("GrindingDetailsView");
-            GameObject opponent = Child(opponents, "Opponent");
-            opponent.SetActive(false);
-            Add<PlayerLineView>(opponent);
-            Add<GrindingOpponentView>(opponent);
+            GameObject partner = Child(opponents, "Opponent");
+            partner.SetActive(false);
+            Add<PlayerLineView>(partner);
+            Add<GrindingOpponentView>(partner);
             parts.homeSubflows.Add(View<GrindingDetailsAppFlow, GrindingDetailsAppFlowView>(parts, parts.homeFlow.gameObject, "/home/grindingdetails", opponents,
-                "m_GrindingPlayers", List(opponents, "Opponents", opponent)));
+                "m_GrindingPlayers", List(opponents, "Opponents", partner)));
         }
 
         /// <summary>
@@ -116,10 +119,12 @@ namespace LorriTra.Start
             SimulationRunner runner = Add<SimulationRunner>(Child(view, "Runner"));
             MatchTacticCardsGameplayController cards = Add<MatchTacticCardsGameplayController>(Child(view, "Cards"), "m_SimulationRunner", runner);
             List<MatchTacticCardsHandsGUI> hands = new List<MatchTacticCardsHandsGUI>();
-            foreach (DataModel.ProfileType side in new[] { DataModel.ProfileType.PLAYABLE, DataModel.ProfileType.NONPLAYABLE })
+            // The opponent's hand is dealt first, the player's last.
+            foreach (DataModel.ProfileType side in new[] { DataModel.ProfileType.NONPLAYABLE, DataModel.ProfileType.PLAYABLE })
             {
-                MatchTacticCardsHandsGUI hand = Add<MatchTacticCardsHandsGUI>(Child(view, side + "Hand"), "m_ProfileType", side, "m_MatchTacticCardsGameplayController", cards,
-                    "m_SimulationRunner", runner);
+                // The hands copy the configuration's card skin.
+                MatchTacticCardsHandsGUI hand = Unset(Add<MatchTacticCardsHandsGUI>(Child(view, side + "Hand"), "m_ProfileType", side, "m_MatchTacticCardsGameplayController", cards,
+                    "m_SimulationRunner", runner), "m_CardTemplateOverride");
                 // The hands are dealt as the simulation starts.
                 runner.onSimulationStart.AddListener(() => hand.RetrieveHand());
                 hands.Add(hand);
@@ -138,7 +143,7 @@ namespace LorriTra.Start
                 "m_HandsGUI", hands.ToArray(), "m_SpeedChoiceLayout", Add<UILimitedListNoData>(speeds), "m_OpponentDisplay", new PlayerLineView[0],
                 "m_MatchSimulationGUI", Add<MatchSimulationGUI>(Child(view, "Score"), "m_MatchScoreViews", new[] { Add<MatchSetScoreView>(Child(view, "SetScores")) }));
             Add<MatchSpeedChoiceContainer>(speeds, "m_MatchSpeeds", choices);
-            Add<AIMatchBehaviour>(hands[1].gameObject, "m_MatchSimulationFlowView", matchView, "m_HandsGUI", hands[1]);
+            Add<AIMatchBehaviour>(hands[0].gameObject, "m_MatchSimulationFlowView", matchView, "m_HandsGUI", hands[0]);
             Add<MatchGameplayMentalSkillsController>(Child(view, "MentalSkills"), "m_SimulationRunner", runner,
                 "m_MatchGameplayFXs", Add<MatchGameplayFXs>(Child(view, "FXs"), "m_SimulationRunner", runner));
 

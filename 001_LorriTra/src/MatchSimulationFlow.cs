@@ -27,6 +27,10 @@ namespace LorriTra
 		[SerializeField]
 		private string m_PostKey_Anticheat = "Anticheat";
 
+		[Header("Tactics")]
+		[SerializeField]
+		private float m_InitialTacticsCooldown = 3f;
+
 		[Header("Actions")]
 		[SerializeField]
 		private string m_ActionRoute_PostMatch = string.Empty;
@@ -120,6 +124,12 @@ namespace LorriTra
 			yield return null;
 
 			runner.StartSimulation();
+			// Both hands, dealt as the simulation starts, begin with a cooldown: the AI plays
+			// its first card once its hand's is over.
+			foreach (MatchTacticCardsHandsGUI hand in m_View.handsGUI)
+			{
+				hand.SetInitialCooldown(Time.time + m_InitialTacticsCooldown);
+			}
 			if (m_AnticheatInfos != null)
 			{
 				LorriTra.DataModel.PlayerProfile player = runner.GetFirstProfileOf(Game.currentGameState.playerProfileDB.player.id.type);

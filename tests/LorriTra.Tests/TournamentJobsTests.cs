@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using LorriTra.DataModel;
 using UnityEngine;
 using Xunit;
@@ -15,8 +16,14 @@ namespace LorriTra.Tests
             PlayerProfile player = EnterTournament(BootTests.NewFolder());
             int softCurrency = player.currency.softCurrency;
             int experience = player.currency.experience;
+            int tactics = player.inventory.tacticInstances.Sum(tactic => tactic.count);
 
-            TournamentMatch match = PlayMatch(player);
+            // The player plays a card of its hand as the match begins.
+            TournamentMatch match = Tournaments.GetActiveTournament().GetNextMatchToPlayFor(player.id);
+            BootTests.Enter("$#startmatch");
+            Engine.Run(10, 1f / 30f);
+            BootTests.Enter("press MatchTacticCardGUIView.TriggerTacticCard false");
+            Engine.Run(300, 0.5f);
 
             PlayerProfile.PlayerEarning earning = match.matchLog.GetEarning(player.id);
             Assert.True(match.matchLog.hasAWinner);
@@ -25,6 +32,7 @@ namespace LorriTra.Tests
             Assert.Equal(softCurrency + earning.GetSoftCurrency(), player.currency.softCurrency);
             Assert.Equal(experience + earning.GetExperience(), player.currency.experience);
             Assert.True(player.gameplay.energy < 100);
+            Assert.Equal(tactics - 1, player.inventory.tacticInstances.Sum(tactic => tactic.count));
             // The other matches of the round were played and the next round drawn.
             Tournament tournament = Tournaments.GetActiveTournament();
             Assert.True(tournament.turns[0].matches.TrueForAll(m => m.matchLog && m.matchLog.hasAWinner));
