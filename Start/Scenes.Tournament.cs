@@ -49,12 +49,14 @@ namespace LorriTra.Start
             GameObject resolved = Child(parts.router, "ResolvedTournament");
             GameObject weeks = Child(Prefab("CalendarNarrationView"), "Weeks");
             GameObject week = Week(weeks);
+            GameObject endOfSeason = Prefab("EndOfSeasonView");
             // Its bracket shows the resolved tournament instead of routing back to it.
             TournamentBracketAppFlow resolvedBracket = Add<TournamentBracketAppFlow>(Child(resolved, "TournamentBracket"), "m_MainRoute", "/tournament/bracket",
                 "m_RerouteOnResolved", false);
             parts.rules.Add(Add<ResolvedTournamentAppFlow>(resolved, "m_MainRoute", "/tournament/resolved", "m_TournamentBracketAppFlow", resolvedBracket,
                 "m_EndOfWeekAppFlow", View<EndOfWeekAppFlow, EndOfWeekAppFlowView>(parts, resolved, "/endofweek", Prefab("EndOfWeekView")),
-                "m_EndOfSeasonAppFlow", View<EndOfSeasonAppFlow, EndOfSeasonAppFlowView>(parts, resolved, "/endofseason", Prefab("EndOfSeasonView")),
+                "m_EndOfSeasonAppFlow", View<EndOfSeasonAppFlow, EndOfSeasonAppFlowView>(parts, resolved, "/endofseason", endOfSeason,
+                    "m_EndOfSeasonView", Add<EndOfSeasonView>(Child(endOfSeason, "Season"), "m_I18NYearFormat", "ID_CALENDAR_MAIN_YEAR")),
                 "m_CalendarNarrationAppFlow", View<CalendarAnimationAppFlow, CalendarNarrationView>(parts, resolved, "/calendar/narration", weeks.transform.parent.gameObject,
                     "m_Weeks", List(weeks, "List", week)),
                 "m_NPCRetirementAppFlow", View<NPCRetirementAppFlow, NPCRetirementAppFlowView>(parts, resolved, "/npcretirement", Prefab("NPCRetirementView"))));
@@ -97,8 +99,12 @@ namespace LorriTra.Start
                 "m_PrefabView"));
             Engine.RegisterScene(k_CalendarScene, BuildCalendar);
             parts.homeSubflows.Add(View<CalendarDetailsPageAppFlow, CalendarDetailsPageAppFlowView>(parts, calendar, "/home/calendar/details", Prefab("CalendarDetailsView")));
+            GameObject unlocked = Prefab("NewTournamentCategoryUnlockedView");
+            GameObject category = Prefab("Category");
+            Add<TournamentCategoryView>(category);
+            Add<TournamentUnlockedTrigger>(category);
             parts.homeSubflows.Add(View<NewTournamentCategoryUnlockedAppFlow, NewTournamentCategoryUnlockedAppFlowView>(parts, parts.homeFlow.gameObject,
-                "/home/newTournamentCategoryUnlocked", Prefab("NewTournamentCategoryUnlockedView")));
+                "/home/newTournamentCategoryUnlocked", unlocked, "m_TournamentCategoriesList", List(unlocked, "Categories", category)));
             GameObject opponents = Prefab("GrindingDetailsView");
             GameObject partner = Child(opponents, "Opponent");
             partner.SetActive(false);
