@@ -140,6 +140,30 @@ namespace LorriTra.Tests
             Assert.Equal("/home/grindingdetails", Router.history[Router.history.Count - 1].url);
         }
 
+        [Fact]
+        public void Simulated_matches_keep_the_rules_sets_of_six_games_by_two_or_a_tie_break_and_two_sets_to_win()
+        {
+            EnterTournament(BootTests.NewFolder());
+            Tournament tournament = Tournaments.GetActiveTournament();
+
+            Tournaments.SimulateMatches(Game.currentGameState.playerProfileDB, tournament.turns[0], PersistentData.Instance.GetTennisRules(tournament.definition.setsGagnants), tournament, false);
+
+            foreach (TournamentMatch match in tournament.turns[0].matches)
+            {
+                int[] setsWon = new int[2];
+                foreach (SetLog set in match.matchLog.setLogs)
+                {
+                    int winner = set.teamSetScores[0] > set.teamSetScores[1] ? 0 : 1;
+                    int won = set.teamSetScores[winner];
+                    int lost = set.teamSetScores[1 - winner];
+                    Assert.True((won == 6 && lost <= 4) || (won == 7 && (lost == 5 || lost == 6)), won + "-" + lost);
+                    setsWon[winner]++;
+                }
+                Assert.Equal(2, setsWon[match.matchLog.winningTeamIndex]);
+                Assert.True(setsWon[1 - match.matchLog.winningTeamIndex] < 2);
+            }
+        }
+
         /// <summary>A new career that enters the first tournament of the week from the world map; returns the player.</summary>
         static PlayerProfile EnterTournament(string folder)
         {
