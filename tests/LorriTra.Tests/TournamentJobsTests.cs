@@ -1,0 +1,195 @@
+using System.IO;
+using System.Linq;
+using LorriTra.DataModel;
+using UnityEngine;
+using Xunit;
+
+namespace LorriTra.Tests
+{
+    /// <summary>The tournament week and season, the calendar, a match and grinding, typed on the start's console.</summary>
+    [Collection("Engine")]
+    public class TournamentJobsTests
+    {
+        [Fact]
+        public void A_tournament_match_ends_with_a_score_and_credits_its_XP_and_SC_and_spends_energy()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            int softCurrency = player.currency.softCurrency;
+            int experience = player.currency.experience;
+            int tactics = player.inventory.tacticInstances.Sum(tactic => tactic.count);
+
+            // The player plays a card of its hand as the match begins.
+            TournamentMatch match = Tournaments.GetActiveTournament().GetNextMatchToPlayFor(player.id);
+            BootTests.Enter("$#startmatch");
+            Engine.Run(10, 1f / 30f);
+            BootTests.Enter("press MatchTacticCardGUIView.TriggerTacticCard false");
+            Engine.Run(300, 0.5f);
+
+            PlayerProfile.PlayerEarning earning = match.matchLog.GetEarning(player.id);
+            Assert.True(match.matchLog.hasAWinner);
+            Assert.True(match.matchLog.setLogs.TrueForAll(set => set.hasAWinner));
+            Assert.True(earning.collected && earning.GetSoftCurrency() > 0 && earning.GetExperience() > 0);
+            Assert.Equal(softCurrency + earning.GetSoftCurrency(), player.currency.softCurrency);
+            Assert.Equal(experience + earning.GetExperience(), player.currency.experience);
+            Assert.True(player.gameplay.energy < 100);
+            Assert.Equal(tactics - 1, player.inventory.tacticInstances.Sum(tactic => tactic.count));
+            // The other matches of the round were played and the next round drawn.
+            Tournament tournament = Tournaments.GetActiveTournament();
+            Assert.True(tournament.turns[0].matches.TrueForAll(m => m.matchLog && m.matchLog.hasAWinner));
+            Assert.True(tournament.turns.Count > 1);
+        }
+
+        [Fact]
+        public void A_match_cut_off_by_the_session_s_end_resumes_on_the_next_boot_where_it_was()
+        {
+            string folder = BootTests.NewFolder();
+            EnterTournament(folder);
+            BootTests.Enter("$#startmatch");
+            // The session ends once the first set is over.
+            Tennis.SimulationRunner runner = Object.FindObjectOfType<Tennis.SimulationRunner>();
+            for (int frame = 0; frame < 300 && !(runner.GetMatchLog() != null && runner.GetMatchLog().setLogs.Count > 0 && runner.GetMatchLog().setLogs[0].hasAWinner); frame++)
+            {
+                Engine.Step(0.5f);
+            }
+            MatchLog cut = runner.GetMatchLog();
+
+            StringWriter routes = new StringWriter();
+            BootTests.Boot(folder, routes);
+            BootTests.Enter("press AntiCheatInMatchAppFlowView.OnOkButtonClicked");
+            Engine.Run(300, 0.5f);
+
+            Assert.Contains("route: /match/anticheat", routes.ToString());
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            MatchLog resumed = Tournaments.GetActiveTournament().turns[0].matches.Find(m => m.participants.Exists(p => p.profileId == player.id)).matchLog;
+            Assert.True(resumed.hasAWinner);
+            for (int i = 0; i < cut.setLogs.Count; i++)
+            {
+                SetLog set = cut.setLogs[i];
+                if (set.hasAWinner)
+                {
+                    Assert.Equal(set.teamSetScores[0] + "-" + set.teamSetScores[1], resumed.setLogs[i].teamSetScores[0] + "-" + resumed.setLogs[i].teamSetScores[1]);
+                }
+                Assert.True(resumed.setLogs[i].teamSetScores[0] + resumed.setLogs[i].teamSetScores[1] >= set.teamSetScores[0] + set.teamSetScores[1]);
+            }
+            Assert.False(PlayerPrefs.HasKey("ANTICHEAT_MATCH_LOG"));
+        }
+
+        [Fact]
+        public void A_tournament_played_to_its_end_and_the_week_after_it_move_the_rank_the_points_and_the_week()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            int rank = player.gameplay.rank;
+
+            PlayWeek(player);
+
+            Assert.Equal(2, Game.currentGameState.currentWeek);
+            Assert.True(player.gameplay.score > 0);
+            // The week's ranking placed the player by its points: up, or last still with one point.
+            Assert.True(player.gameplay.rank <= rank);
+            Assert.Equal(Game.currentGameState.ranking.GetRank(player.id).rank, player.gameplay.rank);
+            Assert.Null(Tournaments.GetActiveTournament());
+            Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
+        }
+
+        [Fact]
+        public void The_calendar_shows_the_season_s_weeks_and_the_result_of_the_week_played()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            PlayWeek(player);
+
+            BootTests.Enter("/home/calendar");
+            Engine.Run(10, 1f / 30f);
+            string screen = BootTests.Enter("screen");
+
+            TournamentCalendarSave played = Game.currentGameState.calendarTournaments.Find(save => save.seasonNumber == 1 && save.tournamentDefinitionId == "STRANDVIK_CLUB");
+            Assert.NotNull(played);
+            Assert.Contains("Years/Item: 1/Weeks/item_0/m_TournamentName: Strandvik Club Open", screen);
+            Assert.Contains("Years/Item: 1/Weeks/item_0/m_PointsEarned: +" + player.gameplay.score + " pt", screen);
+            Assert.Contains("Years/Item: 1/Weeks/item_1/m_Week: Week 2", screen);
+        }
+
+        [Fact]
+        public void A_grinding_match_credits_its_partner_s_rewards_and_one_without_the_energy_is_refused()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "/home/grindingdetails");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            float lowEnergy = GameConfiguration.energyThresholds[(int)Tennis.Energy_Threshold_Alert.LowEnergy].energyPercentage;
+
+            while (player.gameplay.energy >= lowEnergy)
+            {
+                int softCurrency = player.currency.softCurrency;
+                int experience = player.currency.experience;
+                float energy = player.gameplay.energy;
+                BootTests.Enter("press GrindingOpponentView.Play");
+                PersistentData.GrindingOpponent partner = PersistentData.Instance.GetCurrentGrindingOpponent();
+                Engine.Run(300, 0.5f);
+
+                Assert.Contains(player.currency.softCurrency - softCurrency, new[] { partner.RewardVictorySC, partner.RewardDefeatSC });
+                Assert.Equal(experience + partner.RewardXP, player.currency.experience);
+                Assert.True(player.gameplay.energy < energy);
+                BootTests.Enter("$#next");
+                Assert.Equal("/home/grindingdetails", Router.history[Router.history.Count - 1].url);
+            }
+            int refusedSoftCurrency = player.currency.softCurrency;
+            BootTests.Enter("press GrindingOpponentView.Play");
+            Engine.Run(300, 0.5f);
+
+            Assert.False(PersistentData.Instance.GrindingMatchStarted);
+            Assert.Equal(refusedSoftCurrency, player.currency.softCurrency);
+            Assert.Equal("/home/grindingdetails", Router.history[Router.history.Count - 1].url);
+        }
+
+        [Fact]
+        public void Simulated_matches_keep_the_rules_sets_of_six_games_by_two_or_a_tie_break_and_two_sets_to_win()
+        {
+            EnterTournament(BootTests.NewFolder());
+            Tournament tournament = Tournaments.GetActiveTournament();
+
+            Tournaments.SimulateMatches(Game.currentGameState.playerProfileDB, tournament.turns[0], PersistentData.Instance.GetTennisRules(tournament.definition.setsGagnants), tournament, false);
+
+            foreach (TournamentMatch match in tournament.turns[0].matches)
+            {
+                int[] setsWon = new int[2];
+                foreach (SetLog set in match.matchLog.setLogs)
+                {
+                    int winner = set.teamSetScores[0] > set.teamSetScores[1] ? 0 : 1;
+                    int won = set.teamSetScores[winner];
+                    int lost = set.teamSetScores[1 - winner];
+                    Assert.True((won == 6 && lost <= 4) || (won == 7 && (lost == 5 || lost == 6)), won + "-" + lost);
+                    setsWon[winner]++;
+                }
+                Assert.Equal(2, setsWon[match.matchLog.winningTeamIndex]);
+                Assert.True(setsWon[1 - match.matchLog.winningTeamIndex] < 2);
+            }
+        }
+
+        /// <summary>A new career that enters the first tournament of the week from the world map; returns the player.</summary>
+        static PlayerProfile EnterTournament(string folder)
+        {
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "/home/tournament/show/STRANDVIK_CLUB", "press WorldMapStartTournamentPopupView.StartTournament");
+            return Game.currentGameState.playerProfileDB.player;
+        }
+
+        /// <summary>Plays the player's tournament to its end, then the week's end and its narration, back to the home.</summary>
+        static void PlayWeek(PlayerProfile player)
+        {
+            while (!Tournaments.GetActiveTournament().isOver)
+            {
+                PlayMatch(player);
+                BootTests.Enter("$#next");
+            }
+            BootTests.Enter("$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
+        }
+
+        /// <summary>Plays the player's next match from the bracket, up to its post match; returns the match.</summary>
+        static TournamentMatch PlayMatch(PlayerProfile player)
+        {
+            TournamentMatch match = Tournaments.GetActiveTournament().GetNextMatchToPlayFor(player.id);
+            BootTests.Enter("$#startmatch");
+            Engine.Run(300, 0.5f);
+            return match;
+        }
+    }
+}
