@@ -69,6 +69,7 @@ namespace LorriTra
 					return false;
 				}
 
+				m_RunningTransition = eligibleFlowTransition;
 				eligibleFlowTransition.RunTransition(
 					m_CurrentAppFlow,
 					eligibleAppFlow,
