@@ -195,7 +195,7 @@ namespace LorriTra.Start
             }
             string data = Path.Combine(AppContext.BaseDirectory, "data");
             Engine.WebRoot = Environment.GetEnvironmentVariable("UNITY_WEB_ROOT") ?? Path.Combine(data, "server");
-            Scenes.Register(AssetBundle.LoadFromFile(Path.Combine(data, "boot", "Boot")), Path.Combine(data, "server"), new RoutePrinter(routes));
+            Scenes.Register(AssetBundle.LoadFromFile(Path.Combine(data, "boot", "Boot")), Path.Combine(data, "server", "liveops.example"), new RoutePrinter(routes));
             SceneManager.LoadScene("Boot");
 
             bool updateStarted = false;

@@ -6,8 +6,10 @@ using System.Text;
 namespace UnityEngine
 {
     /// <summary>
-    /// A GET of scheme://host/path answers the file Engine.WebRoot/host/path ("404 Not Found" if the host's folder has no such
-    /// file); a file:// URL reads that local file. Any other request (another host, no web root, a POST) fails with "no network".
+    /// A GET of scheme://host/path answers the file Engine.WebRoot/host/path, or the index.html of that folder ("404 Not Found"
+    /// if the host's folder has no such file); a file:// URL reads that local file. A POST is answered by the game's server
+    /// stand-in (GameServer.Server) from its files under the web root. Any other request (another host, no web root) fails
+    /// with "no network".
     /// </summary>
     public class WWW : CustomYieldInstruction, IDisposable
     {
@@ -28,13 +30,21 @@ namespace UnityEngine
             else if (Uri.TryCreate(url, UriKind.Absolute, out uri) && !uri.IsFile && uri.Host.Length > 0 && !string.IsNullOrEmpty(Engine.WebRoot)
                 && Directory.Exists(Path.Combine(Engine.WebRoot, uri.Host)))
             {
-                Answer(Path.Combine(Engine.WebRoot, uri.Host, Uri.UnescapeDataString(uri.AbsolutePath).TrimStart('/')), "404 Not Found");
+                string path = Path.Combine(Engine.WebRoot, uri.Host, Uri.UnescapeDataString(uri.AbsolutePath).TrimStart('/'));
+                Answer(Directory.Exists(path) ? Path.Combine(path, "index.html") : path, "404 Not Found");
             }
         }
 
         public WWW(string url, WWWForm form)
         {
             this.url = url;
+            Uri uri;
+            if (Uri.TryCreate(url, UriKind.Absolute, out uri) && !uri.IsFile && uri.Host.Length > 0 && !string.IsNullOrEmpty(Engine.WebRoot))
+            {
+                m_Bytes = GameServer.Server.Post(Engine.WebRoot, uri, form.fields);
+                m_Error = m_Bytes == null ? "404 Not Found" : null;
+                m_Bytes = m_Bytes ?? new byte[0];
+            }
         }
 
         public static WWW LoadFromCacheOrDownload(string url, int version)

@@ -7,6 +7,12 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> m_Fields = new Dictionary<string, object>();
 
+        /// <summary>The form's fields: a string, or the bytes of a binary field.</summary>
+        internal Dictionary<string, object> fields
+        {
+            get { return m_Fields; }
+        }
+
         public Dictionary<string, string> headers { get; } = new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
 
         public void AddField(string fieldName, string value)
