@@ -84,10 +84,10 @@ namespace LorriTra.Start
             Add<BootApplication>(boot, "m_ScenesLoader", loader, "m_GetSavePopupBoot", Add<GetSavePopupBoot>(getSave, "m_ErrorPopupParent", ErrorPopups(getSave)),
                 "m_SendSavePopup", Add<SendSavePopupBoot>(sendSave, "m_ErrorPopupParent", ErrorPopups(sendSave)));
             BootLocalization localization = Add<BootLocalization>(boot);
-            // English is the only language shipped: the scene's eight dictionaries are all it.
+            // English and French are the languages shipped: the scene's other six dictionaries are English.
             foreach (string language in new[] { "English", "French", "German", "Spanish", "Italian", "Portuguese", "Japanese", "Korean" })
             {
-                Engine.SetField(localization, "m_Localization" + language, s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.English"));
+                Engine.SetField(localization, "m_Localization" + language, s_BuiltIn.LoadAsset<I18NDictionaryObject>("default." + (language == "French" ? language : "English")));
             }
             boot.SetActive(true);
         }
@@ -113,8 +113,9 @@ namespace LorriTra.Start
             Add<UnitySprites>(services);
 
             I18NImpl i18n = new I18NImpl();
-            Engine.SetField(i18n, "m_DictionariesToLoad", new[] { s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.English") });
-            Engine.SetField(i18n, "m_Languages", new[] { new DataModel.TranslateSystemObject { IDSystem = "en", DorrobexIDSystem = "ID_English" } });
+            Engine.SetField(i18n, "m_DictionariesToLoad", new[] { s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.English"), s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.French") });
+            Engine.SetField(i18n, "m_Languages", new[] { new DataModel.TranslateSystemObject { IDSystem = "en", DorrobexIDSystem = "ID_English", IDDorrobex = "ID_English", IDFlag = "ID_FLAG_ENGLISH", Translation = "English" },
+                new DataModel.TranslateSystemObject { IDSystem = "fr", DorrobexIDSystem = "ID_French", IDDorrobex = "ID_French", IDFlag = "ID_FLAG_FRENCH", Position = 1, Translation = "Fran\u00e7ais" } });
             Add<UnityI18N>(services, "m_Instance", i18n);
             Add<UnityUIUX>(services, "m_Instance", BuiltIn(new UIUXImpl()));
             Add<UnityEconomics>(services);

@@ -1,4 +1,4 @@
-// Stand-in for Facebook SDK's Facebook.Unity.FB: an offline client; login succeeds with a local user, Graph calls and dialogs answer with a network error.
+// Stand-in for Facebook SDK's Facebook.Unity.FB: an offline client; login succeeds with a local user, whose own profile Graph answers; other Graph calls and dialogs answer with a network error.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -57,8 +57,14 @@ namespace Facebook.Unity
             s_AccessToken = null;
         }
 
+        /// <summary>The logged-in local user's own profile (/me, with its id and name: the machine's user name) is known here; the rest needs Facebook's servers.</summary>
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, WWWForm formData = null)
         {
+            if (IsLoggedIn && (query.StartsWith("/me?") || query.StartsWith("me?")))
+            {
+                Answer(callback, FacebookResult.Success(new Dictionary<string, object> { { "id", s_AccessToken.UserId }, { "name", Environment.UserName } }));
+                return;
+            }
             Answer(callback, FacebookResult.Failure(OfflineError));
         }
 

@@ -1,0 +1,155 @@
+using LorriTra.Tennis;
+using LorriTra.UI;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace LorriTra.Start
+{
+    /// <summary>
+    /// The MainMenu scene's settings and language, cloud saves and backups, social, promo codes, ranking and leaderboards.
+    /// Their views stand on the canvas, where their flows find them by path (view injection), with the listeners that the
+    /// scene's buttons, toggles and input fields call.
+    /// </summary>
+    internal static partial class Scenes
+    {
+        static partial void AddSettings(MainMenuParts parts)
+        {
+            GameObject home = parts.homeFlow.gameObject;
+            // The cloud saves' managers beside the Google one.
+            GameObject services = Inactive("SettingsServices");
+            Add<FacebookCloudManager>(services);
+            Add<ICloudManager>(services);
+            services.SetActive(true);
+
+            // Settings: the options' switches call the view's handlers; the code field reports each change.
+            GameObject settingsView = View(parts, "SettingsView");
+            SettingsAppFlowView settings = settingsView.AddComponent<SettingsAppFlowView>();
+            InputField code = Child(settingsView, "m_InputField").AddComponent<InputField>();
+            code.onValueChanged.AddListener(settings.OnValueCodeChange);
+            GameObject speeds = Child(settingsView, "Speeds");
+            MatchSpeedChoice[] choices = new MatchSpeedChoice[3];
+            string[] speedIds = { "ID_MATCH_SPEED_NORMAL", "ID_MATCH_SPEED_FAST", "ID_MATCH_SPEED_VERY_FAST" };
+            for (int i = 0; i < choices.Length; i++)
+            {
+                choices[i] = Add<MatchSpeedChoice>(Child(speeds, speedIds[i]), "m_SpeedId", speedIds[i]);
+                choices[i].gameObject.AddComponent<Toggle>().onValueChanged.AddListener(choices[i].OnSpeedChoice);
+            }
+            Add<MatchSpeedChoiceContainer>(speeds, "m_MatchSpeeds", new System.Collections.Generic.List<MatchSpeedChoice>(choices));
+            Fill(settings, "m_SfxButton", Switch(settingsView, "m_SfxButton", settings.ToggleSounds), "m_MusicButton", Switch(settingsView, "m_MusicButton", settings.ToggleMusic),
+                "m_SpeedUnitButton", Switch(settingsView, "m_SpeedUnitButton", settings.ToggleMPH), "m_NotifButton", Switch(settingsView, "m_NotifButton", settings.ToggleNotif),
+                "m_InputField", code, "m_SpeedChoiceLayout", Add<UILimitedListNoData>(speeds));
+            Add<SocialFacebookLogin>(Child(settingsView, "FacebookLogin"));
+            parts.homeSubflows.Add(Flow<SettingsAppFlow>(home, "Settings", "/home/settings"));
+
+            // The language list: its first row is the device's language, the others the languages the game ships.
+            GameObject languageView = View(parts, "ChangeLanguageView");
+            GameObject languageItem = Child(languageView, "LanguageItem");
+            languageItem.SetActive(false);
+            languageItem.AddComponent<Button>();
+            Add<SelectableLanguage>(languageItem, "m_Button", languageItem.GetComponent<Button>());
+            Add<ChangeLanguageAppFlowView>(languageView, "m_ListLanguagesAvailable", Add<UILimitedListNoData>(Child(languageView, "Languages"), "m_ItemTemplate", languageItem.transform),
+                "m_Scroll", Scroll(languageView));
+            // Its dismissal goes back to /home/settings, so it is a flow of its own beside the home, outside /home.
+            parts.rules.Add(Flow<ChangeLanguageAppFlow>(parts.router, "ChangeLanguage", "/settings/language"));
+
+            Add<GDPRPopupAppFlowView>(View(parts, "GDPRPopupView"));
+            parts.homeSubflows.Add(Flow<GDPRPopupAppFlow>(home, "GDPRPopup", "/home/GDPRPopup"));
+
+            // The notification-authorization popup is the world map's tutorial step.
+            Add<NotificationAuthorizationPopupAppFlowView>(View(parts, "NotificationAuthorizationPopupView"));
+            Engine.SetField(parts.worldMap, "m_FTUENotificationAuthorizationPopupAppFlow",
+                Flow<NotificationAuthorizationPopupAppFlow>(parts.worldMap.gameObject, "NotificationAuthorizationPopup", "/home/notificationAuthorization"));
+
+            // The saves: sent to the game's server, got back from it and applied, and the backup restored.
+            GameObject sendSaveView = View(parts, "SendSaveView");
+            SendSaveAppFlowView sendSave = Add<SendSaveAppFlowView>(sendSaveView, "m_ErrorPopupParent", ErrorPopups(sendSaveView));
+            InputField email = Child(sendSaveView, "m_InputEmail").AddComponent<InputField>();
+            email.onValueChanged.AddListener(text => sendSave.OnInputChanged());
+            Fill(sendSave, "m_InputEmail", email);
+            parts.homeSubflows.Add(Flow<SendSaveAppFlow>(home, "SendSave", "/home/settings/sendsave"));
+            GameObject downloadSaveView = View(parts, "DownloadSaveView");
+            Add<DownloadSaveFromDorrobexAppFlowView>(downloadSaveView, "m_ErrorPopupParent", ErrorPopups(downloadSaveView));
+            parts.homeSubflows.Add(Flow<DownloadSaveFromDorrobexAppFlow>(home, "DownloadSave", "/home/settings/downloadsave"));
+            Add<ApplySaveFlowView>(View(parts, "ApplySaveView"));
+            parts.homeSubflows.Add(Flow<ApplySaveFlow>(home, "ApplySave", "/home/settings/applysave"));
+            Add<BackupSaveRestoredAppFlowView>(View(parts, "BackupSaveRestoredView"));
+            parts.homeSubflows.Add(Flow<BackupSaveRestoredAppFlow>(home, "BackupSaveRestored", "/home/backupSaveRestored"));
+
+            Add<CodeContentPopupFlowView>(View(parts, "CodeContentPopupView"));
+            // The popup's view is looked up when it first shows a code: before that, it has nothing to dismiss.
+            CodeContentPopupFlow codeFlow = Flow<CodeContentPopupFlow>(home, "CodeContentPopup", "/home/codeContentPopup");
+            Engine.SetField(codeFlow, "m_ForceInstantiateOnDismiss", false);
+            parts.homeSubflows.Add(codeFlow);
+
+            // The world ranking: a pooled list whose rows hold a RankingItemView.
+            GameObject rankingView = View(parts, "RankingView");
+            GameObject rankingList = Child(rankingView, "RankingList");
+            GameObject rankingItem = Child(rankingView, "RankingItem");
+            rankingItem.SetActive(false);
+            Add<RankingItemView>(rankingItem);
+            UIPoolingList pooling = Add<UIPoolingList>(rankingList, "m_ItemTemplate", rankingItem);
+            Add<RankingAppFlowView>(rankingView, "m_PoolingList", pooling, "m_DataProvider", Add<RankingDataProvider>(rankingList, "m_PoolingList", pooling));
+            parts.homeSubflows.Add(Flow<RankingAppFlow>(home, "Ranking", "/home/ranking"));
+
+            GameObject hallOfFameView = View(parts, "HallOfFameView");
+            GameObject oldPlayer = Child(hallOfFameView, "OldPlayer");
+            oldPlayer.SetActive(false);
+            Add<OldPlayersView>(oldPlayer);
+            Add<HallOfFameAppFlowView>(hallOfFameView, "m_OldPlayersContainer", Add<UILimitedListNoData>(Child(hallOfFameView, "OldPlayers"), "m_ItemTemplate", oldPlayer.transform),
+                "m_Scroll", Scroll(hallOfFameView));
+            parts.homeSubflows.Add(Flow<HallOfFameAppFlow>(home, "HallOfFame", "/home/halloffame"));
+        }
+
+        /// <summary>A flow's view as the scene holds it: an inactive object with an Animator on the canvas, found by its flow through its path.</summary>
+        static GameObject View(MainMenuParts parts, string name)
+        {
+            GameObject view = Inactive(name);
+            view.AddComponent<Animator>();
+            view.transform.SetParent(parts.canvas, false);
+            return view;
+        }
+
+        /// <summary>
+        /// A flow on its own object under parent, with its main route, injecting the view of the same name on the canvas (its
+        /// name + "View"); its prefab view is left unset, as it is for an injected view.
+        /// </summary>
+        static T Flow<T>(GameObject parent, string name, string route) where T : AppFlow
+        {
+            T flow = Child(parent, name).AddComponent<T>();
+            Engine.SetField(flow, "m_MainRoute", route);
+            Engine.SetField(flow, "m_UseInjection", true);
+            Engine.SetField(flow, "m_PathToView", "Canvas/" + name + "View");
+            Engine.FillBlankReferences(flow, type => typeof(AppFlow).IsAssignableFrom(type) || typeof(ISimplePrefabAppFlowView).IsAssignableFrom(type));
+            return flow;
+        }
+
+        /// <summary>Sets the serialized fields of a component already added, given as name, value pairs, then the blank placeholders of those left unset.</summary>
+        static void Fill(Component component, params object[] fields)
+        {
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                Engine.SetField(component, (string)fields[i], fields[i + 1]);
+            }
+            Engine.FillBlankReferences(component, type => typeof(AppFlow).IsAssignableFrom(type) || typeof(BaseAppFlowTransition).IsAssignableFrom(type));
+        }
+
+        /// <summary>A scroll view with its viewport and content.</summary>
+        static ScrollRect Scroll(GameObject view)
+        {
+            GameObject go = Child(view, "m_Scroll");
+            ScrollRect scroll = go.AddComponent<ScrollRect>();
+            scroll.viewport = Child(go, "Viewport").GetComponent<RectTransform>();
+            scroll.content = Child(scroll.viewport.gameObject, "Content").GetComponent<RectTransform>();
+            return scroll;
+        }
+
+        /// <summary>An options switch: a Toggle that calls its handler, with the bool view and the animator trigger that the view sets.</summary>
+        static AnimatorBoolView Switch(GameObject view, string name, UnityEngine.Events.UnityAction<bool> handler)
+        {
+            GameObject go = Child(view, name);
+            go.AddComponent<Toggle>().onValueChanged.AddListener(handler);
+            go.AddComponent<LateUpdateAnimatorTrigger>();
+            return Add<AnimatorBoolView>(go);
+        }
+    }
+}
