@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Xunit;
 
@@ -22,6 +23,57 @@ namespace LorriTra.Tests
             Assert.False(Game.currentGameState.settings.playerWantSound);
             Assert.False(Game.currentGameState.settings.playerWantMPH);
             Assert.Equal("fr", I18N.GetCurrentLanguage());
+        }
+
+        [Fact]
+        public void A_known_code_credits_its_reward_and_an_unknown_one_credits_nothing()
+        {
+            using (new FreshServer())
+            {
+                string folder = BootTests.NewFolder();
+                BootTests.Boot(folder, TextWriter.Null);
+                BootTests.Enter("/createprofile#submit");
+                // The code area shows to the server's segment, which the save holds from the next start on.
+                BootTests.Boot(folder, TextWriter.Null);
+                DataModelView.PlayerProfile player = Game.gameState.players.firstPlayer;
+                int softCurrency = player.inventory.softCurrency;
+                int hardCurrency = player.inventory.hardCurrency;
+
+                BootTests.Enter("/home/settings", "press SettingsAppFlowView.DisplayCustomerSupport", "type Canvas/SettingsView/m_InputField NOSUCHCODE",
+                    "press SettingsAppFlowView.OnClickUseCode", "screen");
+                Assert.Contains("Canvas/CodeContentPopupView/m_ErrorMessage: This code is not valid.", BootTests.Enter("screen"));
+                BootTests.Enter("press CodeContentPopupFlowView.OnClick", "press CodeContentPopupFlowView.SendRouteToNewPopup");
+                Assert.Equal(softCurrency, player.inventory.softCurrency);
+
+                BootTests.Enter("type Canvas/SettingsView/m_InputField TENNIS100", "press SettingsAppFlowView.OnClickUseCode", "screen",
+                    "press CodeContentPopupFlowView.OnClick", "press CodeContentPopupFlowView.SendRouteToNewPopup",
+                    "press CodeContentPopupFlowView.OnClick", "press CodeContentPopupFlowView.SendRouteToNewPopup");
+
+                Assert.Equal(softCurrency + 500, player.inventory.softCurrency);
+                Assert.Equal(hardCurrency + 20, player.inventory.hardCurrency);
+            }
+        }
+
+        /// <summary>A fresh copy of the web root (the live-ops files and the game's server stand-in) that the boots use until it is disposed.</summary>
+        sealed class FreshServer : IDisposable
+        {
+            public FreshServer()
+            {
+                string shipped = Path.Combine(AppContext.BaseDirectory, "data", "server");
+                string root = BootTests.NewFolder();
+                foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+                {
+                    string copy = Path.Combine(root, Path.GetRelativePath(shipped, file));
+                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                    File.Copy(file, copy);
+                }
+                Environment.SetEnvironmentVariable("UNITY_WEB_ROOT", root);
+            }
+
+            public void Dispose()
+            {
+                Environment.SetEnvironmentVariable("UNITY_WEB_ROOT", null);
+            }
         }
     }
 }
