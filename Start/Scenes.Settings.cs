@@ -62,10 +62,9 @@ namespace LorriTra.Start
 
             // The saves: sent to the game's server, got back from it and applied, and the backup restored.
             GameObject sendSaveView = View(parts, "SendSaveView");
-            SendSaveAppFlowView sendSave = Add<SendSaveAppFlowView>(sendSaveView, "m_ErrorPopupParent", ErrorPopups(sendSaveView));
             InputField email = Child(sendSaveView, "m_InputEmail").AddComponent<InputField>();
+            SendSaveAppFlowView sendSave = Add<SendSaveAppFlowView>(sendSaveView, "m_ErrorPopupParent", ErrorPopups(sendSaveView), "m_InputEmail", email);
             email.onValueChanged.AddListener(text => sendSave.OnInputChanged());
-            Fill(sendSave, "m_InputEmail", email);
             parts.homeSubflows.Add(Flow<SendSaveAppFlow>(home, "SendSave", "/home/settings/sendsave"));
             GameObject downloadSaveView = View(parts, "DownloadSaveView");
             Add<DownloadSaveFromDorrobexAppFlowView>(downloadSaveView, "m_ErrorPopupParent", ErrorPopups(downloadSaveView));

@@ -54,6 +54,25 @@ namespace LorriTra.Tests
             }
         }
 
+        [Fact]
+        public void A_save_uploaded_from_one_folder_is_downloaded_and_applied_in_a_fresh_one()
+        {
+            using (new FreshServer())
+            {
+                BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+                BootTests.Enter("type Canvas/CreateProfileView(Clone)/m_TextFirstName Ada", "/createprofile#submit", "/home/settings/sendsave",
+                    "press SendSaveAppFlowView.OnClickButtonSendSave", "press SendSaveAppFlowView.StartUploading");
+
+                string folder = BootTests.NewFolder();
+                BootTests.Boot(folder, TextWriter.Null);
+                BootTests.Enter("/createprofile#submit", "/home/settings/downloadsave", "press DownloadSaveFromDorrobexAppFlowView.OnClickButtonDownloadSave",
+                    "press DownloadSaveFromDorrobexAppFlowView.OnDownloadFlowReady", "press ApplySavePopup.OnClickButtonApplySave");
+                BootTests.Boot(folder, TextWriter.Null);
+
+                Assert.Equal("Ada", Game.currentGameState.playerProfileDB.player.personal.firstName);
+            }
+        }
+
         /// <summary>A fresh copy of the web root (the live-ops files and the game's server stand-in) that the boots use until it is disposed.</summary>
         sealed class FreshServer : IDisposable
         {
