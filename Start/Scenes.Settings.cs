@@ -15,10 +15,11 @@ namespace LorriTra.Start
         static partial void AddSettings(MainMenuParts parts)
         {
             GameObject home = parts.homeFlow.gameObject;
-            // The cloud saves' managers beside the Google one.
+            // The cloud saves' managers beside the Google one, and the leaderboards' sign-in popups.
             GameObject services = Inactive("SettingsServices");
             Add<FacebookCloudManager>(services);
             Add<ICloudManager>(services);
+            Add<LeaderboardPopupManager>(services);
             services.SetActive(true);
 
             // Settings: the options' switches call the view's handlers; the code field reports each change.
@@ -80,14 +81,25 @@ namespace LorriTra.Start
             Engine.SetField(codeFlow, "m_ForceInstantiateOnDismiss", false);
             parts.homeSubflows.Add(codeFlow);
 
-            // The world ranking: a pooled list whose rows hold a RankingItemView.
+            // The world ranking: a pooled list whose rows hold a RankingItemView, ten rows high. The list comes up once the
+            // view's show animation completes (the data is in by then), and goes with its dismissal.
             GameObject rankingView = View(parts, "RankingView");
+            // A canvas of its own, whose scale the list's drag follows.
+            rankingView.AddComponent<Canvas>();
             GameObject rankingList = Child(rankingView, "RankingList");
+            rankingList.SetActive(false);
+            RectTransform rankingContent = Child(rankingList, "Content").GetComponent<RectTransform>();
+            rankingContent.sizeDelta = new Vector2(720f, 1280f);
             GameObject rankingItem = Child(rankingView, "RankingItem");
             rankingItem.SetActive(false);
             Add<RankingItemView>(rankingItem);
-            UIPoolingList pooling = Add<UIPoolingList>(rankingList, "m_ItemTemplate", rankingItem);
-            Add<RankingAppFlowView>(rankingView, "m_PoolingList", pooling, "m_DataProvider", Add<RankingDataProvider>(rankingList, "m_PoolingList", pooling));
+            UIPoolingList pooling = Add<UIPoolingList>(rankingList, "m_ItemTemplate", rankingItem, "m_Content", rankingContent);
+            UnityEngine.Events.UnityEvent showList = new UnityEngine.Events.UnityEvent();
+            showList.AddListener(() => rankingList.SetActive(true));
+            UnityEngine.Events.UnityEvent hideList = new UnityEngine.Events.UnityEvent();
+            hideList.AddListener(() => rankingList.SetActive(false));
+            Add<RankingAppFlowView>(rankingView, "m_PoolingList", pooling, "m_DataProvider", Add<RankingDataProvider>(rankingList, "m_PoolingList", pooling),
+                "m_OnShowCompleteEvent", showList, "m_OnDismissEvent", hideList);
             parts.homeSubflows.Add(Flow<RankingAppFlow>(home, "Ranking", "/home/ranking"));
 
             GameObject hallOfFameView = View(parts, "HallOfFameView");

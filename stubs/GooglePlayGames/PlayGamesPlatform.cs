@@ -72,10 +72,15 @@ namespace GooglePlayGames
             localUser.authenticated = false;
         }
 
-        /// <summary>No leaderboard screen is drawn here.</summary>
+        /// <summary>The leaderboard screen is the log line of the local player's best score on each board.</summary>
         public void ShowLeaderboardUI()
         {
-            Debug.Log("PlayGames> leaderboard UI asked for: nothing is shown");
+            List<string> boards = new List<string>();
+            foreach (KeyValuePair<string, long> board in m_BestScores)
+            {
+                boards.Add(board.Key + " " + board.Value);
+            }
+            Debug.Log("PlayGames> leaderboards: " + (boards.Count > 0 ? string.Join(", ", boards) : "no score reported yet"));
         }
 
         /// <summary>No achievements screen is drawn here.</summary>

@@ -73,6 +73,19 @@ namespace LorriTra.Tests
             }
         }
 
+        [Fact]
+        public void The_ranking_screen_shows_the_players_place()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("type Canvas/CreateProfileView(Clone)/m_TextFirstName Ada", "/createprofile#submit", "/home/ranking", "press RankingAppFlowView.OnShowComplete");
+            int rank = Game.gameState.players.firstPlayer.gameplay.rank;
+
+            string row = "Canvas/RankingView/RankingList/Content/item_" + (rank - 1);
+            string screen = BootTests.Enter("screen");
+            Assert.Contains(row + "/m_Rank: " + rank, screen);
+            Assert.Contains(row + "/m_PlayerName: Ada", screen);
+        }
+
         /// <summary>A fresh copy of the web root (the live-ops files and the game's server stand-in) that the boots use until it is disposed.</summary>
         sealed class FreshServer : IDisposable
         {
