@@ -51,16 +51,18 @@ namespace LorriTra
 			get { return m_LastForwardedFlow; }
 			set
 			{
-				// Dismiss old forwarded flow if new one is different
+				// Dismiss old forwarded flow if new one is different; the new one is recorded first, so a
+				// request that the dismissal forwards again finds it current.
 				if (m_LastForwardedFlow != value)
 				{
-					// Unity null check, so a destroyed flow is skipped rather than dismissed.
-					if (m_LastForwardedFlow)
-					{
-						m_LastForwardedFlow.Dismiss();
-					}
-
+					AppFlow oldFlow = m_LastForwardedFlow;
 					m_LastForwardedFlow = value;
+
+					// Unity null check, so a destroyed flow is skipped rather than dismissed.
+					if (oldFlow)
+					{
+						oldFlow.Dismiss();
+					}
 				}
 			}
 		}
