@@ -50,11 +50,9 @@ namespace LorriTra.Start
             Add<SelectableLanguage>(languageItem, "m_Button", languageItem.GetComponent<Button>());
             Add<ChangeLanguageAppFlowView>(languageView, "m_ListLanguagesAvailable", Add<UILimitedListNoData>(Child(languageView, "Languages"), "m_ItemTemplate", languageItem.transform),
                 "m_Scroll", Scroll(languageView));
-            // Its dismissal goes back to /home/settings, so it is a flow of its own beside the home, outside /home.
-            parts.rules.Add(Flow<ChangeLanguageAppFlow>(parts.router, "ChangeLanguage", "/settings/language"));
+            parts.homeSubflows.Add(Flow<ChangeLanguageAppFlow>(home, "ChangeLanguage", "/home/settings/language"));
 
-            Add<GDPRPopupAppFlowView>(View(parts, "GDPRPopupView"));
-            parts.homeSubflows.Add(Flow<GDPRPopupAppFlow>(home, "GDPRPopup", "/home/GDPRPopup"));
+            HomeFlow<GDPRPopupAppFlow, GDPRPopupAppFlowView>(parts, "GDPRPopup", "/home/GDPRPopup");
 
             // The notification-authorization popup is the world map's tutorial step.
             Add<NotificationAuthorizationPopupAppFlowView>(View(parts, "NotificationAuthorizationPopupView"));
@@ -70,16 +68,11 @@ namespace LorriTra.Start
             GameObject downloadSaveView = View(parts, "DownloadSaveView");
             Add<DownloadSaveFromDorrobexAppFlowView>(downloadSaveView, "m_ErrorPopupParent", ErrorPopups(downloadSaveView));
             parts.homeSubflows.Add(Flow<DownloadSaveFromDorrobexAppFlow>(home, "DownloadSave", "/home/settings/downloadsave"));
-            Add<ApplySaveFlowView>(View(parts, "ApplySaveView"));
-            parts.homeSubflows.Add(Flow<ApplySaveFlow>(home, "ApplySave", "/home/settings/applysave"));
-            Add<BackupSaveRestoredAppFlowView>(View(parts, "BackupSaveRestoredView"));
-            parts.homeSubflows.Add(Flow<BackupSaveRestoredAppFlow>(home, "BackupSaveRestored", "/home/backupSaveRestored"));
+            HomeFlow<ApplySaveFlow, ApplySaveFlowView>(parts, "ApplySave", "/home/settings/applysave");
+            HomeFlow<BackupSaveRestoredAppFlow, BackupSaveRestoredAppFlowView>(parts, "BackupSaveRestored", "/home/backupSaveRestored");
 
-            Add<CodeContentPopupFlowView>(View(parts, "CodeContentPopupView"));
             // The popup's view is looked up when it first shows a code: before that, it has nothing to dismiss.
-            CodeContentPopupFlow codeFlow = Flow<CodeContentPopupFlow>(home, "CodeContentPopup", "/home/codeContentPopup");
-            Engine.SetField(codeFlow, "m_ForceInstantiateOnDismiss", false);
-            parts.homeSubflows.Add(codeFlow);
+            Engine.SetField(HomeFlow<CodeContentPopupFlow, CodeContentPopupFlowView>(parts, "CodeContentPopup", "/home/codeContentPopup"), "m_ForceInstantiateOnDismiss", false);
 
             // The world ranking: a pooled list whose rows hold a RankingItemView, ten rows high. The list comes up once the
             // view's show animation completes (the data is in by then), and goes with its dismissal.
@@ -109,6 +102,44 @@ namespace LorriTra.Start
             Add<HallOfFameAppFlowView>(hallOfFameView, "m_OldPlayersContainer", Add<UILimitedListNoData>(Child(hallOfFameView, "OldPlayers"), "m_ItemTemplate", oldPlayer.transform),
                 "m_Scroll", Scroll(hallOfFameView));
             parts.homeSubflows.Add(Flow<HallOfFameAppFlow>(home, "HallOfFame", "/home/halloffame"));
+            AddSocial(parts, home);
+        }
+
+        /// <summary>The social popups and screens: Facebook's like popups, the FUOI popups, the interview share, the tennis club and the community gifts.</summary>
+        static void AddSocial(MainMenuParts parts, GameObject home)
+        {
+            HomeFlow<FacebookLikePopupAppFlow, FacebookLikePopupAppFlowView>(parts, "FacebookLikePopup", "/home/facebookLikePopup");
+            HomeFlow<FacebookLikeSuccessPopupAppFlow, FacebookLikeSuccessPopupAppFlowView>(parts, "FacebookLikeSuccessPopup", "/home/facebookLikeSuccessPopup");
+            HomeFlow<FUOIAppFlow, FUOIPopupAppFlowView>(parts, "FUOIPopup", "/home/FUOIPopup");
+            HomeFlow<FUOINoConnectionAppFlow, FUOINoConnectionPopupAppFlowView>(parts, "FUOINoConnectionPopup", "/home/FUOINoConnectionPopup");
+
+            // The interview: three answers to pick from, the cover layout, and the share sheet; its canvas sizes the cover's capture.
+            GameObject shareView = View(parts, "ShareImageView");
+            shareView.AddComponent<Canvas>();
+            GameObject interview = Child(shareView, "Interview");
+            Text[] sentences = new Text[3];
+            Button[] answers = new Button[3];
+            for (int i = 0; i < answers.Length; i++)
+            {
+                answers[i] = Child(interview, "Answer" + (i + 1)).AddComponent<Button>();
+                sentences[i] = Child(answers[i].gameObject, "Text").AddComponent<Text>();
+            }
+            ShareImageInterviewPlayerManager manager = Add<ShareImageInterviewPlayerManager>(interview, "m_PlayerSentenceChoice", sentences, "m_ButtonPlayerChoice", answers,
+                "m_Layouts", new[] { Add<InterviewFrontCoverLayout>(Child(interview, "Layout")) });
+            Add<ShareImageAppFlowView>(shareView, "m_ShareImageInterviewPlayerManager", manager);
+            parts.homeSubflows.Add(Flow<ShareImageAppFlow>(home, "ShareImage", "/home/shareImage"));
+
+            HomeFlow<SocialTennisClubAppFlow, SocialTennisClubAppFlowView>(parts, "SocialTennisClub", "/home/tennisClub");
+            HomeFlow<CommunityGiftAppFlow, CommunityGiftAppFlowView>(parts, "CommunityGift", "/home/communityGift");
+        }
+
+        /// <summary>A flow among the home's subflows, with its view (given its serialized fields as name, value pairs) on the canvas.</summary>
+        static TFlow HomeFlow<TFlow, TView>(MainMenuParts parts, string name, string route, params object[] viewFields) where TFlow : AppFlow where TView : Component
+        {
+            Add<TView>(View(parts, name + "View"), viewFields);
+            TFlow flow = Flow<TFlow>(parts.homeFlow.gameObject, name, route);
+            parts.homeSubflows.Add(flow);
+            return flow;
         }
 
         /// <summary>A flow's view as the scene holds it: an inactive object with an Animator on the canvas, found by its flow through its path.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using UnityEngine;
 using Xunit;
 
 namespace LorriTra.Tests
@@ -14,7 +15,7 @@ namespace LorriTra.Tests
             string folder = BootTests.NewFolder();
             BootTests.Boot(folder, TextWriter.Null);
             BootTests.Enter("/createprofile#submit", "/home/settings", "press SettingsAppFlowView.ToggleSounds false", "press SettingsAppFlowView.ToggleMPH false",
-                "/settings/language", "press ChangeLanguageAppFlowView.OnClickOnLanguage ID_French", "press ChangeLanguageAppFlowView.OnClickSaveChange",
+                "/home/settings/language", "press ChangeLanguageAppFlowView.OnClickOnLanguage ID_French", "press ChangeLanguageAppFlowView.OnClickSaveChange",
                 "press ChangeLanguageAppFlowView.OnFilterAppeared");
             Assert.Contains("Canvas/SettingsView/m_DetailedSpeedText: Vitesse de match normale", BootTests.Enter("screen"));
 
@@ -71,6 +72,40 @@ namespace LorriTra.Tests
 
                 Assert.Equal("Ada", Game.currentGameState.playerProfileDB.player.personal.firstName);
             }
+        }
+
+        [Fact]
+        public void A_Facebook_login_credits_the_first_login_reward_and_a_share_hands_over_the_image()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            // As the world map marks the tutorial completed: from then on the consent popup's save goes through the save feedback, whose end it waits for.
+            Game.currentGameState.appStatistics.ftue.performedActions |= DataModel.AppStatistics.FTUE.FTUEType.FTUECompleted;
+            DataModelView.PlayerProfile player = Game.gameState.players.firstPlayer;
+            int hardCurrency = player.inventory.hardCurrency;
+
+            string settings = BootTests.Enter("/home/settings", "screen", "press SocialFacebookLogin.OnFacebookLoginRequestedFromSettingsGameOption",
+                "press GDPRPopupAppFlowView.OnLoginClick", "screen");
+            Assert.Contains("Canvas/SettingsView/FacebookLogin/m_CurrencyReward: +20", settings);
+            Assert.Equal(hardCurrency + 20, player.inventory.hardCurrency);
+            Assert.True(Game.currentGameState.socialInfo.firstLoginHcRewardCollected);
+
+            StringWriter log = new StringWriter();
+            TextWriter stdout = Console.Out;
+            Console.SetOut(log);
+            try
+            {
+                BootTests.Enter("/home/shareImage#ultimate", "press ShareImageInterviewPlayerManager.OnClickShareImage", "press ShareImageInterviewPlayerManager.EndOfAnimationCoverMagazine");
+                Engine.Run(20, 1f / 30f);
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+            string image = Path.Combine(folder, "career_share.png");
+            Assert.Contains("NativeShare> would share " + image, log.ToString());
+            Assert.True(File.Exists(image));
         }
 
         [Fact]
