@@ -58,6 +58,7 @@ namespace LorriTra.Start
                     break;
                 }
                 Engine.Step(FrameTime);
+                StartLiveOpsUpdate();
                 TimeSpan wait = TimeSpan.FromSeconds(frame * FrameTime) - clock.Elapsed;
                 if (wait > TimeSpan.Zero)
                 {
@@ -198,19 +199,29 @@ namespace LorriTra.Start
             Scenes.Register(AssetBundle.LoadFromFile(Path.Combine(data, "boot", "Boot")), Path.Combine(data, "server", "liveops.example"), new RoutePrinter(routes));
             SceneManager.LoadScene("Boot");
 
-            bool updateStarted = false;
+            s_UpdateStarted = false;
             for (int frame = 0; frame < MaxBootFrames && !(Router.isAvailable && Router.history.Exists(r => r.url == "/boot")); frame++)
             {
                 Engine.Step(FrameTime);
-                // In the real MainMenu scene the loading screen's animation event calls StartUpdate once the loading
-                // display is up; here the engine's loop does, on the first frame after the scene was built.
-                if (!updateStarted && Scenes.liveOps != null && Time.frameCount > Scenes.mainMenuFrame)
-                {
-                    updateStarted = true;
-                    Scenes.liveOps.StartUpdate();
-                }
+                StartLiveOpsUpdate();
             }
             Engine.Run(5, FrameTime);
+        }
+
+        static bool s_UpdateStarted;
+
+        /// <summary>
+        /// In the real MainMenu scene the loading screen's animation event calls StartUpdate once the loading display is
+        /// up; here the engine's loop does, on the first frame after the scene was built (during the boot, or later when a
+        /// boot popup lets the game start).
+        /// </summary>
+        static void StartLiveOpsUpdate()
+        {
+            if (!s_UpdateStarted && Scenes.liveOps != null && Time.frameCount > Scenes.mainMenuFrame)
+            {
+                s_UpdateStarted = true;
+                Scenes.liveOps.StartUpdate();
+            }
         }
 
         /// <summary>Prints each route the router dispatches and leaves it to the other handlers.</summary>

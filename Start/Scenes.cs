@@ -81,7 +81,12 @@ namespace LorriTra.Start
             LoadSceneAndDispatch loader = Add<LoadSceneAndDispatch>(boot, "m_SceneToLoad", "MainMenu");
             GameObject getSave = Child(boot, "GetSavePopup");
             GameObject sendSave = Child(boot, "SendSavePopup");
-            Add<BootApplication>(boot, "m_ScenesLoader", loader, "m_GetSavePopupBoot", Add<GetSavePopupBoot>(getSave, "m_ErrorPopupParent", ErrorPopups(getSave)),
+            getSave.AddComponent<Animator>();
+            sendSave.AddComponent<Animator>();
+            GetSavePopupBoot getSavePopup = Add<GetSavePopupBoot>(getSave, "m_ErrorPopupParent", ErrorPopups(getSave));
+            // The apply popup that it opens ends it.
+            Engine.SetField(getSave.GetComponentInChildren<ApplySavePopup>(true), "m_GetSavePopupBoot", getSavePopup);
+            Add<BootApplication>(boot, "m_ScenesLoader", loader, "m_GetSavePopupBoot", getSavePopup,
                 "m_SendSavePopup", Add<SendSavePopupBoot>(sendSave, "m_ErrorPopupParent", ErrorPopups(sendSave)));
             BootLocalization localization = Add<BootLocalization>(boot);
             // English and French are the languages shipped: the scene's other six dictionaries are English.
@@ -232,6 +237,7 @@ namespace LorriTra.Start
         {
             GameObject template = Child(parent, "ErrorSendSave");
             template.SetActive(false);
+            template.AddComponent<Animator>();
             Add<ErrorSendSave>(template);
             return Add<UILimitedListNoData>(Child(parent, "ErrorPopups"), "m_ItemTemplate", template.transform);
         }
