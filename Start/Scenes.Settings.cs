@@ -15,10 +15,22 @@ namespace LorriTra.Start
         static partial void AddSettings(MainMenuParts parts)
         {
             GameObject home = parts.homeFlow.gameObject;
-            // The cloud saves' managers beside the Google one, and the leaderboards' sign-in popups.
+            // The cloud saves' managers, and the leaderboards' sign-in popups.
             GameObject services = Inactive("SettingsServices");
-            Add<FacebookCloudManager>(services);
-            Add<ICloudManager>(services);
+            // The cloud managers share the black filter and the cloud popup, whose save info shows the cloud save's career.
+            GameObject blackFilter = View(parts, "CloudBlackFilter");
+            GameObject cloudPopup = View(parts, "CloudInfoPopup");
+            GameObject saveInfo = Child(cloudPopup, "SaveInfo");
+            saveInfo.SetActive(false);
+            Add<PlayerLineView>(Child(saveInfo, "Player"));
+            Add<SeasonTimeOneLineView>(Child(saveInfo, "Season"));
+            Add<CareerOneLineView>(Child(saveInfo, "Career"));
+            Add<SaveInfoBackupDateView>(Child(saveInfo, "Date"));
+            object[] cloud = { "m_BlackFilter", Add<BaseAnimatorAppFlowView>(blackFilter), "m_CloudInfoPopup", Add<CloudInfoPopup>(cloudPopup, "m_Animator",
+                Add<BaseAnimatorAppFlowView>(cloudPopup), "m_SaveInfoContainer", Add<UILimitedListNoData>(Child(cloudPopup, "SaveInfos"), "m_ItemTemplate", saveInfo.transform)) };
+            Add<GoogleCloudManager>(services, cloud);
+            Add<FacebookCloudManager>(services, cloud);
+            Add<ICloudManager>(services, cloud);
             Add<LeaderboardPopupManager>(services);
             services.SetActive(true);
 

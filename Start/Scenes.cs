@@ -153,7 +153,6 @@ namespace LorriTra.Start
             Add<UserData>(services);
             Add<LogManager>(services);
             Add<BankManager>(services);
-            Add<GoogleCloudManager>(services);
             LiveOpsBundle persistentSprites = new LiveOpsBundle(LiveOpsConfigurationBundle.PersistentSprites, -1, "PersistentSprites", "PersistentSprites");
             Add<LiveOpsIngameEventsManager>(services, "m_PersistentSpriteBundle", persistentSprites);
             Add<AchievementsManager>(services);

@@ -1,4 +1,4 @@
-// Stand-in for Google Play Games plugin's saved games client behind ISavedGameClient: saves are files under Application.persistentDataPath.
+// Stand-in for Google Play Games plugin's saved games client behind ISavedGameClient: saves are files in the local player's cloud folder on this machine.
 using System;
 using System.Globalization;
 using System.IO;
@@ -92,9 +92,10 @@ namespace GooglePlayGames.BasicApi.SavedGame
             return own != null && own.IsOpen ? SavedGameRequestStatus.Success : SavedGameRequestStatus.BadInputError;
         }
 
+        /// <summary>The player's cloud: one folder for this machine's user, whatever the game's persistent data folder, so any install of the game signed in here gets the same saves.</summary>
         static string Folder
         {
-            get { return Path.Combine(Application.persistentDataPath, "PlayGamesSavedGames"); }
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "PlayGamesSavedGames"); }
         }
 
         static string DataPath(string filename)
