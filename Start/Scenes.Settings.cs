@@ -141,7 +141,18 @@ namespace LorriTra.Start
             Add<ShareImageAppFlowView>(shareView, "m_ShareImageInterviewPlayerManager", manager);
             parts.homeSubflows.Add(Flow<ShareImageAppFlow>(home, "ShareImage", "/home/shareImage"));
 
-            HomeFlow<SocialTennisClubAppFlow, SocialTennisClubAppFlowView>(parts, "SocialTennisClub", "/home/tennisClub");
+            // The tennis club: a pooled list of the friends' rows, fed by the club's data provider, ten rows high.
+            GameObject clubView = View(parts, "SocialTennisClubView");
+            clubView.AddComponent<Canvas>();
+            GameObject friendItem = Child(clubView, "FriendItem");
+            friendItem.SetActive(false);
+            Add<TennisClubGameDataPlayerView>(friendItem);
+            GameObject friendList = Child(clubView, "Friends");
+            RectTransform friendContent = Child(friendList, "Content").GetComponent<RectTransform>();
+            friendContent.sizeDelta = new Vector2(720f, 1280f);
+            Add<SocialTennisClubAppFlowView>(clubView, "m_ClubFriendsList", Add<UIPoolingList>(friendList, "m_ItemTemplate", friendItem, "m_Content", friendContent),
+                "m_ClubFriendsDataProvider", Add<TennisClubDataProvider>(friendList));
+            parts.homeSubflows.Add(Flow<SocialTennisClubAppFlow>(home, "SocialTennisClub", "/home/tennisClub"));
             HomeFlow<CommunityGiftAppFlow, CommunityGiftAppFlowView>(parts, "CommunityGift", "/home/communityGift");
         }
 

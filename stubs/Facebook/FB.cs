@@ -1,4 +1,4 @@
-// Stand-in for Facebook SDK's Facebook.Unity.FB: an offline client; login succeeds with a local user, whose own profile Graph answers; other Graph calls and dialogs answer with a network error.
+// Stand-in for Facebook SDK's Facebook.Unity.FB: an offline client; login succeeds with a local user, whose own profile, permissions and friends (a file under the web root) Graph answers; other Graph calls and dialogs answer with a network error.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -16,6 +16,7 @@ namespace Facebook.Unity
         const string OfflineError = "The Internet connection appears to be offline.";
 
         static AccessToken s_AccessToken;
+        static List<object> s_Granted = new List<object>();
 
         public static bool IsInitialized { get; private set; }
 
@@ -57,15 +58,37 @@ namespace Facebook.Unity
             s_AccessToken = null;
         }
 
-        /// <summary>The logged-in local user's own profile (/me, with its id and name: the machine's user name) is known here; the rest needs Facebook's servers.</summary>
+        /// <summary>
+        /// The logged-in local user's own profile (/me, with its id and name: the machine's user name), the permissions granted at
+        /// login (/me/permissions) and friends (/me/friends: the file graph.facebook.com/&lt;user id&gt;/friends.json under the web
+        /// root, none without it) are known here; the rest needs Facebook's servers.
+        /// </summary>
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, WWWForm formData = null)
         {
-            if (IsLoggedIn && (query.StartsWith("/me?") || query.StartsWith("me?")))
+            string path = query.TrimStart('/').Split('?')[0];
+            if (IsLoggedIn && path == "me")
             {
                 Answer(callback, FacebookResult.Success(new Dictionary<string, object> { { "id", s_AccessToken.UserId }, { "name", Environment.UserName } }));
-                return;
             }
-            Answer(callback, FacebookResult.Failure(OfflineError));
+            else if (IsLoggedIn && path == "me/permissions")
+            {
+                List<object> permissions = new List<object>();
+                foreach (object permission in s_Granted)
+                {
+                    permissions.Add(new Dictionary<string, object> { { "permission", permission }, { "status", "granted" } });
+                }
+                Answer(callback, FacebookResult.Success(new Dictionary<string, object> { { "data", permissions } }));
+            }
+            else if (IsLoggedIn && path == "me/friends")
+            {
+                string file = string.IsNullOrEmpty(Engine.WebRoot) ? null : System.IO.Path.Combine(Engine.WebRoot, "graph.facebook.com", s_AccessToken.UserId, "friends.json");
+                object friends = file != null && System.IO.File.Exists(file) ? MiniJSON.Json.Deserialize(System.IO.File.ReadAllText(file)) : null;
+                Answer(callback, FacebookResult.Success(friends as Dictionary<string, object> ?? new Dictionary<string, object> { { "data", new List<object>() } }));
+            }
+            else
+            {
+                Answer(callback, FacebookResult.Failure(OfflineError));
+            }
         }
 
         public static void AppRequest(string message, IEnumerable<string> to = null, IEnumerable<object> filters = null, IEnumerable<string> excludeIds = null,
@@ -120,6 +143,7 @@ namespace Facebook.Unity
             FacebookGameObject.Answer(() =>
             {
                 s_AccessToken = token;
+                s_Granted = granted;
                 if (callback != null)
                 {
                     callback(result);
