@@ -82,13 +82,18 @@ namespace LorriTra.Start
             LoadSceneAndDispatch loader = Add<LoadSceneAndDispatch>(boot, "m_SceneToLoad", "MainMenu");
             GameObject getSave = Child(boot, "GetSavePopup");
             GameObject sendSave = Child(boot, "SendSavePopup");
-            Add<BootApplication>(boot, "m_ScenesLoader", loader, "m_GetSavePopupBoot", Add<GetSavePopupBoot>(getSave, "m_ErrorPopupParent", ErrorPopups(getSave)),
+            getSave.AddComponent<Animator>();
+            sendSave.AddComponent<Animator>();
+            GetSavePopupBoot getSavePopup = Add<GetSavePopupBoot>(getSave, "m_ErrorPopupParent", ErrorPopups(getSave));
+            // The apply popup that it opens ends it.
+            Engine.SetField(getSave.GetComponentInChildren<ApplySavePopup>(true), "m_GetSavePopupBoot", getSavePopup);
+            Add<BootApplication>(boot, "m_ScenesLoader", loader, "m_GetSavePopupBoot", getSavePopup,
                 "m_SendSavePopup", Add<SendSavePopupBoot>(sendSave, "m_ErrorPopupParent", ErrorPopups(sendSave)));
             BootLocalization localization = Add<BootLocalization>(boot);
-            // English is the only language shipped: the scene's eight dictionaries are all it.
+            // English and French are the languages shipped: the scene's other six dictionaries are English.
             foreach (string language in new[] { "English", "French", "German", "Spanish", "Italian", "Portuguese", "Japanese", "Korean" })
             {
-                Engine.SetField(localization, "m_Localization" + language, s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.English"));
+                Engine.SetField(localization, "m_Localization" + language, s_BuiltIn.LoadAsset<I18NDictionaryObject>("default." + (language == "French" ? language : "English")));
             }
             boot.SetActive(true);
         }
@@ -114,8 +119,9 @@ namespace LorriTra.Start
             Add<UnitySprites>(services);
 
             I18NImpl i18n = new I18NImpl();
-            Engine.SetField(i18n, "m_DictionariesToLoad", new[] { s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.English") });
-            Engine.SetField(i18n, "m_Languages", new[] { new DataModel.TranslateSystemObject { IDSystem = "en", DorrobexIDSystem = "ID_English" } });
+            Engine.SetField(i18n, "m_DictionariesToLoad", new[] { s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.English"), s_BuiltIn.LoadAsset<I18NDictionaryObject>("default.French") });
+            Engine.SetField(i18n, "m_Languages", new[] { new DataModel.TranslateSystemObject { IDSystem = "en", DorrobexIDSystem = "ID_English", IDDorrobex = "ID_English", IDFlag = "ID_FLAG_ENGLISH", Translation = "English" },
+                new DataModel.TranslateSystemObject { IDSystem = "fr", DorrobexIDSystem = "ID_French", IDDorrobex = "ID_French", IDFlag = "ID_FLAG_FRENCH", Position = 1, Translation = "Fran\u00e7ais" } });
             Add<UnityI18N>(services, "m_Instance", i18n);
             Add<UnityUIUX>(services, "m_Instance", BuiltIn(new UIUXImpl()));
             Add<UnityEconomics>(services);
@@ -148,7 +154,6 @@ namespace LorriTra.Start
             Add<UserData>(services);
             Add<LogManager>(services);
             Add<BankManager>(services);
-            Add<GoogleCloudManager>(services);
             LiveOpsBundle persistentSprites = new LiveOpsBundle(LiveOpsConfigurationBundle.PersistentSprites, -1, "PersistentSprites", "PersistentSprites");
             Add<LiveOpsIngameEventsManager>(services, "m_PersistentSpriteBundle", persistentSprites);
             Add<AchievementsManager>(services);
@@ -240,6 +245,7 @@ namespace LorriTra.Start
         {
             GameObject template = Child(parent, "ErrorSendSave");
             template.SetActive(false);
+            template.AddComponent<Animator>();
             Add<ErrorSendSave>(template);
             return Add<UILimitedListNoData>(Child(parent, "ErrorPopups"), "m_ItemTemplate", template.transform);
         }

@@ -7,11 +7,10 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> m_Fields = new Dictionary<string, object>();
 
-        /// <summary>The value added under that field name, or null.</summary>
-        internal object Field(string fieldName)
+        /// <summary>The form's fields: a string, or the bytes of a binary field.</summary>
+        internal Dictionary<string, object> fields
         {
-            object value;
-            return m_Fields.TryGetValue(fieldName, out value) ? value : null;
+            get { return m_Fields; }
         }
 
         public Dictionary<string, string> headers { get; } = new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };

@@ -44,7 +44,9 @@ namespace UnityEngine.Purchasing
         /// </summary>
         internal static bool ValidateReceipt(WWWForm form, out byte[] answer)
         {
-            string receipt = form.Field("receipt") as string;
+            object field;
+            form.fields.TryGetValue("receipt", out field);
+            string receipt = field as string;
             string json = receipt == null ? null : StoreController.Holds(receipt) ? "{\"code\":\"SUCCESS\"}" : "{\"code\":\"ERROR\",\"content\":\"invalid receipt\"}";
             answer = json == null ? new byte[0] : Encoding.UTF8.GetBytes(json);
             return json != null;
