@@ -107,9 +107,12 @@ namespace LorriTra
             m_IsShown = false;
         }
 
+        /// <summary>
+        /// Dismisses the subflow it forwarded to, not every subflow: a popup that was never shown is not dismissed (its
+        /// dismissal may record a choice or dispatch a route).
+        /// </summary>
         internal override void Dismiss()
         {
-            base.Dismiss();
             DismissSubflows();
 
             if (m_View && m_IsShown)
