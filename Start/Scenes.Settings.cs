@@ -208,11 +208,16 @@ namespace LorriTra.Start
             return scroll;
         }
 
-        /// <summary>An options switch: a Toggle that calls its handler, with the bool view and the animator trigger that the view sets.</summary>
+        /// <summary>
+        /// An options switch: a Toggle that calls its handler, with the bool view and the animator trigger that the view sets.
+        /// It starts on, so the settings' opening sets an option that is off through its handler (the sound and music are muted then).
+        /// </summary>
         static AnimatorBoolView Switch(GameObject view, string name, UnityEngine.Events.UnityAction<bool> handler)
         {
             GameObject go = Child(view, name);
-            go.AddComponent<Toggle>().onValueChanged.AddListener(handler);
+            Toggle toggle = go.AddComponent<Toggle>();
+            toggle.isOn = true;
+            toggle.onValueChanged.AddListener(handler);
             go.AddComponent<LateUpdateAnimatorTrigger>();
             return Add<AnimatorBoolView>(go);
         }

@@ -12,16 +12,24 @@ namespace LorriTra.Tests
     public class ToolsJobsTests
     {
         [Fact]
-        public void A_button_sound_reaches_the_audio_source_with_its_configured_clip_and_volume()
+        public void A_button_sound_reaches_the_audio_source_with_its_configured_clip_and_volume_and_a_muted_switch_silences_it()
         {
             BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
 
             // The profile creation's button plays its sound as it submits.
             BootTests.Enter("/createprofile#submit");
 
-            AudioSource effects = Array.Find(UnityEngine.Object.FindObjectOfType<UnityAudio>().GetComponents<AudioSource>(), source => source.oneShotClip != null);
+            AudioSource[] sources = UnityEngine.Object.FindObjectOfType<UnityAudio>().GetComponents<AudioSource>();
+            AudioSource effects = Array.Find(sources, source => source.oneShotClip != null);
             Assert.Equal("sfx_create_player_created", effects.oneShotClip.name);
             Assert.Equal(0.8f, effects.oneShotVolume);
+            Assert.All(sources, source => Assert.False(source.mute));
+
+            // The settings' switches mute the effects and the music; leaving the settings plays its sound on the muted source.
+            BootTests.Enter("/home/settings", "press SettingsAppFlowView.ToggleSounds false", "press SettingsAppFlowView.ToggleMusic false", "/home");
+
+            Assert.Equal("sfx_settings_disappears", effects.oneShotClip.name);
+            Assert.All(sources, source => Assert.True(source.mute));
         }
 
         [Fact]
