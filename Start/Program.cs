@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using LorriTra._Router;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Debug = UnityEngine.Debug;
@@ -119,6 +120,8 @@ namespace LorriTra.Start
         /// <summary>
         /// What a button's persistent listener does: calls that public method of the active component of that type enabled
         /// last, or of the one on the object at the path given before the type (press &lt;object path&gt;/&lt;Type&gt;.&lt;Method&gt;).
+        /// A handler of a pointer event gets the event that the input module would send: a tap, or the drop of the object at
+        /// the path given as argument.
         /// </summary>
         static void Press(string call, TextWriter output)
         {
@@ -132,8 +135,8 @@ namespace LorriTra.Start
                 output.WriteLine("press: no component type " + typeName);
                 return;
             }
-            MethodInfo method = Array.Find(type.GetMethods(BindingFlags.Instance | BindingFlags.Public), m => m.Name == methodName
-                && (argument == null ? m.GetParameters().Length == 0 : m.GetParameters().Length == 1 && k_Arguments.Contains(m.GetParameters()[0].ParameterType)));
+            MethodInfo method = Array.Find(type.GetMethods(BindingFlags.Instance | BindingFlags.Public), m => m.Name == methodName && (IsPointerHandler(m)
+                || (argument == null ? m.GetParameters().Length == 0 : m.GetParameters().Length == 1 && k_Arguments.Contains(m.GetParameters()[0].ParameterType))));
             if (method == null)
             {
                 output.WriteLine("press: " + type.Name + " has no public method " + methodName + (argument == null ? "()" : " taking a string, int, float or bool"));
@@ -146,8 +149,15 @@ namespace LorriTra.Start
                 output.WriteLine("press: no active " + type.Name + (words.Groups["path"].Success ? " at " + words.Groups["path"].Value : ""));
                 return;
             }
-            object[] arguments = argument == null ? null : new[] { Convert.ChangeType(argument, method.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
+            object[] arguments = IsPointerHandler(method) ? new object[] { new PointerEventData(EventSystem.current) { pointerDrag = argument == null ? null : GameObject.Find(argument) } }
+                : argument == null ? null : new[] { Convert.ChangeType(argument, method.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
             method.Invoke(target, arguments);
+        }
+
+        /// <summary>A handler of a pointer event (a tap, a drag or a drop), which the engine's input module calls.</summary>
+        static bool IsPointerHandler(MethodInfo method)
+        {
+            return method.GetParameters().Length == 1 && method.GetParameters()[0].ParameterType == typeof(PointerEventData);
         }
 
         static readonly System.Type[] k_Arguments = { typeof(string), typeof(int), typeof(float), typeof(bool) };
