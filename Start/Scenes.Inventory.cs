@@ -16,6 +16,7 @@ namespace LorriTra.Start
             Engine.SetField(parts.homeFlow, "m_TrainingFlow", AddTraining(parts, home));
             Engine.SetField(parts.homeFlow, "m_StaffFlow", AddStaff(parts, home));
             AddProfile(parts, home);
+            Engine.SetField(parts.homeFlow, "m_TacticsFlow", AddTactics(parts, home));
             AddEnergy(parts);
             AddChests(parts);
         }
@@ -63,6 +64,135 @@ namespace LorriTra.Start
             Engine.SetField(chestDisplay, "m_ChestButton", chestButton);
             Engine.SetField(chestDisplay, "m_Pastille", InventoryValue<TextIntView>(chestButton, "m_Pastille").GetComponent<TextIntView>());
             Engine.FillBlankReferences(chestDisplay, type => type == typeof(UpdateNotificationSpecialOffer));
+        }
+
+        /// <summary>
+        /// The tactic cards (/home/tactics): the hand's slots and the catalogue's cards with the player's. A card dropped on a
+        /// slot is equipped there, and a slot dropped on a card takes that card instead; a card's button opens its details
+        /// (/home/tactics/details: effects, count, selling value). The screen's modular rules buy a slot (#buySlot, refused for
+        /// its price at #cannotBuySlot) and show the crafting of a card from its duplicates (#craft, the card posted).
+        /// </summary>
+        static AppFlow AddTactics(MainMenuParts parts, GameObject home)
+        {
+            // The cards' icons (blank art), without which a card is neither shown in the hand nor dragged.
+            Sprites.LoadDictionary(s_BuiltIn.LoadAsset<_Sprites.SpriteDictionaryObject>("default.TacticIcons").dictionary);
+            GameObject view = Inactive("TacticsView");
+            view.AddComponent<Animator>();
+            GameObject cards = Child(view, "Cards");
+            GameObject card = TacticSlotItem(cards, "Card", "/home/tactics#details", "tacticCardClass");
+            PlayerTacticListView cardList = Add<PlayerTacticListView>(cards, "m_Content", cards.transform,
+                "m_TacticList", Add<UILimitedListNoData>(cards, "m_Content", cards.transform, "m_ItemTemplate", card.transform));
+            card.SetActive(false);
+            Add<PlayerAvailableTacticsDragAndDrop>(cards);
+            GameObject hand = Child(view, "Hand");
+            GameObject slot = TacticSlotItem(hand, "Slot", "/home/tactics#buySlot", "tacticCanBuyHandSlot");
+            Add<PlayerHandView>(hand, "m_Content", Child(hand, "Slots").transform, "m_Template", slot.transform, "m_SlotCount", 6);
+            Add<PlayerHandViewToAvailableDragAndDrop>(hand, "m_PlayerAvailableTacticListView", cardList);
+            Add<TacticsAppFlowView>(view, "m_PlayerProfileViews", new[] { hand.transform, cards.transform });
+
+            GameObject detailView = Inactive("TacticsDetailsView");
+            detailView.AddComponent<Animator>();
+            GameObject craft = TacticButton(detailView, "CraftButton", "/home/tactics#craft");
+            Add<TacticClassPostRouteValue>(craft, "m_Key", "tacticCardClass", "m_RequestPostValuesViews", new[] { craft.transform });
+            GameObject sell = Child(detailView, "SellButton");
+            Text count = Child(detailView, "m_NumberOfTactics").AddComponent<Text>();
+            Add<TacticsDetailsPopupAppFlowView>(detailView, "m_tacticCardClassDetailsView", Add<TacticCardClassDetailsView>(Child(detailView, "Card"),
+                "m_MyEffectList", TacticEffects(detailView, "MyEffects"), "m_OpponentEffectList", TacticEffects(detailView, "OpponentEffects"),
+                "m_TacticClassView", craft.transform).transform, "m_NumberOfTactics", new System.Collections.Generic.List<Text> { count },
+                "m_NumberOfTacticsObjects", new System.Collections.Generic.List<GameObject> { count.gameObject }, "m_TacticsSellingButton", sell,
+                "m_TacticSellingValue", Add<TacticSellingValue>(sell, "m_ValueText", Child(sell, "m_ValueText").AddComponent<Text>()));
+
+            // The crafting popup shows the card that its rule binds from the request (TacticsCraftingAppFlow, which binds none,
+            // is left out); the refused slot's popup shows the slot's level and price.
+            GameObject craftingView = Inactive("TacticsCraftingView");
+            craftingView.AddComponent<Animator>();
+            Add<TacticClassPostRouteValue>(craftingView);
+            GameObject available = Child(craftingView, "CraftAvailable");
+            Add<TacticsCraftingAppFlowView>(craftingView, "m_tacticCardClassCraftingView", craftingView.transform,
+                "m_targetName", InventoryText(craftingView, "m_targetName"), "m_sourceCounter", InventoryValue<TextIntView>(craftingView, "m_sourceCounter"),
+                "m_targetCounter", InventoryValue<TextIntView>(craftingView, "m_targetCounter"), "m_tacticCounter", InventoryValue<TextIntView>(craftingView, "m_tacticCounter"),
+                "m_tacticClone", Child(craftingView, "TacticClone"), "m_craftButtonAvailable", available, "m_craftButtonUnavailable", Child(craftingView, "CraftUnavailable"),
+                "m_Interactables", new[] { available.AddComponent<Button>() });
+            GameObject cannotBuyView = Inactive("TacticsCannotBuySlotView");
+            cannotBuyView.AddComponent<Animator>();
+            Add<DataModelView.TacticCanBuyHandSlotView>(cannotBuyView, "m_RequiredXPLevel", InventoryValue<TextIntView>(cannotBuyView, "m_RequiredLevel"),
+                "m_RequiredSC", InventoryValue<TextIntView>(cannotBuyView, "m_RequiredSC"));
+
+            GameObject tactics = Child(home, "Tactics");
+            GameObject rules = Child(tactics, "Rules");
+            ModularAppFlow modular = Add<ModularAppFlow>(rules, "m_MainRoute", "/home/tactics", "m_Rules", new MonoBehaviour[]
+            {
+                Add<TacticsBuySlotActionDispatcher>(rules, "m_Hash", "#buySlot", "m_DispatchRoute", "/home/tactics#cannotBuySlot"),
+                // A card's details are the details popup's.
+                Add<ModularRuleActionDispatcher>(rules, "m_Hash", "#details"),
+                TacticsPopupRule(parts, Child(rules, "Crafting"), craftingView.GetComponent<TacticsCraftingAppFlowView>(), "tacticCardClass", TypeMap.TypeName.TacticClass),
+                TacticsPopupRule(parts, Child(rules, "CannotBuySlot"), Add<BaseAnimatorAppFlowView>(cannotBuyView), "tacticCanBuyHandSlot", TypeMap.TypeName.TacticCanBuyHandSlot),
+            });
+            TacticsDetailsPopupAppFlow details = Add<TacticsDetailsPopupAppFlow>(Child(tactics, "TacticsDetails"), "m_MainRoute", "/home/tactics/details",
+                "m_PrefabView", detailView.GetComponent<TacticsDetailsPopupAppFlowView>(), "m_GUIParent", parts.canvas);
+            TacticsAppFlow flow = Add<TacticsAppFlow>(tactics, "m_MainRoute", "/home/tactics", "m_TacticsDetailsPopupAppFlow", details, "m_ModularAppFlow", modular,
+                "m_Subflows", new AppFlow[] { details }, "m_PrefabView", view.GetComponent<TacticsAppFlowView>(), "m_GUIParent", parts.canvas);
+            parts.homeSubflows.Add(flow);
+            return flow;
+        }
+
+        /// <summary>
+        /// A card or a hand slot (the item that the lists instantiate): its state's animation, its drag and drop, and its button,
+        /// which dispatches route with the item's card class (tacticCardClass) or slot purchase (tacticCanBuyHandSlot) posted.
+        /// </summary>
+        static GameObject TacticSlotItem(GameObject parent, string name, string route, string postKey)
+        {
+            GameObject item = Child(parent, name);
+            Add<DataModelView.TacticSlotDisplayView>(item, "m_TacticDisplayAnimator", item.AddComponent<Animator>());
+            Add<TacticSlotDropZoneState>(item);
+            item.AddComponent<Draggable>();
+            item.AddComponent<DropZone>();
+            GameObject button = TacticButton(item, "Button", route);
+            if (postKey == "tacticCardClass")
+            {
+                Add<TacticClassPostRouteValue>(button, "m_Key", postKey, "m_RequestPostValuesViews", new[] { button.transform });
+                Add<DataModelView.TacticSlotView>(item, "m_TacticClass", button.transform);
+            }
+            else
+            {
+                Add<TacticCanBuyHandSlotPostRouteValue>(button, "m_Key", postKey, "m_RequestPostValuesViews", new[] { button.transform });
+                Add<DataModelView.TacticCanBuyHandSlotView>(button, "m_RequiredXPLevel", InventoryValue<TextIntView>(button, "m_RequiredLevel"),
+                    "m_RequiredSC", InventoryValue<TextIntView>(button, "m_RequiredSC"));
+                Add<DataModelView.TacticSlotView>(item, "m_TacticCanBuyHandSlot", button.transform);
+            }
+            return item;
+        }
+
+        /// <summary>A button that dispatches route with what its post value views give it.</summary>
+        static GameObject TacticButton(GameObject parent, string name, string route)
+        {
+            GameObject button = Child(parent, name);
+            button.AddComponent<Button>();
+            Add<RouteButton>(button, "m_URL", route);
+            return button;
+        }
+
+        /// <summary>A card's effects for one player: a list of effect rows (what changes, by how much).</summary>
+        static UILimitedList TacticEffects(GameObject parent, string name)
+        {
+            GameObject list = Child(parent, name);
+            GameObject row = Child(list, "Effect");
+            Add<MatchTacticCardEffectView>(row, "m_TargetText", Child(row, "m_TargetText").AddComponent<Text>(), "m_ValueText", Child(row, "m_ValueText").AddComponent<Text>());
+            row.SetActive(false);
+            return Add<UILimitedList>(list, "m_Content", list.transform, "m_ItemTemplate", row.transform, "m_ItemCapacity", 4);
+        }
+
+        /// <summary>A rule of the tactics screen that shows view over it, with the value posted under key bound to the view.</summary>
+        static ModularRulePrefabView TacticsPopupRule(MainMenuParts parts, GameObject rule, BaseAnimatorAppFlowView view, string key, TypeMap.TypeName type)
+        {
+            System.Type bindingType = typeof(ModularRulePrefabView).GetNestedType("PostKeyToView", System.Reflection.BindingFlags.NonPublic);
+            object binding = System.Activator.CreateInstance(bindingType);
+            Engine.SetField(binding, "key", key);
+            Engine.SetField(binding, "typeName", type);
+            Engine.SetField(binding, "required", true);
+            System.Array bindings = System.Array.CreateInstance(bindingType, 1);
+            bindings.SetValue(binding, 0);
+            return Add<ModularRulePrefabView>(rule, "m_GUIParent", parts.canvas, "m_PrefabView", view, "m_PostKeyToView", bindings);
         }
 
         /// <summary>

@@ -131,6 +131,36 @@ namespace LorriTra.Tests
             Assert.True(Cards(player) > cards);
         }
 
+        [Fact]
+        public void A_card_dropped_on_a_hand_slot_is_in_the_deck_and_three_duplicates_craft_the_next_level()
+        {
+            System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", "1");
+            try
+            {
+                BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+                // The debug panel gives ten cards of each class: the duplicates that chests give over a career.
+                BootTests.Enter("/createprofile#submit", "press IsDebugBuild.CreditTactics");
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", null);
+            }
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            BootTests.Enter("/home/tactics");
+            // The catalogue's cards show one a frame.
+            Engine.Run(30, 1f / 30f);
+
+            // The seventh card (net rush, level 1) dropped on the hand's first slot, then crafted from its details.
+            BootTests.Enter("press Canvas/TacticsView(Clone)/Hand/Slots/Item: 0/DropZone.OnDrop Canvas/TacticsView(Clone)/Cards/Item: 6",
+                "press Canvas/TacticsView(Clone)/Cards/Item: 6/Button/Button.OnPointerClick", "press Canvas/TacticsDetailsView(Clone)/CraftButton/Button.OnPointerClick",
+                "press TacticsCraftingAppFlowView.OnCraftingButtonPressed");
+
+            Assert.Equal("ID_TACTICCLASS_NET_RUSH_L1", player.inventory.matchTacticCardDecks[player.inventory.equippedMatchTacticCardDeckIndex].matchTacticCardIds[0]);
+            // The Tactics bundle's crafting: three cards of a level make one of the next.
+            Assert.Equal(11 - 3, player.inventory.tacticInstances.Find(tactic => tactic.tacticCardClassId == "ID_TACTICCLASS_NET_RUSH_L1").count);
+            Assert.Equal(10 + 1, player.inventory.tacticInstances.Find(tactic => tactic.tacticCardClassId == "ID_TACTICCLASS_NET_RUSH_L2").count);
+        }
+
         /// <summary>The tactic cards the player owns.</summary>
         static int Cards(PlayerProfile player)
         {
