@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using LorriTra.DataModel;
 using UnityEngine;
+using UnityEngine.Purchasing;
 using Xunit;
 
 namespace LorriTra.Tests
@@ -111,24 +112,44 @@ namespace LorriTra.Tests
         }
 
         [Fact]
-        public void A_chest_opened_credits_its_contents()
+        public void A_chest_bought_in_the_bank_opens_and_credits_its_contents()
         {
             BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
-            BootTests.Enter("/createprofile#submit");
+            BootTests.Enter("/createprofile#submit", "press HeaderActionBar.OpenBank 0");
             PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            // The HC comes from the bank's last gold pack (2000 HC), bought with the payment let through.
+            UnityPurchasing.TestPaymentsAccepted = true;
+            try
+            {
+                BootTests.Enter("press BankSimpleItem.OnItemPurchaseRequested");
+                Engine.Run(5, 1f / 30f);
+            }
+            finally
+            {
+                UnityPurchasing.TestPaymentsAccepted = false;
+            }
             int cards = Cards(player);
-            // As a chest bought in the bank is.
-            BankManager.Instance.CreditChest("CHEST_CLUB_3");
 
-            BootTests.Enter("press ButtonChestDisplay.OpenChest");
+            BootTests.Enter("press ChestInBankItemDisplayer.OnClickThisChest", "press ChestInBankItemDisplayer.OnClickBuyChest");
             Engine.Run(5, 1f / 30f);
             string printed = BootTests.Enter("screen");
 
-            Assert.Empty(player.inventory.availableChests);
-            int sc = int.Parse(System.Text.RegularExpressions.Regex.Match(printed, "OpenChestView/m_SCAmount: (\\d+)").Groups[1].Value);
-            Assert.InRange(sc, 240, 480);
+            // The large chest costs 60 HC; at the player's rank it holds 1000 to 2000 SC, 5 to 15 HC and cards.
+            int sc = Shown(printed, "m_SCAmount");
+            int hc = Shown(printed, "m_HCAmount");
+            Assert.InRange(sc, 1000, 2000);
+            Assert.InRange(hc, 5, 15);
             Assert.Equal(1000 + sc, player.currency.softCurrency);
+            Assert.Equal(2050 - 60 + hc, player.currency.hardCurrency);
             Assert.True(Cards(player) > cards);
+            // Each tap shows the next of its contents, and the last closes it once its animation has played.
+            GameObject chest = Object.FindObjectOfType<ChestInstanceEarningsAnimation>().gameObject;
+            for (int tap = 0; tap < 20 && chest.activeInHierarchy; tap++)
+            {
+                BootTests.Enter("press ChestInstanceEarningsAnimation.ShowNext");
+                Engine.Run(15, 1f / 30f);
+            }
+            Assert.False(chest.activeInHierarchy);
         }
 
         [Fact]
@@ -159,6 +180,12 @@ namespace LorriTra.Tests
             // The Tactics bundle's crafting: three cards of a level make one of the next.
             Assert.Equal(11 - 3, player.inventory.tacticInstances.Find(tactic => tactic.tacticCardClassId == "ID_TACTICCLASS_NET_RUSH_L1").count);
             Assert.Equal(10 + 1, player.inventory.tacticInstances.Find(tactic => tactic.tacticCardClassId == "ID_TACTICCLASS_NET_RUSH_L2").count);
+        }
+
+        /// <summary>The amount that the chest popup's text of that name shows.</summary>
+        static int Shown(string printed, string name)
+        {
+            return int.Parse(System.Text.RegularExpressions.Regex.Match(printed, "OpenChestView/" + name + ": (\\d+)").Groups[1].Value);
         }
 
         /// <summary>The tactic cards the player owns.</summary>
