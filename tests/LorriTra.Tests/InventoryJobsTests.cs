@@ -35,11 +35,12 @@ namespace LorriTra.Tests
         }
 
         [Fact]
-        public void A_staff_member_is_hired_extended_and_terminated_for_their_costs_and_a_refused_hire_changes_nothing()
+        public void A_staff_member_is_hired_extended_and_terminated_for_their_costs_and_their_bonus_applies_while_hired()
         {
             BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
-            BootTests.Enter("/createprofile#submit", "/staff/DOCTOR#levelFilter(2)");
+            BootTests.Enter("/createprofile#submit", "/staff/FITNESS_TRAINER#levelFilter(2)");
             PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            float energyLoss = DataModelView.PlayerProfile.Inventory.GetEnergyLossDelta(player, GameConfiguration.economicsConfigurationObject);
             // The pager shows its staff a few frames later.
             Engine.Run(5, 1f / 30f);
 
@@ -49,25 +50,30 @@ namespace LorriTra.Tests
             Assert.Equal(1000, player.currency.softCurrency);
             Assert.Equal("/staff/cannothire", Router.history[Router.history.Count - 1].url);
 
-            BootTests.Enter("/staff/DOCTOR");
+            BootTests.Enter("/staff/FITNESS_TRAINER");
             Engine.Run(5, 1f / 30f);
             BootTests.Enter("press StaffClassRouteView.Dispatch");
             Engine.Run(5, 1f / 30f);
-            BootTests.Enter("press DispatchStaffInstanceView.DispatchTo $#staffDetails", "$#speedup", "$#accept");
-            StaffInstance doctor = Assert.Single(player.inventory.inventoryStaff);
-            Assert.Equal(StaffInstance.Status.Hired, doctor.status);
+            // The fitness trainers' category is the staff screen's second.
+            string trainer = "press Canvas/StaffView(Clone)/StaffCategories/Item: 1/Pager/Pages/Item: 1/DispatchStaffInstanceView.DispatchTo ";
+            BootTests.Enter(trainer + "$#staffDetails", "$#speedup", "$#accept");
+            StaffInstance fitnessTrainer = Assert.Single(player.inventory.inventoryStaff);
+            Assert.Equal(StaffInstance.Status.Hired, fitnessTrainer.status);
             Assert.Equal(500, player.currency.softCurrency);
             Assert.Equal(48, player.currency.hardCurrency);
+            // Its unique bonus: a match's points cost 5% less energy.
+            Assert.Equal(energyLoss * 0.95f, DataModelView.PlayerProfile.Inventory.GetEnergyLossDelta(player, GameConfiguration.economicsConfigurationObject), 4);
 
             // As the end of the week does.
             Staff.IncreaseWeekFor(Game.gameState.players.firstPlayer);
-            BootTests.Enter("press DispatchStaffInstanceView.DispatchTo /home/staff/details#extendContract", "$#accept");
-            Assert.Equal(10, doctor.simulatedWeekLeft);
+            BootTests.Enter(trainer + "/home/staff/details#extendContract", "$#accept");
+            Assert.Equal(10, fitnessTrainer.simulatedWeekLeft);
             Assert.Equal(450, player.currency.softCurrency);
-            BootTests.Enter("press DispatchStaffInstanceView.DispatchTo /home/staff/details#terminateContract", "$#accept");
+            BootTests.Enter(trainer + "/home/staff/details#terminateContract", "$#accept");
 
-            Assert.Equal(StaffInstance.Status.OffDuty, doctor.status);
+            Assert.Equal(StaffInstance.Status.OffDuty, fitnessTrainer.status);
             Assert.Equal(200, player.currency.softCurrency);
+            Assert.Equal(energyLoss, DataModelView.PlayerProfile.Inventory.GetEnergyLossDelta(player, GameConfiguration.economicsConfigurationObject), 4);
         }
 
         [Fact]
