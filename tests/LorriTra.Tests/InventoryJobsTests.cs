@@ -115,6 +115,10 @@ namespace LorriTra.Tests
 
             Assert.Equal(50, player.currency.softCurrency);
             Assert.Equal(drinks - 1, player.inventory.energyDrinkCount);
+            // The refusal is the bank's not-enough popup.
+            DataModelView.GenericPopUpDisplayView notEnough = GameObject.Find("Canvas/BankNotEnoughPopup").GetComponent<DataModelView.GenericPopUpDisplayView>();
+            Assert.True(notEnough.isActiveAndEnabled);
+            Assert.Equal(DataModelView.GenericPopUpAnimationState.DisplayNoSC, notEnough.value);
         }
 
         [Fact]
