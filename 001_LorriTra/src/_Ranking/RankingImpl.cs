@@ -1225,8 +1225,9 @@ namespace LorriTra._Ranking
 			int npcCount = 0;
 
 			System.Random getrandom = new System.Random();
-			// Sort by potential rank, order determines order of retirement in case of retirement
-			potentialRanksOldToNew.Sort((RankingForProfiles, RankingForProfileTemps) => RankingForProfiles.score == RankingForProfileTemps.score ? getrandom.Next(-1, 2) : RankingForProfileTemps.score - RankingForProfiles.score);
+			// Sort by potential rank, order determines order of retirement in case of retirement; equal scores take a
+			// random order drawn once per profile, as a sort needs a comparison that gives the same answer each time.
+			potentialRanksOldToNew = potentialRanksOldToNew.OrderByDescending(profile => profile.score).ThenBy(profile => getrandom.Next()).ToList();
 
 			if (retirementScoresWaterfall.Count > 0)
 			{
