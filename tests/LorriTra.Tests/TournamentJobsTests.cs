@@ -78,15 +78,20 @@ namespace LorriTra.Tests
         public void A_tournament_played_to_its_end_and_the_week_after_it_move_the_rank_the_points_and_the_week()
         {
             PlayerProfile player = EnterTournament(BootTests.NewFolder());
-            int rank = player.gameplay.rank;
+            Tournament tournament = Tournaments.GetActiveTournament();
 
             PlayWeek(player);
 
             Assert.Equal(2, Game.currentGameState.currentWeek);
-            Assert.True(player.gameplay.score > 0);
-            // The week's ranking placed the player by its points: up, or last still with one point.
-            Assert.True(player.gameplay.rank <= rank);
-            Assert.Equal(Game.currentGameState.ranking.GetRank(player.id).rank, player.gameplay.rank);
+            // The club's points for the round the player reached: 1, 4, 8 and 15 for a loss in the first round, quarter,
+            // semi-final and final, 25 for the title.
+            int played = tournament.turns.Count(turn => turn.matches.Exists(match => match.IsParticipant(player.id)));
+            Assert.Equal(tournament.GetWinner() == player.id ? 25 : new[] { 1, 4, 8, 15 }[played - 1], player.gameplay.score);
+            // The week's ranking placed the player by its points among all: after those with more points, and those with as
+            // many whose id sorts after its own.
+            int place = 1 + Game.currentGameState.ranking.entries.Count(entry => entry.profileId != player.id
+                && (entry.score > player.gameplay.score || (entry.score == player.gameplay.score && string.Compare(entry.profileId.id, player.id.id) > 0)));
+            Assert.Equal(place, player.gameplay.rank);
             Assert.Null(Tournaments.GetActiveTournament());
             Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
         }
@@ -175,7 +180,7 @@ namespace LorriTra.Tests
         /// <summary>Plays the player's tournament to its end, then the week's end and its narration, back to the home.</summary>
         static void PlayWeek(PlayerProfile player)
         {
-            while (!Tournaments.GetActiveTournament().isOver)
+            for (int round = 0; round < 8 && !Tournaments.GetActiveTournament().isOver; round++)
             {
                 PlayMatch(player);
                 BootTests.Enter("$#next");
@@ -183,12 +188,16 @@ namespace LorriTra.Tests
             BootTests.Enter("$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
         }
 
-        /// <summary>Plays the player's next match from the bracket, up to its post match; returns the match.</summary>
+        /// <summary>Plays the player's next match from the bracket, up to its post match (past a level-up popup); returns the match.</summary>
         static TournamentMatch PlayMatch(PlayerProfile player)
         {
             TournamentMatch match = Tournaments.GetActiveTournament().GetNextMatchToPlayFor(player.id);
             BootTests.Enter("$#startmatch");
             Engine.Run(300, 0.5f);
+            if (Router.history[Router.history.Count - 1].url == "/home/levelup")
+            {
+                BootTests.Enter("$#next");
+            }
             return match;
         }
     }
