@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using LorriTra.DataModel;
@@ -111,6 +112,41 @@ namespace LorriTra.Tests
             Assert.Contains("Years/Item: 1/Weeks/item_0/m_TournamentName: Strandvik Club Open", screen);
             Assert.Contains("Years/Item: 1/Weeks/item_0/m_PointsEarned: +" + player.gameplay.score + " pt", screen);
             Assert.Contains("Years/Item: 1/Weeks/item_1/m_Week: Week 2", screen);
+        }
+
+        [Fact]
+        public void The_simulation_speed_chosen_in_the_match_paces_its_feed_after_each_game()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            PlayWeek(player);
+            // The speed choice is open from the second week.
+            TournamentDefinition club = System.Array.Find(Tournaments.GetTournaments(1, 2), definition => definition.categoryId == "ID_CATEGORY_CLUB");
+            BootTests.Enter("/home/tournament/show/" + club.tournamentDefinitionId, "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
+            Tennis.SimulationRunner runner = Object.FindObjectOfType<Tennis.SimulationRunner>();
+            List<float> ends = new List<float>();
+            int fast = -1;
+            for (int frame = 0; frame < 9000 && !(runner.GetMatchLog() != null && runner.GetMatchLog().hasAWinner); frame++)
+            {
+                Engine.Step(1f / 30f);
+                if (runner.GetMatchLog() != null && runner.GetMatchLog().setLogs.Sum(set => set.teamSetScores[0] + set.teamSetScores[1]) > ends.Count)
+                {
+                    ends.Add(Time.time);
+                }
+                if (ends.Count == 6 && fast < 0)
+                {
+                    // The very fast toggle, after six games at the normal speed.
+                    BootTests.Enter("press StadiumCanvas/MatchSimulationView/Speeds/ID_MATCH_SPEED_VERY_FAST/MatchSpeedChoice.OnSpeedChoice true");
+                    fast = ends.Count;
+                }
+            }
+
+            Assert.Equal(0.25f, Game.currentGameState.settings.simulationSpeedMultiplier);
+            Assert.True(runner.GetMatchLog().hasAWinner);
+            // After each game the feed holds the match for its event's half second times the speed: at the normal speed the
+            // six games took at least that, at the very fast one the others took less than the normal speed allows.
+            Assert.True(ends[5] - ends[0] >= 4 * 0.5f, string.Join(" ", ends));
+            Assert.True(ends[ends.Count - 1] - ends[fast] < (ends.Count - fast - 2) * 0.5f, string.Join(" ", ends));
+            Assert.True(ends[ends.Count - 1] - ends[fast] >= (ends.Count - fast - 2) * 0.125f, string.Join(" ", ends));
         }
 
         [Fact]
