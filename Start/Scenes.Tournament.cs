@@ -50,6 +50,9 @@ namespace LorriTra.Start
             GameObject weeks = Child(Prefab("CalendarNarrationView"), "Weeks");
             GameObject week = Week(weeks);
             GameObject endOfSeason = Prefab("EndOfSeasonView");
+            GameObject retirements = Prefab("NPCRetirementView");
+            GameObject retirement = Prefab("RetiringAndNewcomer");
+            Add<RetiringAndNewcommerNPC>(retirement);
             // Its bracket shows the resolved tournament instead of routing back to it.
             TournamentBracketAppFlow resolvedBracket = Add<TournamentBracketAppFlow>(Child(resolved, "TournamentBracket"), "m_MainRoute", "/tournament/bracket",
                 "m_RerouteOnResolved", false);
@@ -59,7 +62,8 @@ namespace LorriTra.Start
                     "m_EndOfSeasonView", Add<EndOfSeasonView>(Child(endOfSeason, "Season"), "m_I18NYearFormat", "ID_CALENDAR_MAIN_YEAR")),
                 "m_CalendarNarrationAppFlow", View<CalendarAnimationAppFlow, CalendarNarrationView>(parts, resolved, "/calendar/narration", weeks.transform.parent.gameObject,
                     "m_Weeks", List(weeks, "List", week)),
-                "m_NPCRetirementAppFlow", View<NPCRetirementAppFlow, NPCRetirementAppFlowView>(parts, resolved, "/npcretirement", Prefab("NPCRetirementView"))));
+                "m_NPCRetirementAppFlow", View<NPCRetirementAppFlow, NPCRetirementAppFlowView>(parts, resolved, "/npcretirement", retirements,
+                    "m_NPCSContainer", List(retirements, "NPCs", retirement))));
 
             // The match: its loading, the match itself and the post match, as the Tennis_Stadium scene is loaded.
             GameObject matchFlows = Child(parts.router, "Match");

@@ -98,6 +98,49 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void The_season_s_last_week_leads_to_the_next_season_and_shows_the_NPCs_retiring_and_their_successors()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            int age = player.personal.age;
+            List<string> rankedBefore = null;
+            PlayWeek(player);
+            // A club tournament each week to the season's end, which comes before its finals week: the player, far from the
+            // best eight of all or of the young, is not qualified for them.
+            for (int week = 2; week <= 8 && Game.currentGameState.currentSeason == 1; week++)
+            {
+                TournamentDefinition club = System.Array.Find(Tournaments.GetTournaments(1, Game.currentGameState.currentWeek), definition => definition.categoryId == "ID_CATEGORY_CLUB");
+                BootTests.Enter("/home/tournament/show/" + club.tournamentDefinitionId, "press WorldMapStartTournamentPopupView.StartTournament");
+                rankedBefore = Game.currentGameState.ranking.entries.Select(entry => entry.profileId.id).ToList();
+                PlayWeek(player);
+            }
+            string screen = BootTests.Enter("screen");
+
+            Assert.Equal(2, Game.currentGameState.currentSeason);
+            Assert.Equal(1, Game.currentGameState.currentWeek);
+            Assert.Equal(age + 1, player.personal.age);
+            Assert.Equal("/npcretirement", Router.history[Router.history.Count - 1].url);
+            // The NPCs at their retirement age left the ranking, each shown with the newcomer who took its place.
+            List<string> ranked = Game.currentGameState.ranking.entries.Select(entry => entry.profileId.id).ToList();
+            List<string> retired = rankedBefore.Except(ranked).ToList();
+            List<string> newcomers = ranked.Except(rankedBefore).ToList();
+            Assert.NotEmpty(retired);
+            Assert.Equal(retired.Count, newcomers.Count);
+            Assert.Equal(rankedBefore.Count, ranked.Count);
+            foreach (string id in retired)
+            {
+                PlayerProfile npc = Game.currentGameState.playerProfileDB.GetPlayerProfile(id, ProfileType.NONPLAYABLE);
+                Assert.True(npc.personal.age >= npc.retirementAge);
+                Assert.Contains("/m_RetiringName: " + PlayerHelpers.GetFullName(npc.personal, true), screen);
+            }
+            foreach (string id in newcomers)
+            {
+                Assert.Contains("/m_NewcomerName: " + PlayerHelpers.GetFullName(Game.currentGameState.playerProfileDB.GetPlayerProfile(id, ProfileType.NONPLAYABLE).personal, true), screen);
+            }
+            BootTests.Enter("press NPCRetirementAppFlowView.OnClickNext");
+            Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
+        }
+
+        [Fact]
         public void The_calendar_shows_the_season_s_weeks_and_the_result_of_the_week_played()
         {
             PlayerProfile player = EnterTournament(BootTests.NewFolder());
