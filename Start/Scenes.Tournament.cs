@@ -102,7 +102,18 @@ namespace LorriTra.Start
             parts.homeSubflows.Add(Unset(Add<CalendarMainPageAppFlow>(calendar, "m_MainRoute", "/home/calendar", "m_GUIParent", parts.canvas, "m_PrefabSceneName", k_CalendarScene),
                 "m_PrefabView"));
             Engine.RegisterScene(k_CalendarScene, BuildCalendar);
-            parts.homeSubflows.Add(View<CalendarDetailsPageAppFlow, CalendarDetailsPageAppFlowView>(parts, calendar, "/home/calendar/details", Prefab("CalendarDetailsView")));
+            // The details of the week that a week's button chose: a played week's result and points against the year before,
+            // another week's tournaments and why they cannot be played yet.
+            GameObject details = Prefab("CalendarDetailsView");
+            GameObject logo = Prefab("Logo");
+            logo.AddComponent<Image>();
+            parts.homeSubflows.Add(View<CalendarDetailsPageAppFlow, CalendarDetailsPageAppFlowView>(parts, calendar, "/home/calendar/details", details,
+                "m_RankingPointsDetails", Add<CalendarRankingPointsDetails>(Child(details, "RankingPoints"), "m_FormatPointWon", "{0} {1}",
+                    "m_PointWonLocID", "ID_CALENDAR_DETAILS_PT", "m_PointsWonLocID", "ID_CALENDAR_DETAILS_PTS", "m_FormatRoundTournamentLocID", "ID_TOURNAMENT_ROUNDNAME_{0}_{1}"),
+                "m_NotAvailableDetails", Add<CalendarNotAvailableDetails>(Child(details, "NotAvailable"), "m_ListTournamentsLogo", List(details, "Logos", logo),
+                    "m_NotAvailableHeaderLocalizationID", "ID_CALENDAR_DETAILS_NOT_AVAILABLE_HEADER", "m_NotStartedHeaderLocalizationID", "ID_CALENDAR_DETAILS_NOT_STARTED_HEADER",
+                    "m_NotAvailableLocalizationID", "ID_CALENDAR_DETAILS_NOT_AVAILABLE", "m_NotStartedLocalizationID", "ID_CALENDAR_DETAILS_NOT_STARTED",
+                    "m_NotAvailableMTFFinalsLocalizationID", "ID_CALENDAR_DETAILS_FINALS", "m_NotAvailableMTFFinalsNextGenLocalizationID", "ID_CALENDAR_DETAILS_FINALS_NEXTGEN")));
             GameObject unlocked = Prefab("NewTournamentCategoryUnlockedView");
             GameObject category = Prefab("Category");
             Add<TournamentCategoryView>(category);

@@ -141,9 +141,11 @@ namespace LorriTra.Tests
         }
 
         [Fact]
-        public void The_calendar_shows_the_season_s_weeks_and_the_result_of_the_week_played()
+        public void The_calendar_shows_the_season_s_weeks_and_the_result_of_the_week_played_and_its_details()
         {
             PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            Tournament tournament = Tournaments.GetActiveTournament();
+            int rank = player.gameplay.rank;
             PlayWeek(player);
 
             BootTests.Enter("/home/calendar");
@@ -155,6 +157,16 @@ namespace LorriTra.Tests
             Assert.Contains("Years/Item: 1/Weeks/item_0/m_TournamentName: Strandvik Club Open", screen);
             Assert.Contains("Years/Item: 1/Weeks/item_0/m_PointsEarned: +" + player.gameplay.score + " pt", screen);
             Assert.Contains("Years/Item: 1/Weeks/item_1/m_Week: Week 2", screen);
+
+            // The played week's button: its details, the round reached, the points won and the rank before and after.
+            BootTests.Enter("press Canvas/CalendarMainPageView/Years/Item: 1/Weeks/item_0/TournamentSimpleView.SendDatasToPersistant", "/home/calendar/details");
+            Engine.Run(10, 1f / 30f);
+            screen = BootTests.Enter("screen");
+
+            string round = tournament.GetWinner() == player.id ? "Winner" : new[] { "Round of 16", "Quarter-final", "Semi-final", "Final" }[played.playerTournamentMatchs.Count - 1];
+            Assert.Contains("CalendarDetailsView(Clone)/RankingPoints/m_CurrentBracketPosition: " + round, screen);
+            Assert.Contains("CalendarDetailsView(Clone)/RankingPoints/m_CurrentPointsWon: " + player.gameplay.score + (player.gameplay.score == 1 ? " pt" : " pts"), screen);
+            Assert.Contains("CalendarDetailsView(Clone)/RankingPoints/m_RankVariation: " + rank + " to " + player.gameplay.rank, screen);
         }
 
         [Fact]
