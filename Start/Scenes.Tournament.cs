@@ -195,7 +195,9 @@ namespace LorriTra.Start
             ((RectTransform)weeks.transform).sizeDelta = new Vector2(640f, 665f);
             UIPoolingList weekList = Add<UIPoolingList>(weeks, "m_ItemTemplate", Week(weeks), "m_Content", weeks.transform, "m_ShouldInitializeOnEnable", false);
             Add<CalendarYearView>(year, "m_TournamentDisplayContener", Add<TournamentCalendarItemDataProvider>(weeks), "m_TournamentPoolingList", weekList);
-            Add<CalendarMainPageAppFlowView>(page, "m_YearDisplayContener", List(page, "Years", year));
+            // The pager between the seasons shows three of them: the one before, the season shown and the one after.
+            UILimitedListNoData years = List(page, "Years", year);
+            Add<CalendarMainPageAppFlowView>(page, "m_YearDisplayContener", years, "m_PagerCalendarYears", Add<Pager>(page, "m_ItemList", years));
             page.SetActive(true);
         }
 
