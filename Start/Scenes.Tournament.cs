@@ -50,6 +50,9 @@ namespace LorriTra.Start
             GameObject weeks = Child(Prefab("CalendarNarrationView"), "Weeks");
             GameObject week = Week(weeks);
             GameObject endOfSeason = Prefab("EndOfSeasonView");
+            GameObject retirements = Prefab("NPCRetirementView");
+            GameObject retirement = Prefab("RetiringAndNewcomer");
+            Add<RetiringAndNewcommerNPC>(retirement);
             // Its bracket shows the resolved tournament instead of routing back to it.
             TournamentBracketAppFlow resolvedBracket = Add<TournamentBracketAppFlow>(Child(resolved, "TournamentBracket"), "m_MainRoute", "/tournament/bracket",
                 "m_RerouteOnResolved", false);
@@ -59,7 +62,8 @@ namespace LorriTra.Start
                     "m_EndOfSeasonView", Add<EndOfSeasonView>(Child(endOfSeason, "Season"), "m_I18NYearFormat", "ID_CALENDAR_MAIN_YEAR")),
                 "m_CalendarNarrationAppFlow", View<CalendarAnimationAppFlow, CalendarNarrationView>(parts, resolved, "/calendar/narration", weeks.transform.parent.gameObject,
                     "m_Weeks", List(weeks, "List", week)),
-                "m_NPCRetirementAppFlow", View<NPCRetirementAppFlow, NPCRetirementAppFlowView>(parts, resolved, "/npcretirement", Prefab("NPCRetirementView"))));
+                "m_NPCRetirementAppFlow", View<NPCRetirementAppFlow, NPCRetirementAppFlowView>(parts, resolved, "/npcretirement", retirements,
+                    "m_NPCSContainer", List(retirements, "NPCs", retirement))));
 
             // The match: its loading, the match itself and the post match, as the Tennis_Stadium scene is loaded.
             GameObject matchFlows = Child(parts.router, "Match");
@@ -98,7 +102,18 @@ namespace LorriTra.Start
             parts.homeSubflows.Add(Unset(Add<CalendarMainPageAppFlow>(calendar, "m_MainRoute", "/home/calendar", "m_GUIParent", parts.canvas, "m_PrefabSceneName", k_CalendarScene),
                 "m_PrefabView"));
             Engine.RegisterScene(k_CalendarScene, BuildCalendar);
-            parts.homeSubflows.Add(View<CalendarDetailsPageAppFlow, CalendarDetailsPageAppFlowView>(parts, calendar, "/home/calendar/details", Prefab("CalendarDetailsView")));
+            // The details of the week that a week's button chose: a played week's result and points against the year before,
+            // another week's tournaments and why they cannot be played yet.
+            GameObject details = Prefab("CalendarDetailsView");
+            GameObject logo = Prefab("Logo");
+            logo.AddComponent<Image>();
+            parts.homeSubflows.Add(View<CalendarDetailsPageAppFlow, CalendarDetailsPageAppFlowView>(parts, calendar, "/home/calendar/details", details,
+                "m_RankingPointsDetails", Add<CalendarRankingPointsDetails>(Child(details, "RankingPoints"), "m_FormatPointWon", "{0} {1}",
+                    "m_PointWonLocID", "ID_CALENDAR_DETAILS_PT", "m_PointsWonLocID", "ID_CALENDAR_DETAILS_PTS", "m_FormatRoundTournamentLocID", "ID_TOURNAMENT_ROUNDNAME_{0}_{1}"),
+                "m_NotAvailableDetails", Add<CalendarNotAvailableDetails>(Child(details, "NotAvailable"), "m_ListTournamentsLogo", List(details, "Logos", logo),
+                    "m_NotAvailableHeaderLocalizationID", "ID_CALENDAR_DETAILS_NOT_AVAILABLE_HEADER", "m_NotStartedHeaderLocalizationID", "ID_CALENDAR_DETAILS_NOT_STARTED_HEADER",
+                    "m_NotAvailableLocalizationID", "ID_CALENDAR_DETAILS_NOT_AVAILABLE", "m_NotStartedLocalizationID", "ID_CALENDAR_DETAILS_NOT_STARTED",
+                    "m_NotAvailableMTFFinalsLocalizationID", "ID_CALENDAR_DETAILS_FINALS", "m_NotAvailableMTFFinalsNextGenLocalizationID", "ID_CALENDAR_DETAILS_FINALS_NEXTGEN")));
             GameObject unlocked = Prefab("NewTournamentCategoryUnlockedView");
             GameObject category = Prefab("Category");
             Add<TournamentCategoryView>(category);
@@ -180,7 +195,9 @@ namespace LorriTra.Start
             ((RectTransform)weeks.transform).sizeDelta = new Vector2(640f, 665f);
             UIPoolingList weekList = Add<UIPoolingList>(weeks, "m_ItemTemplate", Week(weeks), "m_Content", weeks.transform, "m_ShouldInitializeOnEnable", false);
             Add<CalendarYearView>(year, "m_TournamentDisplayContener", Add<TournamentCalendarItemDataProvider>(weeks), "m_TournamentPoolingList", weekList);
-            Add<CalendarMainPageAppFlowView>(page, "m_YearDisplayContener", List(page, "Years", year));
+            // The pager between the seasons shows three of them: the one before, the season shown and the one after.
+            UILimitedListNoData years = List(page, "Years", year);
+            Add<CalendarMainPageAppFlowView>(page, "m_YearDisplayContener", years, "m_PagerCalendarYears", Add<Pager>(page, "m_ItemList", years));
             page.SetActive(true);
         }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using LorriTra.DataModel;
@@ -78,23 +79,73 @@ namespace LorriTra.Tests
         public void A_tournament_played_to_its_end_and_the_week_after_it_move_the_rank_the_points_and_the_week()
         {
             PlayerProfile player = EnterTournament(BootTests.NewFolder());
-            int rank = player.gameplay.rank;
+            Tournament tournament = Tournaments.GetActiveTournament();
 
             PlayWeek(player);
 
             Assert.Equal(2, Game.currentGameState.currentWeek);
-            Assert.True(player.gameplay.score > 0);
-            // The week's ranking placed the player by its points: up, or last still with one point.
-            Assert.True(player.gameplay.rank <= rank);
-            Assert.Equal(Game.currentGameState.ranking.GetRank(player.id).rank, player.gameplay.rank);
+            // The club's points for the round the player reached: 1, 4, 8 and 15 for a loss in the first round, quarter,
+            // semi-final and final, 25 for the title.
+            int played = tournament.turns.Count(turn => turn.matches.Exists(match => match.IsParticipant(player.id)));
+            Assert.Equal(tournament.GetWinner() == player.id ? 25 : new[] { 1, 4, 8, 15 }[played - 1], player.gameplay.score);
+            // The week's ranking placed the player by its points among all: after those with more points, and those with as
+            // many whose id sorts after its own.
+            int place = 1 + Game.currentGameState.ranking.entries.Count(entry => entry.profileId != player.id
+                && (entry.score > player.gameplay.score || (entry.score == player.gameplay.score && string.Compare(entry.profileId.id, player.id.id) > 0)));
+            Assert.Equal(place, player.gameplay.rank);
             Assert.Null(Tournaments.GetActiveTournament());
             Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
         }
 
         [Fact]
-        public void The_calendar_shows_the_season_s_weeks_and_the_result_of_the_week_played()
+        public void The_season_s_last_week_leads_to_the_next_season_and_shows_the_NPCs_retiring_and_their_successors()
         {
             PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            int age = player.personal.age;
+            List<string> rankedBefore = null;
+            PlayWeek(player);
+            // A club tournament each week to the season's end, which comes before its finals week: the player, far from the
+            // best eight of all or of the young, is not qualified for them.
+            for (int week = 2; week <= 8 && Game.currentGameState.currentSeason == 1; week++)
+            {
+                TournamentDefinition club = System.Array.Find(Tournaments.GetTournaments(1, Game.currentGameState.currentWeek), definition => definition.categoryId == "ID_CATEGORY_CLUB");
+                BootTests.Enter("/home/tournament/show/" + club.tournamentDefinitionId, "press WorldMapStartTournamentPopupView.StartTournament");
+                rankedBefore = Game.currentGameState.ranking.entries.Select(entry => entry.profileId.id).ToList();
+                PlayWeek(player);
+            }
+            string screen = BootTests.Enter("screen");
+
+            Assert.Equal(2, Game.currentGameState.currentSeason);
+            Assert.Equal(1, Game.currentGameState.currentWeek);
+            Assert.Equal(age + 1, player.personal.age);
+            Assert.Equal("/npcretirement", Router.history[Router.history.Count - 1].url);
+            // The NPCs at their retirement age left the ranking, each shown with the newcomer who took its place.
+            List<string> ranked = Game.currentGameState.ranking.entries.Select(entry => entry.profileId.id).ToList();
+            List<string> retired = rankedBefore.Except(ranked).ToList();
+            List<string> newcomers = ranked.Except(rankedBefore).ToList();
+            Assert.NotEmpty(retired);
+            Assert.Equal(retired.Count, newcomers.Count);
+            Assert.Equal(rankedBefore.Count, ranked.Count);
+            foreach (string id in retired)
+            {
+                PlayerProfile npc = Game.currentGameState.playerProfileDB.GetPlayerProfile(id, ProfileType.NONPLAYABLE);
+                Assert.True(npc.personal.age >= npc.retirementAge);
+                Assert.Contains("/m_RetiringName: " + PlayerHelpers.GetFullName(npc.personal, true), screen);
+            }
+            foreach (string id in newcomers)
+            {
+                Assert.Contains("/m_NewcomerName: " + PlayerHelpers.GetFullName(Game.currentGameState.playerProfileDB.GetPlayerProfile(id, ProfileType.NONPLAYABLE).personal, true), screen);
+            }
+            BootTests.Enter("press NPCRetirementAppFlowView.OnClickNext");
+            Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
+        }
+
+        [Fact]
+        public void The_calendar_shows_the_season_s_weeks_and_the_result_of_the_week_played_and_its_details()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            Tournament tournament = Tournaments.GetActiveTournament();
+            int rank = player.gameplay.rank;
             PlayWeek(player);
 
             BootTests.Enter("/home/calendar");
@@ -106,6 +157,51 @@ namespace LorriTra.Tests
             Assert.Contains("Years/Item: 1/Weeks/item_0/m_TournamentName: Strandvik Club Open", screen);
             Assert.Contains("Years/Item: 1/Weeks/item_0/m_PointsEarned: +" + player.gameplay.score + " pt", screen);
             Assert.Contains("Years/Item: 1/Weeks/item_1/m_Week: Week 2", screen);
+
+            // The played week's button: its details, the round reached, the points won and the rank before and after.
+            BootTests.Enter("press Canvas/CalendarMainPageView/Years/Item: 1/Weeks/item_0/TournamentSimpleView.SendDatasToPersistant", "/home/calendar/details");
+            Engine.Run(10, 1f / 30f);
+            screen = BootTests.Enter("screen");
+
+            string round = tournament.GetWinner() == player.id ? "Winner" : new[] { "Round of 16", "Quarter-final", "Semi-final", "Final" }[played.playerTournamentMatchs.Count - 1];
+            Assert.Contains("CalendarDetailsView(Clone)/RankingPoints/m_CurrentBracketPosition: " + round, screen);
+            Assert.Contains("CalendarDetailsView(Clone)/RankingPoints/m_CurrentPointsWon: " + player.gameplay.score + (player.gameplay.score == 1 ? " pt" : " pts"), screen);
+            Assert.Contains("CalendarDetailsView(Clone)/RankingPoints/m_RankVariation: " + rank + " to " + player.gameplay.rank, screen);
+        }
+
+        [Fact]
+        public void The_simulation_speed_chosen_in_the_match_paces_its_feed_after_each_game()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            PlayWeek(player);
+            // The speed choice is open from the second week.
+            TournamentDefinition club = System.Array.Find(Tournaments.GetTournaments(1, 2), definition => definition.categoryId == "ID_CATEGORY_CLUB");
+            BootTests.Enter("/home/tournament/show/" + club.tournamentDefinitionId, "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
+            Tennis.SimulationRunner runner = Object.FindObjectOfType<Tennis.SimulationRunner>();
+            List<float> ends = new List<float>();
+            int fast = -1;
+            for (int frame = 0; frame < 9000 && !(runner.GetMatchLog() != null && runner.GetMatchLog().hasAWinner); frame++)
+            {
+                Engine.Step(1f / 30f);
+                if (runner.GetMatchLog() != null && runner.GetMatchLog().setLogs.Sum(set => set.teamSetScores[0] + set.teamSetScores[1]) > ends.Count)
+                {
+                    ends.Add(Time.time);
+                }
+                if (ends.Count == 6 && fast < 0)
+                {
+                    // The very fast toggle, after six games at the normal speed.
+                    BootTests.Enter("press StadiumCanvas/MatchSimulationView/Speeds/ID_MATCH_SPEED_VERY_FAST/MatchSpeedChoice.OnSpeedChoice true");
+                    fast = ends.Count;
+                }
+            }
+
+            Assert.Equal(0.25f, Game.currentGameState.settings.simulationSpeedMultiplier);
+            Assert.True(runner.GetMatchLog().hasAWinner);
+            // After each game the feed holds the match for its event's half second times the speed: at the normal speed the
+            // six games took at least that, at the very fast one the others took less than the normal speed allows.
+            Assert.True(ends[5] - ends[0] >= 4 * 0.5f, string.Join(" ", ends));
+            Assert.True(ends[ends.Count - 1] - ends[fast] < (ends.Count - fast - 2) * 0.5f, string.Join(" ", ends));
+            Assert.True(ends[ends.Count - 1] - ends[fast] >= (ends.Count - fast - 2) * 0.125f, string.Join(" ", ends));
         }
 
         [Fact]
@@ -175,7 +271,7 @@ namespace LorriTra.Tests
         /// <summary>Plays the player's tournament to its end, then the week's end and its narration, back to the home.</summary>
         static void PlayWeek(PlayerProfile player)
         {
-            while (!Tournaments.GetActiveTournament().isOver)
+            for (int round = 0; round < 8 && !Tournaments.GetActiveTournament().isOver; round++)
             {
                 PlayMatch(player);
                 BootTests.Enter("$#next");
@@ -183,12 +279,16 @@ namespace LorriTra.Tests
             BootTests.Enter("$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
         }
 
-        /// <summary>Plays the player's next match from the bracket, up to its post match; returns the match.</summary>
+        /// <summary>Plays the player's next match from the bracket, up to its post match (past a level-up popup); returns the match.</summary>
         static TournamentMatch PlayMatch(PlayerProfile player)
         {
             TournamentMatch match = Tournaments.GetActiveTournament().GetNextMatchToPlayFor(player.id);
             BootTests.Enter("$#startmatch");
             Engine.Run(300, 0.5f);
+            if (Router.history[Router.history.Count - 1].url == "/home/levelup")
+            {
+                BootTests.Enter("$#next");
+            }
             return match;
         }
     }
