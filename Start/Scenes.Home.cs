@@ -16,6 +16,9 @@ namespace LorriTra.Start
     /// </summary>
     internal static partial class Scenes
     {
+        /// <summary>The tutorial's hand, which its steps' views copy to point at what to tap.</summary>
+        static FTUEHand s_Hand;
+
         /// <summary>The navigation bar's buttons, in the bar's order; the world tour's is the one selected at start.</summary>
         static readonly string[] k_NavigationButtons = { "Button Equipment", "Button Staff", "Button World Tour", "Button Training", "Button Tactics" };
 
@@ -27,9 +30,12 @@ namespace LorriTra.Start
 
             GameObject home = Child(parts.router, "Home");
             // The tutorial's fallback takes the session's first request to the home and sends it back to a step that /home does
-            // not show by itself: the popup after the first match.
+            // not show by itself: the popup after the first match, the staff's hiring and the training's steps.
             parts.homeSubflows.Add(Add<FTUEFallbackAppFlow>(Child(home, "FTUEFallback"), "m_FTUECatchs", FTUECatches(
-                FTUEType.StaffHiringNegociationStarted, FTUEType.MatchCompleted, "/home/ftue/firstmatchcompleted")));
+                FTUEType.StaffHiringNegociationStarted, FTUEType.MatchCompleted, "/home/ftue/firstmatchcompleted",
+                FTUEType.StaffHiringNegociationCompleted, FTUEType.StaffHiringNegociationStarted, "/home/staff",
+                FTUEType.TrainingStarted, FTUEType.StaffHiringNegociationCompleted, "/home/staff",
+                FTUEType.StaffAndTrainingCompletedPopupRead, FTUEType.TrainingStarted, "/home/training/" + k_FTUETrainingCategory)));
             parts.worldMap = WorldMap(parts, Child(home, "WorldMap"), profileView);
             parts.homeSubflows.Add(parts.worldMap);
             parts.homeSubflows.Add(Popup<EndOfCareerAppFlow>(parts, home, "/home/endOfCareer", EndOfCareerView()));
@@ -124,7 +130,7 @@ namespace LorriTra.Start
                     "m_2ndPlayerMTFFinalsDisplay", Add<PlayerLineView>(Child(finals, "Player2")), "m_RoundViewMTFFinals", Child(finals, "Round").AddComponent<Text>()));
 
             GameObject hand = Animated("FTUEHand");
-            Add<FTUEHand>(hand);
+            s_Hand = Add<FTUEHand>(hand);
             // With no game state the tutorial's profile creation goes to /createprofile; with one (an edit, a new career) its
             // subflow edits the player or makes the new one, in a view of its own under Canvas/FTUECreateProfile.
             GameObject createProfile = Child(flow, "FTUECreateProfile");
@@ -146,6 +152,91 @@ namespace LorriTra.Start
                 "m_FTUEGetStaffAppFlow", Add<FTUEGetStaffAppFlow>(Child(flow, "FTUEGetStaff"), "m_MainRoute", "/home/ftue/getstaff",
                     "m_PrefabView", Add<FTUEGetStaffAppFlowView>(Animated("FTUEGetStaffView"), "m_HandPrefab", hand.GetComponent<FTUEHand>(),
                         "m_MainMenuStaffButtonName", k_NavigationButtons[1]), "m_GUIParent", parts.canvas));
+        }
+
+        /// <summary>The training category and type of the tutorial's training, which its steps point at.</summary>
+        const DataModel.TrainingCategory k_FTUETrainingCategory = DataModel.TrainingCategory.Technical;
+        const string k_FTUETrainingType = "ID_TRAINING_FOREHAND";
+        /// <summary>The routes of the staff's and the trainings' screens, where the tutorial's steps beside them show.</summary>
+        const string k_StaffRoute = "^/home/staff/?$";
+        const string k_TrainingsRoute = @"^/home/training(s|/(?<trainingCategory>\w+))$";
+
+        /// <summary>
+        /// The tutorial's steps in the tournament's flows (Scenes.Tournament.cs calls it): the bracket's first match start
+        /// (its hand on the draw's first match), and under the match the first match's scripted steps (their view shows the
+        /// FTUE match script's messages) and the energy step.
+        /// </summary>
+        static void AddTutorialMatch(MainMenuParts parts, TournamentBracketAppFlow bracket, MatchSimulationFlow simulation)
+        {
+            Engine.SetField(bracket, "m_FTUEFirstMatchStartAppFlow", Step<FTUEFirstMatchStartAppFlow>(parts, bracket.gameObject, "/tournament/bracket",
+                Add<FTUEFirstMatchStartAppFlowView>(Animated("FTUEFirstMatchStartView"), "m_HandPrefab", s_Hand),
+                "m_RouteFilterStartWith", "/tournament/bracket", "m_CompleteRoute", "/tournament/match/play"));
+            GameObject steps = Animated("FTUEFirstMatchView");
+            Engine.SetField(simulation, "m_FTUEFirstMatchFlow", Step<FTUEFirstMatchFlow>(parts, simulation.gameObject, "/match/play",
+                Add<FTUEFirstMatchFlowView>(steps, "m_MessageTop", Child(steps, "m_MessageTop").AddComponent<Text>().gameObject,
+                    "m_MessageBottom", Child(steps, "m_MessageBottom").AddComponent<Text>().gameObject)));
+            // The energy step shows while the player's energy is in the top step of the energy's visual impact curve (above 40),
+            // as it is through the tutorial's second match.
+            Engine.SetField(simulation, "m_FTUEEnergyMatchFlow", Step<FTUEEnergyMatchFlow>(parts, simulation.gameObject, "^(/tournament)?/match/play$",
+                Add<FTUEEnergyMatchFlowView>(Animated("FTUEEnergyMatchView")), "m_IsMainRouteRegex", true, "m_MatchSimulationFlow", simulation, "m_EnergyStepThreshold", 2f));
+        }
+
+        /// <summary>
+        /// The tutorial's steps in the staff's and the training's flows, which run beside them (Scenes.Inventory.cs calls it):
+        /// the staff's first hire (its slot, its hire, its hiring completed at once), then the training's (its category, its
+        /// start, its completion), each view's hand on what to tap. The views that the steps look up get their tags.
+        /// </summary>
+        static void AddTutorialSections(MainMenuParts parts)
+        {
+            foreach (Type tagged in new[] { typeof(StaffAppFlowView), typeof(StaffAddPopupAppFlowView), typeof(TrainingAppFlowView), typeof(TrainingDetailPopupAppFlowView), typeof(TrainingDetailPopupAppFlow) })
+            {
+                foreach (Component component in Resources.FindObjectsOfTypeAll(tagged))
+                {
+                    component.tag = tagged.Name;
+                }
+            }
+            StaffAppFlow staff = parts.homeFlow.GetComponentInChildren<StaffAppFlow>(true);
+            Engine.SetField(staff, "m_FTUEAddStaffAppFlow", Step<FTUEAddStaffAppFlow>(parts, staff.gameObject, k_StaffRoute,
+                Add<FTUEAddStaffAppFlowView>(Animated("FTUEAddStaffView"), "m_HandPrefab", s_Hand), "m_IsMainRouteRegex", true));
+            // The hiring's step routes its staff's button to the speed-up, which stays on the staff screen, so that the step
+            // sees the hiring end.
+            Engine.SetField(staff, "m_FTUECompleteHireStaffAppFlow", Step<FTUECompleteHireStaffAppFlow>(parts, staff.gameObject, k_StaffRoute,
+                Add<FTUECompleteHireStaffAppFlowView>(Animated("FTUECompleteHireStaffView"), "m_HandPrefab", s_Hand), "m_IsMainRouteRegex", true,
+                "m_DispatchRouteForStaffHiringCompletion", "/home/staff"));
+            Engine.SetField(staff, "m_DispatchRouteForSpeedUpStaffHiringSuccess", string.Empty);
+            Engine.SetField(staff, "m_FTUEGetTrainingAppFlow", Step<FTUEGetTrainingAppFlow>(parts, staff.gameObject, k_StaffRoute,
+                Add<FTUEGetTrainingAppFlowView>(Animated("FTUEGetTrainingView"), "m_HandPrefab", s_Hand, "m_MainMenuTrainingButtonName", k_NavigationButtons[3]),
+                "m_IsMainRouteRegex", true));
+            StaffAddPopupAppFlow staffAdd = parts.router.GetComponentInChildren<StaffAddPopupAppFlow>(true);
+            Engine.SetField(staffAdd, "m_FTUEHireStaffAppFlow", Step<FTUEHireStaffAppFlow>(parts, staffAdd.gameObject, "/staff/TENNIS_COACH",
+                Add<FTUEHireStaffAppFlowView>(Animated("FTUEHireStaffView"), "m_HandPrefab", s_Hand)));
+
+            TrainingAppFlow training = parts.homeFlow.GetComponentInChildren<TrainingAppFlow>(true);
+            Engine.SetField(training, "m_FTUEAddTrainingAppFlow", Step<FTUEAddTrainingAppFlow>(parts, training.gameObject, k_TrainingsRoute,
+                Add<FTUEAddTrainingAppFlowView>(Animated("FTUEAddTrainingView"), "m_HandPrefab", s_Hand, "m_HighlightedTrainingType", k_FTUETrainingType),
+                "m_IsMainRouteRegex", true, "m_SpecificTrainingCategory", k_FTUETrainingCategory));
+            Engine.SetField(training, "m_FTUECompleteTrainingProgressAppFlow", Step<FTUECompleteTrainingProgressAppFlow>(parts, training.gameObject, k_TrainingsRoute,
+                Add<FTUECompleteTrainingProgressAppFlowView>(Animated("FTUECompleteTrainingView"), "m_HandPrefab", s_Hand), "m_IsMainRouteRegex", true,
+                "m_TrainingTypeIdInProgress", k_FTUETrainingType, "m_SpecificTrainingCategory", k_FTUETrainingCategory, "m_DispatchRouteForTrainingCompletion", "/home/training/{0}"));
+            Engine.SetField(training, "m_FTUEGetFirstMatchAppFlow", Step<FTUEGetFirstMatchAppFlow>(parts, training.gameObject, k_TrainingsRoute,
+                Add<FTUEGetFirstMatchAppFlowView>(Animated("FTUEGetFirstMatchView"), "m_HandPrefab", s_Hand, "m_MainMenuStaffButtonName", k_NavigationButtons[2]),
+                "m_IsMainRouteRegex", true));
+            TrainingDetailPopupAppFlow details = training.GetComponentInChildren<TrainingDetailPopupAppFlow>(true);
+            // In the tutorial the details' start button starts the training at once.
+            Engine.SetField(details, "m_FTUEAddTrainingDetailsPopupAppFlow", Step<FTUEAddTrainingDetailsPopupAppFlow>(parts, details.gameObject, @"^/home/training/(?<trainingCategory>\w+)/details/(?<trainingTypeId>\w+)$",
+                Add<FTUEAddTrainingDetailsPopupAppFlowView>(Animated("FTUEAddTrainingDetailsView"), "m_HandPrefab", s_Hand), "m_IsMainRouteRegex", true,
+                "m_NormalStartURL", "#start", "m_FTUEStartURL", "#startImmediate"));
+        }
+
+        /// <summary>A tutorial's step under the flow that runs it, at its route, with its view and its fields as name, value pairs.</summary>
+        static T Step<T>(MainMenuParts parts, GameObject flow, string route, MonoBehaviour view, params object[] fields) where T : AppFlow
+        {
+            T step = Popup<T>(parts, flow, route, view);
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                Engine.SetField(step, (string)fields[i], fields[i + 1]);
+            }
+            return step;
         }
 
         /// <summary>The end of career's pages: the page animator, the bullets (one an item), and the retirement's animation.</summary>

@@ -18,6 +18,7 @@ namespace LorriTra.Start
             AddProfile(parts, home);
             AddEnergy(parts);
             AddChests(parts);
+            AddTutorialSections(parts);
         }
 
         /// <summary>

@@ -67,8 +67,9 @@ namespace LorriTra.Start
             MatchSimulationFlow simulation = Add<MatchSimulationFlow>(Child(matchFlows, "MatchSimulation"), "m_MainRoute", "^(/tournament)?/match/play$", "m_IsMainRouteRegex", true,
                 "m_ActionRoute_PostMatch", "/match/postmatch");
             PostMatchFlow postMatch = Add<PostMatchFlow>(Child(matchFlows, "PostMatch"), "m_MainRoute", "/match/postmatch", "m_DispatchRouteForNextAction", "/tournament/bracket",
-                "m_DispatchRouteForNextActionDuringFTUE", "/home", "m_DispatchRouteForLevelUp", "/home/levelup");
+                "m_DispatchRouteForNextActionDuringFTUE", "/home/ftue/firstmatchcompleted", "m_DispatchRouteForLevelUp", "/home/levelup");
             parts.rules.Add(Add<MatchTestFlow>(matchFlows, "m_MainRoute", "/match", "m_MatchLoadingFlow", loading, "m_Subflows", new AppFlow[] { simulation, postMatch }));
+            AddTutorialMatch(parts, bracketFlow, simulation);
             // The match's view is in the Tennis_Stadium scene, where the flow finds it.
             Unset(simulation, "m_View");
             parts.rules.Add(View<AntiCheatInMatchAppFlow, AntiCheatInMatchAppFlowView>(parts, parts.router, "/match/anticheat", Prefab("AntiCheatInMatchView")));

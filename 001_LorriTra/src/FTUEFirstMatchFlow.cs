@@ -95,6 +95,10 @@ namespace LorriTra {
 			case State.ActionComplete:
 				m_Instance.DismissFTUEStep(card);
 				Audio.MuteMusic(false);
+				// The tactic step ends with its card played: the tactics help is recorded as performed.
+				if (card) {
+					SaveFTUAction();
+				}
 				break;
 			default :
 				// Unhandled states lead to global errors

@@ -425,9 +425,9 @@ namespace LorriTra {
 		/// are displayed.
 		/// </summary>
 		void SetUIElement(string text, GameObject element) {
-			if (text != null && text != string.Empty && element != null && element.GetComponentInChildren<Text>() != null) {
+			if (text != null && text != string.Empty && element != null && element.GetComponentInChildren<Text>(true) != null) {
 				element.SetActive(true);
-				element.GetComponentInChildren<Text>().text = I18N.GetFormat(text);
+				element.GetComponentInChildren<Text>(true).text = I18N.GetFormat(text);
 			} else if (element != null) {
 				element.SetActive(false);
 			}

@@ -38,10 +38,21 @@ namespace LorriTra
 		[SerializeField]
 		private UnityEvent<LorriTra.DataModel.PlayerProfile> m_OnEnergyDrinkConsumed = new UnityEvent<LorriTra.DataModel.PlayerProfile>();
 
+		[Header("FTUE")]
+		[SerializeField]
+		private FTUEFirstMatchFlow m_FTUEFirstMatchFlow = null;
+		[SerializeField]
+		private FTUEEnergyMatchFlow m_FTUEEnergyMatchFlow = null;
+
 		private TournamentMatch m_Match;
 		private Tournament m_Tournament;
 		private bool m_IsFTUE;
 		private AnticheatMatchInfos m_AnticheatInfos;
+		/// <summary>The route of the tutorial's match steps, which this flow hands to them.</summary>
+		private const string k_FTUERoute = "/match/play";
+		private MatchTacticCardGUIView m_FTUECard;
+		private bool m_FTUEStepShown;
+		private bool m_FTUEEnergyStepShown;
 
 		public UnityEvent<LorriTra.DataModel.PlayerProfile> onEnergyDrinkConsumed { get { return m_OnEnergyDrinkConsumed; } }
 
@@ -65,6 +76,11 @@ namespace LorriTra
 		{
 			if (!IsURLMatching(request.baseURL) || !view)
 			{
+				return;
+			}
+			if (request.hash == FTUEFirstMatchFlow.HASH_COMPLETE)
+			{
+				CompleteFTUEStep(request);
 				return;
 			}
 
@@ -120,6 +136,11 @@ namespace LorriTra
 			runner.StartingMatchLogs = m_AnticheatInfos != null ? m_AnticheatInfos.matchLog : null;
 			runner.onSimulationEnd.RemoveListener(OnSimulationEnd);
 			runner.onSimulationEnd.AddListener(OnSimulationEnd);
+			runner.onStepSimulated.RemoveListener(OnFTUEStepSimulated);
+			if (m_IsFTUE)
+			{
+				runner.onStepSimulated.AddListener(OnFTUEStepSimulated);
+			}
 
 			yield return null;
 
@@ -169,6 +190,60 @@ namespace LorriTra
 		}
 
 		/// <summary>
+		/// In the tutorial's match, a step of the FTUE match script that must pause pauses the match and shows its help, with
+		/// the card of the player's hand to play on a tactic step; once the first match is completed, the energy step shows
+		/// when its flow says so.
+		/// </summary>
+		private void OnFTUEStepSimulated(MatchSimulator.StepLog logs)
+		{
+			SimulationRunner runner = m_View.simulationRunner;
+			FTUEMatchScriptStep step = GameConfiguration.FTUEMatchScriptObject ? GameConfiguration.FTUEMatchScriptObject.GetStep(runner.simulatedStepDate) : null;
+			Request request = new Request(k_FTUERoute + FTUEFirstMatchFlow.HASH_SHOWFTUE).SetPost("ftueStep", runner.simulatedStepDate);
+			if (step && step.mustPause && m_FTUEFirstMatchFlow && m_FTUEFirstMatchFlow.Match(request))
+			{
+				m_FTUECard = null;
+				foreach (MatchTacticCardsHandsGUI hand in m_View.handsGUI)
+				{
+					if (hand.profileType == ProfileType.PLAYABLE && !string.IsNullOrEmpty(step.playerTacticToPlay))
+					{
+						m_FTUECard = hand.cardsInHand.Find(card => card.value && card.value.matchTacticCardClassId == step.playerTacticToPlay);
+					}
+				}
+				if (m_FTUECard)
+				{
+					request.SetPost("card", m_FTUECard);
+				}
+				runner.TogglePause(true);
+				m_FTUEStepShown = true;
+				m_FTUEFirstMatchFlow.Dispatch(request);
+			}
+			else if (m_FTUEEnergyMatchFlow && !m_FTUEEnergyStepShown && PlayerHelpers.WasFtuePerformed(AppStatistics.FTUE.FTUEType.MatchCompleted, true)
+				&& m_FTUEEnergyMatchFlow.ShouldPerform(Game.currentGameState.playerProfileDB.player))
+			{
+				m_FTUEEnergyStepShown = true;
+				m_FTUEEnergyMatchFlow.Dispatch(new Request(k_FTUERoute));
+			}
+		}
+
+		/// <summary>
+		/// "#complete" (the tap on the tutorial's help) ends the step shown, a tactic step once its card is played, and the
+		/// match goes on; else it ends the energy step.
+		/// </summary>
+		private void CompleteFTUEStep(Request request)
+		{
+			if (m_FTUEStepShown && !(m_FTUECard && m_FTUECard.owner.cardsInHand.Contains(m_FTUECard)))
+			{
+				m_FTUEStepShown = false;
+				m_FTUEFirstMatchFlow.Dispatch(m_FTUECard ? request.SetPost("card", m_FTUECard) : request);
+				m_View.simulationRunner.TogglePause(false);
+			}
+			else if (m_FTUEEnergyStepShown && m_FTUEEnergyMatchFlow)
+			{
+				m_FTUEEnergyMatchFlow.Dispatch(request);
+			}
+		}
+
+		/// <summary>
 		/// The match is over: its log goes with it to the post match route, once a tournament
 		/// match has played its tournament on. The anti-cheat data is dropped once the result is
 		/// saved.
@@ -177,6 +252,12 @@ namespace LorriTra
 		{
 			SimulationRunner runner = m_View.simulationRunner;
 			runner.onSimulationEnd.RemoveListener(OnSimulationEnd);
+			runner.onStepSimulated.RemoveListener(OnFTUEStepSimulated);
+			m_FTUEStepShown = m_FTUEEnergyStepShown = false;
+			if (m_FTUEEnergyMatchFlow)
+			{
+				m_FTUEEnergyMatchFlow.Dismiss();
+			}
 			m_Match.matchLog = runner.GetMatchLog();
 			Game.currentGameState.appStatistics.playedMatchesCount++;
 			if (m_Tournament && !PersistentData.Instance.GrindingMatchStarted)

@@ -1,5 +1,6 @@
 using System.IO;
 using LorriTra.DataModel;
+using FTUEType = LorriTra.DataModel.AppStatistics.FTUE.FTUEType;
 using UnityEngine;
 using Xunit;
 
@@ -93,22 +94,80 @@ namespace LorriTra.Tests
         public void The_tutorials_steps_advance_their_flags_and_resume_after_a_relaunch()
         {
             string folder = AdaLovelacesCareer();
-            BootTests.Boot(folder, TextWriter.Null);
-            // The first step, the choice of a first tournament, is shown again.
-            Assert.NotNull(Object.FindObjectOfType<FTUEFirstTournamentSelectAppFlowView>());
-
+            // The first match, with its script's steps: the tap that resumes it, then the tactic card to play.
             BootTests.Enter("$#complete", "/home/tournament/show/STRANDVIK_CLUB");
+            Assert.Contains("m_MessageBottom: The higher tennis level", RunUntil("m_MessageBottom: The higher tennis level"));
+            BootTests.Enter("$#complete");
+            RunUntil("m_MessageBottom: Play this tactic card");
+            BootTests.Enter("press " + k_Card + "MatchTacticCardGUIView.TriggerTacticCard false", "$#complete");
+            Assert.True(Done(FTUEType.TournamentSelectedOnWorldMap | FTUEType.TournamentStarted | FTUEType.MatchTacticUsed));
+            RunUntil("m_WinnerFullNameText: Ada Lovelace");
+            BootTests.Enter("$#next");
+            Assert.True(Done(FTUEType.MatchCompleted));
+
+            // A relaunch before the staff's step shows the popup after the first match again, which leads to the staff.
+            Assert.Contains("route: /home/ftue/firstmatchcompleted", Relaunch(folder));
+            BootTests.Enter("$#next", "/home/staff", "/staff/TENNIS_COACH");
+            Engine.Run(5, 1f / 30f);
+            BootTests.Enter("press StaffClassRouteView.Dispatch");
+            Assert.True(Done(FTUEType.StaffHiringNegociationStarted) && !Done(FTUEType.StaffHiringNegociationCompleted));
+            Assert.EndsWith("route: /home/staff", Relaunch(folder).Trim());
+            Engine.Run(5, 1f / 30f);
+            BootTests.Enter("press " + k_CoachPage + "DispatchStaffInstanceView.DispatchTo $#speedUpStaff");
+            Engine.Run(5, 1f / 30f);
+            Assert.True(Done(FTUEType.StaffHiringNegociationCompleted));
+
+            // The training: started at once from its details in the tutorial, then sped up there.
+            BootTests.Enter("/home/trainings", "/home/training/Technical/details/ID_TRAINING_FOREHAND", "$#startImmediate");
+            Engine.Run(5, 1f / 30f);
+            Assert.True(Done(FTUEType.TrainingStarted) && !Done(FTUEType.TrainingCompleted));
+            BootTests.Enter("/home/training/Technical/details/ID_TRAINING_FOREHAND", "$#speedup", "$#accept");
+            Engine.Run(5, 1f / 30f);
+            BootTests.Enter("/home/training/Technical", "/home");
+            Assert.True(Done(FTUEType.TrainingCompleted | FTUEType.StaffAndTrainingCompletedPopupRead | FTUEType.FTUECompleted | FTUEType.NotificationRequestAnswered));
+            Assert.Equal(1, PlayerPrefs.GetInt("FTUE_ENDED"));
+
+            // The next match, from the draw, is the energy match.
+            BootTests.Enter("tournament/show/inProgress", "press WorldMapContinueTournamentPopupView.GoToBracket", "$#startmatch");
+            for (int i = 0; i < 300 && !Object.FindObjectOfType<FTUEEnergyMatchFlowView>(); i++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            BootTests.Enter("$#complete");
+            Assert.True(Done(FTUEType.TournamentMatchStarted | FTUEType.MatchEnergyDrinkUsed));
+            Relaunch(folder);
+            Assert.True(Done((FTUEType)((1 << 13) - 1)));
+        }
+
+        /// <summary>The tactic card that the tutorial's first match asks for, the first of the player's hand.</summary>
+        const string k_Card = "StadiumCanvas/MatchSimulationView/PLAYABLEHand/TacticCard(Clone)/";
+        /// <summary>The tennis coach's page on the staff screen.</summary>
+        const string k_CoachPage = "Canvas/StaffView(Clone)/StaffCategories/Item: 0/Pager/Pages/Item: 1/";
+
+        /// <summary>Whether the tutorial's steps are all recorded in the game state.</summary>
+        static bool Done(FTUEType steps)
+        {
+            return (Game.currentGameState.appStatistics.ftue.performedActions & steps) == steps;
+        }
+
+        /// <summary>Boots again in the folder; returns the routes printed.</summary>
+        static string Relaunch(string folder)
+        {
             StringWriter routes = new StringWriter();
             BootTests.Boot(folder, routes);
-            BootTests.Enter("tournament/show/inProgress");
+            return routes.ToString();
+        }
 
-            AppStatistics.FTUE.FTUEType done = Game.currentGameState.appStatistics.ftue.performedActions;
-            Assert.True(done.HasFlag(AppStatistics.FTUE.FTUEType.TournamentSelectedOnWorldMap | AppStatistics.FTUE.FTUEType.TournamentStarted));
-            Assert.False(done.HasFlag(AppStatistics.FTUE.FTUEType.MatchCompleted));
-            // The next step, the first match, is offered by the tournament in progress.
-            Assert.Null(Object.FindObjectOfType<FTUEFirstTournamentSelectAppFlowView>());
-            Assert.Equal("STRANDVIK_CLUB", Tournaments.GetActiveTournament().definition.tournamentDefinitionId);
-            Assert.NotNull(Object.FindObjectOfType<WorldMapContinueTournamentPopupView>());
+        /// <summary>Lets the game run until the screen shows the line, at most a few minutes of play; returns the screen.</summary>
+        static string RunUntil(string line)
+        {
+            string screen = string.Empty;
+            for (int i = 0; i < 600 && !screen.Contains(line); i++)
+            {
+                Engine.Run(3, 0.5f);
+                screen = BootTests.Enter("screen");
+            }
+            return screen;
         }
     }
 }
