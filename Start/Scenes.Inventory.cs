@@ -19,6 +19,7 @@ namespace LorriTra.Start
             Engine.SetField(parts.homeFlow, "m_TacticsFlow", AddTactics(parts, home));
             AddEnergy(parts);
             AddChests(parts);
+            AddTutorialSections(parts);
         }
 
         /// <summary>
