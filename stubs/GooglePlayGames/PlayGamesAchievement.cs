@@ -22,9 +22,13 @@ namespace GooglePlayGames
 
         public DateTime lastReportedDate { get; private set; }
 
-        /// <summary>Keeps the higher of the known and the reported progress.</summary>
+        /// <summary>Keeps the higher of the known and the reported progress, and logs a rise, as the service's own banner would show it.</summary>
         internal void Report(double progress)
         {
+            if (progress > percentCompleted)
+            {
+                UnityEngine.Debug.Log("PlayGames> achievement " + id + " at " + progress + " %");
+            }
             percentCompleted = Math.Max(percentCompleted, progress);
             lastReportedDate = DateTime.Now;
         }

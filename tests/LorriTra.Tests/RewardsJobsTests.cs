@@ -1,6 +1,7 @@
 using System.IO;
 using UnityEngine;
 using UnityEngine.Purchasing;
+using UnityEngine.SocialPlatforms;
 using Xunit;
 
 namespace LorriTra.Tests
@@ -79,6 +80,23 @@ namespace LorriTra.Tests
             Assert.NotEmpty(Game.currentGameState.notificationIds);
             Engine.PauseApplication(false);
             Assert.Empty(Game.currentGameState.notificationIds);
+        }
+
+        [Fact]
+        public void A_won_match_advances_the_achievements_and_reports_them_to_the_social_platform()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            // The tutorial's first match, won by its script.
+            BootTests.Enter("/createprofile#submit", "$#complete", "/home/tournament/show/STRANDVIK_CLUB");
+            Engine.Run(300, 0.5f);
+            IAchievement[] reported = null;
+            Social.LoadAchievements(achievements => reported = achievements);
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // One of the five won matches of the first achievement, saved and reported in percent.
+            Assert.Equal(0.2f, Game.currentGameState.achievementData.Find(a => a.achievementId == "ID_ACHIEVEMENT_WIN_MATCHES_1").achievementProgress);
+            Assert.Equal(20, System.Array.Find(reported, a => a.id == "achievement_win_matches_1").percentCompleted);
         }
 
         [Fact]
