@@ -153,7 +153,9 @@ namespace LorriTra
 		/// </summary>
 		public bool PlayerCanSeeNextVideoOfThisType(AdsUnitType type)
 		{
-			return DateTime.Now >= GetState(type).end;
+			// The state first, so that a fresh one (whose cooldown ends as it is made) is over now.
+			DateTime end = GetState(type).end;
+			return DateTime.Now >= end;
 		}
 
 		/// <summary>
