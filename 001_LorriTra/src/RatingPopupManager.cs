@@ -479,7 +479,7 @@ public class RatingPopupManager : MonoBehaviour
             }
             else if (opponentTennisLevel <= managedPlayerTennisLevel - tournamentPlayerProbabilityModifier.worsePlayerTL)
             {
-                probability += tournamentPlayerProbabilityModifier.worsePlayerTL;
+                probability += tournamentPlayerProbabilityModifier.worsePlayer;
             }
             else
             {
@@ -559,7 +559,7 @@ public class RatingPopupManager : MonoBehaviour
             }
             else if (opponentTennisLevel <= managedPlayerTennisLevel - tournamentPlayerProbabilityModifier.worsePlayerTL)
             {
-                probability += tournamentPlayerProbabilityModifier.worsePlayerTL;
+                probability += tournamentPlayerProbabilityModifier.worsePlayer;
             }
             else
             {
