@@ -311,7 +311,7 @@ namespace LorriTra
 
             m_matchPlayerEarningView.SetSponsorSpecialDeal(totalReward, baseReward, m_rewardPercent);
 
-            PlayerHelpers.GetManagedPlayerProfile().inventory.CreditSC(totalBaseReward);
+            PlayerHelpers.GetManagedPlayerProfile().inventory.CreditSC(baseReward);
 
             AdsUnitTimerManager.Instance.IncrementDailyCounter(AdsUnitType.RVPostMatch);
 
