@@ -16,6 +16,7 @@ namespace LorriTra.Start
             AddBank(parts);
             AddDailyRewardsAndFeed(parts);
             AddAds(parts);
+            AddPostMatchVideo();
             AddLiveEvents(parts);
             AddRatingPopup(parts);
         }
@@ -69,6 +70,22 @@ namespace LorriTra.Start
             Add<AdWorldMapFlowView>(adView);
             parts.homeSubflows.Add(Add<AdWorldMapFlow>(Child(parts.router, "AdWorldMap"), "m_MainRoute", "/home/adWorldMap",
                 "m_PrefabView", adView.GetComponent<AdWorldMapFlowView>(), "m_GUIParent", parts.canvas));
+        }
+
+        /// <summary>
+        /// The post match's rewarded video in the Tennis_Stadium scene (built by the match's builder): its bonus is a share
+        /// of the post match's earning, which it shows on that earning's view.
+        /// </summary>
+        static void AddPostMatchVideo()
+        {
+            Engine.RegisterScene("Tennis_Stadium", () =>
+            {
+                BuildStadium();
+                PostMatchFlowView postMatch = Object.FindObjectOfType<PostMatchFlowView>();
+                RewardedVideoPostMatch video = postMatch.GetComponentInChildren<RewardedVideoPostMatch>();
+                Object.Destroy(video.transform.Find("m_matchPlayerEarningView").gameObject);
+                Engine.SetField(video, "m_matchPlayerEarningView", postMatch.transform.Find("Earning").GetComponent<MatchPlayerEarningView>());
+            });
         }
 
         /// <summary>The daily rewards' flow under /home and the feed's manager with its view.</summary>

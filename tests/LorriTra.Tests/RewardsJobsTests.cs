@@ -71,6 +71,77 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void The_ads_unit_videos_skip_a_training_and_give_energy_once_within_their_timers()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            // A training started (5 energy); its details' video button, then the energy popup's, each twice: the
+            // second is within the first video's cooldown. The transition's end launches each video.
+            BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "/home/training/Physical/details/ID_TRAINING_POWER", "$#start", "$#accept");
+            for (int i = 0; i < 2; i++)
+            {
+                BootTests.Enter("press TrainingDetailPopupAppFlowView.OnClickSpeedUpAdUnit", "press IronSourceManager.LaunchAdUnitAfterTransition");
+            }
+            BootTests.Enter("/home/energy");
+            for (int i = 0; i < 2; i++)
+            {
+                BootTests.Enter("press PopupEnergyAppFlowView.OnClickGiveEnergyWithAdUnit", "press IronSourceManager.LaunchAdUnitAfterTransition");
+            }
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // The AdsUnit bundle: the first training video skips about 300 s of its 600, the first energy video gives 20 (to the 100 cap).
+            DataModel.PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            Assert.InRange(player.inventory.inventoryTrainings[0].secondsToReduceTraining, 290, 300);
+            Assert.Equal(100, player.gameplay.energy);
+            Assert.Equal(1, Game.currentGameState.adsUnitData.nbViewsForDayTraining);
+            Assert.Equal(1, Game.currentGameState.adsUnitData.nbViewsForDayEnergy);
+        }
+
+        [Fact]
+        public void The_post_match_video_after_a_win_from_week_2_credits_the_bonus_it_shows()
+        {
+            string folder = BootTests.NewFolder();
+            // The development build's debug panel wins the matches (AUTO WIN).
+            System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", "1");
+            try
+            {
+                BootTests.Boot(folder, TextWriter.Null);
+                // The tutorial's first match, then the tournament's next ones from the bracket, then week 2's first match.
+                BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "press IsDebugBuild.OnClickAutoWinMatch",
+                    "$#complete", "/home/tournament/show/STRANDVIK_CLUB");
+                Engine.Run(300, 0.5f);
+                BootTests.Enter("$#next", "tournament/show/inProgress", "press WorldMapContinueTournamentPopupView.PlayNextMatch");
+                Engine.Run(300, 0.5f);
+                for (int match = 0; match < 8 && !Tournaments.GetActiveTournament().isOver; match++)
+                {
+                    BootTests.Enter("$#next", "$#startmatch");
+                    Engine.Run(300, 0.5f);
+                }
+                BootTests.Enter("$#next", "$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration", "/home/tournament/show/LACBOREAL_CLUB",
+                    "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
+                Engine.Run(300, 0.5f);
+                // The match's XP levels the player up: the level-up popup's next goes back to the post match.
+                BootTests.Enter("$#next");
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", null);
+            }
+            int softCurrency = Game.currentGameState.playerProfileDB.player.currency.softCurrency;
+            // The video's button, then the transition's end, which launches the video.
+            BootTests.Enter("press RewardedVideoPostMatch.OnClickShowRewardedVideo", "press PostMatchFlowView.EventOnLaunchAfterTransition");
+            string bonus = System.Array.Find(BootTests.Enter("screen").Split('\n'), line => line.StartsWith("StadiumCanvas/PostMatchView/Earning/m_SponsorBonusText: +"));
+            // Leaving the post match saves.
+            BootTests.Enter("$#next");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            Assert.Equal(2, Game.currentGameState.currentWeek);
+            int credited = Game.currentGameState.playerProfileDB.player.currency.softCurrency - softCurrency;
+            Assert.True(credited > 0);
+            Assert.Equal("+" + credited, bonus.Substring(bonus.IndexOf('+')).Trim());
+        }
+
+        [Fact]
         public void Leaving_the_game_schedules_the_local_pushes_and_coming_back_clears_them()
         {
             BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
@@ -114,31 +185,23 @@ namespace LorriTra.Tests
         }
 
         [Fact]
-        public void The_rating_popup_comes_when_its_conditions_are_met_and_not_after_never_ask_again()
+        public void The_rating_popup_comes_after_the_first_match_and_not_after_never_ask_again()
         {
             string folder = BootTests.NewFolder();
             BootTests.Boot(folder, TextWriter.Null);
-            BootTests.Enter("/createprofile#submit");
-            // As ten official matches won in two tournaments and an hour of play would leave the save (the AppRating bundle's minimums).
-            for (int t = 0; t < 2; t++)
-            {
-                DataModel.TournamentCalendarSave tournament = new DataModel.TournamentCalendarSave { seasonNumber = 1, tournamentDefinitionId = "STRANDVIK_CLUB" };
-                for (int i = 0; i < 5; i++)
-                {
-                    tournament.playerTournamentMatchs.Add(new DataModel.TournamentMatchCalendarSave { npc = Game.currentGameState.playerProfileDB.npcs[i].id, playerWon = true });
-                }
-                Game.currentGameState.calendarTournaments.Add(tournament);
-            }
-            Game.currentGameState.appStatistics.totalUpTime = 3600;
-            Game.SaveGameState();
-
-            BootTests.Boot(folder, TextWriter.Null);
-            Assert.Contains("RatingPopupPreRating/Question: Enjoying your career? Rate the game!", BootTests.Enter("screen"));
+            // A new player has played no match: the world map asks, and the AppRating bundle's rules say no.
+            string before = BootTests.Enter("/createprofile#submit", "$#complete", "screen");
+            // The tutorial's first match, won by its script, then back to the world map.
+            BootTests.Enter("/home/tournament/show/STRANDVIK_CLUB");
+            Engine.Run(300, 0.5f);
+            string after = BootTests.Enter("$#next", "screen");
             // Five stars, OK, then never ask again.
             BootTests.Enter("press RatingPopupManager.SetSelectedItemIndex 5", "press RatingPopupManager.DismissPreRatingAndShowRatingPopupRedirect",
                 "press RatingPopupManager.NeverAskAgain");
 
             BootTests.Boot(folder, TextWriter.Null);
+            Assert.DoesNotContain("RatingPopupPreRating", before);
+            Assert.Contains("RatingPopupPreRating/Question: Enjoying your career? Rate the game!", after);
             Assert.DoesNotContain("RatingPopupPreRating", BootTests.Enter("screen"));
             Assert.True(Game.currentGameState.appRatingPopupStatus.neverAskAgain);
         }
