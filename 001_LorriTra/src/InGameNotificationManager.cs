@@ -111,10 +111,9 @@ namespace LorriTra
                 }
             }
 
-            // The event is pushed before the flag is set, so handlers that query counts during it
-            // still see m_Initialized as false and read 0.
-            GlobalEvents.PushEvent(GlobalEventsIds.GEVENT_INGAME_NOTIFICATION_MANAGER_INITIALIZED, true);
+            // The flag is set before the event, so that its handlers read the counts just loaded.
             m_Initialized = true;
+            GlobalEvents.PushEvent(GlobalEventsIds.GEVENT_INGAME_NOTIFICATION_MANAGER_INITIALIZED, true);
         }
 
 		/// <summary>
