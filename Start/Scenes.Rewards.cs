@@ -17,6 +17,7 @@ namespace LorriTra.Start
             AddDailyRewardsAndFeed(parts);
             AddAds(parts);
             AddPostMatchVideo();
+            AddNotifications(parts);
             AddLiveEvents(parts);
             AddRatingPopup(parts);
         }
@@ -86,6 +87,31 @@ namespace LorriTra.Start
                 Object.Destroy(video.transform.Find("m_matchPlayerEarningView").gameObject);
                 Engine.SetField(video, "m_matchPlayerEarningView", postMatch.transform.Find("Earning").GetComponent<MatchPlayerEarningView>());
             });
+        }
+
+        /// <summary>
+        /// The in-game notifications: the navigation bar's badge of the bank's notifications (the chest recommendation and the
+        /// bank's offers add to it), and the top banners that announce a training completed or a staff member hired.
+        /// </summary>
+        static void AddNotifications(MainMenuParts parts)
+        {
+            MainMenuAppFlowView home = (MainMenuAppFlowView)typeof(MainMenuAppFlow).GetField("m_View", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(parts.homeFlow);
+            MainMenuNavigationBar bar = home.GetComponentInChildren<MainMenuNavigationBar>(true);
+            Object.Destroy(bar.transform.Find("m_InGameNotificationChest").gameObject);
+            GameObject badge = Child(bar.gameObject, "BankNotification");
+            Engine.SetField(bar, "m_InGameNotificationChest", Add<InGameNotificationDisplayZone>(badge, "m_Type", DataModel.InGameNotificationZoneType.BankWorldmapButton,
+                "m_TextField", Child(badge, "Count").AddComponent<UnityEngine.UI.Text>(), "m_BestDealTextField", Child(badge, "BestDeal").AddComponent<UnityEngine.UI.Text>(),
+                "m_Icons", new System.Collections.Generic.List<UnityEngine.UI.Image>()));
+
+            GameObject banners = Inactive("TopBanners");
+            banners.transform.SetParent(parts.canvas, false);
+            GameObject banner = Child(banners, "Banner");
+            banner.SetActive(false);
+            Add<LocalPopupNotificationView>(banner, "m_Message", Child(banner, "m_Message").AddComponent<UnityEngine.UI.Text>());
+            Add<NotificationPopupInstanciator>(banners, "m_Template", banner.transform, "m_RefreshEnabled", true);
+            banners.SetActive(true);
+            // As the persistent data's prefab holds it: top banners may show, until a match is launched.
+            PersistentData.Instance.AllowTopNotificationDisplay = true;
         }
 
         /// <summary>The daily rewards' flow under /home and the feed's manager with its view.</summary>

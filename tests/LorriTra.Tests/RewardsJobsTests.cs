@@ -171,6 +171,23 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void A_training_completed_shows_its_top_banner_and_the_chest_recommendation_badges_the_navigation_bar()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            // A training started and completed at once with HC, back on the world map.
+            BootTests.Enter("/createprofile#submit", "/home/training/Physical/details/ID_TRAINING_POWER", "$#start", "$#accept", "$#speedup", "$#accept", "/home");
+            Engine.Run(60, 1f / 30f);
+            string banner = BootTests.Enter("screen");
+            // After the first match, the home recommends a chest (the Bank bundle's eligibility), a notification of the bank.
+            BootTests.Enter("$#complete", "/home/tournament/show/STRANDVIK_CLUB");
+            Engine.Run(300, 0.5f);
+
+            Assert.Contains("Canvas/TopBanners/Banner(Clone)/m_Message: Training complete: Power.", banner);
+            Assert.DoesNotContain("BankNotification/Count", banner);
+            Assert.Contains("MainMenuView/NavigationBar/BankNotification/Count: 1", BootTests.Enter("$#next", "screen"));
+        }
+
+        [Fact]
         public void A_running_event_opens_its_popup_from_the_world_map()
         {
             BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
