@@ -18,6 +18,7 @@ namespace LorriTra.Start
             AddAds(parts);
             AddPostMatchVideo();
             AddNotifications(parts);
+            StarImages(parts.canvas);
             AddLiveEvents(parts);
             AddRatingPopup(parts);
         }
@@ -86,7 +87,20 @@ namespace LorriTra.Start
                 RewardedVideoPostMatch video = postMatch.GetComponentInChildren<RewardedVideoPostMatch>();
                 Object.Destroy(video.transform.Find("m_matchPlayerEarningView").gameObject);
                 Engine.SetField(video, "m_matchPlayerEarningView", postMatch.transform.Find("Earning").GetComponent<MatchPlayerEarningView>());
+                StarImages(postMatch.transform.root);
             });
+        }
+
+        /// <summary>Each tournament view's stars (CalendarStar) show on the Image beside them, which an event's tournament hides.</summary>
+        static void StarImages(Transform root)
+        {
+            foreach (CalendarStar stars in root.GetComponentsInChildren<CalendarStar>(true))
+            {
+                if (!stars.GetComponent<UnityEngine.UI.Image>())
+                {
+                    stars.gameObject.AddComponent<UnityEngine.UI.Image>();
+                }
+            }
         }
 
         /// <summary>

@@ -102,8 +102,7 @@ namespace LorriTra.Tests
         {
             string folder = BootTests.NewFolder();
             // The development build's debug panel wins the matches (AUTO WIN).
-            System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", "1");
-            try
+            InDevelopmentBuild(() =>
             {
                 BootTests.Boot(folder, TextWriter.Null);
                 // The tutorial's first match, then the tournament's next ones from the bracket, then week 2's first match.
@@ -122,11 +121,7 @@ namespace LorriTra.Tests
                 Engine.Run(300, 0.5f);
                 // The match's XP levels the player up: the level-up popup's next goes back to the post match.
                 BootTests.Enter("$#next");
-            }
-            finally
-            {
-                System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", null);
-            }
+            });
             int softCurrency = Game.currentGameState.playerProfileDB.player.currency.softCurrency;
             // The video's button, then the transition's end, which launches the video.
             BootTests.Enter("press RewardedVideoPostMatch.OnClickShowRewardedVideo", "press PostMatchFlowView.EventOnLaunchAfterTransition");
@@ -202,6 +197,30 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void The_events_tournament_opened_from_the_debug_panel_is_played_as_an_event_tournament()
+        {
+            string folder = BootTests.NewFolder();
+            // Only the development build's debug panel opens an event's tournament (the world map starts the week's ones).
+            InDevelopmentBuild(() =>
+            {
+                BootTests.Boot(folder, TextWriter.Null);
+                BootTests.Enter("/createprofile#submit", "$#complete", "press IsDebugBuild.OnTestOpenEventTournament");
+            });
+            string bracket = BootTests.Enter("screen");
+            BootTests.Enter("$#startmatch");
+            Engine.Run(300, 0.5f);
+            BootTests.Enter("$#next");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // The Clay Cup's tournament, in the event's slot, its first round played and the next one drawn.
+            Assert.Contains("TournamentBracketView/m_HeaderParametersEvent/m_TopText: The Clay Cup", bracket);
+            DataModel.Tournament tournament = Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.EventTournament);
+            Assert.Equal("EVENT_TEST", tournament.definition.tournamentDefinitionId);
+            Assert.True(tournament.turns[0].matches.TrueForAll(match => match.matchLog && match.matchLog.hasAWinner));
+            Assert.Equal(2, tournament.turns.Count);
+        }
+
+        [Fact]
         public void The_rating_popup_comes_after_the_first_match_and_not_after_never_ask_again()
         {
             string folder = BootTests.NewFolder();
@@ -221,6 +240,20 @@ namespace LorriTra.Tests
             Assert.Contains("RatingPopupPreRating/Question: Enjoying your career? Rate the game!", after);
             Assert.DoesNotContain("RatingPopupPreRating", BootTests.Enter("screen"));
             Assert.True(Game.currentGameState.appRatingPopupStatus.neverAskAgain);
+        }
+
+        /// <summary>The steps, run in a development build (its debug panel shows).</summary>
+        static void InDevelopmentBuild(System.Action steps)
+        {
+            System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", "1");
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", null);
+            }
         }
 
         /// <summary>The lines, handled while the billing stand-in takes payments.</summary>
