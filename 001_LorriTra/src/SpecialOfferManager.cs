@@ -16,7 +16,8 @@ namespace LorriTra
 	{
 		private static SpecialOfferManager m_Instance = null;
 
-		private bool m_Initialized = false;
+		/// <summary>The save whose offers the manager holds: another save loaded (a new career, a save applied) is read again.</summary>
+		private GameState m_InitializedFrom;
 
 		private Dictionary<string, SpecialOfferHistory> m_SpecialOffers = new Dictionary<string, SpecialOfferHistory>();
 
@@ -31,7 +32,7 @@ namespace LorriTra
 				{
 					m_Instance = new SpecialOfferManager();
 				}
-				if (!m_Instance.m_Initialized && Game.currentGameState != null)
+				if (Game.currentGameState != null && m_Instance.m_InitializedFrom != Game.currentGameState)
 				{
 					m_Instance.Initialize();
 				}
@@ -87,7 +88,7 @@ namespace LorriTra
 					}
 				}
 			}
-			m_Initialized = true;
+			m_InitializedFrom = Game.currentGameState;
 		}
 
 		public string GetFullSpecialOfferId(SpecialOffer offer)

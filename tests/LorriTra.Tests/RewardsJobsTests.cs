@@ -42,6 +42,20 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void The_starter_special_offer_shows_from_week_2()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            string week1 = BootTests.Enter("/createprofile#submit", "$#complete", "/home/specialOffer", "screen");
+            BootTests.Enter("/home");
+            PlayTheFirstWeek();
+            BootTests.Enter("/home/specialOffer");
+
+            Assert.Equal(2, Game.currentGameState.currentWeek);
+            Assert.DoesNotContain("SpecialOfferView(Clone)/Offers/m_Content/Item: 0", week1);
+            Assert.Contains("SpecialOfferView(Clone)/Offers/m_Content/Item: 0/m_TitleOffer: Special offer starter", BootTests.Enter("screen"));
+        }
+
+        [Fact]
         public void The_days_reward_is_credited_once_a_day()
         {
             string folder = BootTests.NewFolder();
@@ -105,19 +119,9 @@ namespace LorriTra.Tests
             InDevelopmentBuild(() =>
             {
                 BootTests.Boot(folder, TextWriter.Null);
-                // The tutorial's first match, then the tournament's next ones from the bracket, then week 2's first match.
-                BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "press IsDebugBuild.OnClickAutoWinMatch",
-                    "$#complete", "/home/tournament/show/STRANDVIK_CLUB");
-                Engine.Run(300, 0.5f);
-                BootTests.Enter("$#next", "tournament/show/inProgress", "press WorldMapContinueTournamentPopupView.PlayNextMatch");
-                Engine.Run(300, 0.5f);
-                for (int match = 0; match < 8 && !Tournaments.GetActiveTournament().isOver; match++)
-                {
-                    BootTests.Enter("$#next", "$#startmatch");
-                    Engine.Run(300, 0.5f);
-                }
-                BootTests.Enter("$#next", "$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration", "/home/tournament/show/LACBOREAL_CLUB",
-                    "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
+                BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "press IsDebugBuild.OnClickAutoWinMatch", "$#complete");
+                PlayTheFirstWeek();
+                BootTests.Enter("/home/tournament/show/LACBOREAL_CLUB", "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
                 Engine.Run(300, 0.5f);
                 // The match's XP levels the player up: the level-up popup's next goes back to the post match.
                 BootTests.Enter("$#next");
@@ -240,6 +244,24 @@ namespace LorriTra.Tests
             Assert.Contains("RatingPopupPreRating/Question: Enjoying your career? Rate the game!", after);
             Assert.DoesNotContain("RatingPopupPreRating", BootTests.Enter("screen"));
             Assert.True(Game.currentGameState.appRatingPopupStatus.neverAskAgain);
+        }
+
+        /// <summary>
+        /// From the world map after the tutorial's first step, the week's tournament (the tutorial's first match, the next one
+        /// from the world map, the others from the bracket), then the week's end, back to the world map in week 2.
+        /// </summary>
+        static void PlayTheFirstWeek()
+        {
+            BootTests.Enter("/home/tournament/show/STRANDVIK_CLUB");
+            Engine.Run(300, 0.5f);
+            BootTests.Enter("$#next", "tournament/show/inProgress", "press WorldMapContinueTournamentPopupView.PlayNextMatch");
+            Engine.Run(300, 0.5f);
+            for (int match = 0; match < 8 && !Tournaments.GetActiveTournament().isOver; match++)
+            {
+                BootTests.Enter("$#next", "$#startmatch");
+                Engine.Run(300, 0.5f);
+            }
+            BootTests.Enter("$#next", "$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
         }
 
         /// <summary>The steps, run in a development build (its debug panel shows).</summary>
