@@ -16,6 +16,9 @@ namespace LorriTra.Start
             AddBank(parts);
             AddDailyRewardsAndFeed(parts);
             AddAds(parts);
+            AddPostMatchVideo();
+            AddNotifications(parts);
+            StarImages(parts.canvas);
             AddLiveEvents(parts);
             AddRatingPopup(parts);
         }
@@ -69,6 +72,60 @@ namespace LorriTra.Start
             Add<AdWorldMapFlowView>(adView);
             parts.homeSubflows.Add(Add<AdWorldMapFlow>(Child(parts.router, "AdWorldMap"), "m_MainRoute", "/home/adWorldMap",
                 "m_PrefabView", adView.GetComponent<AdWorldMapFlowView>(), "m_GUIParent", parts.canvas));
+        }
+
+        /// <summary>
+        /// The post match's rewarded video in the Tennis_Stadium scene (built by the match's builder): its bonus is a share
+        /// of the post match's earning, which it shows on that earning's view.
+        /// </summary>
+        static void AddPostMatchVideo()
+        {
+            Engine.RegisterScene("Tennis_Stadium", () =>
+            {
+                BuildStadium();
+                PostMatchFlowView postMatch = Object.FindObjectOfType<PostMatchFlowView>();
+                RewardedVideoPostMatch video = postMatch.GetComponentInChildren<RewardedVideoPostMatch>();
+                Object.Destroy(video.transform.Find("m_matchPlayerEarningView").gameObject);
+                Engine.SetField(video, "m_matchPlayerEarningView", postMatch.transform.Find("Earning").GetComponent<MatchPlayerEarningView>());
+                StarImages(postMatch.transform.root);
+            });
+        }
+
+        /// <summary>Each tournament view's stars (CalendarStar) show on the Image beside them, which an event's tournament hides.</summary>
+        static void StarImages(Transform root)
+        {
+            foreach (CalendarStar stars in root.GetComponentsInChildren<CalendarStar>(true))
+            {
+                if (!stars.GetComponent<UnityEngine.UI.Image>())
+                {
+                    stars.gameObject.AddComponent<UnityEngine.UI.Image>();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The in-game notifications: the navigation bar's badge of the bank's notifications (the chest recommendation and the
+        /// bank's offers add to it), and the top banners that announce a training completed or a staff member hired.
+        /// </summary>
+        static void AddNotifications(MainMenuParts parts)
+        {
+            MainMenuAppFlowView home = (MainMenuAppFlowView)typeof(MainMenuAppFlow).GetField("m_View", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(parts.homeFlow);
+            MainMenuNavigationBar bar = home.GetComponentInChildren<MainMenuNavigationBar>(true);
+            Object.Destroy(bar.transform.Find("m_InGameNotificationChest").gameObject);
+            GameObject badge = Child(bar.gameObject, "BankNotification");
+            Engine.SetField(bar, "m_InGameNotificationChest", Add<InGameNotificationDisplayZone>(badge, "m_Type", DataModel.InGameNotificationZoneType.BankWorldmapButton,
+                "m_TextField", Child(badge, "Count").AddComponent<UnityEngine.UI.Text>(), "m_BestDealTextField", Child(badge, "BestDeal").AddComponent<UnityEngine.UI.Text>(),
+                "m_Icons", new System.Collections.Generic.List<UnityEngine.UI.Image>()));
+
+            GameObject banners = Inactive("TopBanners");
+            banners.transform.SetParent(parts.canvas, false);
+            GameObject banner = Child(banners, "Banner");
+            banner.SetActive(false);
+            Add<LocalPopupNotificationView>(banner, "m_Message", Child(banner, "m_Message").AddComponent<UnityEngine.UI.Text>());
+            Add<NotificationPopupInstanciator>(banners, "m_Template", banner.transform, "m_RefreshEnabled", true);
+            banners.SetActive(true);
+            // As the persistent data's prefab holds it: top banners may show, until a match is launched.
+            PersistentData.Instance.AllowTopNotificationDisplay = true;
         }
 
         /// <summary>The daily rewards' flow under /home and the feed's manager with its view.</summary>

@@ -1,6 +1,7 @@
 using System.IO;
 using UnityEngine;
 using UnityEngine.Purchasing;
+using UnityEngine.SocialPlatforms;
 using Xunit;
 
 namespace LorriTra.Tests
@@ -41,6 +42,20 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void The_starter_special_offer_shows_from_week_2()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            string week1 = BootTests.Enter("/createprofile#submit", "$#complete", "/home/specialOffer", "screen");
+            BootTests.Enter("/home");
+            PlayTheFirstWeek();
+            BootTests.Enter("/home/specialOffer");
+
+            Assert.Equal(2, Game.currentGameState.currentWeek);
+            Assert.DoesNotContain("SpecialOfferView(Clone)/Offers/m_Content/Item: 0", week1);
+            Assert.Contains("SpecialOfferView(Clone)/Offers/m_Content/Item: 0/m_TitleOffer: Special offer starter", BootTests.Enter("screen"));
+        }
+
+        [Fact]
         public void The_days_reward_is_credited_once_a_day()
         {
             string folder = BootTests.NewFolder();
@@ -70,6 +85,62 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void The_ads_unit_videos_skip_a_training_and_give_energy_once_within_their_timers()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            // A training started (5 energy); its details' video button, then the energy popup's, each twice: the
+            // second is within the first video's cooldown. The transition's end launches each video.
+            BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "/home/training/Physical/details/ID_TRAINING_POWER", "$#start", "$#accept");
+            for (int i = 0; i < 2; i++)
+            {
+                BootTests.Enter("press TrainingDetailPopupAppFlowView.OnClickSpeedUpAdUnit", "press IronSourceManager.LaunchAdUnitAfterTransition");
+            }
+            BootTests.Enter("/home/energy");
+            for (int i = 0; i < 2; i++)
+            {
+                BootTests.Enter("press PopupEnergyAppFlowView.OnClickGiveEnergyWithAdUnit", "press IronSourceManager.LaunchAdUnitAfterTransition");
+            }
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // The AdsUnit bundle: the first training video skips about 300 s of its 600, the first energy video gives 20 (to the 100 cap).
+            DataModel.PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            Assert.InRange(player.inventory.inventoryTrainings[0].secondsToReduceTraining, 290, 300);
+            Assert.Equal(100, player.gameplay.energy);
+            Assert.Equal(1, Game.currentGameState.adsUnitData.nbViewsForDayTraining);
+            Assert.Equal(1, Game.currentGameState.adsUnitData.nbViewsForDayEnergy);
+        }
+
+        [Fact]
+        public void The_post_match_video_after_a_win_from_week_2_credits_the_bonus_it_shows()
+        {
+            string folder = BootTests.NewFolder();
+            // The development build's debug panel wins the matches (AUTO WIN).
+            InDevelopmentBuild(() =>
+            {
+                BootTests.Boot(folder, TextWriter.Null);
+                BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "press IsDebugBuild.OnClickAutoWinMatch", "$#complete");
+                PlayTheFirstWeek();
+                BootTests.Enter("/home/tournament/show/LACBOREAL_CLUB", "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
+                Engine.Run(300, 0.5f);
+                // The match's XP levels the player up: the level-up popup's next goes back to the post match.
+                BootTests.Enter("$#next");
+            });
+            int softCurrency = Game.currentGameState.playerProfileDB.player.currency.softCurrency;
+            // The video's button, then the transition's end, which launches the video.
+            BootTests.Enter("press RewardedVideoPostMatch.OnClickShowRewardedVideo", "press PostMatchFlowView.EventOnLaunchAfterTransition");
+            string bonus = System.Array.Find(BootTests.Enter("screen").Split('\n'), line => line.StartsWith("StadiumCanvas/PostMatchView/Earning/m_SponsorBonusText: +"));
+            // Leaving the post match saves.
+            BootTests.Enter("$#next");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            Assert.Equal(2, Game.currentGameState.currentWeek);
+            int credited = Game.currentGameState.playerProfileDB.player.currency.softCurrency - softCurrency;
+            Assert.True(credited > 0);
+            Assert.Equal("+" + credited, bonus.Substring(bonus.IndexOf('+')).Trim());
+        }
+
+        [Fact]
         public void Leaving_the_game_schedules_the_local_pushes_and_coming_back_clears_them()
         {
             BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
@@ -79,6 +150,40 @@ namespace LorriTra.Tests
             Assert.NotEmpty(Game.currentGameState.notificationIds);
             Engine.PauseApplication(false);
             Assert.Empty(Game.currentGameState.notificationIds);
+        }
+
+        [Fact]
+        public void A_won_match_advances_the_achievements_and_reports_them_to_the_social_platform()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            // The tutorial's first match, won by its script.
+            BootTests.Enter("/createprofile#submit", "$#complete", "/home/tournament/show/STRANDVIK_CLUB");
+            Engine.Run(300, 0.5f);
+            IAchievement[] reported = null;
+            Social.LoadAchievements(achievements => reported = achievements);
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // One of the five won matches of the first achievement, saved and reported in percent.
+            Assert.Equal(0.2f, Game.currentGameState.achievementData.Find(a => a.achievementId == "ID_ACHIEVEMENT_WIN_MATCHES_1").achievementProgress);
+            Assert.Equal(20, System.Array.Find(reported, a => a.id == "achievement_win_matches_1").percentCompleted);
+        }
+
+        [Fact]
+        public void A_training_completed_shows_its_top_banner_and_the_chest_recommendation_badges_the_navigation_bar()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            // A training started and completed at once with HC, back on the world map.
+            BootTests.Enter("/createprofile#submit", "/home/training/Physical/details/ID_TRAINING_POWER", "$#start", "$#accept", "$#speedup", "$#accept", "/home");
+            Engine.Run(60, 1f / 30f);
+            string banner = BootTests.Enter("screen");
+            // After the first match, the home recommends a chest (the Bank bundle's eligibility), a notification of the bank.
+            BootTests.Enter("$#complete", "/home/tournament/show/STRANDVIK_CLUB");
+            Engine.Run(300, 0.5f);
+
+            Assert.Contains("Canvas/TopBanners/Banner(Clone)/m_Message: Training complete: Power.", banner);
+            Assert.DoesNotContain("BankNotification/Count", banner);
+            Assert.Contains("MainMenuView/NavigationBar/BankNotification/Count: 1", BootTests.Enter("$#next", "screen"));
         }
 
         [Fact]
@@ -96,33 +201,81 @@ namespace LorriTra.Tests
         }
 
         [Fact]
-        public void The_rating_popup_comes_when_its_conditions_are_met_and_not_after_never_ask_again()
+        public void The_events_tournament_opened_from_the_debug_panel_is_played_as_an_event_tournament()
+        {
+            string folder = BootTests.NewFolder();
+            // Only the development build's debug panel opens an event's tournament (the world map starts the week's ones).
+            InDevelopmentBuild(() =>
+            {
+                BootTests.Boot(folder, TextWriter.Null);
+                BootTests.Enter("/createprofile#submit", "$#complete", "press IsDebugBuild.OnTestOpenEventTournament");
+            });
+            string bracket = BootTests.Enter("screen");
+            BootTests.Enter("$#startmatch");
+            Engine.Run(300, 0.5f);
+            BootTests.Enter("$#next");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            // The Clay Cup's tournament, in the event's slot, its first round played and the next one drawn.
+            Assert.Contains("TournamentBracketView/m_HeaderParametersEvent/m_TopText: The Clay Cup", bracket);
+            DataModel.Tournament tournament = Tournaments.GetActiveTournament(DataModel.Tournament.TournamentType.EventTournament);
+            Assert.Equal("EVENT_TEST", tournament.definition.tournamentDefinitionId);
+            Assert.True(tournament.turns[0].matches.TrueForAll(match => match.matchLog && match.matchLog.hasAWinner));
+            Assert.Equal(2, tournament.turns.Count);
+        }
+
+        [Fact]
+        public void The_rating_popup_comes_after_the_first_match_and_not_after_never_ask_again()
         {
             string folder = BootTests.NewFolder();
             BootTests.Boot(folder, TextWriter.Null);
-            BootTests.Enter("/createprofile#submit");
-            // As ten official matches won in two tournaments and an hour of play would leave the save (the AppRating bundle's minimums).
-            for (int t = 0; t < 2; t++)
-            {
-                DataModel.TournamentCalendarSave tournament = new DataModel.TournamentCalendarSave { seasonNumber = 1, tournamentDefinitionId = "STRANDVIK_CLUB" };
-                for (int i = 0; i < 5; i++)
-                {
-                    tournament.playerTournamentMatchs.Add(new DataModel.TournamentMatchCalendarSave { npc = Game.currentGameState.playerProfileDB.npcs[i].id, playerWon = true });
-                }
-                Game.currentGameState.calendarTournaments.Add(tournament);
-            }
-            Game.currentGameState.appStatistics.totalUpTime = 3600;
-            Game.SaveGameState();
-
-            BootTests.Boot(folder, TextWriter.Null);
-            Assert.Contains("RatingPopupPreRating/Question: Enjoying your career? Rate the game!", BootTests.Enter("screen"));
+            // A new player has played no match: the world map asks, and the AppRating bundle's rules say no.
+            string before = BootTests.Enter("/createprofile#submit", "$#complete", "screen");
+            // The tutorial's first match, won by its script, then back to the world map.
+            BootTests.Enter("/home/tournament/show/STRANDVIK_CLUB");
+            Engine.Run(300, 0.5f);
+            string after = BootTests.Enter("$#next", "screen");
             // Five stars, OK, then never ask again.
             BootTests.Enter("press RatingPopupManager.SetSelectedItemIndex 5", "press RatingPopupManager.DismissPreRatingAndShowRatingPopupRedirect",
                 "press RatingPopupManager.NeverAskAgain");
 
             BootTests.Boot(folder, TextWriter.Null);
+            Assert.DoesNotContain("RatingPopupPreRating", before);
+            Assert.Contains("RatingPopupPreRating/Question: Enjoying your career? Rate the game!", after);
             Assert.DoesNotContain("RatingPopupPreRating", BootTests.Enter("screen"));
             Assert.True(Game.currentGameState.appRatingPopupStatus.neverAskAgain);
+        }
+
+        /// <summary>
+        /// From the world map after the tutorial's first step, the week's tournament (the tutorial's first match, the next one
+        /// from the world map, the others from the bracket), then the week's end, back to the world map in week 2.
+        /// </summary>
+        static void PlayTheFirstWeek()
+        {
+            BootTests.Enter("/home/tournament/show/STRANDVIK_CLUB");
+            Engine.Run(300, 0.5f);
+            BootTests.Enter("$#next", "tournament/show/inProgress", "press WorldMapContinueTournamentPopupView.PlayNextMatch");
+            Engine.Run(300, 0.5f);
+            for (int match = 0; match < 8 && !Tournaments.GetActiveTournament().isOver; match++)
+            {
+                BootTests.Enter("$#next", "$#startmatch");
+                Engine.Run(300, 0.5f);
+            }
+            BootTests.Enter("$#next", "$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
+        }
+
+        /// <summary>The steps, run in a development build (its debug panel shows).</summary>
+        static void InDevelopmentBuild(System.Action steps)
+        {
+            System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", "1");
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", null);
+            }
         }
 
         /// <summary>The lines, handled while the billing stand-in takes payments.</summary>
