@@ -108,6 +108,40 @@ namespace LorriTra.Tests
             return output.ToString();
         }
 
+        /// <summary>
+        /// Lets the game run as Engine.Run does, as a player who taps on through the steps of the tutorial's first match
+        /// (FTUEFirstMatchFlow pauses the match on each) and plays the tactic card that a step asks for.
+        /// </summary>
+        internal static void Play(int frames, float deltaTime)
+        {
+            for (int frame = 0; frame < frames; frame++)
+            {
+                Engine.Step(deltaTime);
+                if (UnityEngine.Object.FindObjectOfType<FTUEFirstMatchFlowView>() == null)
+                {
+                    continue;
+                }
+                string screen = Enter("screen");
+                if (screen.Contains("FTUEFirstMatchView(Clone)/m_Message"))
+                {
+                    Enter(screen.Contains("Play this tactic card") ? "press StadiumCanvas/MatchSimulationView/PLAYABLEHand/TacticCard(Clone)/MatchTacticCardGUIView.TriggerTacticCard false" : "screen", "$#complete");
+                }
+            }
+        }
+
+        /// <summary>
+        /// "#next" from a match's post match. A match that the tutorial started leads to its popup after a match, which sends a
+        /// player whose tutorial has not reached the staff to the staff; that player goes back to the draw from the world map.
+        /// </summary>
+        internal static void NextFromThePostMatch()
+        {
+            Enter("$#next");
+            if (Router.history[Router.history.Count - 1].url == "/home/ftue/firstmatchcompleted")
+            {
+                Enter("/home", "tournament/show/inProgress", "press WorldMapContinueTournamentPopupView.GoToBracket");
+            }
+        }
+
         internal static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "LorriTraTests", Guid.NewGuid().ToString("N"));

@@ -121,8 +121,8 @@ namespace LorriTra.Tests
                 BootTests.Boot(folder, TextWriter.Null);
                 BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "press IsDebugBuild.OnClickAutoWinMatch", "$#complete");
                 PlayTheFirstWeek();
-                BootTests.Enter("/home/tournament/show/LACBOREAL_CLUB", "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
-                Engine.Run(300, 0.5f);
+                BootTests.Enter("/home/tournament/show/MINAMISAKI_CLUB", "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
+                BootTests.Play(300, 0.5f);
                 // The match's XP levels the player up: the level-up popup's next goes back to the post match.
                 BootTests.Enter("$#next");
             });
@@ -159,7 +159,7 @@ namespace LorriTra.Tests
             BootTests.Boot(folder, TextWriter.Null);
             // The tutorial's first match, won by its script.
             BootTests.Enter("/createprofile#submit", "$#complete", "/home/tournament/show/STRANDVIK_CLUB");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
             IAchievement[] reported = null;
             Social.LoadAchievements(achievements => reported = achievements);
             BootTests.Boot(folder, TextWriter.Null);
@@ -179,7 +179,7 @@ namespace LorriTra.Tests
             string banner = BootTests.Enter("screen");
             // After the first match, the home recommends a chest (the Bank bundle's eligibility), a notification of the bank.
             BootTests.Enter("$#complete", "/home/tournament/show/STRANDVIK_CLUB");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
 
             Assert.Contains("Canvas/TopBanners/Banner(Clone)/m_Message: Training complete: Power.", banner);
             Assert.DoesNotContain("BankNotification/Count", banner);
@@ -212,7 +212,7 @@ namespace LorriTra.Tests
             });
             string bracket = BootTests.Enter("screen");
             BootTests.Enter("$#startmatch");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
             BootTests.Enter("$#next");
             BootTests.Boot(folder, TextWriter.Null);
 
@@ -233,7 +233,7 @@ namespace LorriTra.Tests
             string before = BootTests.Enter("/createprofile#submit", "$#complete", "screen");
             // The tutorial's first match, won by its script, then back to the world map.
             BootTests.Enter("/home/tournament/show/STRANDVIK_CLUB");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
             string after = BootTests.Enter("$#next", "screen");
             // Five stars, OK, then never ask again.
             BootTests.Enter("press RatingPopupManager.SetSelectedItemIndex 5", "press RatingPopupManager.DismissPreRatingAndShowRatingPopupRedirect",
@@ -253,13 +253,14 @@ namespace LorriTra.Tests
         static void PlayTheFirstWeek()
         {
             BootTests.Enter("/home/tournament/show/STRANDVIK_CLUB");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
             BootTests.Enter("$#next", "tournament/show/inProgress", "press WorldMapContinueTournamentPopupView.PlayNextMatch");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
             for (int match = 0; match < 8 && !Tournaments.GetActiveTournament().isOver; match++)
             {
-                BootTests.Enter("$#next", "$#startmatch");
-                Engine.Run(300, 0.5f);
+                BootTests.NextFromThePostMatch();
+                BootTests.Enter("$#startmatch");
+                BootTests.Play(300, 0.5f);
             }
             BootTests.Enter("$#next", "$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
         }

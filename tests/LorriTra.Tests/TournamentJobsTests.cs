@@ -24,7 +24,7 @@ namespace LorriTra.Tests
             BootTests.Enter("$#startmatch");
             Engine.Run(10, 1f / 30f);
             BootTests.Enter("press MatchTacticCardGUIView.TriggerTacticCard false");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
 
             PlayerProfile.PlayerEarning earning = match.matchLog.GetEarning(player.id);
             Assert.True(match.matchLog.hasAWinner);
@@ -57,7 +57,7 @@ namespace LorriTra.Tests
             StringWriter routes = new StringWriter();
             BootTests.Boot(folder, routes);
             BootTests.Enter("press AntiCheatInMatchAppFlowView.OnOkButtonClicked");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
 
             Assert.Contains("route: /match/anticheat", routes.ToString());
             PlayerProfile player = Game.currentGameState.playerProfileDB.player;
@@ -219,7 +219,7 @@ namespace LorriTra.Tests
                 float energy = player.gameplay.energy;
                 BootTests.Enter("press GrindingOpponentView.Play");
                 PersistentData.GrindingOpponent partner = PersistentData.Instance.GetCurrentGrindingOpponent();
-                Engine.Run(300, 0.5f);
+                BootTests.Play(300, 0.5f);
 
                 Assert.Contains(player.currency.softCurrency - softCurrency, new[] { partner.RewardVictorySC, partner.RewardDefeatSC });
                 Assert.Equal(experience + partner.RewardXP, player.currency.experience);
@@ -229,7 +229,7 @@ namespace LorriTra.Tests
             }
             int refusedSoftCurrency = player.currency.softCurrency;
             BootTests.Enter("press GrindingOpponentView.Play");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
 
             Assert.False(PersistentData.Instance.GrindingMatchStarted);
             Assert.Equal(refusedSoftCurrency, player.currency.softCurrency);
@@ -274,7 +274,7 @@ namespace LorriTra.Tests
             for (int round = 0; round < 8 && !Tournaments.GetActiveTournament().isOver; round++)
             {
                 PlayMatch(player);
-                BootTests.Enter("$#next");
+                BootTests.NextFromThePostMatch();
             }
             BootTests.Enter("$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");
         }
@@ -284,7 +284,7 @@ namespace LorriTra.Tests
         {
             TournamentMatch match = Tournaments.GetActiveTournament().GetNextMatchToPlayFor(player.id);
             BootTests.Enter("$#startmatch");
-            Engine.Run(300, 0.5f);
+            BootTests.Play(300, 0.5f);
             if (Router.history[Router.history.Count - 1].url == "/home/levelup")
             {
                 BootTests.Enter("$#next");
