@@ -76,7 +76,7 @@ namespace LorriTra.Tests
         }
 
         [Fact]
-        public void The_home_shows_its_header_and_the_weeks_tournaments_and_its_bar_selects_the_world_tour()
+        public void The_home_shows_its_header_and_the_weeks_tournaments_and_its_bar_s_routes_switch_its_state()
         {
             AdaLovelacesCareer();
             string screen = BootTests.Enter("screen");
@@ -88,6 +88,38 @@ namespace LorriTra.Tests
             }
             Transform bar = GameObject.FindWithTag("MainMenuNavigationBar").transform;
             Assert.Equal("Button World Tour", bar.GetChild(bar.childCount - 1).name);
+            // Each of the bar's routes selects its button and shows its section's view.
+            foreach ((string route, string button, System.Type view) in new[] { ("/home/staff", "Button Staff", typeof(StaffAppFlowView)),
+                ("/home/trainings", "Button Training", typeof(TrainingAppFlowView)), ("/home/tactics", "Button Tactics", typeof(TacticsAppFlowView)),
+                ("/home/equipment", "Button Equipment", typeof(EquipmentAppFlowView)), ("/home", "Button World Tour", typeof(WorldMapFlowView)) })
+            {
+                BootTests.Enter(route);
+                Engine.Run(10, 1f / 30f);
+                Assert.Equal(button, bar.GetChild(bar.childCount - 1).name);
+                Assert.NotNull(Object.FindObjectOfType(view));
+            }
+        }
+
+        [Fact]
+        public void A_match_whose_XP_reaches_the_next_level_shows_the_level_up_and_credits_its_reward()
+        {
+            PlayerProfile player = null;
+            int hardCurrency = 0;
+            // In a development build, the debug panel credits the XP of all but the last points of level 1; the match brings
+            // the rest.
+            RewardsJobsTests.InDevelopmentBuild(() =>
+            {
+                AdaLovelacesCareer();
+                player = Game.currentGameState.playerProfileDB.player;
+                hardCurrency = player.currency.hardCurrency;
+                BootTests.Enter("press IsDebugBuild.ChangeInputXP 91", "press IsDebugBuild.CreditXP", "/home/tournament/show/STRANDVIK_CLUB", "$#startmatch");
+                BootTests.Play(300, 0.5f);
+            });
+
+            Assert.Equal("/home/levelup", Router.history[Router.history.Count - 1].url);
+            Assert.NotNull(Object.FindObjectOfType<LevelUpMainMenuFlowView>());
+            Assert.Equal(2, player.currency.experienceLevel);
+            Assert.Equal(hardCurrency + GameConfiguration.economicsConfigurationObject.GetHardCurrencyRewardForXPLevel(2), player.currency.hardCurrency);
         }
 
         [Fact]

@@ -266,7 +266,7 @@ namespace LorriTra.Tests
         }
 
         /// <summary>The steps, run in a development build (its debug panel shows).</summary>
-        static void InDevelopmentBuild(System.Action steps)
+        internal static void InDevelopmentBuild(System.Action steps)
         {
             System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", "1");
             try
