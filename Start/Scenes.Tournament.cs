@@ -121,6 +121,7 @@ namespace LorriTra.Start
             Add<TournamentUnlockedTrigger>(category);
             parts.homeSubflows.Add(View<NewTournamentCategoryUnlockedAppFlow, NewTournamentCategoryUnlockedAppFlowView>(parts, parts.homeFlow.gameObject,
                 "/home/newTournamentCategoryUnlocked", unlocked, "m_TournamentCategoriesList", List(unlocked, "Categories", category)));
+            Engine.SetField(parts.homeFlow, "m_NewTournamentCategoryUnlockedRoute", "/home/newTournamentCategoryUnlocked");
             GameObject opponents = Prefab("GrindingDetailsView");
             GameObject partner = Child(opponents, "Opponent");
             partner.SetActive(false);

@@ -38,6 +38,10 @@ namespace LorriTra
         [SerializeField]
         private AppFlow m_EquipmentFlow;
 
+        [Header("Popups")]
+        [SerializeField]
+        private string m_NewTournamentCategoryUnlockedRoute = string.Empty;
+
         private bool m_IsShown;
 
         /// <summary>
@@ -74,6 +78,14 @@ namespace LorriTra
         internal override void Dispatch(Request request)
         {
             var subflow = GetSubflowForRequest(request);
+            // Back on the world map while a category that the week's ranking opened is still to announce
+            // (EndOfWeekAppFlow records it, its popup clears it), the home shows that popup.
+            if (subflow == m_WorldmapFlow && !string.IsNullOrEmpty(m_NewTournamentCategoryUnlockedRoute) && Game.isAvailable && Game.currentGameState
+                && !string.IsNullOrEmpty(Game.currentGameState.newUnlockedTournamentCategory))
+            {
+                Router.DispatchTo(new Request(m_NewTournamentCategoryUnlockedRoute));
+                return;
+            }
 
             if (m_View)
             {

@@ -98,22 +98,27 @@ namespace LorriTra.Tests
         }
 
         [Fact]
-        public void The_season_s_last_week_leads_to_the_next_season_and_shows_the_NPCs_retiring_and_their_successors()
+        public void The_season_s_last_week_leads_to_the_next_season_shows_the_NPCs_retiring_and_their_successors_and_a_category_opened_on_the_way_home()
         {
-            PlayerProfile player = EnterTournament(BootTests.NewFolder());
-            int age = player.personal.age;
+            PlayerProfile player = null;
+            int age = 0;
             List<string> rankedBefore = null;
-            PlayWeek(player);
-            // A club tournament each week to the season's end, which comes before its finals week: the player, far from the
-            // best eight of all or of the young, is not qualified for them.
-            for (int week = 2; week <= 8 && Game.currentGameState.currentSeason == 1; week++)
+            string screen = null;
+            // A club title each week to the season's end (the development build's debug panel wins the matches), which comes
+            // before its finals week: the player, far from the best eight of all or of the young, is not qualified for them.
+            RewardsJobsTests.InDevelopmentBuild(() =>
             {
-                TournamentDefinition club = System.Array.Find(Tournaments.GetTournaments(1, Game.currentGameState.currentWeek), definition => definition.categoryId == "ID_CATEGORY_CLUB");
-                BootTests.Enter("/home/tournament/show/" + club.tournamentDefinitionId, "press WorldMapStartTournamentPopupView.StartTournament");
-                rankedBefore = Game.currentGameState.ranking.entries.Select(entry => entry.profileId.id).ToList();
+                player = EnterTournament(BootTests.NewFolder());
+                age = player.personal.age;
+                BootTests.Enter("press IsDebugBuild.OnClickAutoWinMatch");
                 PlayWeek(player);
-            }
-            string screen = BootTests.Enter("screen");
+                for (int week = 2; week <= 8 && Game.currentGameState.currentSeason == 1; week++)
+                {
+                    rankedBefore = Game.currentGameState.ranking.entries.Select(entry => entry.profileId.id).ToList();
+                    PlayClubWeek(player);
+                }
+                screen = BootTests.Enter("screen");
+            });
 
             Assert.Equal(2, Game.currentGameState.currentSeason);
             Assert.Equal(1, Game.currentGameState.currentWeek);
@@ -137,7 +142,22 @@ namespace LorriTra.Tests
                 Assert.Contains("/m_NewcomerName: " + PlayerHelpers.GetFullName(Game.currentGameState.playerProfileDB.GetPlayerProfile(id, ProfileType.NONPLAYABLE).personal, true), screen);
             }
             BootTests.Enter("press NPCRetirementAppFlowView.OnClickNext");
+
+            // Titles take the rank past the regional category's 200 (the season's last or the next): back home, its popup
+            // announces it.
+            RewardsJobsTests.InDevelopmentBuild(() =>
+            {
+                for (int week = 0; week < 3 && player.gameplay.rank > 200; week++)
+                {
+                    PlayClubWeek(player);
+                }
+            });
+            Assert.True(player.gameplay.rank <= 200);
+            Assert.Equal("/home/newTournamentCategoryUnlocked", Router.history[Router.history.Count - 1].url);
+            Assert.Contains("Regional", BootTests.Enter("screen"));
+            BootTests.Enter("press NewTournamentCategoryUnlockedAppFlowView.Exit");
             Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
+            Assert.Equal(string.Empty, Game.currentGameState.newUnlockedTournamentCategory);
         }
 
         [Fact]
@@ -266,6 +286,15 @@ namespace LorriTra.Tests
             BootTests.Boot(folder, TextWriter.Null);
             BootTests.Enter("/createprofile#submit", "/home/tournament/show/STRANDVIK_CLUB", "press WorldMapStartTournamentPopupView.StartTournament");
             return Game.currentGameState.playerProfileDB.player;
+        }
+
+        /// <summary>Enters the week's club tournament from the world map and plays its week.</summary>
+        static void PlayClubWeek(PlayerProfile player)
+        {
+            TournamentDefinition club = System.Array.Find(Tournaments.GetTournaments(Game.currentGameState.currentSeason, Game.currentGameState.currentWeek),
+                definition => definition.categoryId == "ID_CATEGORY_CLUB");
+            BootTests.Enter("/home/tournament/show/" + club.tournamentDefinitionId, "press WorldMapStartTournamentPopupView.StartTournament");
+            PlayWeek(player);
         }
 
         /// <summary>Plays the player's tournament to its end, then the week's end and its narration, back to the home.</summary>
