@@ -217,11 +217,14 @@ namespace LorriTra.Start
             restoreView.AddComponent<Animator>();
             GameObject restoreOffer = Child(restoreView, "m_SpecialOffer");
             restoreOffer.AddComponent<LateUpdateAnimatorTrigger>();
-            Add<IAPRestoreAppFlowView>(restoreView, "m_SpecialOffer", Add<SpecialOfferLayout>(restoreOffer));
+            Add<IAPRestoreAppFlowView>(restoreView, "m_SpecialOffer", Add<SpecialOfferLayout>(restoreOffer, "m_ItemsOffered", ItemList<SpecialOfferSimpleItem>(restoreOffer, "Items")));
             GameObject offerView = Inactive("SpecialOfferView");
             offerView.AddComponent<Animator>();
-            Add<SpecialOfferAppFlowView>(offerView, "m_SpecialOfferList", ItemList<SpecialOfferLayout>(offerView, "Offers", true),
-                "m_TweetList", ItemList<TweetInstanceview>(offerView, "Tweets"));
+            UILimitedListNoData offers = ItemList<SpecialOfferLayout>(offerView, "Offers", true);
+            // Each offer lists the items it gives.
+            GameObject offer = offers.transform.Find("Item").gameObject;
+            Engine.SetField(offer.GetComponent<SpecialOfferLayout>(), "m_ItemsOffered", ItemList<SpecialOfferSimpleItem>(offer, "Items"));
+            Add<SpecialOfferAppFlowView>(offerView, "m_SpecialOfferList", offers, "m_TweetList", ItemList<TweetInstanceview>(offerView, "Tweets"));
             GameObject discountView = Inactive("HCDiscountView");
             discountView.AddComponent<Animator>();
             Add<HCDiscountLayout>(discountView);

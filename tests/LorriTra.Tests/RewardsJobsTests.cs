@@ -52,7 +52,10 @@ namespace LorriTra.Tests
 
             Assert.Equal(2, Game.currentGameState.currentWeek);
             Assert.DoesNotContain("SpecialOfferView(Clone)/Offers/m_Content/Item: 0", week1);
-            Assert.Contains("SpecialOfferView(Clone)/Offers/m_Content/Item: 0/m_TitleOffer: Special offer starter", BootTests.Enter("screen"));
+            string week2 = BootTests.Enter("screen");
+            Assert.Contains("SpecialOfferView(Clone)/Offers/m_Content/Item: 0/m_TitleOffer: Special offer starter", week2);
+            // The items that the offer gives, each with its amount.
+            Assert.Contains("SpecialOfferView(Clone)/Offers/m_Content/Item: 0/Items/m_Content/Item: 0/m_Amount: ", week2);
         }
 
         [Fact]
