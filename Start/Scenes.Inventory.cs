@@ -222,6 +222,10 @@ namespace LorriTra.Start
             Engine.FillBlankReferences(energyView);
             Engine.SetField(parts.worldMap, "m_PopupEnergyAppFlow", Add<PopupEnergyAppFlow>(Child(parts.worldMap.gameObject, "PopupEnergy"), "m_MainRoute", "/home/energy",
                 "m_PrefabView", energyView, "m_GUIParent", parts.canvas));
+            // The draw shows the same popup before a match that the player has too little energy for.
+            TournamentBracketAppFlow bracket = parts.router.transform.Find("TournamentBracket").GetComponent<TournamentBracketAppFlow>();
+            Engine.SetField(bracket, "m_PopupEnergyAppFlow", Add<PopupEnergyAppFlow>(Child(bracket.gameObject, "PopupEnergy"), "m_MainRoute", "/tournament/bracket/energy",
+                "m_PrefabView", energyView, "m_GUIParent", parts.canvas));
         }
 
         /// <summary>

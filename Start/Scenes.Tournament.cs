@@ -126,7 +126,7 @@ namespace LorriTra.Start
             GameObject partner = Child(opponents, "Opponent");
             partner.SetActive(false);
             Add<PlayerLineView>(partner);
-            Add<GrindingOpponentView>(partner);
+            Add<GrindingOpponentView>(partner, "m_ActionRoute_NotEnoughEnergy", "/home/energy");
             parts.homeSubflows.Add(View<GrindingDetailsAppFlow, GrindingDetailsAppFlowView>(parts, parts.homeFlow.gameObject, "/home/grindingdetails", opponents,
                 "m_GrindingPlayers", List(opponents, "Opponents", partner)));
         }

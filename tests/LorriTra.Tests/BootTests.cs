@@ -142,6 +142,19 @@ namespace LorriTra.Tests
             }
         }
 
+        /// <summary>
+        /// "#startmatch" from the draw. Short of energy, the draw shows the energy popup instead, where the player buys and
+        /// drinks energy drinks until the match starts.
+        /// </summary>
+        internal static void StartMatch()
+        {
+            Enter("$#startmatch");
+            for (int drink = 0; drink < 4 && Router.history[Router.history.Count - 1].url == "/tournament/bracket/energy"; drink++)
+            {
+                Enter("press PurchaseView.ApplyEffectSwitch true", "press PurchaseView.consumeEnergyDrink", "/tournament/bracket", "$#startmatch");
+            }
+        }
+
         internal static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "LorriTraTests", Guid.NewGuid().ToString("N"));

@@ -124,7 +124,8 @@ namespace LorriTra.Tests
                 BootTests.Boot(folder, TextWriter.Null);
                 BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "press IsDebugBuild.OnClickAutoWinMatch", "$#complete");
                 PlayTheFirstWeek();
-                BootTests.Enter("/home/tournament/show/MINAMISAKI_CLUB", "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
+                BootTests.Enter("/home/tournament/show/MINAMISAKI_CLUB", "press WorldMapStartTournamentPopupView.StartTournament");
+                BootTests.StartMatch();
                 BootTests.Play(300, 0.5f);
                 // The match's XP levels the player up: the level-up popup's next goes back to the post match.
                 BootTests.Enter("$#next");
@@ -262,7 +263,7 @@ namespace LorriTra.Tests
             for (int match = 0; match < 8 && !Tournaments.GetActiveTournament().isOver; match++)
             {
                 BootTests.NextFromThePostMatch();
-                BootTests.Enter("$#startmatch");
+                BootTests.StartMatch();
                 BootTests.Play(300, 0.5f);
             }
             BootTests.Enter("$#next", "$#next", "/endofweek#next", "press CalendarNarrationView.EndNarration");

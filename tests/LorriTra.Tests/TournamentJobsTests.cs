@@ -21,7 +21,7 @@ namespace LorriTra.Tests
 
             // The player plays a card of its hand as the match begins.
             TournamentMatch match = Tournaments.GetActiveTournament().GetNextMatchToPlayFor(player.id);
-            BootTests.Enter("$#startmatch");
+            BootTests.StartMatch();
             Engine.Run(10, 1f / 30f);
             BootTests.Enter("press MatchTacticCardGUIView.TriggerTacticCard false");
             BootTests.Play(300, 0.5f);
@@ -196,7 +196,8 @@ namespace LorriTra.Tests
             PlayWeek(player);
             // The speed choice is open from the second week.
             TournamentDefinition club = System.Array.Find(Tournaments.GetTournaments(1, 2), definition => definition.categoryId == "ID_CATEGORY_CLUB");
-            BootTests.Enter("/home/tournament/show/" + club.tournamentDefinitionId, "press WorldMapStartTournamentPopupView.StartTournament", "$#startmatch");
+            BootTests.Enter("/home/tournament/show/" + club.tournamentDefinitionId, "press WorldMapStartTournamentPopupView.StartTournament");
+            BootTests.StartMatch();
             Tennis.SimulationRunner runner = Object.FindObjectOfType<Tennis.SimulationRunner>();
             List<float> ends = new List<float>();
             int fast = -1;
@@ -253,7 +254,8 @@ namespace LorriTra.Tests
 
             Assert.False(PersistentData.Instance.GrindingMatchStarted);
             Assert.Equal(refusedSoftCurrency, player.currency.softCurrency);
-            Assert.Equal("/home/grindingdetails", Router.history[Router.history.Count - 1].url);
+            // The refusal shows the energy popup.
+            Assert.Equal("/home/energy", Router.history[Router.history.Count - 1].url);
         }
 
         [Fact]
@@ -312,7 +314,7 @@ namespace LorriTra.Tests
         static TournamentMatch PlayMatch(PlayerProfile player)
         {
             TournamentMatch match = Tournaments.GetActiveTournament().GetNextMatchToPlayFor(player.id);
-            BootTests.Enter("$#startmatch");
+            BootTests.StartMatch();
             BootTests.Play(300, 0.5f);
             if (Router.history[Router.history.Count - 1].url == "/home/levelup")
             {
