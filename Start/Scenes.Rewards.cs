@@ -154,7 +154,8 @@ namespace LorriTra.Start
             twister.transform.SetParent(parts.canvas, false);
             GameObject tweet = Child(twister, "Tweet");
             tweet.SetActive(false);
-            Add<TweetInstanceview>(tweet);
+            // A post's portrait: an NPC's, or a former career's player.
+            Add<TweetInstanceview>(tweet, "portraitCreation", InventoryContainer<PortraitCreation>(tweet, "Portrait"));
             GameObject header = Child(twister, "Header");
             header.SetActive(false);
             Add<TwisterView>(twister, "TweetTemplate", tweet, "twisterHeader", header);
