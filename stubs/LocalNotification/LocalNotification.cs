@@ -1,27 +1,42 @@
-// Stand-in for the Android local notification plugin's LocalNotification: the ids of scheduled notifications are kept in a list and logged; none is ever shown.
+// Stand-in for the Android local notification plugin's LocalNotification: the ids of scheduled notifications are kept, as the
+// device keeps them from one start to the next, in a file under the persistent data folder, and logged; none is ever shown.
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using UnityEngine;
 
 public class LocalNotification
 {
-    /// <summary>The ids of the notifications scheduled and not cancelled.</summary>
-    static readonly List<int> s_Scheduled = new List<int>();
+    /// <summary>The file of the ids of the notifications scheduled and not cancelled.</summary>
+    static string ScheduledFile
+    {
+        get { return Path.Combine(Application.persistentDataPath, "LocalNotifications.txt"); }
+    }
+
+    static List<int> LoadScheduled()
+    {
+        return File.Exists(ScheduledFile) ? File.ReadAllLines(ScheduledFile).Select(int.Parse).ToList() : new List<int>();
+    }
 
     /// <summary>Schedules the notification delayMs milliseconds from now, in place of any with the same id; returns the id.</summary>
     public static int SendNotification(int id, long delayMs, string title, string message, string callbackObject, string callbackMethod,
         string notificationId, Color32 bgColor, bool sound, bool vibrate, bool lights, string bigIcon, string soundName, string channel,
         params Action[] actions)
     {
-        s_Scheduled.Remove(id);
-        s_Scheduled.Add(id);
+        List<int> scheduled = LoadScheduled();
+        scheduled.Remove(id);
+        scheduled.Add(id);
+        File.WriteAllLines(ScheduledFile, scheduled.Select(scheduledId => scheduledId.ToString()));
         Debug.Log("LocalNotification> scheduled " + id + " (" + notificationId + ") in " + delayMs / 1000 + " s: " + message);
         return id;
     }
 
     public static void CancelNotification(int id)
     {
-        if (s_Scheduled.Remove(id))
+        List<int> scheduled = LoadScheduled();
+        if (scheduled.Remove(id))
         {
+            File.WriteAllLines(ScheduledFile, scheduled.Select(scheduledId => scheduledId.ToString()));
             Debug.Log("LocalNotification> cancelled " + id);
         }
     }
