@@ -65,7 +65,10 @@ namespace LorriTra.Start
         {
             if (!Object.FindObjectOfType<IronSourceManager>())
             {
-                Add<IronSourceManager>(new GameObject("IronSourceManager"));
+                // Its animator runs the consent popup and the black screen of an ads unit's video.
+                GameObject ironSource = Inactive("IronSourceManager");
+                Add<IronSourceManager>(ironSource, "m_animator", ironSource.AddComponent<Animator>());
+                ironSource.SetActive(true);
             }
             GameObject adView = Inactive("AdWorldMapView");
             adView.AddComponent<Animator>();
