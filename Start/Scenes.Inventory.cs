@@ -299,7 +299,7 @@ namespace LorriTra.Start
             {
                 new object[] { "m_SlotSnapScrollView", snap }, new object[] { "m_ParentSlotButton", slotButtons.transform },
                 new object[] { "m_ParentColorButtons", colorButtons.transform }, new object[] { "m_PortraitCreator", Add<UILimitedListNoData>(portrait) },
-                new object[] { "m_PlayerPortraitAppFlowView", portraitFlowView },
+                new object[] { "m_PlayerPortraitAppFlowView", portraitFlowView }, new object[] { "m_PrefixLocalization", "ID_PORTRAIT_SLOT_" },
                 new object[] { "m_QuitMenu", Add<WarningQuitCustomization>(Child(customization, "QuitMenu"), "m_AppFlowView", portraitFlowView, "m_Manager", manager) },
             })
             {

@@ -144,11 +144,6 @@ namespace LorriTra.Start
                 "m_CurrentDayReward", DailyReward(sponsorsView, "CurrentDay").transform, "m_NextDayReward", DailyReward(sponsorsView, "NextDay").transform,
                 "m_DailyRewardTweetView", Add<DailyRewardTweetView>(Child(sponsorsView, "Tweet")).transform,
                 "m_SponsorshipBonusContainer", bonus, "m_SponsorshipBonusText", Child(bonus, "m_SponsorshipBonusText").AddComponent<UnityEngine.UI.Text>());
-            // Leaving the daily rewards tries the Facebook cloud's autosave.
-            if (!Object.FindObjectOfType<FacebookCloudManager>())
-            {
-                Add<FacebookCloudManager>(new GameObject("FacebookCloudManager"));
-            }
             parts.homeSubflows.Add(Add<SponsorsAppFlow>(Child(parts.router, "Sponsors"), "m_MainRoute", "/home/sponsors",
                 "m_PrefabView", sponsorsView.GetComponent<SponsorsAppFlowView>(), "m_GUIParent", parts.canvas));
 

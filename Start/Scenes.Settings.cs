@@ -26,8 +26,12 @@ namespace LorriTra.Start
             Add<SeasonTimeOneLineView>(Child(saveInfo, "Season"));
             Add<CareerOneLineView>(Child(saveInfo, "Career"));
             Add<SaveInfoBackupDateView>(Child(saveInfo, "Date"));
+            // The first start's offer to restore a save found in the cloud, hidden until shown.
+            GameObject firstLoading = View(parts, "CloudFirstLoadingPopup");
             object[] cloud = { "m_BlackFilter", Add<BaseAnimatorAppFlowView>(blackFilter), "m_CloudInfoPopup", Add<CloudInfoPopup>(cloudPopup, "m_Animator",
-                Add<BaseAnimatorAppFlowView>(cloudPopup), "m_SaveInfoContainer", Add<UILimitedListNoData>(Child(cloudPopup, "SaveInfos"), "m_ItemTemplate", saveInfo.transform)) };
+                Add<BaseAnimatorAppFlowView>(cloudPopup), "m_SaveInfoContainer", Add<UILimitedListNoData>(Child(cloudPopup, "SaveInfos"), "m_ItemTemplate", saveInfo.transform)),
+                "m_CloudFirstLoadingPopup", Add<CloudFirstLoadingPopup>(firstLoading, "m_SaveInfoContainer",
+                    Add<UILimitedListNoData>(Child(firstLoading, "SaveInfos"), "m_ItemTemplate", saveInfo.transform)) };
             Add<GoogleCloudManager>(services, cloud);
             Add<FacebookCloudManager>(services, cloud);
             Add<ICloudManager>(services, cloud);
@@ -83,8 +87,10 @@ namespace LorriTra.Start
             HomeFlow<ApplySaveFlow, ApplySaveFlowView>(parts, "ApplySave", "/home/settings/applysave");
             HomeFlow<BackupSaveRestoredAppFlow, BackupSaveRestoredAppFlowView>(parts, "BackupSaveRestored", "/home/backupSaveRestored");
 
-            // The popup's view is looked up when it first shows a code: before that, it has nothing to dismiss.
-            Engine.SetField(HomeFlow<CodeContentPopupFlow, CodeContentPopupFlowView>(parts, "CodeContentPopup", "/home/codeContentPopup"), "m_ForceInstantiateOnDismiss", false);
+            // The popup's view is looked up when it first shows a code: before that, it has nothing to dismiss. Its dismissal's
+            // animation hides it after its end event (SendRouteToNewPopup), which shows the next reward: no timer hides it first.
+            Engine.SetField(HomeFlow<CodeContentPopupFlow, CodeContentPopupFlowView>(parts, "CodeContentPopup", "/home/codeContentPopup", "m_HideOnDismiss", false),
+                "m_ForceInstantiateOnDismiss", false);
 
             // The world ranking: a pooled list whose rows hold a RankingItemView, ten rows high. The list comes up once the
             // view's show animation completes (the data is in by then), and goes with its dismissal.
