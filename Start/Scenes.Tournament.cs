@@ -61,7 +61,7 @@ namespace LorriTra.Start
                 "m_EndOfSeasonAppFlow", View<EndOfSeasonAppFlow, EndOfSeasonAppFlowView>(parts, resolved, "/endofseason", endOfSeason,
                     "m_EndOfSeasonView", Add<EndOfSeasonView>(Child(endOfSeason, "Season"), "m_I18NYearFormat", "ID_CALENDAR_MAIN_YEAR")),
                 "m_CalendarNarrationAppFlow", View<CalendarAnimationAppFlow, CalendarNarrationView>(parts, resolved, "/calendar/narration", weeks.transform.parent.gameObject,
-                    "m_Weeks", List(weeks, "List", week)),
+                    "m_Weeks", Rows(List(weeks, "List", week), week, 6)),
                 "m_NPCRetirementAppFlow", View<NPCRetirementAppFlow, NPCRetirementAppFlowView>(parts, resolved, "/npcretirement", retirements,
                     "m_NPCSContainer", List(retirements, "NPCs", retirement))));
 
@@ -243,6 +243,25 @@ namespace LorriTra.Start
             GameObject list = Child(parent, name);
             template.SetActive(false);
             return Add<UILimitedListNoData>(list, "m_Content", list.transform, "m_ItemTemplate", template.transform);
+        }
+
+        /// <summary>
+        /// A list whose rows the scene makes, active, up front (the list adds a row and a place for each one asked past its end):
+        /// the narration's six weeks are the week just played, the season's coming weeks and its end.
+        /// </summary>
+        static UILimitedListNoData Rows(UILimitedListNoData list, GameObject template, int count)
+        {
+            List<Transform> rows = new List<Transform>();
+            for (int i = 0; i < count; i++)
+            {
+                Transform row = Object.Instantiate(template.transform, list.transform, false);
+                row.name = "Item: " + i;
+                row.gameObject.SetActive(true);
+                rows.Add(row);
+            }
+            Engine.SetField(list, "m_ItemInstances", rows);
+            Engine.SetField(list, "m_ItemCapacity", count);
+            return list;
         }
 
         static PlayerLineView PlayerLine(GameObject parent, string name)
