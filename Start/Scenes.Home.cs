@@ -115,11 +115,12 @@ namespace LorriTra.Start
             Add<SimpleTournamentDefinitionViewModel>(card, "m_RouteButton", card.AddComponent<RouteButton>(), "m_RouteFormat", "/home/tournament/show/{0}",
                 "m_City", city.transform, "m_Ribbon", ribbon.transform, "m_MinimumRankIntView", IntText(card, "MinimumRank"));
             GeoMapList geoMapList = Add<GeoMapList>(Child(map, "List"), "m_AnchorsParent", anchors.transform, "m_Template", card.transform);
-            // The start popup shows the tournament's rounds, stars, fee and previous winner.
+            // The start popup shows the tournament's name, place and surface, rounds, stars, fee and previous winner.
             GameObject startPopup = Animated("StartTournamentPopup", view);
             GameObject tournament = Child(startPopup, "Tournament");
             TournamentDefinitionView definition = Add<TournamentDefinitionView>(tournament, "m_TurnCount", IntText(tournament, "Rounds"), "m_StarCount", IntText(tournament, "Stars"),
-                "m_ParticipationFeeSC", IntText(tournament, "Fee"), "m_PreviousWinner", Add<PlayerLineView>(Child(tournament, "PreviousWinner")).transform);
+                "m_ParticipationFeeSC", IntText(tournament, "Fee"), "m_PreviousWinner", Add<PlayerLineView>(Child(tournament, "PreviousWinner")).transform,
+                "m_Title", StringText(tournament, "m_Title"), "m_Location", StringText(tournament, "m_Location"), "m_SurfaceTitle", StringText(tournament, "m_SurfaceTitle"));
             // The continue popup's Finals lines show only for the Finals (its animator's trigger).
             GameObject continuePopup = Animated("ContinueTournamentPopup", view);
             GameObject finals = Child(continuePopup, "Finals");
@@ -282,6 +283,11 @@ namespace LorriTra.Start
         }
 
         /// <summary>An int shown as a text.</summary>
+        static Text StringText(GameObject parent, string name)
+        {
+            return Child(parent, name).AddComponent<TextStringView>().GetComponent<Text>();
+        }
+
         static Transform IntText(GameObject parent, string name)
         {
             return Child(parent, name).AddComponent<TextIntView>().transform;
