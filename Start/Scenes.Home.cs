@@ -169,16 +169,16 @@ namespace LorriTra.Start
         /// </summary>
         static void AddTutorialMatch(MainMenuParts parts, TournamentBracketAppFlow bracket, MatchSimulationFlow simulation)
         {
-            Engine.SetField(bracket, "m_FTUEFirstMatchStartAppFlow", Step<FTUEFirstMatchStartAppFlow>(parts, bracket.gameObject, "/tournament/bracket",
+            Engine.SetField(bracket, "m_FTUEFirstMatchStartAppFlow", Popup<FTUEFirstMatchStartAppFlow>(parts, bracket.gameObject, "/tournament/bracket",
                 Add<FTUEFirstMatchStartAppFlowView>(Animated("FTUEFirstMatchStartView"), "m_HandPrefab", s_Hand),
                 "m_RouteFilterStartWith", "/tournament/bracket", "m_CompleteRoute", "/tournament/match/play"));
             GameObject steps = Animated("FTUEFirstMatchView");
-            Engine.SetField(simulation, "m_FTUEFirstMatchFlow", Step<FTUEFirstMatchFlow>(parts, simulation.gameObject, "/match/play",
+            Engine.SetField(simulation, "m_FTUEFirstMatchFlow", Popup<FTUEFirstMatchFlow>(parts, simulation.gameObject, "/match/play",
                 Add<FTUEFirstMatchFlowView>(steps, "m_MessageTop", Child(steps, "m_MessageTop").AddComponent<Text>().gameObject,
                     "m_MessageBottom", Child(steps, "m_MessageBottom").AddComponent<Text>().gameObject)));
             // The energy step shows while the player's energy is in the top step of the energy's visual impact curve (above 40),
             // as it is through the tutorial's second match.
-            Engine.SetField(simulation, "m_FTUEEnergyMatchFlow", Step<FTUEEnergyMatchFlow>(parts, simulation.gameObject, "^(/tournament)?/match/play$",
+            Engine.SetField(simulation, "m_FTUEEnergyMatchFlow", Popup<FTUEEnergyMatchFlow>(parts, simulation.gameObject, "^(/tournament)?/match/play$",
                 Add<FTUEEnergyMatchFlowView>(Animated("FTUEEnergyMatchView")), "m_IsMainRouteRegex", true, "m_MatchSimulationFlow", simulation, "m_EnergyStepThreshold", 2f));
         }
 
@@ -197,47 +197,36 @@ namespace LorriTra.Start
                 }
             }
             StaffAppFlow staff = parts.homeFlow.GetComponentInChildren<StaffAppFlow>(true);
-            Engine.SetField(staff, "m_FTUEAddStaffAppFlow", Step<FTUEAddStaffAppFlow>(parts, staff.gameObject, k_StaffRoute,
+            Engine.SetField(staff, "m_FTUEAddStaffAppFlow", Popup<FTUEAddStaffAppFlow>(parts, staff.gameObject, k_StaffRoute,
                 Add<FTUEAddStaffAppFlowView>(Animated("FTUEAddStaffView"), "m_HandPrefab", s_Hand), "m_IsMainRouteRegex", true));
             // The hiring's step routes its staff's button to the speed-up, which stays on the staff screen, so that the step
             // sees the hiring end.
-            Engine.SetField(staff, "m_FTUECompleteHireStaffAppFlow", Step<FTUECompleteHireStaffAppFlow>(parts, staff.gameObject, k_StaffRoute,
+            Engine.SetField(staff, "m_FTUECompleteHireStaffAppFlow", Popup<FTUECompleteHireStaffAppFlow>(parts, staff.gameObject, k_StaffRoute,
                 Add<FTUECompleteHireStaffAppFlowView>(Animated("FTUECompleteHireStaffView"), "m_HandPrefab", s_Hand), "m_IsMainRouteRegex", true,
                 "m_DispatchRouteForStaffHiringCompletion", "/home/staff"));
             Engine.SetField(staff, "m_DispatchRouteForSpeedUpStaffHiringSuccess", string.Empty);
-            Engine.SetField(staff, "m_FTUEGetTrainingAppFlow", Step<FTUEGetTrainingAppFlow>(parts, staff.gameObject, k_StaffRoute,
+            Engine.SetField(staff, "m_FTUEGetTrainingAppFlow", Popup<FTUEGetTrainingAppFlow>(parts, staff.gameObject, k_StaffRoute,
                 Add<FTUEGetTrainingAppFlowView>(Animated("FTUEGetTrainingView"), "m_HandPrefab", s_Hand, "m_MainMenuTrainingButtonName", k_NavigationButtons[3]),
                 "m_IsMainRouteRegex", true));
             StaffAddPopupAppFlow staffAdd = parts.router.GetComponentInChildren<StaffAddPopupAppFlow>(true);
-            Engine.SetField(staffAdd, "m_FTUEHireStaffAppFlow", Step<FTUEHireStaffAppFlow>(parts, staffAdd.gameObject, "/staff/TENNIS_COACH",
+            Engine.SetField(staffAdd, "m_FTUEHireStaffAppFlow", Popup<FTUEHireStaffAppFlow>(parts, staffAdd.gameObject, "/staff/TENNIS_COACH",
                 Add<FTUEHireStaffAppFlowView>(Animated("FTUEHireStaffView"), "m_HandPrefab", s_Hand)));
 
             TrainingAppFlow training = parts.homeFlow.GetComponentInChildren<TrainingAppFlow>(true);
-            Engine.SetField(training, "m_FTUEAddTrainingAppFlow", Step<FTUEAddTrainingAppFlow>(parts, training.gameObject, k_TrainingsRoute,
+            Engine.SetField(training, "m_FTUEAddTrainingAppFlow", Popup<FTUEAddTrainingAppFlow>(parts, training.gameObject, k_TrainingsRoute,
                 Add<FTUEAddTrainingAppFlowView>(Animated("FTUEAddTrainingView"), "m_HandPrefab", s_Hand, "m_HighlightedTrainingType", k_FTUETrainingType),
                 "m_IsMainRouteRegex", true, "m_SpecificTrainingCategory", k_FTUETrainingCategory));
-            Engine.SetField(training, "m_FTUECompleteTrainingProgressAppFlow", Step<FTUECompleteTrainingProgressAppFlow>(parts, training.gameObject, k_TrainingsRoute,
+            Engine.SetField(training, "m_FTUECompleteTrainingProgressAppFlow", Popup<FTUECompleteTrainingProgressAppFlow>(parts, training.gameObject, k_TrainingsRoute,
                 Add<FTUECompleteTrainingProgressAppFlowView>(Animated("FTUECompleteTrainingView"), "m_HandPrefab", s_Hand), "m_IsMainRouteRegex", true,
                 "m_TrainingTypeIdInProgress", k_FTUETrainingType, "m_SpecificTrainingCategory", k_FTUETrainingCategory, "m_DispatchRouteForTrainingCompletion", "/home/training/{0}"));
-            Engine.SetField(training, "m_FTUEGetFirstMatchAppFlow", Step<FTUEGetFirstMatchAppFlow>(parts, training.gameObject, k_TrainingsRoute,
+            Engine.SetField(training, "m_FTUEGetFirstMatchAppFlow", Popup<FTUEGetFirstMatchAppFlow>(parts, training.gameObject, k_TrainingsRoute,
                 Add<FTUEGetFirstMatchAppFlowView>(Animated("FTUEGetFirstMatchView"), "m_HandPrefab", s_Hand, "m_MainMenuStaffButtonName", k_NavigationButtons[2]),
                 "m_IsMainRouteRegex", true));
             TrainingDetailPopupAppFlow details = training.GetComponentInChildren<TrainingDetailPopupAppFlow>(true);
             // In the tutorial the details' start button starts the training at once.
-            Engine.SetField(details, "m_FTUEAddTrainingDetailsPopupAppFlow", Step<FTUEAddTrainingDetailsPopupAppFlow>(parts, details.gameObject, @"^/home/training/(?<trainingCategory>\w+)/details/(?<trainingTypeId>\w+)$",
+            Engine.SetField(details, "m_FTUEAddTrainingDetailsPopupAppFlow", Popup<FTUEAddTrainingDetailsPopupAppFlow>(parts, details.gameObject, @"^/home/training/(?<trainingCategory>\w+)/details/(?<trainingTypeId>\w+)$",
                 Add<FTUEAddTrainingDetailsPopupAppFlowView>(Animated("FTUEAddTrainingDetailsView"), "m_HandPrefab", s_Hand), "m_IsMainRouteRegex", true,
                 "m_NormalStartURL", "#start", "m_FTUEStartURL", "#startImmediate"));
-        }
-
-        /// <summary>A tutorial's step under the flow that runs it, at its route, with its view and its fields as name, value pairs.</summary>
-        static T Step<T>(MainMenuParts parts, GameObject flow, string route, MonoBehaviour view, params object[] fields) where T : AppFlow
-        {
-            T step = Popup<T>(parts, flow, route, view);
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                Engine.SetField(step, (string)fields[i], fields[i + 1]);
-            }
-            return step;
         }
 
         /// <summary>The end of career's pages: the page animator, the bullets (one an item), and the retirement's animation.</summary>
@@ -250,10 +239,12 @@ namespace LorriTra.Start
                 "m_RetirementAnimatorController", Animated("Retirement", view).GetComponent<Animator>());
         }
 
-        /// <summary>A flow of the home that shows its view (a prefab made under the canvas).</summary>
-        static T Popup<T>(MainMenuParts parts, GameObject home, string route, MonoBehaviour view) where T : AppFlow
+        /// <summary>A flow of the home that shows its view (a prefab made under the canvas), with its other fields as name, value pairs.</summary>
+        static T Popup<T>(MainMenuParts parts, GameObject home, string route, MonoBehaviour view, params object[] fields) where T : AppFlow
         {
-            return Add<T>(Child(home, typeof(T).Name), "m_MainRoute", route, "m_PrefabView", view, "m_GUIParent", parts.canvas);
+            List<object> all = new List<object> { "m_MainRoute", route, "m_PrefabView", view, "m_GUIParent", parts.canvas };
+            all.AddRange(fields);
+            return Add<T>(Child(home, typeof(T).Name), all.ToArray());
         }
 
         /// <summary>An inactive UI object with an Animator, as the views that set their triggers are; under parent when one is given.</summary>

@@ -545,24 +545,15 @@ namespace LorriTra.Start
             return Add<UILimitedListNoData>(container);
         }
 
-        /// <summary>
-        /// The titles won's rows, made in the scene (the list makes no more while the records read them): one for each of the seven
-        /// categories that the records count titles in, with its count.
-        /// </summary>
+        /// <summary>The titles won's rows: one for each of the seven categories that the records count titles in, with its count.</summary>
         static UILimitedListNoData TitlesWonCategories(GameObject profileView)
         {
-            GameObject list = Child(profileView, "TitlesWonCategories");
-            System.Collections.Generic.List<Transform> rows = new System.Collections.Generic.List<Transform>();
-            for (int i = 0; i < 7; i++)
-            {
-                GameObject row = Child(list, "Item: " + i);
-                row.AddComponent<Animator>();
-                row.AddComponent<LateUpdateAnimatorTrigger>();
-                Add<PlayerProfileCategoryItem>(row, "m_TournamentCategoryNumebrWon", Child(row, "m_NumberWon").AddComponent<Text>(),
-                    "m_LogosContainer", InventoryList(row, "Logos", logo => logo.AddComponent<Image>()));
-                rows.Add(row.transform);
-            }
-            return Add<UILimitedListNoData>(list, "m_Content", list.transform, "m_ItemTemplate", rows[0], "m_ItemInstances", rows, "m_ItemCapacity", 7);
+            GameObject row = Child(profileView, "TitlesWonCategory");
+            row.AddComponent<Animator>();
+            row.AddComponent<LateUpdateAnimatorTrigger>();
+            Add<PlayerProfileCategoryItem>(row, "m_TournamentCategoryNumebrWon", Child(row, "m_NumberWon").AddComponent<Text>(),
+                "m_LogosContainer", InventoryList(row, "Logos", logo => logo.AddComponent<Image>()));
+            return Rows(List(profileView, "TitlesWonCategories", row), row, 7);
         }
 
         /// <summary>A list whose items are made from its template, which item builds.</summary>

@@ -246,8 +246,9 @@ namespace LorriTra.Start
         }
 
         /// <summary>
-        /// A list whose rows the scene makes, active, up front (the list adds a row and a place for each one asked past its end):
-        /// the narration's six weeks are the week just played, the season's coming weeks and its end.
+        /// A list whose rows the scene makes, active, up front from its template (the list adds a row and a place for each one
+        /// asked past its end), for the views that read it up to its size: the narration's six weeks are the week just played,
+        /// the season's coming weeks and its end.
         /// </summary>
         static UILimitedListNoData Rows(UILimitedListNoData list, GameObject template, int count)
         {

@@ -18,6 +18,11 @@ public class LocalNotification
         return File.Exists(ScheduledFile) ? File.ReadAllLines(ScheduledFile).Select(int.Parse).ToList() : new List<int>();
     }
 
+    static void SaveScheduled(List<int> scheduled)
+    {
+        File.WriteAllLines(ScheduledFile, scheduled.Select(scheduledId => scheduledId.ToString()));
+    }
+
     /// <summary>Schedules the notification delayMs milliseconds from now, in place of any with the same id; returns the id.</summary>
     public static int SendNotification(int id, long delayMs, string title, string message, string callbackObject, string callbackMethod,
         string notificationId, Color32 bgColor, bool sound, bool vibrate, bool lights, string bigIcon, string soundName, string channel,
@@ -26,7 +31,7 @@ public class LocalNotification
         List<int> scheduled = LoadScheduled();
         scheduled.Remove(id);
         scheduled.Add(id);
-        File.WriteAllLines(ScheduledFile, scheduled.Select(scheduledId => scheduledId.ToString()));
+        SaveScheduled(scheduled);
         Debug.Log("LocalNotification> scheduled " + id + " (" + notificationId + ") in " + delayMs / 1000 + " s: " + message);
         return id;
     }
@@ -36,7 +41,7 @@ public class LocalNotification
         List<int> scheduled = LoadScheduled();
         if (scheduled.Remove(id))
         {
-            File.WriteAllLines(ScheduledFile, scheduled.Select(scheduledId => scheduledId.ToString()));
+            SaveScheduled(scheduled);
             Debug.Log("LocalNotification> cancelled " + id);
         }
     }

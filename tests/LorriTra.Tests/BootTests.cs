@@ -124,7 +124,11 @@ namespace LorriTra.Tests
                 string screen = Enter("screen");
                 if (screen.Contains("FTUEFirstMatchView(Clone)/m_Message"))
                 {
-                    Enter(screen.Contains("Play this tactic card") ? "press StadiumCanvas/MatchSimulationView/PLAYABLEHand/TacticCard(Clone)/MatchTacticCardGUIView.TriggerTacticCard false" : "screen", "$#complete");
+                    if (screen.Contains("Play this tactic card"))
+                    {
+                        Enter("press StadiumCanvas/MatchSimulationView/PLAYABLEHand/TacticCard(Clone)/MatchTacticCardGUIView.TriggerTacticCard false");
+                    }
+                    Enter("$#complete");
                 }
             }
         }
