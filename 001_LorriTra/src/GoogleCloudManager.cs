@@ -198,10 +198,10 @@ namespace LorriTra
 					return false;	
 				}
 							
-				PlayerLineView playerLineView = saveInfoObject.GetComponentInChildren<PlayerLineView>();
-				SeasonTimeOneLineView seasonTimeOneLineView = saveInfoObject.GetComponentInChildren<SeasonTimeOneLineView>();		
-				SaveInfoBackupDateView saveInfoBackupDateView = saveInfoObject.GetComponentInChildren<SaveInfoBackupDateView>();
-                CareerOneLineView careerOneLineView = saveInfoObject.GetComponentInChildren<CareerOneLineView>();
+				PlayerLineView playerLineView = saveInfoObject.GetComponentInChildren<PlayerLineView>(true);
+				SeasonTimeOneLineView seasonTimeOneLineView = saveInfoObject.GetComponentInChildren<SeasonTimeOneLineView>(true);		
+				SaveInfoBackupDateView saveInfoBackupDateView = saveInfoObject.GetComponentInChildren<SaveInfoBackupDateView>(true);
+                CareerOneLineView careerOneLineView = saveInfoObject.GetComponentInChildren<CareerOneLineView>(true);
 	
 				if( m_SaveGameBinaryData != null ) 
 				{
