@@ -86,6 +86,7 @@ namespace LorriTra.Start
             parts.homeSubflows.Add(Flow<DownloadSaveFromDorrobexAppFlow>(home, "DownloadSave", "/home/settings/downloadsave"));
             HomeFlow<ApplySaveFlow, ApplySaveFlowView>(parts, "ApplySave", "/home/settings/applysave");
             HomeFlow<BackupSaveRestoredAppFlow, BackupSaveRestoredAppFlowView>(parts, "BackupSaveRestored", "/home/backupSaveRestored");
+            Engine.SetField(parts.homeFlow, "m_BackupSaveRestoredRoute", "/home/backupSaveRestored");
 
             // The popup's view is looked up when it first shows a code: before that, it has nothing to dismiss. Its dismissal's
             // animation hides it after its end event (SendRouteToNewPopup), which shows the next reward: no timer hides it first.

@@ -41,6 +41,8 @@ namespace LorriTra
         [Header("Popups")]
         [SerializeField]
         private string m_NewTournamentCategoryUnlockedRoute = string.Empty;
+        [SerializeField]
+        private string m_BackupSaveRestoredRoute = string.Empty;
 
         private bool m_IsShown;
 
@@ -78,6 +80,14 @@ namespace LorriTra
         internal override void Dispatch(Request request)
         {
             var subflow = GetSubflowForRequest(request);
+            // Back on the world map after a start that restored a backup (LiveOpsUpdateManager records it), the home shows
+            // its notice once: the popup marks itself shown, and its exit clears both.
+            if (subflow == m_WorldmapFlow && !string.IsNullOrEmpty(m_BackupSaveRestoredRoute) && PersistentData.Instance.BackupPopupToShow
+                && !PersistentData.Instance.BackupPopupShown)
+            {
+                Router.DispatchTo(new Request(m_BackupSaveRestoredRoute));
+                return;
+            }
             // Back on the world map while a category that the week's ranking opened is still to announce
             // (EndOfWeekAppFlow records it, its popup clears it), the home shows that popup.
             if (subflow == m_WorldmapFlow && !string.IsNullOrEmpty(m_NewTournamentCategoryUnlockedRoute) && Game.isAvailable && Game.currentGameState

@@ -121,6 +121,24 @@ namespace LorriTra.Tests
             Assert.Contains(row + "/m_PlayerName: Ada", screen);
         }
 
+        [Fact]
+        public void After_a_start_that_restored_a_backup_the_home_shows_the_restored_career_once()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("type Canvas/CreateProfileView(Clone)/m_TextFirstName Ada", "/createprofile#submit");
+            // The next start keeps the save's backup; then the save is broken by hand.
+            BootTests.Boot(folder, TextWriter.Null);
+            File.WriteAllText(Path.Combine(folder, "Savegames", Tennis.BootGame.savegameId + ".save"), "broken");
+
+            StringWriter routes = new StringWriter();
+            BootTests.Boot(folder, routes);
+            string screen = BootTests.Enter("screen", "press BackupSaveRestoredAppFlowView.Exit", "/home");
+
+            Assert.Contains("Canvas/BackupSaveRestoredView/m_PlayerDisplay/m_Name: Ada", screen);
+            Assert.Single(routes.ToString().Split(Environment.NewLine), line => line == "route: /home/backupSaveRestored");
+        }
+
         /// <summary>A fresh copy of the web root (the live-ops files and the game's server stand-in) that the boots use until it is disposed.</summary>
         sealed class FreshServer : IDisposable
         {
