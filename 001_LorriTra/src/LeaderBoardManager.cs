@@ -23,7 +23,7 @@ namespace LorriTra
 		private static LeaderBoardManager m_Instance = null;
 
 		/// <summary>
-		/// Points of each career, career 1 first.
+		/// Points of each career: the finished ones in the order of the career history, then the current one.
 		/// </summary>
 		private List<int> m_CachedTopSeedPoints = new List<int>();
 
@@ -75,11 +75,12 @@ namespace LorriTra
 		}
 
 		/// <summary>
-		/// Points of the given career (1-based); 0 for an unknown career.
+		/// Points of the given career, counted from 0 as its callers count (the current career is the career history's
+		/// count); 0 for an unknown career.
 		/// </summary>
 		public int GetCachedTopSeedPointsThisPlayer(int career)
 		{
-			return (career >= 1 && career <= m_CachedTopSeedPoints.Count) ? m_CachedTopSeedPoints[career - 1] : 0;
+			return (career >= 0 && career < m_CachedTopSeedPoints.Count) ? m_CachedTopSeedPoints[career] : 0;
 		}
 
 		public int GetCachedSumAllCareersTopSeedPoints()
