@@ -1,6 +1,8 @@
-// Stand-in for Google Play Games plugin's GooglePlayGames.PlayGamesPlatform: the Play Games service with a local player and saved games kept on this machine.
+// Stand-in for Google Play Games plugin's GooglePlayGames.PlayGamesPlatform: the Play Games service with a local player, and saved games and best scores kept on this machine.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
 using GooglePlayGames.BasicApi;
@@ -8,7 +10,10 @@ using GooglePlayGames.BasicApi.SavedGame;
 
 namespace GooglePlayGames
 {
-    /// <summary>Achievements and best scores are kept while the program runs, for the signed-in player only.</summary>
+    /// <summary>
+    /// Achievements are kept while the program runs, for the signed-in player only; best scores are kept for the player as the
+    /// service keeps them, in this machine user's local application data (as the saved games are), one "board score" line a board.
+    /// </summary>
     public class PlayGamesPlatform : ISocialPlatform
     {
         static PlayGamesPlatform s_Instance;
@@ -23,6 +28,19 @@ namespace GooglePlayGames
             m_Configuration = configuration;
             localUser = new PlayGamesLocalUser();
             m_SavedGameClient = new SavedGameClient(localUser);
+            if (File.Exists(ScoresPath))
+            {
+                foreach (string line in File.ReadAllLines(ScoresPath))
+                {
+                    string[] board = line.Split(' ');
+                    m_BestScores[board[0]] = long.Parse(board[1], CultureInfo.InvariantCulture);
+                }
+            }
+        }
+
+        static string ScoresPath
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "PlayGamesLeaderboards.txt"); }
         }
 
         /// <summary>The platform made by InitializeInstance, or one with the default configuration.</summary>
@@ -75,11 +93,7 @@ namespace GooglePlayGames
         /// <summary>The leaderboard screen is the log line of the local player's best score on each board.</summary>
         public void ShowLeaderboardUI()
         {
-            List<string> boards = new List<string>();
-            foreach (KeyValuePair<string, long> board in m_BestScores)
-            {
-                boards.Add(board.Key + " " + board.Value);
-            }
+            List<string> boards = BoardLines();
             Debug.Log("PlayGames> leaderboards: " + (boards.Count > 0 ? string.Join(", ", boards) : "no score reported yet"));
         }
 
@@ -117,6 +131,7 @@ namespace GooglePlayGames
             {
                 long best;
                 m_BestScores[board] = m_BestScores.TryGetValue(board, out best) ? Math.Max(best, score) : score;
+                File.WriteAllLines(ScoresPath, BoardLines());
             }
             Answer(callback, localUser.authenticated);
         }
@@ -126,6 +141,17 @@ namespace GooglePlayGames
         {
             bool ranked = localUser.authenticated && m_BestScores.ContainsKey(leaderboardID);
             callback(ranked ? new IScore[] { new PlayGamesScore(localUser.id, 1) } : new IScore[0]);
+        }
+
+        /// <summary>Each board's best score, as "board score".</summary>
+        List<string> BoardLines()
+        {
+            List<string> boards = new List<string>();
+            foreach (KeyValuePair<string, long> board in m_BestScores)
+            {
+                boards.Add(board.Key + " " + board.Value.ToString(CultureInfo.InvariantCulture));
+            }
+            return boards;
         }
 
         static void Answer(Action<bool> callback, bool success)
