@@ -142,8 +142,12 @@ namespace LorriTra.Start
                 answers[i] = Child(interview, "Answer" + (i + 1)).AddComponent<Button>();
                 sentences[i] = Child(answers[i].gameObject, "Text").AddComponent<Text>();
             }
+            // The cover's layout holds the player's portrait, which an answer draws on the cover.
+            GameObject layout = Child(interview, "Layout");
+            GameObject portrait = Child(layout, "Portrait");
+            Add<PortraitCreation>(Child(portrait, "PortraitCreation"));
             ShareImageInterviewPlayerManager manager = Add<ShareImageInterviewPlayerManager>(interview, "m_PlayerSentenceChoice", sentences, "m_ButtonPlayerChoice", answers,
-                "m_Layouts", new[] { Add<InterviewFrontCoverLayout>(Child(interview, "Layout")) });
+                "m_Layouts", new[] { Add<InterviewFrontCoverLayout>(layout, "m_PortraitContener", portrait) });
             Add<ShareImageAppFlowView>(shareView, "m_ShareImageInterviewPlayerManager", manager);
             parts.homeSubflows.Add(Flow<ShareImageAppFlow>(home, "ShareImage", "/home/shareImage"));
 
