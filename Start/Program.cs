@@ -76,6 +76,11 @@ namespace LorriTra.Start
         /// </summary>
         public static void HandleLine(string line, TextWriter output)
         {
+            // A line typed while the game is in the background (it opened a page) is the player back in the game.
+            if (Engine.ApplicationPaused)
+            {
+                Engine.PauseApplication(false);
+            }
             line = line.Trim();
             string[] words = line.Split(new[] { ' ' }, 2);
             string rest = words.Length > 1 ? words[1].Trim() : "";

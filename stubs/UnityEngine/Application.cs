@@ -72,10 +72,11 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>No browser: the address is written to the console.</summary>
+        /// <summary>No browser: the address is written to the console. As on a device, the page leaves the game, which goes to the background until the player comes back.</summary>
         public static void OpenURL(string url)
         {
             Console.WriteLine("OpenURL: " + url);
+            Engine.PauseApplication(true);
         }
 
         public static void Quit()

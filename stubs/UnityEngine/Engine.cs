@@ -151,11 +151,26 @@ namespace UnityEngine
             return last;
         }
 
-        /// <summary>The application goes to the background (true) or comes back (false): OnApplicationPause to each active component, as on a device.</summary>
+        /// <summary>
+        /// The application goes to the background (true) or comes back (false), as on a device: it loses focus and pauses, or
+        /// resumes and regains focus (OnApplicationFocus and OnApplicationPause to each active component).
+        /// </summary>
         public static void PauseApplication(bool paused)
         {
+            ApplicationPaused = paused;
+            if (paused)
+            {
+                PlayerObjects.SendToActive("OnApplicationFocus", false);
+            }
             PlayerObjects.SendToActive("OnApplicationPause", paused);
+            if (!paused)
+            {
+                PlayerObjects.SendToActive("OnApplicationFocus", true);
+            }
         }
+
+        /// <summary>True while the application is in the background (from PauseApplication(true) to PauseApplication(false)).</summary>
+        public static bool ApplicationPaused { get; private set; }
 
         /// <summary>The application quits: OnApplicationQuit to each active component.</summary>
         public static void QuitApplication()
@@ -205,6 +220,7 @@ namespace UnityEngine
             Time.realtimeSinceStartup = 0f;
             Time.timeScale = 1f;
             QuitRequested = false;
+            ApplicationPaused = false;
             SceneManagement.SceneManager.Reset();
             PlayerPrefs.Forget();
         }

@@ -121,6 +121,22 @@ namespace LorriTra.Tests
             Assert.Contains(row + "/m_PlayerName: Ada", screen);
         }
 
+        [Fact]
+        public void Following_the_page_and_coming_back_credits_the_follow_reward_once()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            int hardCurrency = Game.gameState.players.firstPlayer.inventory.hardCurrency;
+
+            // The page leaves the game; the next line typed is the player back in it.
+            BootTests.Enter("/home/FUOIPopup", "press FUOIPopupAppFlowView.OnFollowButtonPressed", "", "/home/FUOIPopup", "press FUOIPopupAppFlowView.OnFollowButtonPressed", "");
+            BootTests.Boot(folder, TextWriter.Null);
+
+            Assert.Equal(hardCurrency + 10, Game.gameState.players.firstPlayer.inventory.hardCurrency);
+            Assert.True(Game.currentGameState.socialInfo.instagramPopupStatus.instagramFollowed);
+        }
+
         /// <summary>A fresh copy of the web root (the live-ops files and the game's server stand-in) that the boots use until it is disposed.</summary>
         sealed class FreshServer : IDisposable
         {
