@@ -96,6 +96,13 @@ namespace LorriTra
                 Router.DispatchTo(new Request(m_NewTournamentCategoryUnlockedRoute));
                 return;
             }
+            // The home's interview is off once the week's interview is given (its answer records it, the week's end clears it);
+            // the ultimate interview is not the week's.
+            if (subflow is ShareImageAppFlow && request.hash != "#ultimate" && Game.isAvailable && Game.currentGameState.gaveInterviewThisWeek)
+            {
+                Router.DispatchTo(new Request("/home"));
+                return;
+            }
 
             if (m_View)
             {
