@@ -112,8 +112,10 @@ namespace LorriTra.Start
             GameObject ribbon = Child(city, "RibbonLogo");
             ribbon.tag = "VisibleRibbonLogo";
             card.AddComponent<Button>();
+            // The card shows the minimum rank and its lock: whether the player's rank is above it.
             Add<SimpleTournamentDefinitionViewModel>(card, "m_RouteButton", card.AddComponent<RouteButton>(), "m_RouteFormat", "/home/tournament/show/{0}",
-                "m_City", city.transform, "m_Ribbon", ribbon.transform, "m_MinimumRankIntView", IntText(card, "MinimumRank"));
+                "m_City", city.transform, "m_Ribbon", ribbon.transform, "m_MinimumRankIntView", IntText(card, "MinimumRank"),
+                "m_IsForbiddenByRankBoolView", Child(card, "Lock").AddComponent<TextBoolView>().transform);
             GeoMapList geoMapList = Add<GeoMapList>(Child(map, "List"), "m_AnchorsParent", anchors.transform, "m_Template", card.transform);
             // The start popup shows the tournament's name, place and surface, rounds, stars, fee and previous winner.
             GameObject startPopup = Animated("StartTournamentPopup", view);
