@@ -58,7 +58,10 @@ namespace LorriTra.Start
             countryItem.SetActive(false);
             Add<CountryItemView>(countryItem);
             UILimitedListNoData countries = Add<UILimitedListNoData>(Child(profileView, "Countries"), "m_ItemTemplate", countryItem.transform);
+            // Each name's help message shows while its name is not valid.
             Add<CreateProfileFlowViewNEW>(profileView, "m_TextFirstName", Name(profileView, "m_TextFirstName"), "m_TextLastName", Name(profileView, "m_TextLastName"),
+                "m_FirstNameHelpMessage", Localized(profileView, "m_FirstNameHelpMessage", "ID_CREATEPROFILE_NAME_HELP"),
+                "m_LastNameHelpMessage", Localized(profileView, "m_LastNameHelpMessage", "ID_CREATEPROFILE_NAME_HELP"),
                 "m_ButtonCostValue", Cost(profileView, "m_ButtonCostValue"), "m_ButtonCostValuePopup", Cost(profileView, "m_ButtonCostValuePopup"),
                 "m_CountryView", Add<CountryPicker>(Child(profileView, "CountryPicker"), "m_CountryList", countries),
                 "m_ToggleGroupMainHand", Choice(profileView, "MainHand", "RightHanded", "LeftHanded"), "m_ToggleGroupBackHand", Choice(profileView, "BackHand", "OneHanded", "TwoHanded"));
@@ -268,11 +271,11 @@ namespace LorriTra.Start
             return ids;
         }
 
-        /// <summary>A name's field, whose validator checks the InputField beside it.</summary>
+        /// <summary>A name's field, whose validator checks the InputField beside it: one to twenty letters.</summary>
         static InputFieldValidator Name(GameObject parent, string name)
         {
             GameObject field = Child(parent, name);
-            return Add<InputFieldValidator>(field, "m_InputField", field.AddComponent<InputField>());
+            return Add<InputFieldValidator>(field, "m_InputField", field.AddComponent<InputField>(), "m_MinimumLength", 1);
         }
 
         /// <summary>An int shown as a text.</summary>
