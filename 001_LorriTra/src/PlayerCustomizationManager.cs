@@ -830,7 +830,7 @@ namespace LorriTra
                     nextIndex += isClickLeft ? -1 : 1;
                 }
             }
-            while (m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][nextIndex].playerPortraitSlot == SlotPortrait.NOSLOT && counter < 10000);
+            while ((nextIndex < 0 || nextIndex >= m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor].Count || m_ListNamesSpritesBySlotColorShape[(int)m_ActualSelectionSlot][(int)m_ActualSelectionColor][nextIndex].playerPortraitSlot == SlotPortrait.NOSLOT) && counter < 10000);
 
             return nextIndex;
         }
