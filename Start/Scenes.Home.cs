@@ -137,6 +137,12 @@ namespace LorriTra.Start
 
             GameObject hand = Animated("FTUEHand");
             s_Hand = Add<FTUEHand>(hand);
+            // The player's first choice (the tutorial's first step's exit event) starts the tutorial's keep-alive analytics,
+            // which a session that began with no game state has not started.
+            GameObject firstTournamentSelect = Child(flow, "FTUEFirstTournamentSelect");
+            AppFlow<bool>.ExitEvent tutorialStarted = new AppFlow<bool>.ExitEvent();
+            FTUEStartAnalytics analytics = Add<FTUEStartAnalytics>(firstTournamentSelect);
+            tutorialStarted.AddListener(chosen => analytics.StartFtueAnalytics());
             // With no game state the tutorial's profile creation goes to /createprofile; with one (an edit, a new career) its
             // subflow edits the player or makes the new one, in a view of its own under Canvas/FTUECreateProfile.
             GameObject createProfile = Child(flow, "FTUECreateProfile");
@@ -145,7 +151,7 @@ namespace LorriTra.Start
             return Add<WorldMapFlow>(flow, "m_MainRoute", "/home",
                 "m_FTUECreateProfileAppFlow", Add<FTUECreateProfileAppFlow>(createProfile, "m_MainRoute", "/home/ftue/createProfile", "m_DispatchRouteOnFTUE", "/createprofile",
                     "m_Subflows", new[] { create }, "m_PrefabView", Add<FTUECreateProfileAppFlowView>(Inactive("FTUECreateProfileView")), "m_GUIParent", parts.canvas),
-                "m_FTUEFirstTournamentSelectAppFlow", Add<FTUEFirstTournamentSelectAppFlow>(Child(flow, "FTUEFirstTournamentSelect"), "m_MainRoute", "/home", "m_DefaultExitRoute", "/home",
+                "m_FTUEFirstTournamentSelectAppFlow", Add<FTUEFirstTournamentSelectAppFlow>(firstTournamentSelect, "m_MainRoute", "/home", "m_DefaultExitRoute", "/home", "m_OnExit", tutorialStarted,
                     "m_LeftTournamentId", "STRANDVIK_CLUB", "m_RightTournamentId", "SEEBERG_REGIONAL", "m_CompleteRouteStartWith", "/home/tournament/show/",
                     "m_PrefabView", Add<FTUEFirstTournamentSelectAppFlowView>(Animated("FTUEFirstTournamentSelectView"), "m_HandPrefab", hand.GetComponent<FTUEHand>()),
                     "m_GUIParent", parts.canvas),
