@@ -58,7 +58,10 @@ namespace LorriTra.Start
             countryItem.SetActive(false);
             Add<CountryItemView>(countryItem);
             UILimitedListNoData countries = Add<UILimitedListNoData>(Child(profileView, "Countries"), "m_ItemTemplate", countryItem.transform);
+            // Each name's help message shows while its name is not valid.
             Add<CreateProfileFlowViewNEW>(profileView, "m_TextFirstName", Name(profileView, "m_TextFirstName"), "m_TextLastName", Name(profileView, "m_TextLastName"),
+                "m_FirstNameHelpMessage", Localized(profileView, "m_FirstNameHelpMessage", "ID_CREATEPROFILE_NAME_HELP"),
+                "m_LastNameHelpMessage", Localized(profileView, "m_LastNameHelpMessage", "ID_CREATEPROFILE_NAME_HELP"),
                 "m_ButtonCostValue", Cost(profileView, "m_ButtonCostValue"), "m_ButtonCostValuePopup", Cost(profileView, "m_ButtonCostValuePopup"),
                 "m_CountryView", Add<CountryPicker>(Child(profileView, "CountryPicker"), "m_CountryList", countries),
                 "m_ToggleGroupMainHand", Choice(profileView, "MainHand", "RightHanded", "LeftHanded"), "m_ToggleGroupBackHand", Choice(profileView, "BackHand", "OneHanded", "TwoHanded"));
@@ -112,8 +115,10 @@ namespace LorriTra.Start
             GameObject ribbon = Child(city, "RibbonLogo");
             ribbon.tag = "VisibleRibbonLogo";
             card.AddComponent<Button>();
+            // The card shows the minimum rank and its lock: whether the player's rank is above it.
             Add<SimpleTournamentDefinitionViewModel>(card, "m_RouteButton", card.AddComponent<RouteButton>(), "m_RouteFormat", "/home/tournament/show/{0}",
-                "m_City", city.transform, "m_Ribbon", ribbon.transform, "m_MinimumRankIntView", IntText(card, "MinimumRank"));
+                "m_City", city.transform, "m_Ribbon", ribbon.transform, "m_MinimumRankIntView", IntText(card, "MinimumRank"),
+                "m_IsForbiddenByRankBoolView", Child(card, "Lock").AddComponent<TextBoolView>().transform);
             GeoMapList geoMapList = Add<GeoMapList>(Child(map, "List"), "m_AnchorsParent", anchors.transform, "m_Template", card.transform);
             // The start popup shows the tournament's name, place and surface, rounds, stars, fee and previous winner.
             GameObject startPopup = Animated("StartTournamentPopup", view);
@@ -132,6 +137,12 @@ namespace LorriTra.Start
 
             GameObject hand = Animated("FTUEHand");
             s_Hand = Add<FTUEHand>(hand);
+            // The player's first choice (the tutorial's first step's exit event) starts the tutorial's keep-alive analytics,
+            // which a session that began with no game state has not started.
+            GameObject firstTournamentSelect = Child(flow, "FTUEFirstTournamentSelect");
+            AppFlow<bool>.ExitEvent tutorialStarted = new AppFlow<bool>.ExitEvent();
+            FTUEStartAnalytics analytics = Add<FTUEStartAnalytics>(firstTournamentSelect);
+            tutorialStarted.AddListener(chosen => analytics.StartFtueAnalytics());
             // With no game state the tutorial's profile creation goes to /createprofile; with one (an edit, a new career) its
             // subflow edits the player or makes the new one, in a view of its own under Canvas/FTUECreateProfile.
             GameObject createProfile = Child(flow, "FTUECreateProfile");
@@ -140,7 +151,7 @@ namespace LorriTra.Start
             return Add<WorldMapFlow>(flow, "m_MainRoute", "/home",
                 "m_FTUECreateProfileAppFlow", Add<FTUECreateProfileAppFlow>(createProfile, "m_MainRoute", "/home/ftue/createProfile", "m_DispatchRouteOnFTUE", "/createprofile",
                     "m_Subflows", new[] { create }, "m_PrefabView", Add<FTUECreateProfileAppFlowView>(Inactive("FTUECreateProfileView")), "m_GUIParent", parts.canvas),
-                "m_FTUEFirstTournamentSelectAppFlow", Add<FTUEFirstTournamentSelectAppFlow>(Child(flow, "FTUEFirstTournamentSelect"), "m_MainRoute", "/home", "m_DefaultExitRoute", "/home",
+                "m_FTUEFirstTournamentSelectAppFlow", Add<FTUEFirstTournamentSelectAppFlow>(firstTournamentSelect, "m_MainRoute", "/home", "m_DefaultExitRoute", "/home", "m_OnExit", tutorialStarted,
                     "m_LeftTournamentId", "STRANDVIK_CLUB", "m_RightTournamentId", "SEEBERG_REGIONAL", "m_CompleteRouteStartWith", "/home/tournament/show/",
                     "m_PrefabView", Add<FTUEFirstTournamentSelectAppFlowView>(Animated("FTUEFirstTournamentSelectView"), "m_HandPrefab", hand.GetComponent<FTUEHand>()),
                     "m_GUIParent", parts.canvas),
@@ -266,11 +277,11 @@ namespace LorriTra.Start
             return ids;
         }
 
-        /// <summary>A name's field, whose validator checks the InputField beside it.</summary>
+        /// <summary>A name's field, whose validator checks the InputField beside it: one to twenty letters.</summary>
         static InputFieldValidator Name(GameObject parent, string name)
         {
             GameObject field = Child(parent, name);
-            return Add<InputFieldValidator>(field, "m_InputField", field.AddComponent<InputField>());
+            return Add<InputFieldValidator>(field, "m_InputField", field.AddComponent<InputField>(), "m_MinimumLength", 1);
         }
 
         /// <summary>An int shown as a text.</summary>
