@@ -156,11 +156,16 @@ namespace LorriTra.Start
             Add<TweetInstanceview>(tweet, "portraitCreation", InventoryContainer<PortraitCreation>(tweet, "Portrait"));
             GameObject header = Child(twister, "Header");
             header.SetActive(false);
-            Add<TwisterView>(twister, "TweetTemplate", tweet, "twisterHeader", header);
+            TwisterView twisterView = Add<TwisterView>(twister, "TweetTemplate", tweet, "twisterHeader", header);
             twister.SetActive(true);
             GameObject manager = Inactive("TwisterManager");
-            Add<TwisterManager>(manager, "TwisterView", twister.transform);
+            TwisterManager twisterManager = Add<TwisterManager>(manager, "TwisterView", twister.transform);
             manager.SetActive(true);
+            // A tap on the feed dismisses its posts and clears the flag that each post sets (SetIsDisplaying takes a bool, which an
+            // animation event cannot pass), so that the manager shows the next ones.
+            UnityEngine.UI.Button tap = twister.AddComponent<UnityEngine.UI.Button>();
+            tap.onClick.AddListener(twisterView.DismissInstancesPublic);
+            tap.onClick.AddListener(() => twisterManager.SetIsDisplaying(false));
         }
 
         /// <summary>
