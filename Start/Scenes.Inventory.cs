@@ -532,8 +532,11 @@ namespace LorriTra.Start
         static Transform TrainingInstanceViews(GameObject parent)
         {
             GameObject views = Child(parent, "TrainingInstance");
+            // The time left counts to the end less the seconds that an ad cut (TimeLimit.reducedSeconds), as TimeLimitProgressBar does.
+            GameObject timeLeft = InventoryValue<TextTimeSpanView>(views, "m_TimeLeft", "m_DisplayOnlyPositiveDelays", true).gameObject;
+            Add<TimeLimitProgressBar>(timeLeft, "m_ProgressRect", Child(timeLeft, "Progress").GetComponent<RectTransform>(), "m_TimeLeftTimeSpanView", timeLeft.transform);
             Add<TrainingInstanceView>(views, "m_Status", InventoryValue<TextValueView<DataModel.TrainingInstance.Status>>(views, "m_Status"),
-                "m_TrainingTimeLimit", InventoryValue<TextTimeLimitView>(views, "m_TimeLeft", "m_DisplayOnlyPositiveDelays", true));
+                "m_TrainingTimeLimit", timeLeft.transform);
             return views.transform;
         }
 
