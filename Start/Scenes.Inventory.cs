@@ -32,7 +32,9 @@ namespace LorriTra.Start
             GameObject openChest = Inactive("OpenChestView");
             openChest.transform.SetParent(parts.canvas, false);
             Animator animator = openChest.AddComponent<Animator>();
-            BaseAnimatorAppFlowView chestView = Add<BaseAnimatorAppFlowView>(openChest);
+            // Each showing starts the steps again from the first (the view's show event calls ResetAnimation).
+            UnityEngine.Events.UnityEvent onShow = new UnityEngine.Events.UnityEvent();
+            BaseAnimatorAppFlowView chestView = Add<BaseAnimatorAppFlowView>(openChest, "m_OnShowEvent", onShow);
             Add<DataModelView.ChestInstanceView>(openChest);
             Add<DataModelView.ChestInstanceEarningsView>(openChest, "m_SCAmount", Child(openChest, "m_SCAmount").AddComponent<Text>(), "m_HCAmount", Child(openChest, "m_HCAmount").AddComponent<Text>(),
                 "m_EnergyDrinkAmount", Child(openChest, "m_EnergyDrinkAmount").AddComponent<Text>(), "m_TacticView", InventoryValue<TacticEarningView>(openChest, "Tactic",
@@ -47,7 +49,7 @@ namespace LorriTra.Start
             }
             UnityEngine.Events.UnityEvent onDismiss = new UnityEngine.Events.UnityEvent();
             onDismiss.AddListener(chestView.DismissView);
-            Add<ChestInstanceEarningsAnimation>(openChest, "m_Animator", animator, "m_GlobalAnimator", animator, "m_Steps", stepValues, "OnDismiss", onDismiss);
+            onShow.AddListener(Add<ChestInstanceEarningsAnimation>(openChest, "m_Animator", animator, "m_GlobalAnimator", animator, "m_Steps", stepValues, "OnDismiss", onDismiss).ResetAnimation);
             Engine.SetField(Object.FindObjectOfType<BankManager>(), "m_BankOpenChest", chestView);
 
             // The loot piece newly unlocked, at /home/lootpiece; its view's chest piece opens in the chest popup.

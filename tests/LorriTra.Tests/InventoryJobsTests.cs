@@ -163,6 +163,32 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void Each_chest_bought_in_a_session_steps_through_its_contents()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "press HeaderActionBar.OpenBank 5");
+
+            // The small chest (SC 300, then 450), twice: a tap for each of its cards, currencies and drinks, and the one that closes it.
+            for (int chest = 0; chest < 2; chest++)
+            {
+                BootTests.Enter("press Canvas/BankView/m_BankChestCategory/NormalChests/m_Content/Item: 0/ChestInBankItemDisplayer.OnClickThisChest",
+                    "press ChestInBankItemDisplayer.OnClickBuyChest");
+                Engine.Run(5, 1f / 30f);
+                DataModelView.ChestInstanceEarningsView view = Object.FindObjectOfType<DataModelView.ChestInstanceEarningsView>();
+                DataModelView.ChestInstance.Earnings earnings = view.value;
+                int steps = System.Math.Max(1, earnings.tactics.Count) + (earnings.scAmount > 0 ? 1 : 0) + (earnings.hcAmount > 0 ? 1 : 0)
+                    + (earnings.energyDrinkAmount > 0 ? 1 : 0) + 1;
+                int taps = 0;
+                for (; taps < 20 && view.gameObject.activeInHierarchy; taps++)
+                {
+                    BootTests.Enter("press ChestInstanceEarningsAnimation.ShowNext");
+                    Engine.Run(15, 1f / 30f);
+                }
+                Assert.Equal(steps, taps);
+            }
+        }
+
+        [Fact]
         public void A_card_dropped_on_a_hand_slot_is_in_the_deck_and_three_duplicates_craft_the_next_level()
         {
             System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", "1");
