@@ -209,6 +209,18 @@ namespace LorriTra.Start
             chestPopup.AddComponent<LateUpdateAnimatorTrigger>();
             Add<ChestInBankItemDisplayer>(chestPopup);
             Engine.SetField(bank, "m_BankConfirmChestInBank", chestPopup.GetComponent<BaseAnimatorAppFlowView>());
+            // The confirm popups of the packs bought with HC or SC (the energy items' apart): the pack's price, title, description,
+            // amount (an energy item's) and confirm message, from the pack's id that the bank sets; its buy button applies it.
+            foreach (string confirmName in new[] { "BankConfirmBuyPopup", "BankConfirmBuyEnergyPopup" })
+            {
+                BaseAnimatorAppFlowView confirm = Popup(parts, confirmName);
+                PurchaseView purchase = confirm.gameObject.AddComponent<PurchaseView>();
+                foreach (string text in new[] { "m_PurchasePriceSCHC", "m_Title", "m_Description", "m_PurchaseAmountText", "m_ConfirmMessage" })
+                {
+                    Engine.SetField(purchase, text, Child(confirm.gameObject, text).AddComponent<UnityEngine.UI.Text>());
+                }
+                Engine.SetField(bank, "m_" + confirmName, confirm);
+            }
             // The chest opening popup (m_BankOpenChest) is the inventory's chest view (Scenes.Inventory.cs).
 
             // The bank's popups under /home: restored and external purchases, the special offer, the HC discount.

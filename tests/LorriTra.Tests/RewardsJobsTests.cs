@@ -42,6 +42,27 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void A_coin_pack_is_bought_for_its_HC_from_its_confirm_popup_and_refused_without_the_HC()
+        {
+            string folder = BootTests.NewFolder();
+            BootTests.Boot(folder, TextWriter.Null);
+            string pack = "press Canvas/BankView/m_BankSCCategory/m_Content/Item: {0}/BankSimpleItem.OnItemPurchaseRequested";
+            string popup = BootTests.Enter("/createprofile#submit", "press HeaderActionBar.OpenBank 1", string.Format(pack, 0), "screen");
+
+            // Coins pack 1: 1000 SC for 20 HC, confirmed.
+            Assert.Contains("Canvas/BankConfirmBuyPopup/m_PurchasePriceSCHC: 20", popup);
+            Assert.Contains("Canvas/BankConfirmBuyPopup/m_Description: 1000 coins.", popup);
+            BootTests.Enter("press PurchaseView.ApplyEffectSwitch true");
+            // Coins pack 3 costs 100 HC, more than the 30 left: the bank's no-HC popup instead of its confirm popup.
+            BootTests.Enter(string.Format(pack, 2));
+            Assert.Equal(DataModelView.GenericPopUpAnimationState.DisplayNoHC, GameObject.Find("Canvas/BankNotEnoughPopup").GetComponent<DataModelView.GenericPopUpDisplayView>().value);
+            BootTests.Boot(folder, TextWriter.Null);
+
+            Assert.Equal(2000, Game.currentGameState.playerProfileDB.player.currency.softCurrency);
+            Assert.Equal(30, Game.currentGameState.playerProfileDB.player.currency.hardCurrency);
+        }
+
+        [Fact]
         public void The_starter_special_offer_shows_from_week_2()
         {
             BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
