@@ -164,7 +164,7 @@ namespace LorriTra.Start
 
         /// <summary>
         /// The tutorial's steps in the tournament's flows (Scenes.Tournament.cs calls it): the bracket's first match start
-        /// (its hand on the draw's first match), and under the match the first match's scripted steps (their view shows the
+        /// (recorded as the draw starts a match), and under the match the first match's scripted steps (their view shows the
         /// FTUE match script's messages) and the energy step.
         /// </summary>
         static void AddTutorialMatch(MainMenuParts parts, TournamentBracketAppFlow bracket, MatchSimulationFlow simulation)

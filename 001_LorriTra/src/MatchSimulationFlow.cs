@@ -137,10 +137,7 @@ namespace LorriTra
 			runner.onSimulationEnd.RemoveListener(OnSimulationEnd);
 			runner.onSimulationEnd.AddListener(OnSimulationEnd);
 			runner.onStepSimulated.RemoveListener(OnFTUEStepSimulated);
-			if (m_IsFTUE)
-			{
-				runner.onStepSimulated.AddListener(OnFTUEStepSimulated);
-			}
+			runner.onStepSimulated.AddListener(OnFTUEStepSimulated);
 
 			yield return null;
 
@@ -192,12 +189,12 @@ namespace LorriTra
 		/// <summary>
 		/// In the tutorial's match, a step of the FTUE match script that must pause pauses the match and shows its help, with
 		/// the card of the player's hand to play on a tactic step; once the first match is completed, the energy step shows
-		/// when its flow says so.
+		/// in any match when its flow says so.
 		/// </summary>
 		private void OnFTUEStepSimulated(MatchSimulator.StepLog logs)
 		{
 			SimulationRunner runner = m_View.simulationRunner;
-			FTUEMatchScriptStep step = GameConfiguration.FTUEMatchScriptObject ? GameConfiguration.FTUEMatchScriptObject.GetStep(runner.simulatedStepDate) : null;
+			FTUEMatchScriptStep step = m_IsFTUE && GameConfiguration.FTUEMatchScriptObject ? GameConfiguration.FTUEMatchScriptObject.GetStep(runner.simulatedStepDate) : null;
 			Request request = new Request(k_FTUERoute + FTUEFirstMatchFlow.HASH_SHOWFTUE).SetPost("ftueStep", runner.simulatedStepDate);
 			if (step && step.mustPause && m_FTUEFirstMatchFlow && m_FTUEFirstMatchFlow.Match(request))
 			{

@@ -372,12 +372,7 @@ namespace LorriTra
                     {
                         return new RequestMatch(RequestMatch.Type.DispatchToResolvedTournament, tournament);
                     }
-
-                    // While the tutorial's first match start is due, the bracket shows with its step.
-                    if (m_FTUEFirstMatchStartAppFlow && m_FTUEFirstMatchStartAppFlow.Match(request))
-                    {
-                        return new RequestMatch(RequestMatch.Type.ShowFTUEFirstMatchStartAppFlow, tournament, null);
-                    }
+                    
                     return new RequestMatch(RequestMatch.Type.ShowBracket, tournament, null);
                 }
             }

@@ -41,6 +41,22 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void The_first_match_from_the_draw_after_the_tutorial_s_first_match_is_a_normal_match_whose_next_goes_back_to_the_draw()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit", "$#complete", "/home/tournament/show/STRANDVIK_CLUB");
+            BootTests.Play(300, 0.5f);
+            BootTests.NextFromThePostMatch();
+
+            BootTests.StartMatch();
+            BootTests.Play(300, 0.5f);
+            Assert.False(Object.FindObjectOfType<Tennis.SimulationRunner>().IsFTUE);
+            BootTests.Enter("$#next");
+            int next = Router.history.FindLastIndex(request => request.url == "/match/postmatch#next");
+            Assert.Equal("/tournament/bracket", Router.history[next + 1].url);
+        }
+
+        [Fact]
         public void A_match_cut_off_by_the_session_s_end_resumes_on_the_next_boot_where_it_was()
         {
             string folder = BootTests.NewFolder();
