@@ -173,11 +173,51 @@ namespace LorriTra.Start
             GameObject postMatch = Child(canvas, "PostMatchView");
             GameObject facts = Child(postMatch, "MatchFacts");
             facts.AddComponent<Animator>();
-            Add<PostMatchFlowView>(postMatch, "m_MatchFactsPopupView", Add<MatchFactsPopupView>(facts), "m_1stPlayerViews", new[] { PlayerLine(postMatch, "Player1") }, "m_2ndPlayerViews", new[] { PlayerLine(postMatch, "Player2") },
+            Add<PostMatchFlowView>(postMatch, "m_MatchFactsPopupView", Add<MatchFactsPopupView>(facts, "m_StatisticsTable", StatisticsTable(facts)), "m_1stPlayerViews", new[] { PlayerLine(postMatch, "Player1") }, "m_2ndPlayerViews", new[] { PlayerLine(postMatch, "Player2") },
                 "m_PlayerEarningViews", new[] { Add<MatchPlayerEarningView>(Child(postMatch, "Earning")).transform },
                 "m_MatchScoreViews", new[] { Add<MatchSetScoreView>(Child(postMatch, "SetScores")) });
             Add<TennisBallShooterTrigger>(Child(canvas, "BallShooter"));
             canvas.SetActive(true);
+        }
+
+        /// <summary>The number of statistics that the match facts' table lists, a row each.</summary>
+        const int k_MatchStatistics = 11;
+
+        /// <summary>
+        /// The match facts' statistics table. Its list's rows are made up front (a row's copy would lose its listeners),
+        /// one for each statistic that the table lists. A row's MockListItem passes its line's title and both players'
+        /// values to the row's Texts.
+        /// </summary>
+        static MatchPlayerStatisticsTable StatisticsTable(GameObject facts)
+        {
+            GameObject table = Child(facts, "Statistics");
+            GameObject list = Child(table, "List");
+            for (int i = 0; i < k_MatchStatistics; i++)
+            {
+                StatisticsRow(Child(list, "Item: " + i));
+            }
+            return Add<MatchPlayerStatisticsTable>(table, "m_List", Add<UILimitedList>(list, "m_Content", list.transform,
+                "m_ItemTemplate", StatisticsRow(Prefab("Row")).transform, "m_ItemCapacity", k_MatchStatistics, "m_ReinstantiateOnFirstUpdate", false));
+        }
+
+        /// <summary>A statistics row: each field of its line (its title, the first and the second player's values) shown on its Text.</summary>
+        static GameObject StatisticsRow(GameObject row)
+        {
+            System.Type propertyType = typeof(MockListItem).GetNestedType("StringProperty", BindingFlags.NonPublic);
+            string[] fields = { "label", "_1stPlayerValue", "_2ndPlayerValue" };
+            System.Array properties = System.Array.CreateInstance(propertyType, fields.Length);
+            for (int i = 0; i < fields.Length; i++)
+            {
+                Text text = Child(row, fields[i]).AddComponent<Text>();
+                object property = System.Activator.CreateInstance(propertyType, true);
+                UnityEngine.Events.UnityEvent<string> onData = (UnityEngine.Events.UnityEvent<string>)System.Activator.CreateInstance(propertyType.GetField("onData").FieldType);
+                onData.AddListener(value => text.text = value);
+                Engine.SetField(property, "path", fields[i]);
+                Engine.SetField(property, "onData", onData);
+                properties.SetValue(property, i);
+            }
+            Add<MockListItem>(row, "m_StringProperties", properties);
+            return row;
         }
 
         /// <summary>
