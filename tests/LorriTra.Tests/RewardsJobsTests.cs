@@ -229,11 +229,12 @@ namespace LorriTra.Tests
         public void The_events_tournament_opened_from_the_debug_panel_is_played_as_an_event_tournament()
         {
             string folder = BootTests.NewFolder();
-            // Only the development build's debug panel opens an event's tournament (the world map starts the week's ones).
+            // Only the development build's debug panel opens an event's tournament (the world map starts the week's ones); its AUTO
+            // WIN wins the match, so that the next round is drawn.
             InDevelopmentBuild(() =>
             {
                 BootTests.Boot(folder, TextWriter.Null);
-                BootTests.Enter("/createprofile#submit", "$#complete", "press IsDebugBuild.OnTestOpenEventTournament");
+                BootTests.Enter("/createprofile#submit", "$#complete", "press IsDebugBuild.OnClickAutoWinMatch", "press IsDebugBuild.OnTestOpenEventTournament");
             });
             string bracket = BootTests.Enter("screen");
             BootTests.Enter("$#startmatch");
