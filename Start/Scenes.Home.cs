@@ -284,12 +284,13 @@ namespace LorriTra.Start
             return Add<InputFieldValidator>(field, "m_InputField", field.AddComponent<InputField>(), "m_MinimumLength", 1);
         }
 
-        /// <summary>An int shown as a text.</summary>
+        /// <summary>A string shown as a text.</summary>
         static Text StringText(GameObject parent, string name)
         {
             return Child(parent, name).AddComponent<TextStringView>().GetComponent<Text>();
         }
 
+        /// <summary>An int shown as a text.</summary>
         static Transform IntText(GameObject parent, string name)
         {
             return Child(parent, name).AddComponent<TextIntView>().transform;

@@ -195,7 +195,7 @@ namespace LorriTra
 		{
 			SimulationRunner runner = m_View.simulationRunner;
 			FTUEMatchScriptStep step = m_IsFTUE && GameConfiguration.FTUEMatchScriptObject ? GameConfiguration.FTUEMatchScriptObject.GetStep(runner.simulatedStepDate) : null;
-			Request request = new Request(k_FTUERoute + FTUEFirstMatchFlow.HASH_SHOWFTUE).SetPost("ftueStep", runner.simulatedStepDate);
+			Request request = step ? new Request(k_FTUERoute + FTUEFirstMatchFlow.HASH_SHOWFTUE).SetPost("ftueStep", runner.simulatedStepDate) : null;
 			if (step && step.mustPause && m_FTUEFirstMatchFlow && m_FTUEFirstMatchFlow.Match(request))
 			{
 				m_FTUECard = null;

@@ -372,7 +372,7 @@ namespace LorriTra
                     {
                         return new RequestMatch(RequestMatch.Type.DispatchToResolvedTournament, tournament);
                     }
-                    
+
                     return new RequestMatch(RequestMatch.Type.ShowBracket, tournament, null);
                 }
             }
