@@ -78,7 +78,7 @@ namespace LorriTra {
 
             // Counts 0..buffer, so a decision is made only once every buffer+1 steps. For example,
             // with a buffer of 5 the sixth step decides.
-            if (m_NumSimulationStepsWaited != m_NumSimulationStepsToWait)
+            if (m_NumSimulationStepsWaited < m_NumSimulationStepsToWait)
             {
                 m_NumSimulationStepsWaited++;
                 return;
@@ -338,9 +338,11 @@ namespace LorriTra {
             {
                 MatchTacticCardGUIView card = cards[i];
 
-                // A skipped null card adds no interval, so list indices and card indices drift
-                // apart after it.
+                // A null card adds an empty interval that no roll can match, so list indices and
+                // card indices stay aligned.
                 if(card == null){
+                    float prevTop = probabilityList.Count == 0 ? -1 : probabilityList[probabilityList.Count - 1].y;
+                    probabilityList.Add(new Vector2(prevTop + 1, prevTop));
                     continue;
                 }
                 
