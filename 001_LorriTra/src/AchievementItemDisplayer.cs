@@ -407,7 +407,7 @@ namespace LorriTra
 
             // Slots beyond the data are hidden so that leftovers from a previous achievement do
             // not stay visible.
-            for (int i = iconsIDs.Count; i < m_ListIconsTournament.itemCapacity; i++)
+            for (int i = iconsIDs.Count; i < list.itemCapacity; i++)
             {
                 if (list.GetInstanceAtDataIndex(i).gameObject.activeSelf)
                 {
