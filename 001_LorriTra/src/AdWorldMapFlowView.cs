@@ -67,6 +67,9 @@ namespace LorriTra
             if (success == false)
             {
                 LogManager.DebugLog("AdWorldMapFlowView> LaunchVideo() > error ", "Iron Source", true);
+                Audio.ResumeImmediatlyAllMusics();
+                Audio.ResumeImmediatlyAllSFXAmbiance();
+                DismissPopup();
             }           
         }
 
