@@ -66,6 +66,11 @@ namespace LorriTra
         /// </summary>
         private bool m_RegisterAdsUnitEvent = false;
 
+        /// <summary>
+        /// The currency whose reward listener is attached while m_RegisterAdsUnitEvent is true.
+        /// </summary>
+        private AdsUnitType m_RegisteredAdsUnitType;
+
         #endregion
         public void OnShowEvent()
         {
@@ -276,11 +281,25 @@ namespace LorriTra
                     break;
             }
 
-            // The listener is removed in GiveRewardAdsUnit. Until then, further clicks do not
-            // register another one.
+            // The listener is removed in GiveRewardAdsUnit. Until then, further clicks of the same
+            // type do not register another one, and a click of the other type replaces it.
+            if (m_RegisterAdsUnitEvent && m_RegisteredAdsUnitType != type)
+            {
+                m_RegisterAdsUnitEvent = false;
+                if (m_RegisteredAdsUnitType == AdsUnitType.RVHardCurrency)
+                {
+                    GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnitHC);
+                }
+                else if (m_RegisteredAdsUnitType == AdsUnitType.RVSoftCurrency)
+                {
+                    GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_ADS_UNIT, GiveRewardAdsUnitSC);
+                }
+            }
+
             if (!m_RegisterAdsUnitEvent)
             {
                 m_RegisterAdsUnitEvent = true;
+                m_RegisteredAdsUnitType = type;
                 switch (type)
                 {
                     case AdsUnitType.RVHardCurrency:
