@@ -17,11 +17,6 @@ namespace LorriTra
 		#region View
 		internal void Initialize()
 		{
-			// A positive saved week returns before any setup, including the back-button hook and
-			// rank text.
-			if (PersistentData.Instance.lastWeekSeen > 0)
-				return;
-			
 			GetComponent<BackButtonAndroid>().m_ToDoWhernBack = ExitFromButton;
 			if (Game.currentGameState != null)
 			{
