@@ -232,8 +232,8 @@ namespace LorriTra
                 }
             }
 
-            // -1 stays as the displayed points when there is neither a save nor live turns.
-            int totalPoint = -1;
+            // 0 stays as the displayed points when there is neither a save nor live turns.
+            int totalPoint = 0;
             // Active tournament points use the turns reached so far and never count a win.
             if (isThisTournamentCurrentTournament && turns != null)
             {
