@@ -47,6 +47,8 @@ public class ChestInBankContainer : MonoBehaviour
 		{
 			CampaignListChestInfosContainer thisCampaign = listCampaignsChestsToDisplay[i];
 
+			if (!m_PremiumsChests.GetInstanceAtDataIndex(i).gameObject.activeSelf)
+				m_PremiumsChests.GetInstanceAtDataIndex(i).gameObject.SetActive(true);
 			m_PremiumsChests.GetInstanceAtDataIndex(i).GetComponent<CampaignChestsInBank>().SetThisCampaign(thisCampaign);
 		}
 		// Pooled slots past the last campaign, up to itemCapacity, are hidden so old campaigns do
