@@ -241,11 +241,11 @@ namespace LorriTra
                     #region CheckValues
                     // Skips steps whose reward count is zero. valuesToCheck is built in
                     // DoPerformUpdate, so that must run before ShowNext reaches this loop. If
-                    // every remaining step is zero, the index runs past the array.
+                    // every remaining step is zero, the target falls back to Dismiss.
                     while (index >= 0 && index < m_Steps.Length && valuesToCheck.ContainsKey(targetStep) && valuesToCheck[targetStep] == 0)
                     {
                         index++;
-                        targetStep = m_Steps[index];
+                        targetStep = index < m_Steps.Length ? m_Steps[index] : Steps.Dismiss;
                     }
                     #endregion
                 }
