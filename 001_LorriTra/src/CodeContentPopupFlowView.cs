@@ -911,7 +911,7 @@ namespace LorriTra {
         if (requestLevelUp) {
           m_AnimatorTriggerProperty_Dismiss = m_DismissLevelingUp;
         }
-        else if (m_CurrentCodeContent.reward_type == CodeContentType.ERROR || m_CurrentCodeContent.reward_type == CodeContentType.FREE_STAFF || m_CurrentCodeContent.reward_type == CodeContentType.None) {
+        else if (m_CurrentCodeContent == null || m_CurrentCodeContent.reward_type == CodeContentType.ERROR || m_CurrentCodeContent.reward_type == CodeContentType.FREE_STAFF || m_CurrentCodeContent.reward_type == CodeContentType.None) {
           m_AnimatorTriggerProperty_Dismiss = m_InstantDismissTrigger;
         }
         else {
@@ -1045,6 +1045,7 @@ namespace LorriTra {
         if (m_ContentObject == null || m_ContentObject.codeTypesConfiguration == null) {
           Debug.LogError("CodeContentPopupFlowView: An error occured when setting the codeContentObject, the configuration might not exist");
           m_CurrentCodeContent = new CodeContent(CodeContentType.ERROR, null, ErrorsTypeCode.EXCEPTION_HAPPENED.ToString(), string.Empty);
+          m_CodeContentData.RemoveAt(0);
           return;
         }
 
