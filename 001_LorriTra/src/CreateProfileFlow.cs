@@ -165,6 +165,8 @@ public class CreateProfileFlow : AppFlow<bool> {
                 }
 				break;
 			default:
+				if (targetState != State.None)
+					return new RequestMatch(RequestMatch.Type.ShowState, targetState);
 				break;
 		}
 
