@@ -76,7 +76,7 @@ namespace LorriTra.DataModel
 
         /// <summary>
         /// The inverse of GetTennisLevel. A level inside a band is lerped back to a rank and
-        /// clamped to 0 to 1000. A level above every band maximum gives rank 1; any other miss
+        /// clamped to 0 to 1000. A level at or above every band maximum gives rank 1; any other miss
         /// gives 1000.
         /// </summary>
         public int GetRank(float tennisLevel)
@@ -108,7 +108,7 @@ namespace LorriTra.DataModel
             }
             else
             {
-                if (tennisLevel > maxSecurity)
+                if (tennisLevel >= maxSecurity)
                 {
                     return 1;
                 }
