@@ -350,8 +350,7 @@ namespace LorriTra.DataModelView
 				}
 				for (int i=0;i<mChestInstanceEarnings.tactics.Count;i++)
 				{
-					// Tactics without a class are skipped here. The chest overload below does not
-					// make this check.
+					// Tactics without a class are skipped here, as in the chest overload below.
 					if(mChestInstanceEarnings.tactics[i].tacticClass != null)
 					{
 						string tacticClassId = mChestInstanceEarnings.tactics[i].tacticClass.tacticClassId;
@@ -434,8 +433,11 @@ namespace LorriTra.DataModelView
 				}
 				for (int i=0;i<mChestInstanceEarnings.tactics.Count;i++)
 				{
-					string tacticClassId = mChestInstanceEarnings.tactics[i].tacticClass.tacticClassId;
-					CollectTactic (tacticClassId, mChestInstanceEarnings.tactics[i].amount);
+					if(mChestInstanceEarnings.tactics[i].tacticClass != null)
+					{
+						string tacticClassId = mChestInstanceEarnings.tactics[i].tacticClass.tacticClassId;
+						CollectTactic (tacticClassId, mChestInstanceEarnings.tactics[i].amount);
+					}
 				}
 				
 				m_AvailableChests.Remove(mChestInstance);
@@ -2042,10 +2044,9 @@ namespace LorriTra.DataModelView
 				CanHireStaffResult result = CanHireStaffClass(mStaffClass, false, disableCheck);
 
 				bool neededDebit = false;
-				if(!disableCheck)
+				if(!disableCheck && result.reasons == CanHireStaffResult.Reason.None)
 				{
-					// The debit is attempted before the reasons are checked, so soft currency can
-					// be taken even when another requirement fails.
+					// The debit is attempted only once every requirement has passed.
 					neededDebit = !DebitSC(result.softCurrencyAmount);
 				}
 				if(result.reasons != CanHireStaffResult.Reason.None || neededDebit)
@@ -2160,8 +2161,7 @@ namespace LorriTra.DataModelView
 				bool debit = true;
 				if(!disableCheck)
 				{
-					// The hard currency is debited before the reasons are checked, as in
-					// HireStaff.
+					// The hard currency is debited before the reasons are checked.
 					debit = DebitHC(result.requiredHardCurrencyAmount);
 				}
 				
@@ -2242,7 +2242,7 @@ namespace LorriTra.DataModelView
 				
 				CanExtendStaffContractResult result = CanExtendStaffContract(mStaffInstance, disableCheck);
 				bool debit = true;
-				if(!disableCheck)
+				if(!disableCheck && result.reasons == CanExtendStaffContractResult.Reason.None)
 				{
 					debit = DebitSC(result.requiredSoftCurrencyAmount);
 				}
@@ -2930,7 +2930,7 @@ namespace LorriTra.DataModelView
 						
 						// The class's required rank is compared with the player's rank, so classes
 						// the player's rank cannot reach are hidden.
-						if(mCanHireStaffResult.rank < m_PlayerProfile.gameplay.rank)
+						if(mCanHireStaffResult.rank < m_PlayerProfile.gameplay.rank && mCanHireStaffResult.rank != 0)
 						{
 							continue;
 						}
@@ -4997,7 +4997,7 @@ namespace LorriTra.DataModelView
 					}
 
 		    		var metaTraining =  ( PerformanceOptimizer.Instance.CanStartTrainingCached(nextTrainingClass));
-		    		if(metaTraining.failedStaffRequirements.Length != 0 )continue;
+		    		if(ValidStaffRequierement(nextTrainingClass) == false)continue;
 		    		if(IsSeenTraining(TrainingClass.Seen.Seen , nextTrainingClass.trainingClassId) == true)continue;
 		    		
 		    		if(all == true || nextTrainingClass.category == catToSee)
