@@ -122,10 +122,10 @@ namespace LorriTra.DataModelView
 		}
 
 		/// <summary>
-		/// This Invalid value carries Reason.None, not Reason.Invalid, so a reasons check alone
-		/// reports it as hireable.
+		/// This Invalid value carries Reason.Invalid, so a reasons check alone
+		/// reports it as not hireable.
 		/// </summary>
-		public static readonly CanHireStaffResult Invalid = new CanHireStaffResult(Reason.None, 0, 0, 0, 0);
+		public static readonly CanHireStaffResult Invalid = new CanHireStaffResult(Reason.Invalid, 0, 0, 0, 0);
 
 		public readonly Reason reasons;
 		public readonly int rank;
