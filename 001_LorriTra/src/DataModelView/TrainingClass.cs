@@ -25,9 +25,8 @@ namespace LorriTra.DataModelView
 
 		public static HashSet<string> TrainingTypes
 		{
-			// Filled only by InitializeIfNecessary, which this getter does not call, so the set is
-			// empty until another lookup has run. The set is mutable and shared.
-			get { return s_TrainingTypes; }
+			// Filled by InitializeIfNecessary, which this getter calls. The set is mutable and shared.
+			get { InitializeIfNecessary(); return s_TrainingTypes; }
 		}
 
 		#endregion
@@ -215,12 +214,12 @@ namespace LorriTra.DataModelView
 
 			// TrainingTypes is not cleared with the other collections above, so it is rebuilt
 			// here, after the storage has been filled.
-			TrainingTypes.Clear();
+			s_TrainingTypes.Clear();
 			for (int i = 0; i < s_TrainingClassStorage.Count; ++i)
 			{
-				if (TrainingTypes.Contains(s_TrainingClassStorage[i].trainingTypeId) == false)
+				if (s_TrainingTypes.Contains(s_TrainingClassStorage[i].trainingTypeId) == false)
 				{
-					TrainingTypes.Add(s_TrainingClassStorage[i].trainingTypeId);
+					s_TrainingTypes.Add(s_TrainingClassStorage[i].trainingTypeId);
 				}
 			}
 
