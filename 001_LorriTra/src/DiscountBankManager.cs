@@ -292,17 +292,16 @@ public class DiscountBankManager {
         DateTime currentTime = discountCampaign.timeReference == 0 ? DateTime.UtcNow : DateTime.Now;
         DateTime lastDiscountTime = DateTime.Now;
         if (discountCampaign.startDate == -1) {
-            lastDiscountTime = DateTime.UtcNow;
+            lastDiscountTime = currentTime;
         }
         else {
             DateTime campaignStartTime = DateTime.FromOADate(discountCampaign.startDate);
             if (discountCampaign.timeRecurrency > 0) {
-                // Before startDate the ratio is negative and Math.Floor moves the start one period
-                // further back, so the result stays at or before the current time only after the
-                // first start.
+                // Before startDate the ratio is negative; clamping it at zero keeps the result at
+                // startDate until the first start.
                 double correctTotalSeconds = (currentTime - campaignStartTime).TotalSeconds;
                 double secondsRatio = correctTotalSeconds / discountCampaign.timeRecurrency;
-                double ratioFloorTruncation = Math.Floor(secondsRatio);
+                double ratioFloorTruncation = Math.Max(0, Math.Floor(secondsRatio));
                 double nbSeconds = ratioFloorTruncation * discountCampaign.timeRecurrency;
                 lastDiscountTime = campaignStartTime.AddSeconds(nbSeconds);
             }
