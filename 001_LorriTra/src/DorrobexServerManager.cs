@@ -39,7 +39,7 @@ namespace LorriTra {
 		private string m_ToUseDorrobexServerUrl = m_ServerCode;
 
 		private int m_sendServerTimeRequestInterval = 30000; // In milliseconds, every 30 seconds we will request the time to the server
-		private DateTime m_lastServerTimeRequestSent = DateTime.Now;
+		private DateTime m_lastServerTimeRequestSent = DateTime.MinValue;
 
 		private Dictionary<string, FriendInfoBase> m_FriendsInfosBase = new Dictionary<string, FriendInfoBase>();
 		private Dictionary<string, PlayerProfile> m_FriendsInfosAdditional = new Dictionary<string, PlayerProfile>();
@@ -331,7 +331,7 @@ namespace LorriTra {
 
 		public static void UpdateLastServerTime(WWW result,bool success,string content)
 		{
-			PersistentData.Instance.UpdateLastServerTime(content);
+			PersistentData.Instance.UpdateLastServerTime(success && result != null ? global::Util.GetInfo<string>("content", GetResponseContent(result.text)) : content);
 		}	
 
 		/********************************************/
@@ -1233,6 +1233,12 @@ namespace LorriTra {
 						if(metaData.ContainsKey("save_data")) {
 							var savedData = metaData["save_data"] as Dictionary<string, object>;
 							CloudInfoBase cloudInfo = GetCloudInfoBaseFromRequest(savedData);
+							if(cloudInfo == null) {
+								if(m_FacebookCloudReadMetaDataCallback != null) {
+									m_FacebookCloudReadMetaDataCallback(false, content, null);
+								}
+								return;
+							}
 							PlayerProfile playerProfile = GetPlayerProfileFromRequest(savedData);
 							cloudInfo.CloudPlayerProfile = playerProfile;
 
@@ -1327,8 +1333,8 @@ namespace LorriTra {
 					}	catch (Exception e) {
 						LogManager.DebugLog ("DownloadAndRestoreCloudSaveDataCallback> Exception " + e.ToString(),"Default");
 						needSaving = true;
-					}finally {
 						GlobalEvents.PushEvent(GlobalEventsIds.GEVENT_ICLOUD_SAVE_RESTORED, false);
+					}finally {
 						if(fs != null) {
 							fs.Dispose();
 							fs = null;
