@@ -196,10 +196,18 @@ namespace LorriTra
 
 			// Cleared before the interactable check so a disabled item still leaves the dragging
 			// state, and so CheckEvents below cancels every hover.
+			var wasDragging = m_Dragging;
 			m_Dragging = false;
 
 			if (!IsInteractable ())
+			{
+				if (wasDragging)
+				{
+					CheckEvents(eventData);
+					onDragCancelled.Invoke(new OnDragEndedEventArgs(m_StartAnchoredPosition, m_StartWorldPosition, eventData));
+				}
 				return;
+			}
 			
 			// Handle dropping
 			CheckEvents(eventData);
