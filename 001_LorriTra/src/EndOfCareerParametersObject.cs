@@ -64,7 +64,11 @@ namespace LorriTra
             career = career - 1;
             List<int> values = GetByIdAllValue("ID_SC_CAREER_BONUS_PERCENT");
             int res = -1;
-            if (career > values.Count - 1)
+            if (values == null)
+            {
+                res = -1;
+            }
+            else if (career > values.Count - 1)
             {
                 res = values[values.Count - 1];
             }
