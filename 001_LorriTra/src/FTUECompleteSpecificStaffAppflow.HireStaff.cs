@@ -48,9 +48,9 @@ public class FTUECompleteHireStaffAppFlow : SimplePrefabAppFlow<bool, FTUEComple
 		switch(requestMatch.type) {
 			case RequestMatch.Type.None: break;
 			case RequestMatch.Type.Main: {
-				// A repeat dispatch while this step is already the current analytics step returns
-				// before touching currency, view or coroutine.
-				if (KeepAliveAnalytics.Instance.m_CurrentFtueStepName == AppAnalytics.StepName.ftueStaffNegociationInProgress) return;
+				// A repeat dispatch while this step is already the current analytics step and still
+				// waiting on the hire returns before touching currency, view or coroutine.
+				if (KeepAliveAnalytics.Instance.m_CurrentFtueStepName == AppAnalytics.StepName.ftueStaffNegociationInProgress && m_WaitForStaffHiringCompletion != null) return;
 				if (!m_DispatchedAnalytics) {
 					AppAnalytics.FtueShowStep(AppAnalytics.StepName.ftueStaffNegociationInProgress);
 					m_DispatchedAnalytics = true;
