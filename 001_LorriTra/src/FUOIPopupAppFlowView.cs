@@ -33,7 +33,7 @@ namespace LorriTra
 
         public void Initialize()
         {
-            if(Game.isAvailable && Game.currentGameState == null)
+            if(!Game.isAvailable || Game.currentGameState == null)
             {
                 return;
             }
