@@ -129,10 +129,12 @@ public class FacebookCloudManager : MonoBehaviour {
             return;
         }
 
-        // Unlike the manual paths, the filter is shown even when the request could not be sent,
-        // and no popup reports that.
-        ReadDorrobexSaveMetaData(false);
-        m_BlackFilter.Show();
+        // As in the manual paths, the filter is shown only if the request was sent, and no popup
+        // reports a failure to send.
+        if (ReadDorrobexSaveMetaData(false))
+        {
+            m_BlackFilter.Show();
+        }
 
         PersistentData.Instance.CloudPopUpCurrentState = DorrobexCloudPopupState.AutoRestoreFirstLogin;
     }
@@ -420,14 +422,17 @@ public class FacebookCloudManager : MonoBehaviour {
                 if (PersistentData.Instance.CloudPopUpCurrentState == DorrobexCloudPopupState.MustDiplayManualSave) {
                     if (!hasNoFile) {
                         // UpdateSaveInfo returns false for a season 0, week 0 cloud save or a
-                        // missing info block. In that case no confirm popup is shown here and the
-                        // black filter stays up.
+                        // missing info block. In that case the confirm popup is shown without a
+                        // comparison.
                         var videSave = UpdateSaveInfo (m_CloudInfoPopup.SaveInfoContainer);
                         if (videSave == true) {
                             m_CloudInfoPopup.DisplayConfirmUploadSaveToCloudPopUp (true, CloudPlatform.Facebook);
                             m_BlackFilter.DismissView ();
                             return;
                         }
+                        m_CloudInfoPopup.DisplayConfirmUploadSaveToCloudPopUp (false, CloudPlatform.Facebook);
+                        m_BlackFilter.DismissView ();
+                        return;
                     }
                     else {
                         LogManager.DebugLog("OnSavedGameMetaDataRead> File not in cloud, Display save to cloud pop up BUT no comparison", "Default");
@@ -478,10 +483,10 @@ public class FacebookCloudManager : MonoBehaviour {
         LogManager.DebugLog("FacebookCloudManager> state: " + PersistentData.Instance.CloudPopUpCurrentState, "Default");
 
         // On first login a failed read stays silent and only normal flows get the retry popup.
-        // AutoRestoreReadData shows the filter anyway, so in that state it is left up here.
+        // The filter is dismissed in every state.
+        m_BlackFilter.DismissView();
         if (PersistentData.Instance.CloudPopUpCurrentState != DorrobexCloudPopupState.AutoRestoreFirstLogin)
         {
-            m_BlackFilter.DismissView();
             m_CloudInfoPopup.DisplayCloudTryAgainLaterPopUp(CloudPlatform.Facebook);
         }
     }
