@@ -205,6 +205,12 @@ namespace LorriTra
 		/// </summary>
 		public void RemoveNotification(InGameNotificationZoneType type, int count = 1, bool bounceOnAffiliates = true)
 		{
+            if (!m_Initialized)
+            {
+                Debug.LogError("NotificationManager: tried to RemoveNotification before the manager was initialized");
+                return;
+            }
+
             var previousCount = 0;
 
 			if(m_NotificationEntities.ContainsKey(type))
