@@ -334,7 +334,10 @@ namespace LorriTra
         public void RewardedVideoAdRewardedEvent(IronSourcePlacement placement)
         {
             RewardedVideoAdRewardedEventAdUnit();
-            OnAdCompleted();
+            if (m_AdUnitLaunch)
+            {
+                OnAdCompleted();
+            }
             LogManager.DebugLog("RewardedVideoAdRewardedEvent", "Iron Source", true);
         }
 
@@ -519,9 +522,12 @@ namespace LorriTra
                     case AdType.AdRewardedVideo:
                         bool isLaunched = LaunchRewardedVideoPlacement(m_placementNameForAdUnit);
                         // Nothing was shown, so the overlay is dismissed here. Audio paused above
-                        // is not resumed on this path.
+                        // is resumed on this path.
                         if (!isLaunched)
                         {
+                            Audio.ResumeImmediatlyAllSFXAmbiance();
+                            Audio.ResumeImmediatlyAllMusics();
+                            m_AdUnitLaunch = false;
                             m_animator.SetTrigger(m_DismissTriggerAnimation);
                         }
                         break;
