@@ -253,9 +253,8 @@ namespace LorriTra
                 {
                     logout = true;
                 }
-                // The return still runs the finally block. That means the restored event is also
-                // pushed with false after a successful restore, right after it was pushed with
-                // true.
+                // The return still runs the finally block. The restored event is pushed with false
+                // there only when the restore did not succeed.
                 return;
             }
             catch(Exception e)
@@ -266,8 +265,11 @@ namespace LorriTra
             finally
             {
                 // This runs on every path: success, failed status and exception. Listeners
-                // therefore always receive a false event last.
-                GlobalEvents.PushEvent<bool>(GlobalEventsIds.GEVENT_ICLOUD_SAVE_RESTORED,false);
+                // receive a false event only on a failed status or an exception.
+                if (logout)
+                {
+                    GlobalEvents.PushEvent<bool>(GlobalEventsIds.GEVENT_ICLOUD_SAVE_RESTORED,false);
+                }
                 if (fs != null)
                 {
                     fs.Dispose();
