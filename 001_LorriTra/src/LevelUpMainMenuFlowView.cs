@@ -19,7 +19,10 @@ namespace LorriTra
 			if(Router.instance.history[history_index].baseURL == "/home/levelup")
 			{
 				// The normal trigger is saved once so it can be restored after a no-delay show.
-				m_AnimatorTriggerProperty_Show_Copy = m_AnimatorTriggerProperty_Show;
+				if(m_AnimatorTriggerProperty_Show_Copy == string.Empty)
+				{
+					m_AnimatorTriggerProperty_Show_Copy = m_AnimatorTriggerProperty_Show;
+				}
 				m_AnimatorTriggerProperty_Show = m_AnimatorTriggerProperty_ShowNoDelay;
 			}
 			else
