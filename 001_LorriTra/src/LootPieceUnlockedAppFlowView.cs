@@ -195,13 +195,17 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// Unlike Initialize, this reads the first event layout and reputation config with no null
-        /// check. It needs an active event to run.
+        /// This reads the first event layout and reputation config, and returns early when no event
+        /// layout is active. The reputation config is read with no null check.
         /// </summary>
         private void SetReputationProgression()
         {
             InGameEventLayoutConfiguration eventLayoutConfig = InGameEventsManager.Instance.GetFirstEventLayoutConfig();
             InGameEventReputationConfiguration eventReputationConfig = InGameEventsManager.Instance.GetFirstReputationConfig();
+            if (eventLayoutConfig == null)
+            {
+                return;
+            }
            
             Sprite reputationEmpty   = Sprites.GetSprite(eventLayoutConfig.eventReputationIconEmpty);
             Sprite reputationFull    = Sprites.GetSprite(eventLayoutConfig.eventReputationIconFull);
