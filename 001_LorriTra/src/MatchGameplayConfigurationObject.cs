@@ -24,6 +24,8 @@ namespace LorriTra
 			out TennisLevelModifier						tennisLevelModifier)
 		{
 			tennisLevelModifier = null;
+			if (m_TournamentLevelModifiers.Length == 0)
+				return false;
 
 			int maxReachedIndex = 0, minReachedIndex = 0;
 			bool hasReffered = false;
@@ -36,7 +38,7 @@ namespace LorriTra
 					hasReffered = true;
 					if (differencePercent < m_TournamentLevelModifiers[maxReachedIndex].tennisLevelDifference)
 					{
-						minReachedIndex = Mathf.Max(maxReachedIndex - 1, 0);
+						minReachedIndex = maxReachedIndex > 0 && m_TournamentLevelModifiers[maxReachedIndex - 1].context == context ? maxReachedIndex - 1 : maxReachedIndex;
 						break;
 					}
 				}
@@ -44,7 +46,7 @@ namespace LorriTra
 				{
 					// We have just left the context block, so step back to its last row.
 					maxReachedIndex--;
-					minReachedIndex = Mathf.Max(maxReachedIndex - 1, 0);
+					minReachedIndex = maxReachedIndex;
 					break;
 				}
 			
