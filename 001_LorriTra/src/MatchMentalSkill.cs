@@ -38,12 +38,15 @@ namespace LorriTra
             instance = value;
         }
         /// <summary>
-        /// Clears the instance whatever value is passed, so any unregister removes the current
-        /// service.
+        /// Clears the instance only when the value passed is the current service, so a later
+        /// registration stays active.
         /// </summary>
         static internal void Unregister ( IMatchMentalSkill value )
         {
-            instance  = null;
+            if (instance == value)
+            {
+                instance  = null;
+            }
         }
 
     }
