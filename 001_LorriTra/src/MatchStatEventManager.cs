@@ -492,8 +492,8 @@ namespace LorriTra
             System.Random random = new System.Random();
 
             // Each call draws until the result beats the last value for that side, so the stat
-            // never goes down. A configuration whose maximum cannot beat the previous value makes
-            // the loop run forever.
+            // never goes down. When the maximum cannot beat the previous value, the loop stops
+            // after one draw and keeps that draw.
             if (profileType == ProfileType.PLAYABLE)
             {
                 while (clampedSpeed <= m_PreviousFastestServePlayer)
@@ -509,6 +509,8 @@ namespace LorriTra
                     // Adds uniform noise in [-randomRange, +randomRange) around the mapped speed;
                     // the noise is uniform, not Gaussian.
                     clampedSpeed = speed + (float)gaussianNoise * 2 * definition.randomRange - definition.randomRange;
+                    if (speed + definition.randomRange <= m_PreviousFastestServePlayer)
+                        break;
                 }
 
                 m_PreviousFastestServePlayer = clampedSpeed;
@@ -521,7 +523,8 @@ namespace LorriTra
                     float opponentTennisLevel = PlayerHelpers.GetPlayersTennisLevel(m_SimulationRunner.GetFirstProfileOf(ProfileType.NONPLAYABLE));
                     speed = coefa * opponentTennisLevel + coefb;
                     clampedSpeed = speed + (float)gaussianNoise * 2 * definition.randomRange - definition.randomRange;
-
+                    if (speed + definition.randomRange <= m_PreviousFastestServeOpponent)
+                        break;
                 }
 
                 m_PreviousFastestServeOpponent = clampedSpeed;
