@@ -57,12 +57,14 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// Clears the instance whatever value is passed, so disabling any registered component
-        /// removes the active service.
+        /// Clears the instance only when the passed value is the one currently registered.
         /// </summary>
         internal static void Unregister(IMatchTacticCard value)
         {
-            instance = null;
+            if (ReferenceEquals(instance, value))
+            {
+                instance = null;
+            }
         }
 
         #endregion
