@@ -748,7 +748,7 @@ namespace LorriTra
 		}
 
 		/// <summary>
-		/// The step listener is added here but not removed in OnDisable. The preview cooldown
+		/// The step listener is added here and removed in OnDisable. The preview cooldown
 		/// listener is tied to m_PreviewCooldown, so that flag should not change while the
 		/// component is enabled.
 		/// </summary>
@@ -771,6 +771,10 @@ namespace LorriTra
 			if (m_MatchTacticCardsGameplayController)
 			{
 				m_MatchTacticCardsGameplayController.onHandFreeze.RemoveListener(OnHandFreeze);
+				if (m_SimulationRunner != null)
+				{
+					m_SimulationRunner.onStepSimulated.RemoveListener(OnStepSimulated);
+				}
 				if(m_PreviewCooldown)
 					m_MatchTacticCardsGameplayController.onPreviewCooldown.RemoveListener(OnPreviewCooldown);
 			}
@@ -1007,7 +1011,7 @@ namespace LorriTra
 				return;
 			}
 
-			for (int i = 0; i < m_CardsUsed.Count; i++)
+			for (int i = m_CardsUsed.Count - 1; i >= 0; i--)
 			{
 				MatchTacticCardGUIView card = m_CardsUsed[i];
 				if (card == null) continue;
@@ -1021,7 +1025,7 @@ namespace LorriTra
 			}
 
 			// When the match has a winner, used cards first get their trigger animation and are
-			// then dismissed from the front of the list, because CardDismissed removes each card
+			// then dismissed from the back of the list, because CardDismissed removes each card
 			// from m_CardsUsed.
 			if (arg0.matchLog != null && arg0.matchLog.hasAWinner)
 			{
@@ -1032,9 +1036,9 @@ namespace LorriTra
 
 					card.TriggerTacticCard(true);
 				}
-				for (int i = 0; i < m_CardsUsed.Count; i++)
+				for (int i = m_CardsUsed.Count - 1; i >= 0; i--)
 				{
-					MatchTacticCardGUIView card = m_CardsUsed[0];
+					MatchTacticCardGUIView card = m_CardsUsed[i];
 					CardDismissed(card);
 				}
 			}
