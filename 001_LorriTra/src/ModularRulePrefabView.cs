@@ -354,6 +354,12 @@ namespace LorriTra
 
                                 int lastIndex = m_PathToView.LastIndexOf("/", m_PathToView.Length);
 
+                                if (lastIndex < 0)
+                                {
+                                    UnityEngine.Debug.LogError("SimplePrefabAppFlow> Error using injection, could not find prefab at : " + m_PathToView);
+                                    break;
+                                }
+
                                 string goName = m_PathToView.Remove(lastIndex);
 
                                 GameObject goParent = GameObject.Find(goName);
