@@ -53,12 +53,11 @@ namespace LorriTra
                         // Seed 2 maps to index 0. Example: a range of 3..5 in an 8-player bracket
                         // fills indexes 1, 2 and 3.
                         int indexList = i - 2;
-                        // Pads up to the needed index. Padding entries are keyed with the current
-                        // i, so their key only equals their seed when ranges are met in ascending
-                        // order.
+                        // Pads up to the needed index. Each padding entry is keyed with the seed
+                        // matching its own index.
                         while (indexList >= seedsWithNPCListPossible.Count)
                         {
-                            seedsWithNPCListPossible.Add(new KeyValuePair<int, List<string>>(i,new List<string>()));
+                            seedsWithNPCListPossible.Add(new KeyValuePair<int, List<string>>(seedsWithNPCListPossible.Count + 2,new List<string>()));
                         }
                         // NPCs used in the previous bracket are excluded unless flagged
                         // canBePickedTwiceRow. With no game state, every NPC is eligible.
