@@ -105,7 +105,8 @@ namespace LorriTra
 
             // Same condition as SetTrainingClassSeen, so once that method runs this badge turns
             // off on the next update.
-            if (PerformanceOptimizer.Instance.CanStartTrainingCached(value).failedStaffRequirements.Length == 0 && inventory.IsSeenTraining(DataModelView.TrainingClass.Seen.Seen, value.trainingClassId) == false)
+            DataModelView.CanStartTrainingResult result = PerformanceOptimizer.Instance.CanStartTrainingCached(value);
+            if (result.failedStaffRequirements != null && result.failedStaffRequirements.Length == 0 && inventory.IsSeenTraining(DataModelView.TrainingClass.Seen.Seen, value.trainingClassId) == false)
             {
                 m_PastilleTactique.gameObject.SetActive(true);   
                 // SeenFx is a separate flag so the show animation plays only once per class, while
