@@ -165,6 +165,8 @@ public class NotificationPlayerCustomization : MonoBehaviour
             )
         {
             Game.currentGameState.playerProfileDB.player.personal.stateNotification = new PlayerPortraitNotification();
+            if (GameConfiguration.playerPortraitNotificationObject == null || GameConfiguration.playerPortraitNotificationObject.definitions == null)
+                return;
 
             Game.currentGameState.playerProfileDB.player.personal.stateNotification.portraitHasBeenSaved = GameConfiguration.playerPortraitNotificationObject.definitions[0].portraitHasBeenSaved;
 
