@@ -158,15 +158,15 @@ namespace LorriTra {
 
             if (m_Content != null) {
                 // Existing children are collected again, and only those with a
-                // MatchTacticCardClass view count as slots.
+                // TacticSlot view count as slots.
                 m_Instances.Clear();
                 var outsideInstancesCount = m_Content.childCount;
 
                 for (var i = 0; i < outsideInstancesCount; i++) {
                     var instance = m_Content.GetChild(i);
-                    var valueView = instance.GetComponent<IValueView<DataModel.MatchTacticCardClass>>();
+                    var valueView = instance.GetComponent<IValueView<TacticSlot>>();
 
-                    if (valueView != null)
+                    if (valueView != null && instance != m_Template)
                         m_Instances.Add(instance);
                 }
             }
