@@ -116,6 +116,7 @@ namespace LorriTra {
 
         void OnInstanceCreate(Transform obj) {
             if (obj == null) return;
+            OnInstanceDestroy(obj);
 
             var dg = obj.GetComponent<Draggable>();
             if (dg != null) {
