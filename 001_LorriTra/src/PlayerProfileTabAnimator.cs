@@ -240,13 +240,13 @@ public class PlayerProfileTabAnimator : MonoBehaviour
     }
 
     /// <summary>
-    /// Hides the two tabs other than the current one, keyed on m_CurrentState, not newState; with
-    /// no current tab nothing is hidden.
+    /// Hides the two tabs other than the new one, keyed on newState, so it also works with no
+    /// current tab.
     /// </summary>
     private void HideInstantAllBut(PlayerPortraitState newState)
     {
 
-        switch (m_CurrentState)
+        switch (newState)
         {
             case PlayerPortraitState.Achievement:
             {
