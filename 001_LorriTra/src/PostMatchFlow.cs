@@ -207,9 +207,9 @@ namespace LorriTra
 						else
 							m_MatchFactsOpen = false;
 
-						// The view gets the match from the previous dispatch, since
+						// The view gets the match carried by this request, since
 						// m_TournamentMatch is assigned further down.
-						UIHelpers.SetViewValue<TournamentMatch>(instance.transform, m_TournamentMatch);
+						UIHelpers.SetViewValue<TournamentMatch>(instance.transform, request.GetPost<TournamentMatch>(m_MatchPostKey));
 
 						// Bug #55705
 						Time.timeScale = 1f;
@@ -253,7 +253,7 @@ namespace LorriTra
 						// achievements, and skip the save and level-up check.
 						if (playerProfile && !PersistentData.Instance.IsTestMatch)
 						{
-							PlayerProfile.PlayerEarning myTeamEarning = m_TournamentMatch.matchLog.GetEarning(playerProfile.id);
+							PlayerProfile.PlayerEarning myTeamEarning = m_TournamentMatch.matchLog ? m_TournamentMatch.matchLog.GetEarning(playerProfile.id) : null;
 
 							float scBonus = GameConfiguration.endOfCareerParameters.GetScBonusForCareer(Game.currentGameState.currentCareer) / 100f;
 							float communityScBonus = CommunityGiftManager.Instance.GetMatchScBonus();
@@ -297,7 +297,7 @@ namespace LorriTra
 								}
 							}
 
-							if(PersistentData.Instance.GrindingMatchStarted)
+							if(PersistentData.Instance.GrindingMatchStarted && !myTeamEarning.collected)
 							{
 								List<string> args = new List<string>();
 								string opponentName;
