@@ -58,6 +58,8 @@ namespace LorriTra
 
         private PlayerProfile.PlayerEarning grindingEarning;
 
+        private PlayerProfile.PlayerEarning m_BonusAppliedEarning;
+
         public void DestroyMe()
         {
             GameObject.Destroy(gameObject);
@@ -293,9 +295,10 @@ namespace LorriTra
                 PlayerProfileId _PlayerProfileId= match.participants[playerIndex].profileId;
                 _EarnedByPlayer = match.matchLog.GetEarning(_PlayerProfileId);
                 // Bonuses are applied in place to the stored earning entries, so the collected
-                // check keeps them from being multiplied again before they are collected.
-                if (_EarnedByPlayer != null && _EarnedByPlayer.collected == false)
+                // check and the last boosted earning keep them from being multiplied again.
+                if (_EarnedByPlayer != null && _EarnedByPlayer.collected == false && _EarnedByPlayer != m_BonusAppliedEarning)
                 {
+                    m_BonusAppliedEarning = _EarnedByPlayer;
                     foreach (var entry in _EarnedByPlayer.softCurrency.currency)
                     {
                         // The career bonus is a percent divided by 100 and the community gift is a
@@ -472,9 +475,8 @@ namespace LorriTra
 
             //On recupere les images a afficher et on les met dans les objets dedie, en fonction du gagnant ou pas
             var layoutconfiguration = PersistentData.Instance.GrindingMatchStarted ? null : InGameEventsManager.Instance.GetFirstLayoutConfigurationForThisTournament(_ActiveTournamentDefinitionUsedAsKEYEvent);
-            // Unlike the block above, this line reads match.matchLog without a null check, so a
-            // match log is expected here.
-            bool _PlayerIsPlaying = match.matchLog.winningPlayerIndex == playerIndex;
+            // Without a match log the player is treated as not winning here.
+            bool _PlayerIsPlaying = match.matchLog ? (match.matchLog.winningPlayerIndex == playerIndex) : false;
             if (_PlayerIsPlaying)
             {
                 var postMatchAssetAbovePlayerVictory = layoutconfiguration!= null? layoutconfiguration.postMatchAssetAbovePlayerVictory:string.Empty;
