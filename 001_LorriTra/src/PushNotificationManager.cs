@@ -398,10 +398,14 @@ namespace LorriTra
                         case "OpponentCountryCode":
                             if (tournament != null)
                             {
-                                // Unlike OpponentCountryName, the profile is not checked for null
+                                // As for OpponentCountryName, the profile is checked for null
                                 // here.
-                                string opponent = PlayerHelpers.GetOfficialTournamentCurrentOpponentProfile()._source.personal.countryCode;
-                                returnArgList.Add(opponent);
+                                PlayerProfile opponentProfile = PlayerHelpers.GetOfficialTournamentCurrentOpponentProfile();
+                                if (opponentProfile != null)
+                                {
+                                    string opponent = opponentProfile._source.personal.countryCode;
+                                    returnArgList.Add(opponent);
+                                }
                             }
                             break;
                         case "PlayerName":
