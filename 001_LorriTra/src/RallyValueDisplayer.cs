@@ -74,6 +74,7 @@ namespace LorriTra
 		void OnSimulationEnd()
 		{
 			gameObject.SetActive(false);
+			m_ThisPlayer = null;
 		}
 
 		/// <summary>
