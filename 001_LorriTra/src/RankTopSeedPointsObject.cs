@@ -29,7 +29,7 @@ namespace LorriTra {
 
             FindDefinitionIndexPerRank(rank, out defIndex, out prevDefIndex);
 
-            if (defIndex >= 0 && prevDefIndex >= 0) {
+            if (defIndex >= 0 && defIndex < m_Definitions.Length && prevDefIndex >= 0) {
                 // Interpolates between the bracketing rows; when rank equals the first row both
                 // indices are 0.
                 return global::Util.LerpClamped(rank, m_Definitions[prevDefIndex].rank, m_Definitions[defIndex].rank, m_Definitions[prevDefIndex].factorTopSeedPoints, m_Definitions[defIndex].factorTopSeedPoints);
