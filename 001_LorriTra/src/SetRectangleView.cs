@@ -14,6 +14,7 @@ namespace LorriTra
         [SerializeField]
         private float Speed = 10f;
         private Vector2 previousPosition = Vector2.zero;
+        private Coroutine slideCoroutine;
 
         IEnumerator<WaitForSeconds> UpdateTransform(Vector2 mValue, float Speed)
         {
@@ -63,7 +64,11 @@ namespace LorriTra
 
             if (SetPreviousPosition())
             {
-                StartCoroutine(UpdateTransform(value, Speed));
+                if (slideCoroutine != null)
+                {
+                    StopCoroutine(slideCoroutine);
+                }
+                slideCoroutine = StartCoroutine(UpdateTransform(value, Speed));
             }
         }
     }

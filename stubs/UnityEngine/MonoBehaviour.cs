@@ -20,6 +20,11 @@ namespace UnityEngine
             CoroutineRunner.StopCoroutines(this, routine);
         }
 
+        public void StopCoroutine(Coroutine routine)
+        {
+            CoroutineRunner.StopCoroutines(this, routine.m_Routine);
+        }
+
         public void StopAllCoroutines()
         {
             CoroutineRunner.StopCoroutines(this, null);
