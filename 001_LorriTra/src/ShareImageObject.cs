@@ -318,8 +318,8 @@ namespace LorriTra
 		}
 
 		/// <summary>
-		/// Same tier tracking as the unlock check, but it includes every category, including the
-		/// zero-star ones.
+		/// Same tier tracking as the unlock check, skipping the same finals and zero-star
+		/// categories.
 		/// </summary>
 		private void UpdateGameSaveUnlockTournament()
 		{
@@ -333,7 +333,12 @@ namespace LorriTra
 				int rank = Tournaments.instance.GetRankToUnlockTournamentCategory(idTournamentCategory);
 				if (playerRank <= rank)
 				{
+					if (Tournaments.GetTournamentType(idTournamentCategory) == Tournament.TournamentType.FinalsNormal || 
+					    Tournaments.GetTournamentType(idTournamentCategory) == Tournament.TournamentType.FinalsNextGen)
+						continue;
 					int numberStarsOfTournamentCategory = Tournaments.GetNumberStarsOfTournamentCategory(idTournamentCategory);
+					if (numberStarsOfTournamentCategory == 0)
+						continue;
 					if (Game.currentGameState.interviewAfterUnlockingTournamentCategory == 0)
 						Game.currentGameState.interviewAfterUnlockingTournamentCategory = numberStarsOfTournamentCategory;
 					if (numberStarsOfTournamentCategory == Game.currentGameState.interviewAfterUnlockingTournamentCategory)
@@ -454,7 +459,7 @@ namespace LorriTra
 		}
 
 		/// <summary>
-		/// Scans from the last entry backwards, so entries should go from most to least demanding.
+		/// Scans from the last entry backwards, so entries should go from least to most demanding.
 		/// A rank that matches none falls back to the last entry; the array must not be empty.
 		/// </summary>
 		public CoverMagazine GetCoverMagazine(int playerRank)
