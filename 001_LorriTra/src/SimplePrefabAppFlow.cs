@@ -203,9 +203,9 @@ namespace LorriTra
 
                             int lastIndex = m_PathToView.LastIndexOf("/", m_PathToView.Length);
 
-                            string goName = m_PathToView.Remove(lastIndex);
+                            string goName = lastIndex >= 0 ? m_PathToView.Remove(lastIndex) : null;
 
-                            GameObject goParent = GameObject.Find(goName);
+                            GameObject goParent = goName != null ? GameObject.Find(goName) : null;
 
                             if (goParent)
                             {
