@@ -26,6 +26,9 @@ namespace LorriTra
 
         private float m_PreviousTLValue;
 
+        private Coroutine m_PreviewLerp;
+        private Coroutine m_WhiteLerp;
+
         /// <summary>
         /// A value of 0 is taken as not yet set, and nothing is drawn.
         /// </summary>
@@ -54,12 +57,14 @@ namespace LorriTra
             {
                 // The preview bar starts moving at once and the white bar one second later, which
                 // shows the gap between them.
-                StartCoroutine(LerpBarTo(m_PreviewBar, rounded, m_LerpPreviewSpeed, 0f));
+                if (m_PreviewLerp != null) StopCoroutine(m_PreviewLerp);
+                m_PreviewLerp = StartCoroutine(LerpBarTo(m_PreviewBar, rounded, m_LerpPreviewSpeed, 0f));
             }
 
             if(m_WhiteBar != null)
             {
-                StartCoroutine(LerpBarTo(m_WhiteBar, rounded, m_LerpSpeed, 1f));
+                if (m_WhiteLerp != null) StopCoroutine(m_WhiteLerp);
+                m_WhiteLerp = StartCoroutine(LerpBarTo(m_WhiteBar, rounded, m_LerpSpeed, 1f));
             }
 
             if(m_TextValue != null)
