@@ -108,6 +108,7 @@ namespace LorriTra
 
 			Vector3 snapPosition = m_SnapSettings.GetSnapPosition().localPosition;
 			int itemPosition = m_SnapSettings.GetFirstItemTarget().GetSiblingIndex();
+			ClampIndex(ref itemPosition);
 			if (m_SnapSettings.ScrollingIsHorizontal())
 			{
 				SetContentHorizontally(snapPosition, itemPosition);
@@ -200,8 +201,9 @@ namespace LorriTra
 			if (m_LayoutGroup != null)
 			{
 				// Offset is the distance between neighbouring items, one spacing plus one item
-				// width.
-				this.m_OffsetBetweenEachItem = m_LayoutGroup.spacing + layoutElement.preferredWidth;
+				// size along the scrolling axis.
+				this.m_OffsetBetweenEachItem = m_LayoutGroup.spacing +
+					(m_SnapSettings.ScrollingIsHorizontal() ? layoutElement.preferredWidth : layoutElement.preferredHeight);
 			}
 
 			// Get the index item in the hierarchy
@@ -337,7 +339,8 @@ namespace LorriTra
 		{
 			// Every inactive sibling before the index moves it down by one. For example, sibling 4
 			// with one hidden child before it becomes 3.
-			for (int i = 0; i < index; i++)
+			int siblingIndex = index;
+			for (int i = 0; i < siblingIndex; i++)
 			{
 				if (!content.GetChild(i).gameObject.activeSelf)
 				{
@@ -441,7 +444,9 @@ namespace LorriTra
 		private void	UpdateItemSelected()
 		{
 			float movePosition = 0.0f;
-			movePosition = (m_EndDragPosition.x - m_StartDragPosition.x);
+			movePosition = m_SnapSettings.ScrollingIsHorizontal() ?
+				(m_EndDragPosition.x - m_StartDragPosition.x) :
+				(m_EndDragPosition.y - m_StartDragPosition.y);
 			movePosition /= m_OffsetBetweenEachItem;
 
 			// A drag towards positive x raises the index. For example, a move of -440 with an
