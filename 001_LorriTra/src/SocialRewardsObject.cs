@@ -112,8 +112,8 @@ namespace LorriTra
 		/// Definitions must be sorted by ascending rank. The result is the first entry whose rank
 		/// is at or above the given rank, plus the entry before it. Example: ranks 10, 20, 30 and
 		/// rank 15 give 1 and 0, so the lerp runs between 10 and 20. A rank past the last entry
-		/// leaves defIndex equal to Length, so the callers index out of range. An empty table does
-		/// the same.
+		/// gives the last entry for both. An empty table leaves defIndex equal to Length, so the
+		/// callers index out of range.
 		/// </summary>
 		public void							FindDefinitionIndexPerRank(int rank, out int defIndex, out int prevDefIndex)
 		{
@@ -129,6 +129,10 @@ namespace LorriTra
 					break;
 				}
 				prevDefIndex = defIndex;
+			}
+			if (defIndex == m_Definitions.Length && defIndex > 0)
+			{
+				defIndex = m_Definitions.Length - 1;
 			}
 		}
 
