@@ -42,7 +42,7 @@ namespace LorriTra
 		private bool m_Registered = false;
 
 		/// <summary>
-		/// Holds the full offer id, not the raw id, and stays empty until a layout has been filled.
+		/// Holds the raw offer id, not the full id, and stays empty until a layout has been filled.
 		/// The close analytics and the purchase handler read it.
 		/// </summary>
 		private string m_LastDisplayedOfferId = string.Empty;
@@ -129,7 +129,7 @@ namespace LorriTra
 							Exit ();
 						};
 						
-						m_LastDisplayedOfferId = fullOfferId;
+						m_LastDisplayedOfferId = rawOfferId;
 						SpecialOfferManager.Instance.SpecialOfferHasBeenSeen(specialOfferData);
 					}
 				}
@@ -212,8 +212,7 @@ namespace LorriTra
 		}
 
 		/// <summary>
-		/// Receives the full offer id from m_LastDisplayedOfferId, while the open event got the raw
-		/// id.
+		/// Receives the raw offer id from m_LastDisplayedOfferId, as the open event did.
 		/// </summary>
 		private void SendAnalyticsOPopupClosed (string toDisplaySpecialOfferId)
 		{
