@@ -192,16 +192,16 @@ namespace LorriTra
 						string dispatchRouteBuilt = string.Empty;
 						if (hireStaffResult.reasons == CanSpeedUpHireStaffResult.Reason.None)
 						{
-                            // The id is read from the view model before the null check used for
-                            // the post value, so a null instance fails here.
-                            dispatchRouteBuilt = string.Format(m_DispatchRouteForSuccessOfImmediateSpeedUpAcceptAction, match.mStaffInstance.staffInstanceId);
+                            // The id is read from the view model only when the instance is present;
+                            // a null instance formats as empty.
+                            dispatchRouteBuilt = string.Format(m_DispatchRouteForSuccessOfImmediateSpeedUpAcceptAction, match.mStaffInstance != null ? (object)match.mStaffInstance.staffInstanceId : null);
 							Router.ForwardTo(new _Router.Request(dispatchRouteBuilt)
 								.SetPost<DataModel.StaffInstance>(m_PostKeyInstanceForSuccessOfImmediateSpeedUpAcceptAction, match.mStaffInstance != null ? match.mStaffInstance._source : null)
 								.SetPost<DataModelView.PlayerProfile>(m_PostKeyPlayerProfileForSuccessOfImmediateSpeedUpAcceptAction, match.mPlayerProfile));
 						}
 						else
 						{
-                            dispatchRouteBuilt = string.Format(m_DispatchRouteForFailureOfImmediateSpeedUpAcceptAction, match.mStaffInstance.staffInstanceId);
+                            dispatchRouteBuilt = string.Format(m_DispatchRouteForFailureOfImmediateSpeedUpAcceptAction, match.mStaffInstance != null ? (object)match.mStaffInstance.staffInstanceId : null);
 							Router.ForwardTo(new _Router.Request(dispatchRouteBuilt)
 								.SetPost<CanSpeedUpHireStaffResult>(m_PostKeyResultForFailureOfImmediateSpeedUpAcceptAction, hireStaffResult)
 								.SetPost<DataModel.StaffInstance>(m_PostKeyInstanceForSuccessOfImmediateSpeedUpAcceptAction, match.mStaffInstance != null ? match.mStaffInstance._source : null)
