@@ -127,6 +127,7 @@ namespace LorriTra
 			GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_STAFF_SPEED_UP, RefreshOnEvent);
 			GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_STAFF_OUT_OF_STOCK, RefreshOnEvent);
 			GlobalEvents.RemoveListener<bool>(GlobalEventsIds.GEVENT_RV_FETCHED, RefreshOnEvent);
+			m_RefreshCoroutine = null;
 		}
 
 		/// <summary>
@@ -556,7 +557,7 @@ namespace LorriTra
 			//Miramos en que punto del intervalo estamos
 			int indexStartBonus = indexEndBonus - 1 < 0 ? 0 : indexEndBonus - 1;
 
-			float posTimeLeft = (timeLeftSeconds - adsUnitSkipTime.timeRemaining[indexStartBonus]) / (float)(adsUnitSkipTime.timeRemaining[indexEndBonus] - adsUnitSkipTime.timeRemaining[indexStartBonus]);
+			float posTimeLeft = indexEndBonus == indexStartBonus ? 0f : (timeLeftSeconds - adsUnitSkipTime.timeRemaining[indexStartBonus]) / (float)(adsUnitSkipTime.timeRemaining[indexEndBonus] - adsUnitSkipTime.timeRemaining[indexStartBonus]);
 
 			//Calculamos en cuanto se reduce el tiempo del server
 			int timeToSubstractInSecond = (int)(Mathf.Lerp(adsUnitSkipTime.skipTime[indexStartBonus], adsUnitSkipTime.skipTime[indexEndBonus], posTimeLeft));
