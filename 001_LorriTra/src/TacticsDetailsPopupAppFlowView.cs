@@ -183,7 +183,7 @@ namespace LorriTra
 			m_TacticCardInstance.gameObject.SetActive(true);
 			// After parenting, the anchors stretch and the size and position are zeroed, so the
 			// card fills m_TacticCardParent.
-			m_TacticCardInstance.SetParent(m_TacticCardParent);
+			m_TacticCardInstance.SetParent(m_TacticCardParent, false);
 			RectTransform rt = m_TacticCardInstance.GetComponent<RectTransform>();
 			if(!rt)
 			{
