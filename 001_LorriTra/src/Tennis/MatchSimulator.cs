@@ -649,7 +649,7 @@ namespace LorriTra.Tennis {
                 return 1;
             }
 
-            if (m_LastMatchLog.setLogs == null) {
+            if (m_LastMatchLog.setLogs == null || m_LastMatchLog.setLogs.Count == 0) {
                 return -1;
             }
 
