@@ -340,8 +340,8 @@ namespace LorriTra.Tennis
 		}
 		
 		/// <summary>
-		/// Replaces the first modifier with the same source, or appends one. This only touches the
-		/// combined list, so the base and additional lists keep the old modifier.
+		/// Replaces the first modifier with the same source, or appends one. The base and
+		/// additional lists are kept in step with the combined list.
 		/// </summary>
 		public void AddOrUpdateSkillModifier(SkillsModifier modifier)
 		{
@@ -349,11 +349,18 @@ namespace LorriTra.Tennis
 			{
 				if (m_SkillModifiers[i].source == modifier.source)
 				{
+					SkillsModifier old = m_SkillModifiers[i];
 					m_SkillModifiers[i] = modifier;
+					int j = m_BaseSkillModifiers.IndexOf(old);
+					if (j >= 0)
+						m_BaseSkillModifiers[j] = modifier;
+					j = m_AdditionalSkillModifiers.IndexOf(old);
+					if (j >= 0)
+						m_AdditionalSkillModifiers[j] = modifier;
 					return;
 				}
 			}
-			m_SkillModifiers.Add(modifier);
+			AddSkillModifier(modifier);
 		}
 
 		/// <summary>
