@@ -63,10 +63,8 @@ namespace LorriTra.Tennis {
     }
 
     protected override void OnDisable() {
-      if(!IsActive())
-        return;
-
-      m_Button.onClick.RemoveListener(OnNextScale);
+      if(m_Button)
+        m_Button.onClick.RemoveListener(OnNextScale);
       base.OnDisable();
     }
 
