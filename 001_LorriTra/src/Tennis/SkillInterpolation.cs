@@ -33,6 +33,11 @@ namespace LorriTra.Tennis
             {
                 // max
                 Skills.Interpolate(m_SkillsList, interpolationValue, interpolationValue, 0.0f, skills);
+                if (addOffset)
+                {
+                    for (int i = 0; i < skills.skills.Count; i++)
+                        skills.skills[i].value += m_OptionalOffset;
+                }
                 return skills;
             }
 
