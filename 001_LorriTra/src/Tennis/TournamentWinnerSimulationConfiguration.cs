@@ -28,10 +28,11 @@ namespace LorriTra.Tennis
 
         public void OnAfterDeserialize()
         {
+            m_Configurations.Clear();
             for (int index = 0; index < m_SerializedConfigurations.Length; index++)
             {
-                // Add throws on a duplicate key. It also throws if deserialization runs twice on
-                // the same instance, because the dictionary is never cleared.
+                // Add throws on a duplicate key. The dictionary is cleared first, so deserializing
+                // the same instance again rebuilds it.
                 m_Configurations.Add(m_SerializedConfigurations[index].key, m_SerializedConfigurations[index].value);
             }
         }
