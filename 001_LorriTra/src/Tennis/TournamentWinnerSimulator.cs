@@ -54,7 +54,7 @@ namespace LorriTra.Tennis
             }
 
             float biggestRange = 0.0f;
-            for (int i = startOfRange; i < endOfRange && i < players.Count; ++i)
+            for (int i = startOfRange; i <= endOfRange && i < players.Count; ++i)
             {
                 int stepIndex = stepCurve.EvaluateStepIndex(players[i].rank);
                 int nextStepIndex = stepIndex + 1;
