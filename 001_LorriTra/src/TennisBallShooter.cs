@@ -105,7 +105,7 @@ namespace LorriTra {
 			}
 
 			Rigidbody rb = NewInstance();
-			// A zero mass is refused because the velocity below divides by it.
+			// A zero mass is refused.
 			if (!rb || rb.mass == 0f) {
 				return;
 			}
@@ -114,8 +114,8 @@ namespace LorriTra {
 			// for the out effects.
 			StartCoroutine(CollectInstance(rb, definition.duration + m_OutDuration));
 			
-			Vector3 lockingForce = Physics.gravity * definition.duration / rb.mass;
-			// Velocity is the straight-line speed minus gravity times the duration over the mass,
+			Vector3 lockingForce = Physics.gravity * definition.duration * 0.5f;
+			// Velocity is the straight-line speed minus half of gravity times the duration,
 			// applied to offset the drop during the flight.
 			Vector3 velocity = (definition.endingPoint - definition.startingPoint) / definition.duration - lockingForce;
 			
