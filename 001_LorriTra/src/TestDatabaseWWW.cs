@@ -79,10 +79,11 @@ class TestDatabaseWWW : MonoBehaviour
 
         // Basic auth header value is "Basic " plus the Base64 of the ASCII bytes of user and
         // password joined by a colon.
-        form.headers["Authorization"] = "Basic " + System.Convert.ToBase64String(
+        var headers = form.headers;
+        headers["Authorization"] = "Basic " + System.Convert.ToBase64String(
     System.Text.Encoding.ASCII.GetBytes("username:password"));
 
-        WWW www = new WWW(url, form);
+        WWW www = new WWW(url, form.data, headers);
 
         StartCoroutine(WaitForRequest(www, requestCallback));
 

@@ -44,10 +44,28 @@ namespace UnityEngine
                 m_Error = null;
                 return;
             }
+            Post(form.fields);
+        }
+
+        /// <summary>A POST of a form's url-encoded data (WWWForm.data), with its headers.</summary>
+        public WWW(string url, byte[] postData, System.Collections.Generic.Dictionary<string, string> headers)
+        {
+            this.url = url;
+            var fields = new System.Collections.Generic.Dictionary<string, object>();
+            foreach (string pair in Encoding.UTF8.GetString(postData).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] field = pair.Split('=');
+                fields[Uri.UnescapeDataString(field[0])] = field.Length > 1 ? Uri.UnescapeDataString(field[1]) : "";
+            }
+            Post(fields);
+        }
+
+        void Post(System.Collections.Generic.Dictionary<string, object> fields)
+        {
             Uri uri;
             if (Uri.TryCreate(url, UriKind.Absolute, out uri) && !uri.IsFile && uri.Host.Length > 0 && !string.IsNullOrEmpty(Engine.WebRoot))
             {
-                m_Bytes = GameServer.Server.Post(Engine.WebRoot, uri, form.fields);
+                m_Bytes = GameServer.Server.Post(Engine.WebRoot, uri, fields);
                 m_Error = m_Bytes == null ? "404 Not Found" : null;
                 m_Bytes = m_Bytes ?? new byte[0];
             }

@@ -15,6 +15,20 @@ namespace UnityEngine
 
         public Dictionary<string, string> headers { get; } = new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
 
+        /// <summary>The string fields, url-encoded, as the body of a POST.</summary>
+        public byte[] data
+        {
+            get
+            {
+                var pairs = new List<string>();
+                foreach (KeyValuePair<string, object> entry in m_Fields)
+                {
+                    pairs.Add(System.Uri.EscapeDataString(entry.Key) + "=" + System.Uri.EscapeDataString(entry.Value as string ?? ""));
+                }
+                return System.Text.Encoding.UTF8.GetBytes(string.Join("&", pairs));
+            }
+        }
+
         public void AddField(string fieldName, string value)
         {
             m_Fields[fieldName] = value;
