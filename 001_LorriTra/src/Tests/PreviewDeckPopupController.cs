@@ -200,7 +200,18 @@ namespace LorriTra.Tests
 
       m_Deck = deck;
 
-      // Cards are added without clearing earlier ones, so each new deck appends to the grid.
+      // Card views from an earlier deck are removed first, so the grid shows only this deck.
+      if (m_GridLayoutGroup != null)
+      {
+        foreach (Transform child in m_GridLayoutGroup.transform)
+        {
+          if ((child.GetComponent<MatchTacticCardGUIView>() != null) && ((m_CardTemplate == null) || (child != m_CardTemplate.transform)))
+          {
+            child.gameObject.SetActive(false);
+            Destroy(child.gameObject);
+          }
+        }
+      }
       for (var i = 0; i < deck.matchTacticCardIds.Count; i++)
       {
         var cardView = InstantiateCard(deck.matchTacticCardIds[i]);
