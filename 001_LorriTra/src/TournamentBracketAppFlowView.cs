@@ -316,8 +316,8 @@ namespace LorriTra
     public void OnHomeButtonClicked()
     {
       var activeTournament = Tournaments.GetActiveTournament();
-      // activeTournament is not null-checked here; this handler assumes a tournament is active.
-      if (InGameEventsManager.Instance.IsThisTournamentFromEvent(activeTournament.definition))
+      // Without an active tournament, navigation goes straight home.
+      if (activeTournament != null && InGameEventsManager.Instance.IsThisTournamentFromEvent(activeTournament.definition))
       {
         Router.DispatchTo( new _Router.Request( "/inGameEventsPopup" ) );
       }
