@@ -144,7 +144,7 @@ namespace LorriTra
             // A tournament chosen earlier stays selected only while it still matches the current
             // surface, category and season. Otherwise the choice is cleared before the lists and
             // images are rebuilt.
-            if (thistournament.surfaceId != m_ThisChoicesMade.Surface || thistournament.categoryId != m_ThisChoicesMade.Category || thistournament.seasonNumber != m_ThisChoicesMade.SeasonNumber)
+            if (thistournament != null && (thistournament.surfaceId != m_ThisChoicesMade.Surface || thistournament.categoryId != m_ThisChoicesMade.Category || thistournament.seasonNumber != m_ThisChoicesMade.SeasonNumber))
             {
                 m_ThisChoicesMade.Tournament = string.Empty;
             }
