@@ -240,8 +240,10 @@ namespace LorriTra
                     flow.Dismiss();
                 }
             }
-            // Resets the view to Technical on leaving, whatever the default category field holds.
-            m_Instance.SetDisplayedCategory(DataModel.TrainingCategory.Technical);
+            // Resets the view to the default category on leaving, when a view instance exists.
+            if (m_Instance != null) {
+                m_Instance.SetDisplayedCategory(m_DefaultTrainingCategory);
+            }
         }
         #endregion
 
