@@ -44,8 +44,8 @@ namespace LorriTra
             {
                 var skillImpacts = dataModelView._source.skillImpacts;
                 float skillImpact = 0f;
-                // Every impact entry is summed, even those for other skill types, so a class with
-                // impacts 2 and 3 shows next = current + 5.
+                // Every impact entry is summed here; the next value below uses only the impact
+                // entry for the skill type shown.
                 for (int i = 0; i < skillImpacts.Count; i++)
                 {
                     skillImpact += skillImpacts[i].impact;
@@ -65,6 +65,7 @@ namespace LorriTra
                         currentSkillValue = playerCtx.GetSkillValue(value2.skills[skillType], skillType, null, null);
                     }
 
+                    TryExtractSkillImpactFor(value, skillType, out skillImpact);
                     nextSkillValue = currentSkillValue + skillImpact;
                 }
             }
