@@ -141,8 +141,8 @@ namespace LorriTra
             UIHelpers.SetViewValue(m_Category, categoryValue);
             UIHelpers.SetViewValue(m_Categorys, categoryValue);
 
-            // Runs even when no class is set, reading value.trainingTypeId unguarded.
-            int trainingAgeLimitDelta = GameConfiguration.trainingLimitsObject.GetCurrentTrainingLimitDeltaByType(value.trainingTypeId);
+            // With no class set the delta stays 0, so the age badge is hidden.
+            int trainingAgeLimitDelta = dataExistValue ? GameConfiguration.trainingLimitsObject.GetCurrentTrainingLimitDeltaByType(value.trainingTypeId) : 0;
 
             if (m_AgeLimitAnimator != null)
             {
@@ -153,7 +153,7 @@ namespace LorriTra
                 m_AgeLimitAnimator.ResetTrigger("AgeMalus");
                 // In this mode only a malus is shown, and only when the class sits at the type's
                 // level cap and the first player already is at that cap.
-                if (m_AgeLimitDisplayOnlyMaxMalus)
+                if (m_AgeLimitDisplayOnlyMaxMalus && dataExistValue)
                 {
                     bool isPlayerOnMax = false;
                     if (Game.gameState != null && Game.gameState.players != null)
