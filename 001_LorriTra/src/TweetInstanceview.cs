@@ -45,6 +45,7 @@ public override void DoPerformUpdate()
 
         AuthorDefinition authorDefinition = GameConfiguration.twisterObject.authorsDefinitions.GetAuthorDefinitionFromId(value.authorId);
         portrait.sprite = Sprites.GetSprite(authorDefinition.idLogo);
+        portrait.enabled = true;
 
         string firstNameValue = string.Empty;
         string nickname = string.Empty;
