@@ -137,6 +137,7 @@ public class TwisterManager : MonoBehaviour {
                 {
                     weightDicCount.Remove(id);
                     weightsCount.RemoveAt(i);
+                    continue;
                 }
                 if(id=="ID_PREVIOUS_OPPONENT")
                 {
@@ -400,7 +401,9 @@ public class TwisterManager : MonoBehaviour {
                 PlayerProfile player = PlayerHelpers.GetManagedPlayerProfile();
                 List<StaffInstance> staffInventory = player.inventory.GetOwnedStaff();
                 System.Random randomWithinRange = new System.Random();
-                // Next(0, 0) returns 0, so an empty staff list makes the indexer throw.
+                // Next(0, 0) returns 0, so an empty staff list skips this tweet.
+                if (staffInventory.Count == 0)
+                    continue;
                 int randomListIndex = randomWithinRange.Next(0, staffInventory.Count);
                 tweetInstance.staffInstance = staffInventory[randomListIndex]; 
             }
@@ -788,6 +791,9 @@ public class TwisterManager : MonoBehaviour {
 
             AuthorDefinition author = authors.GetAuthorDefinitionFromId(listOfAuthors[i]);
 
+            if (author == null)
+                continue;
+
             int baseLikes = author.baseNumberOfLikesNewRank;
             int playerRankLikes = baseLikesRankObject.GetLikesRank(index);
             int opponentRankLikes = 0;
@@ -810,6 +816,8 @@ public class TwisterManager : MonoBehaviour {
                 PlayerProfile player = PlayerHelpers.GetManagedPlayerProfile();
                 List<StaffInstance> staffInventory = player.inventory.GetOwnedStaff();
                 System.Random randomWithinRange = new System.Random();
+                if (staffInventory.Count == 0)
+                    continue;
                 int randomListIndex = randomWithinRange.Next(0, staffInventory.Count);
                 tweetInstance.staffInstance = staffInventory[randomListIndex];
             }
