@@ -25,6 +25,7 @@ public class TwisterView : ValueViewBase<List<TweetInstance>>
 	List<GameObject> instances = new List<GameObject>();
 
 	private IEnumerator m_DestroyCoroutine;
+	private IEnumerator m_DisplayCoroutine;
 
 	#endregion
 
@@ -38,7 +39,11 @@ public class TwisterView : ValueViewBase<List<TweetInstance>>
 		if (value == null)
 			return;
 		
-		StartCoroutine(DisplayTweets());
+		if (m_DisplayCoroutine != null)
+			StopCoroutine(m_DisplayCoroutine);
+
+		m_DisplayCoroutine = DisplayTweets();
+		StartCoroutine(m_DisplayCoroutine);
 	}
 
 	/// <summary>
