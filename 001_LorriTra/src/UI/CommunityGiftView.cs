@@ -140,10 +140,9 @@ namespace LorriTra.UI
             {
                 // A gift active with a code shows the manager's override amount instead of the
                 // first gift argument.
-                if (communityGift.activeWithCode == 1 && CommunityGiftManager.Instance.CommunityGifts.ContainsKey(communityGift.communityGiftId))
+                if ((m_StaffHireScPriceReduction != null) && communityGift.activeWithCode == 1 && CommunityGiftManager.Instance.CommunityGifts.ContainsKey(communityGift.communityGiftId))
                 {
-                    // This branch writes the text without checking the field for null, unlike the
-                    // argument branch below.
+                    // Like the argument branch below, this branch only writes when the field is set.
                     m_StaffHireScPriceReduction.text = I18N.Format(communityGift.popupBonusDesc, CommunityGiftManager.Instance.CommunityGifts[communityGift.communityGiftId].overrideDiscountAmount);
                 }
                 else if ((m_StaffHireScPriceReduction != null) && (communityGift.giftArguments != null) && (communityGift.giftArguments.Count > 0))
@@ -158,7 +157,7 @@ namespace LorriTra.UI
             }
             else if (communityGift.communityGiftType == DataModel.CommunityGift.CommunityGiftType.TrainingScPriceReduction)
             {
-                if (communityGift.activeWithCode == 1 && CommunityGiftManager.Instance.CommunityGifts.ContainsKey(communityGift.communityGiftId))
+                if ((m_TrainingScPriceReduction != null) && communityGift.activeWithCode == 1 && CommunityGiftManager.Instance.CommunityGifts.ContainsKey(communityGift.communityGiftId))
                 {
                     m_TrainingScPriceReduction.text = I18N.Format(communityGift.popupBonusDesc, CommunityGiftManager.Instance.CommunityGifts[communityGift.communityGiftId].overrideDiscountAmount);
                 }
