@@ -132,9 +132,9 @@ namespace LorriTra.UI
 			if (m_EnergyValueText)
 			{
 				string lTextToSet = string.Empty;
-				// This reads value.gameplay without the null check used above, so it expects a
-				// profile with gameplay whenever the text is assigned.
-				if (value.gameplay.unlimitedEnergyMatches > 0)
+				// This checks value.gameplay like the block above, so a missing profile falls back
+				// to the plain value text.
+				if (value && value.gameplay && value.gameplay.unlimitedEnergyMatches > 0)
 				{
 					if (!string.IsNullOrEmpty(m_UnlimitedEnergyValueId))
 					{
