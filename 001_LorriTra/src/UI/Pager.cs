@@ -168,15 +168,15 @@ namespace LorriTra.UI {
 		}
 
 		/// <summary>
-		/// Resets the data index to zero, so the pagination view shows the index while the items
-		/// rebind from the first data item.
+		/// Sets the data index to the given index, so the pagination view and the items both show
+		/// that data item.
 		/// </summary>
 		public void TeleportTo(int index) {
 			if (m_GoTo_Coroutine != null) {
 				StopCoroutine(m_GoTo_Coroutine);
 				m_GoTo_Coroutine = null;
 			}
-			m_DataIndex = 0;
+			m_DataIndex = index;
 			if (m_PaginationView && canActivatePaginationView)
 				m_PaginationView.ShowPage(index);
 			ScheduleOperation(PendingOperations.RebindItemInstances | PendingOperations.ReplaceItemInstances | PendingOperations.UpdateButtonState);
@@ -208,9 +208,9 @@ namespace LorriTra.UI {
 			foreach(var item in items) {
 				m_Datas.Add(item);
 			}
-			// The upper bound is Count, not Count - 1, so the index can end one past the last
-			// item; the data lookups then return null.
-			m_DataIndex = Mathf.Clamp(m_DataIndex, 0, m_Datas.Count);
+			// The upper bound is Count - 1 (or 0 for an empty list), so the index stays on an
+			// existing item.
+			m_DataIndex = Mathf.Clamp(m_DataIndex, 0, Mathf.Max(0, m_Datas.Count - 1));
 
 			if (m_PaginationView && canActivatePaginationView) {
 				m_PaginationView.SetAndTrigger(m_Datas.Count);
