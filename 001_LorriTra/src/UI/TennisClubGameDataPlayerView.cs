@@ -212,13 +212,14 @@ namespace LorriTra.UI
                     m_TennisClubFriendAnimator.ResetTrigger(m_RevenueHCTypeTrigger);
                     m_TennisClubFriendAnimator.ResetTrigger(m_RevenueSCTypeTrigger);
 
-                    // Stays 1 when no limitation table exists; if the table exists but has no
-                    // entry for this tier index, the lookup result is dereferenced without a
-                    // check.
+                    // Stays 1 when no limitation table exists or the table has no entry for
+                    // this tier index.
                     float tierPercent = 1.0f;
                     if(GameConfiguration.socialFriendsLimitationObject != null)
                     {
-                        tierPercent = GameConfiguration.socialFriendsLimitationObject.GetFriendsLimitationPerIndex(value.TierIndex).percentReward;
+                        SocialFriendsLimitation tierData = GameConfiguration.socialFriendsLimitationObject.GetFriendsLimitationPerIndex(value.TierIndex);
+                        if(tierData != null)
+                            tierPercent = tierData.percentReward;
                     }
 
                     float bonusPercent = 1.0f;
@@ -373,7 +374,9 @@ namespace LorriTra.UI
                 float tierPercent = 1.0f;
                 if(GameConfiguration.socialFriendsLimitationObject != null)
                 {
-                    tierPercent = GameConfiguration.socialFriendsLimitationObject.GetFriendsLimitationPerIndex(value.TierIndex).percentReward;
+                    SocialFriendsLimitation tierData = GameConfiguration.socialFriendsLimitationObject.GetFriendsLimitationPerIndex(value.TierIndex);
+                    if(tierData != null)
+                        tierPercent = tierData.percentReward;
                 }
 
                 float bonusPercent = 1.0f;
