@@ -60,12 +60,13 @@ namespace LorriTra.UI
 		
 		internal override Transform GetInstanceAtDataIndex(int index)
 		{
-			if (index < 0 || index >= itemInstances.Count)
+			int itemIndex = CalculateItemIndexForDataIndex(index);
+			if (itemIndex < 0 || itemIndex >= itemInstances.Count)
 			{
 				Debug.LogError(index + " " + itemInstances.Count);
 				return null;
 			}
-			return itemInstances[index];
+			return itemInstances[itemIndex];
 		}
 
 		private UIInfiniteListLayout contentLayout
