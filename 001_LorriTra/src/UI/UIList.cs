@@ -198,6 +198,7 @@ namespace LorriTra.UI
             }
 
             m_Datas.RemoveAt( index );
+            m_DataIndexRemoved.Add( index );
             return true;
         }
 
@@ -241,8 +242,8 @@ namespace LorriTra.UI
 
         public void TeleportTo( float newDataIndex )
         {
-            // Clamped to the last valid entry. With no data, the range (0, -1) gives -1.
-            m_DataIndex = Mathf.Clamp( newDataIndex, 0, m_Datas.Count - 1 );
+            // Clamped to the last valid entry, or to 0 when there is no data.
+            m_DataIndex = Mathf.Clamp( newDataIndex, 0, Mathf.Max( 0, m_Datas.Count - 1 ) );
             RebindAllInstances();
         }
 
@@ -410,6 +411,10 @@ namespace LorriTra.UI
                     RemoveItemInstance( instanceToRemove );
                 }
             }
+            if( m_DataIndexRemoved.Count > 0 )
+            {
+                RebindAllInstances();
+            }
             m_DataIndexRemoved.Clear();
 
             // Handle any new insertion
@@ -450,6 +455,11 @@ namespace LorriTra.UI
                             RebindAllInstances();
                         }
                     }
+                }
+                else if( itemIndex < 0 )
+                {
+                    dataIndex += 1;
+                    RebindAllInstances();
                 }
             }
 
