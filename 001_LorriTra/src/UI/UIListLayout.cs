@@ -228,7 +228,7 @@ namespace LorriTra.UI
             for (int i = 0; i < m_RectChildren.Count; i++) {
                 Vector2 childSize = new Vector2 (
                     CalculateChildSize (0, selfSize.x, innerSize.x, alongOtherAxis, m_RectChildren[i]),
-                    CalculateChildSize (1, selfSize.y, innerSize.y, alongOtherAxis, m_RectChildren[i])
+                    CalculateChildSize (1, selfSize.y, innerSize.y, !alongOtherAxis, m_RectChildren[i])
                 );
                 m_ChildrenSizes[i] = childSize;
             }
@@ -356,7 +356,7 @@ namespace LorriTra.UI
                 // The fractional part is scaled by the item it falls in. Example: sizes 100 and 50
                 // with no spacing, anchor 1.5 gives -100 then -25, so -125.
                 int lastIndex = axisAnchor < m_ChildrenSizes.Count ? Mathf.FloorToInt (axisAnchor) : m_ChildrenSizes.Count - 1;
-                offset -= (m_ChildrenSizes [lastIndex][axis] + this.m_Space[axis]) * (axisAnchor - lastIndex);
+                offset -= (m_ChildrenSizes [lastIndex][axis] + this.m_Space[axis]) * (axisAnchor - Mathf.Floor (axisAnchor));
             }
             else
             {
