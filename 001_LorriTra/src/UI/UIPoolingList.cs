@@ -60,7 +60,7 @@ namespace LorriTra.UI
         bool m_NeedRefresh = true;
 
 
-        List<GameObject> m_ItemInstances;
+        List<GameObject> m_ItemInstances = new List<GameObject>();
         /// <summary>
         /// Data index of pool slot 0. It can be negative when rows sit above index 0, which is why
         /// callers clamp it with Math.Max(0, ...).
@@ -123,15 +123,16 @@ namespace LorriTra.UI
         }
 
         /// <summary>
-        /// itemInitialized is cleared even when content is kept, so the next Initialize builds a
-        /// second pool instead of reusing this one.
+        /// itemInitialized is cleared only together with the content, so a kept pool is reused by
+        /// the next Initialize.
         /// </summary>
         protected void OnDisable()
         {
             if (m_ShouldInitializeOnEnable)
+            {
                 ClearContent();
-
-            itemInitialized = false;
+                itemInitialized = false;
+            }
         }
 
         public void HardResetContent(Vector2 offset, int offsetIndex)
@@ -171,7 +172,7 @@ namespace LorriTra.UI
 
         public void RefreshItems()
         {
-            SetItemsFromTop(m_CurrentOffset, m_FirstItemDataIndex);
+            SetItemsFromTop(m_CurrentOffset, m_FirstItemDataIndex + itemCountAbove);
         }
 
         private void InitializeHeader()
@@ -661,12 +662,12 @@ namespace LorriTra.UI
 
         public GameObject GetItemAtDataIndex(int index)
         {
-            // The index is compared with m_ItemInstances.Count and also offset by the first data
-            // index, so it only returns a row while both checks pass.
-            if (itemInstances.Count > 0 && index < m_ItemInstances.Count &&
-               (index - Math.Max(0, m_FirstItemDataIndex)) >= 0 && index - Math.Max(0, m_FirstItemDataIndex) <= Math.Min(m_DataProvider.GetDataCount() - 1, m_LastItemDataIndex))
+            // The pool slot is the index minus the first data index; a row is returned only while
+            // that slot lies in the pool and the index is a shown data entry.
+            if (itemInstances.Count > 0 && index >= 0 && index - m_FirstItemDataIndex >= 0 &&
+               index - m_FirstItemDataIndex < m_ItemInstances.Count && index <= Math.Min(m_DataProvider.GetDataCount() - 1, m_LastItemDataIndex))
             {
-                return itemInstances[index - Math.Max(0, m_FirstItemDataIndex)];
+                return itemInstances[index - m_FirstItemDataIndex];
             }
             return null;
         }
