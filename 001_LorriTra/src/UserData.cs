@@ -884,15 +884,20 @@ namespace LorriTra
         }
 
         /// <summary>
-        /// m_OnEnd runs even when WriteGameInFile returns false. An exception escaping the write
-        /// skips it.
+        /// m_OnEnd runs even when WriteGameInFile returns false. It also runs when an exception
+        /// escapes the write.
         /// </summary>
         protected override void ThreadFunction()
         {
-            UserData.WriteGameInFile(m_IdFile, m_GameStateToSave, m_GameLogsToSave, m_DeviceID);
-
-            if (m_OnEnd != null)
-                m_OnEnd();
+            try
+            {
+                UserData.WriteGameInFile(m_IdFile, m_GameStateToSave, m_GameLogsToSave, m_DeviceID);
+            }
+            finally
+            {
+                if (m_OnEnd != null)
+                    m_OnEnd();
+            }
         }
     };
 }
