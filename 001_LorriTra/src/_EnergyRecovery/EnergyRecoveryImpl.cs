@@ -44,7 +44,7 @@ namespace LorriTra._EnergyRecovery {
         }
 
         public void OnApplicationPause(bool pauseStatus) {
-            if (!pauseStatus) {
+            if (!pauseStatus && m_IsRecoveryRunning) {
                 PerformPlayerEnergyRecovery();
             }
         }
