@@ -701,13 +701,15 @@ namespace LorriTra._GameConfiguration
         {
             Util.LoadAssetFromBundle(bundle, "default.RankTopSeedPoints.asset", ref m_RankTopSeedPointsObject);
             // This runs before the reload so the achievement object already held is told to
-            // rebuild its cache. The field must be non-null here, because the flag is set through
-            // it before any bundle read.
-            m_TopSeedAchievementObject.m_CacheInitialized = false;
+            // rebuild its cache. It is skipped when no achievement object is held yet.
+            if (m_TopSeedAchievementObject != null)
+                m_TopSeedAchievementObject.m_CacheInitialized = false;
 
-            // If the bundle provides the asset, the field may now point to a different object. The
-            // reset above only ever applies to the previous one.
+            // If the bundle provides the asset, the field may now point to a different object, so
+            // the reset is applied again to whatever object is held after the load.
             Util.LoadAssetFromBundle(bundle, "default.achievements.asset", ref m_TopSeedAchievementObject);            
+            if (m_TopSeedAchievementObject != null)
+                m_TopSeedAchievementObject.m_CacheInitialized = false;
             Util.LoadAssetFromBundle(bundle, "default.achievementsInformations.asset", ref m_AchievementInformationsObject);
         }
         
