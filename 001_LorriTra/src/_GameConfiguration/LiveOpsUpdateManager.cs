@@ -136,7 +136,7 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 	[SerializeField]
 	private TestDevicesObject m_ListDevicesDebugObject;
 	/// <summary>
-	/// Null when no TestDevicesObject asset is assigned.
+	/// Empty when no TestDevicesObject asset is assigned.
 	/// </summary>
 	private LorriTra.DataModel.TestDeviceUUID[] m_ListDevicesDebug
 	{
@@ -147,7 +147,7 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 			}
 			else
 			{
-				return null;
+				return new LorriTra.DataModel.TestDeviceUUID[0];
 			}
 		}
 	}
@@ -2266,6 +2266,13 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 			if (toDownloadBundles.Count == 0)
 			{
 				toDownloadBundles = m_LiveOpsBundles;
+			}
+
+			// The Version bundle is always needed by BundleDownloaded.
+			var versionBundle = GetLiveOpsBundle(LiveOpsConfigurationBundle.Version);
+			if (versionBundle != null && !toDownloadBundles.Contains(versionBundle))
+			{
+				toDownloadBundles.Add(versionBundle);
 			}
 		}
 		else
