@@ -209,6 +209,9 @@ namespace LorriTra._Tournaments
         {
             bool result = global::Util.LoadAssetFromBundle<TournamentCareerObject>(bundle, "Default.tournamentCareer.asset", ref m_DefaultTournamentSeasonsObject);
             result &= global::Util.LoadAssetFromBundle<TournamentCategoryObject>(bundle, "Default.tournamentCategory.asset", ref m_TournamentCategoriesObject);
+            m_DefaultTournamentSeasons = null;
+            m_TournamentCategories = null;
+            m_TournamentCategoriesDictionnary = null;
         }
 
         private TournamentDefinitionObject[] defaultTournamentSeasons
