@@ -22,8 +22,8 @@ namespace LorriTra.DataModel
         private List<PlayerProfile> _pcs = new List<PlayerProfile>();
 
         /// <summary>
-        /// The id maps are stale whenever this is false; string lookups rebuild them first, but
-        /// AddOrUpdateProfile and GenerateNewNPCId read them as they stand.
+        /// The id maps are stale whenever this is false; string lookups, AddOrUpdateProfile,
+        /// UpdateNPCProfileExceptGameplay and GenerateNewNPCId rebuild them first.
         /// </summary>
         private bool m_IsInitialized = false;
         private Dictionary<string, int> m_NPCSIds = new Dictionary<string, int>();
@@ -138,13 +138,14 @@ namespace LorriTra.DataModel
         {
             if (!profile)
                 return;
+            if (!m_IsInitialized)
+                Initialize();
             switch (profile.id.type)
             {
                 case ProfileType.NONE:
                     break;
                 case ProfileType.PLAYABLE:
-                    // Reads the maps without initializing, so right after loading every profile is
-                    // appended as new and duplicates its id.
+                    // The maps are rebuilt first when stale, so a known id is replaced in place.
                     if (m_PCSIds.ContainsKey(profile.id.id))
                         this.pcs[m_PCSIds[profile.id.id]] = profile;
                     else
@@ -176,6 +177,8 @@ namespace LorriTra.DataModel
         {
             if (!profile)
                 return;
+            if (!m_IsInitialized)
+                Initialize();
 
             switch (profile.id.type)
             {
@@ -276,10 +279,11 @@ namespace LorriTra.DataModel
         /// </summary>
         public string GenerateNewNPCId()
         {
+            if (!m_IsInitialized)
+                Initialize();
             int startingId = this.npcCount + 1;
             string potentialId = "AIPlayerN" + startingId;
-            // Uses the maps as they stand, so a taken id can be returned when they have not been
-            // rebuilt.
+            // The maps are rebuilt first when stale, so taken ids are skipped.
             if (this.m_NPCSIds.ContainsKey(potentialId))
             {
                 while (this.m_NPCSIds.ContainsKey(potentialId))
