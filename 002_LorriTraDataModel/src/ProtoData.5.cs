@@ -291,8 +291,8 @@ namespace LorriTra.DataModel
 			}
 			set
 			{
-				// The map is not refreshed before this lookup, so it relies on the map already
-				// matching the list.
+				// The map is refreshed before this lookup so that it matches the list.
+				EnsureDictionaryValidity();
 				if (!m_Skills.ContainsKey(key))
 				{
 					skills.Add(new Skill { name = key, value = value});
