@@ -132,6 +132,10 @@ namespace LorriTra.DataModel
             int globalScoreDiff = currentLog.score;
             RankingEntry rankData = GetRank(profileId);
             // rankData is null if the player has no entry yet. SetScore is what creates entries.
+            if(!rankData) {
+                SetScore(profileId, 0);
+                rankData = GetRank(profileId);
+            }
             rankData.score += globalScoreDiff;
             LogRankingWeekScore(profileId, seasonNumber, weekNumber, rankData.score, rankData.rank);
         }
@@ -237,9 +241,14 @@ namespace LorriTra.DataModel
 
         void AddToWeekLogCache(RankingWeekLog currentWeekLog)
         {
-            // There is no bounds check here. A season of 32 or more, a week that pushes the index
-            // past 799, or a negative value throws on the array.
-            Dictionary<string, RankingWeekLog> weekLogCached = WeekLogCache[(int)(currentWeekLog.seasonNumber * RANKING_MAX_WEEK_PER_SEASON + currentWeekLog.weekNumber)];
+            // A season of 32 or more, a week that pushes the index past 799, or a negative value
+            // has no slot, so that log stays in weekLogs but is not cached.
+            int index = (int)(currentWeekLog.seasonNumber * RANKING_MAX_WEEK_PER_SEASON + currentWeekLog.weekNumber);
+            if(index < 0 || index >= WeekLogCache.Length) {
+                Debug.LogErrorFormat("Can't cache ranking week log {0}/{1}", currentWeekLog.seasonNumber, currentWeekLog.weekNumber);
+                return;
+            }
+            Dictionary<string, RankingWeekLog> weekLogCached = WeekLogCache[index];
             if(!weekLogCached.ContainsKey(currentWeekLog.profileId.id)) {
                 weekLogCached.Add(currentWeekLog.profileId.id, currentWeekLog);
             } else {
