@@ -16,9 +16,8 @@ namespace LorriTra.DataModel
 
 		private IExtension extensionObject;
 		/// <summary>
-		/// The field starts at -1, which matches the DefaultValue, but the constructor then sets it
-		/// to 0. A new instance therefore serializes teamNumber 0 explicitly, while a message with
-		/// no teamNumber reads back as 0 rather than -1.
+		/// The field starts at -1, which matches the DefaultValue, and the constructor keeps it at
+		/// -1. A message with no teamNumber therefore reads back as -1.
 		/// </summary>
 		[UnityEngine.SerializeField]
 		private int _teamNumber = -1;
@@ -27,7 +26,7 @@ namespace LorriTra.DataModel
 
 		public TeamScore()
 		{
-			teamNumber = 0;
+			teamNumber = -1;
 
 			score = 0;
 		}
