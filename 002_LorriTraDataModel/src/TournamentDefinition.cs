@@ -154,8 +154,9 @@ namespace LorriTra.DataModel
         }
 
         /// <summary>
-        /// Unity calls this after loading the object, and UpdateDistributionRanges calls it
-        /// directly; it rebuilds the typed ranges from the flat list. Integer division drops a
+        /// Unity calls this after loading the object, UpdateDistributionRanges calls it directly,
+        /// and participantDistributionRanges calls it when the protobuf reader filled the list; it
+        /// rebuilds the typed ranges from the flat list. Integer division drops a
         /// trailing partial group, so a list of 6 floats yields one range and 2 values are ignored.
         /// An empty list yields an empty array.
         /// </summary>
@@ -340,7 +341,16 @@ namespace LorriTra.DataModel
         /// before the first rebuild.
         /// </summary>
         private ParticipantDistributionRange[] m_ParticipantRanges = new ParticipantDistributionRange[0];
-        public ParticipantDistributionRange[] participantDistributionRanges => m_ParticipantRanges;
+        public ParticipantDistributionRange[] participantDistributionRanges
+        {
+            get
+            {
+                // The protobuf reader fills the flat list without rebuilding the ranges.
+                if (m_ParticipantRanges.Length != participantDistribution.Count / 4)
+                    OnAfterDeserialize();
+                return m_ParticipantRanges;
+            }
+        }
 
         [UnityEngine.SerializeField]
         private string _campaignID = "";
