@@ -13,20 +13,20 @@ namespace LorriTra
 	public static class DebugUI {
 
 /// <summary>
-/// Cache of overlays by id, so repeated calls reuse one image per id for the rest of the session.
+/// Cache of overlays by id, so repeated calls reuse one image per id while that image exists.
 /// </summary>
 static Dictionary<string, Image> s_DebugRects = new Dictionary<string, Image>();
 
 		public static Image GetDebugImage(string id) {
 			Image debugImage = null;
 
-			if(!s_DebugRects.ContainsKey(id)) {
+			if(!s_DebugRects.ContainsKey(id) || s_DebugRects[id] == null) {
 				GameObject debugRect = new GameObject("DEBUG: " + id, typeof(RectTransform));
 				debugImage = debugRect.AddComponent<Image>();
 				// DontSave keeps the overlay out of saved scenes.
 				debugRect.hideFlags |= HideFlags.DontSave;
 
-				s_DebugRects.Add(id, debugImage);
+				s_DebugRects[id] = debugImage;
 
 				LayoutElement m_LayoutElement = debugRect.AddComponent<LayoutElement>();
 				// Ignoring layout stops a parent layout group, including MatrixLayout, from
