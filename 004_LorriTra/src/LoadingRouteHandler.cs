@@ -63,8 +63,9 @@ namespace LorriTra
             AsyncOperation asyncOperation = SceneManager.LoadSceneAsync(sceneName);
             yield return asyncOperation;
 
-            // Values are always forwarded; m_TransmitPostArguments is not read.
-            Router.DispatchTo(new _Router.Request(m_DispatchOnCompleteRoute).AddPostValuesFrom(sourceRequest), true);
+            // Values are forwarded only when m_TransmitPostArguments is set.
+            var followUp = new _Router.Request(m_DispatchOnCompleteRoute);
+            Router.DispatchTo(m_TransmitPostArguments ? followUp.AddPostValuesFrom(sourceRequest) : followUp, true);
             m_LoadingRoutine = null;
         }
     }
