@@ -84,8 +84,8 @@ namespace LorriTra
 
 		Options GetOptions()
 		{
-			// Release options are returned in every build; debug options are never read.
-			return this.m_ReleaseOptions;
+			// Debug options are returned in debug builds; release options otherwise.
+			return Debug.isDebugBuild ? this.m_DebugOptions : this.m_ReleaseOptions;
 		}
 	}
 }
