@@ -66,10 +66,10 @@ namespace LorriTra {
             // Registration comes first so the replayed request below reaches a handler that is
             // already listed.
             Router.Register(this);
-            if (m_HandlePreviousURLOnEnable && Router.history.Count > 0)
+            if (m_HandlePreviousURLOnEnable && Router.history != null && Router.history.Count > 0)
             {
-                // This assumes a router is available. Router.history returns null when no router
-                // is registered.
+                // Router.history returns null when no router is registered, so this is skipped
+                // then.
                 _Router.Request lastRequest = Router.history[Router.history.Count - 1];
                 OnURL(lastRequest);
             }
