@@ -58,9 +58,10 @@ namespace LorriTra {
         public void OnInstantiated()
         {
             onAwake.Invoke();
-            // The Animator is looked up here and not in Awake, so it overrides the serialized
-            // field.
-            m_Animator = GetComponent<Animator>();
+            // The Animator is looked up here and not in Awake, and only when the serialized
+            // field is empty.
+            if (m_Animator == null)
+                m_Animator = GetComponent<Animator>();
             StartCoroutine(WaitTilReady());
         }
 
