@@ -39,16 +39,16 @@ namespace LorriTra
       else if (value < 3600) // Less than 1 hour
       {
         float seconds = value % 60;
-        // Minutes are not rounded down: 90 seconds passes 30 and 1.5.
-        float minutes = value / 60;
+        // Minutes are rounded down: 90 seconds passes 30 and 1.
+        float minutes = Mathf.Floor(value / 60);
         modulatedTime = string.Format(m_MinuteFormat, seconds, minutes);
       }
       else if (value < 86400) // Less than 1 day
       {
         // Values of a day or more match no branch and leave the text empty.
         float seconds = value % 60;
-        float minutes = (value % 3600) / 60;
-        float hours = value / 3600;
+        float minutes = Mathf.Floor((value % 3600) / 60);
+        float hours = Mathf.Floor(value / 3600);
         modulatedTime = string.Format(m_HourFormat, seconds, minutes, hours);
       }
 
