@@ -13,7 +13,11 @@ namespace LorriTra.UI
         }
 
         [SerializeField] private PlatformOverride m_ToOverridePlatform;
+#if UNITY_IOS
+        private PlatformOverride m_CurrentPlatform = PlatformOverride.iOS;
+#else
         private PlatformOverride m_CurrentPlatform = PlatformOverride.Android;
+#endif
 
         [SerializeField] private Sprite m_ImageSprite;
 
