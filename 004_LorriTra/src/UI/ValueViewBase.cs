@@ -51,7 +51,7 @@ namespace LorriTra.UI
         // A value of another type is silently ignored. Null is accepted only when TType is a
         // reference type.
         if (value is TType || (typeof(TType).IsClass && value == null))
-          this.value = (TType)Convert.ChangeType(value, typeof(TType));
+          this.value = (TType)value;
       }
     }
 
