@@ -62,8 +62,11 @@ namespace LorriTra.UISkin
             if ((ppt & Properties.Font) != 0)
                 target.font = text.font;
 
-            if ((ppt & Properties.FontSize) != 0)
+            if ((ppt & Properties.FontStyle) != 0)
                 target.fontStyle = text.fontStyle;
+
+            if ((ppt & Properties.FontSize) != 0)
+                target.fontSize = text.fontSize;
 
             if ((ppt & Properties.Alignment) != 0)
                 target.alignment = text.alignment;
