@@ -138,7 +138,7 @@ namespace LorriTra._Router
 
         protected void GoToPrevious(int historyGap)
         {
-            if (m_History.Count == 0)
+            if (m_History.Count == 0 || m_IsLocked)
                 return;
 
             // A gap of 0 re-dispatches the current entry. Example: with 5 entries and a gap of 2,
