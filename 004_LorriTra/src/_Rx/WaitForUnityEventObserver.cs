@@ -52,10 +52,14 @@ namespace LorriTra._Rx
 
 
         /// <summary>
-        /// Completion is deferred: it only sets a flag, and OnComplete is emitted after the next
-        /// UnityEvent fires.
+        /// Completion is deferred while listeners are pending: OnComplete is emitted after the
+        /// next UnityEvent fires, or at once when none is pending.
         /// </summary>
-        void IObserver<TSource>.OnComplete()            { this.m_IsComplete = true; }
+        void IObserver<TSource>.OnComplete()
+        {
+            this.m_IsComplete = true;
+            if (this.m_Events.Count == 0) this.OnComplete();
+        }
         void IObserver<TSource>.OnError(Exception e)    { this.OnError(e);          }
 
 
