@@ -171,7 +171,13 @@ namespace LorriTra._Scheduler
                 // put back.
                 p.Value.framesLeft--;
                 if (p.Value.framesLeft <= 0)
-                    p.Value.action.Invoke();
+                {
+                    try {
+                        p.Value.action.Invoke();
+                    } catch (Exception e) {
+                        Debug.LogErrorFormat("An error occured while processing update: {0}", e);
+                    }
+                }
                 else
                     m_KeeperUpdates[p.Key] = p.Value;
             }
@@ -250,7 +256,11 @@ namespace LorriTra._Scheduler
                 
                 if (now > container.date)
                 {
-                    container.action.Invoke();
+                    try {
+                        container.action.Invoke();
+                    } catch (Exception e) {
+                        Debug.LogErrorFormat("An error occured while processing update: {0}", e);
+                    }
                 }
             }
 
