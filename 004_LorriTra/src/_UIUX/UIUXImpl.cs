@@ -27,7 +27,7 @@ namespace LorriTra._UIUX
 			DataModel.UIConfiguration.TimeDisplayConfiguration timeDisplayConfiguration_Below;
 			DataModel.UIConfiguration.TimeDisplayConfiguration timeDisplayconfiguration_Above;
 
-			FindConfigurationsFor (context, totalSeconds, out timeDisplayconfiguration_Above, out timeDisplayConfiguration_Below);
+			FindConfigurationsFor (context, totalSeconds, out timeDisplayConfiguration_Below, out timeDisplayconfiguration_Above);
 
 			// The nearest threshold at or below the time wins; the nearest above is used only when
 			// none lies below.
@@ -54,8 +54,8 @@ namespace LorriTra._UIUX
 		}
 
 		/// <summary>
-		/// Out parameters are passed in swapped order by the caller, and the distance counters are
-		/// crossed, so the call site's "below" gets the threshold at or under the time.
+		/// Out parameters are passed in declared order by the caller; the distance counters are
+		/// crossed, and the call site's "below" gets the threshold at or under the time.
 		/// </summary>
 		void FindConfigurationsFor(DataModel.UIConfiguration.TimeDisplayConfiguration.Context context, int totalSeconds, out DataModel.UIConfiguration.TimeDisplayConfiguration belowConfiguration, out DataModel.UIConfiguration.TimeDisplayConfiguration aboveConfiguration) {
 
