@@ -449,6 +449,9 @@ public class FacebookCloudManager : MonoBehaviour {
                             m_BlackFilter.DismissView ();
                             return;
                         }
+                        m_CloudInfoPopup.DisplayNoFileInCloudPopUp (CloudPlatform.Facebook);
+                        m_BlackFilter.DismissView ();
+                        return;
                     }
                     else {
                         m_CloudInfoPopup.DisplayNoFileInCloudPopUp (CloudPlatform.Facebook);
