@@ -278,7 +278,14 @@ namespace LorriTra
                 Audio.PauseImmediatlyAllMusics();
                 Audio.PauseImmediatlyAllSFXAmbiance();
                 string placementName = IronSourceManager.PlacementNameValues[1];
-                IronSourceManager.Instance.LaunchRewardedVideoPlacement(placementName);
+                // Nothing was shown, so the audio paused above is resumed and the launch ends here.
+                if (!IronSourceManager.Instance.LaunchRewardedVideoPlacement(placementName))
+                {
+                    PersistentData.Instance.LaunchRewardedVideoPostMatch = false;
+                    Audio.ResumeImmediatlyAllSFXAmbiance();
+                    Audio.ResumeImmediatlyAllMusics();
+                    SetTriggerAnimation("HideAdTransition");
+                }
             }
         }
 
