@@ -25,6 +25,19 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void A_tournament_definitions_participant_ranges_are_rebuilt_from_the_list_read_back()
+        {
+            GameState original = MakeGameState();
+            original.activeTournament.definition = new TournamentDefinition();
+            original.activeTournament.definition.participantDistribution.AddRange(new[] { 1f, 0.1f, 50f, 0.6f });
+
+            TournamentDefinition.ParticipantDistributionRange range = Load(Save(original)).activeTournament.definition.participantDistributionRanges[0];
+
+            Assert.Equal(50, range.maxRank);
+            Assert.Equal(0.6f, range.maxPercent);
+        }
+
+        [Fact]
         public void Bytes_that_are_no_game_state_are_refused()
         {
             byte[] text = Encoding.UTF8.GetBytes("this is not a game state");

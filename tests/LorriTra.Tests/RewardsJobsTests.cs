@@ -116,6 +116,8 @@ namespace LorriTra.Tests
             // A training started (5 energy); its details' video button, then the energy popup's, each twice: the
             // second is within the first video's cooldown. The transition's end launches each video.
             BootTests.Enter("/createprofile#submit", "press IronSourceManager.OnSubmitConsentPopup true", "/home/training/Physical/details/ID_TRAINING_POWER", "$#start", "$#accept");
+            // The details show the 10 minutes in the Uiux bundle's format for under an hour: minutes and seconds.
+            Assert.Equal("10m 0s", UIUX.TimeSpanToSmartString(System.TimeSpan.FromMinutes(10), DataModel.UIConfiguration.TimeDisplayConfiguration.Context.TimeLeft));
             for (int i = 0; i < 2; i++)
             {
                 BootTests.Enter("press TrainingDetailPopupAppFlowView.OnClickSpeedUpAdUnit", "press IronSourceManager.LaunchAdUnitAfterTransition");
