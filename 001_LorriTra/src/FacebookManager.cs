@@ -289,25 +289,25 @@ namespace LorriTra
 
                 try
                 {
-                    didComplete = (bool)global::Util.GetInfo<bool>("did_complete", reqResult);
+                    didComplete = global::Util.GetInfo<bool>("did_complete", reqResult);
                 }
                 catch (Exception e) { Debug.LogError("Exception bool did_complete " + e + " " + reqResult); }
 
                 try
                 {
-                    didCompleteValue = (long)global::Util.GetInfo<long>("did_complete", reqResult);
+                    didCompleteValue = global::Util.GetInfo<long>("did_complete", reqResult);
                 }
                 catch (Exception e) { Debug.LogError("Exception Int64 did_complete " + e + " " + reqResult); }
 
                 try
                 {
-                    didCompleteCamel = (bool)global::Util.GetInfo<bool>("didComplete", reqResult);
+                    didCompleteCamel = global::Util.GetInfo<bool>("didComplete", reqResult);
                 }
                 catch (Exception e) { Debug.LogError("Exception bool didComplete " + e + " " + reqResult); }
 
                 try
                 {
-                    didCompleteCamelValue = (long)global::Util.GetInfo<long>("didComplete", reqResult);
+                    didCompleteCamelValue = global::Util.GetInfo<long>("didComplete", reqResult);
                 }
                 catch (Exception e) { Debug.LogError("Exception Int64 didComplete " + e + " " + reqResult); }
 
@@ -330,17 +330,17 @@ namespace LorriTra
                         // sub-source is fixed and does not depend on the current screen.
                         AppAnalytics.AppsFlyerInviteFriends(DorrobexConstants.AnalyticsSourceFacebook + "-" + subSource,
                                                                             DorrobexConstants.AnalyticsSourceFacebook,
-                                                                            (int)Game.currentGameState.socialFacebookAnalytics.nbTotalInviteFriends,
+                                                                            Game.currentGameState.socialFacebookAnalytics.nbTotalInviteFriends,
                                                                             AllFacebookFriendsIds.Count,
-                                                                            (int)Game.currentGameState.socialFacebookAnalytics.nbTotalInviteFriends,
+                                                                            Game.currentGameState.socialFacebookAnalytics.nbTotalInviteFriends,
                                                                             PlayerHelpers.GetInvitationPerDay(),
-                                                                            (int)PersistentData.Instance.numberInvitationFriendsPerSession);
+                                                                            PersistentData.Instance.numberInvitationFriendsPerSession);
 
-                        AppAnalytics.FbInviteFriends((int)Game.currentGameState.socialFacebookAnalytics.nbTotalInviteFriends,
+                        AppAnalytics.FbInviteFriends(Game.currentGameState.socialFacebookAnalytics.nbTotalInviteFriends,
                                                                             AllFacebookFriendsIds.Count,
-                                                                            (int)Game.currentGameState.socialFacebookAnalytics.nbTotalInviteFriends,
+                                                                            Game.currentGameState.socialFacebookAnalytics.nbTotalInviteFriends,
                                                                             PlayerHelpers.GetInvitationPerDay(),
-                                                                            (int)PersistentData.Instance.numberInvitationFriendsPerSession);
+                                                                            PersistentData.Instance.numberInvitationFriendsPerSession);
 
                         LogManager.DebugLog("ANALYTICS INVITE!", "Facebook", true);
                     }
@@ -618,8 +618,8 @@ namespace LorriTra
                 for (int i = 0; i < resultList.Count; i++)
                 {
                     var data = resultList[i] as Dictionary<string, object>;
-                    string id = (string)global::Util.GetInfo<string>("id", data);
-                    string name = (string)global::Util.GetInfo<string>("name", data);
+                    string id = global::Util.GetInfo<string>("id", data);
+                    string name = global::Util.GetInfo<string>("name", data);
                     // Duplicate ids are kept only once, but a picture request is still sent for
                     // every entry.
                     if (!m_AllFacebookFriendsNames.ContainsKey(id))
@@ -858,7 +858,7 @@ namespace LorriTra
                 // socialFacebookAnalytics is not null-checked; CheckSaveSocialInfo is what creates
                 // it.
                 Game.currentGameState.socialFacebookAnalytics.nbTotalPermissionDeclined++;
-                AppAnalytics.FbPermissionDeclinedOnFBPopupDisplayed(((int)Game.currentGameState.socialFacebookAnalytics.nbTotalPermissionDeclined));
+                AppAnalytics.FbPermissionDeclinedOnFBPopupDisplayed(Game.currentGameState.socialFacebookAnalytics.nbTotalPermissionDeclined);
             }
         }
 
@@ -921,10 +921,10 @@ namespace LorriTra
             Game.currentGameState.socialFacebookAnalytics.nbTotalLogoutStarted ++;
 
             AppAnalytics.FbLogout("Settings",
-                                    (int)Game.currentGameState.socialFacebookAnalytics.nbTotalLogoutStarted,
+                                    Game.currentGameState.socialFacebookAnalytics.nbTotalLogoutStarted,
                                     AllFacebookFriendsIds.Count,
                                     PlayerHelpers.GetFacebookLoginTimePlayedInDays(),
-                                    (int)PersistentData.Instance.GetTotalTimePlaySinceFacebookLogin());
+                                    PersistentData.Instance.GetTotalTimePlaySinceFacebookLogin());
         }
 
         public void SendFacebookLogin()
@@ -959,7 +959,7 @@ namespace LorriTra
             Game.currentGameState.socialFacebookAnalytics.nbTotalLoginStarted++;
 
             AppAnalytics.FbLoginStarted(m_SourceLogin,
-                                        (int)Game.currentGameState.socialFacebookAnalytics.nbTotalLoginStarted,
+                                        Game.currentGameState.socialFacebookAnalytics.nbTotalLoginStarted,
                                         0,
                                         0,
                                         Game.currentGameState.socialInfo.friendRewardFriendIds.Count,
@@ -1022,7 +1022,7 @@ namespace LorriTra
                                             DorrobexConstants.AnalyticsSourceFacebook,
                                             m_SourceLogin,
                                             AnalyticsResult,
-                                            (int)Game.currentGameState.socialFacebookAnalytics.nbTotalLoginFinished,
+                                            Game.currentGameState.socialFacebookAnalytics.nbTotalLoginFinished,
                                             0,
                                             rewardChip,
                                             Game.currentGameState.socialInfo.friendRewardFriendIds.Count,
@@ -1065,7 +1065,7 @@ namespace LorriTra
             // count every login attempt.
             AppAnalytics.FbLoginFinished(m_SourceLogin,
                                             AnalyticsResult,
-                                            (int)Game.currentGameState.socialFacebookAnalytics.nbTotalLoginFinished,
+                                            Game.currentGameState.socialFacebookAnalytics.nbTotalLoginFinished,
                                             0, rewardChip,
                                             Game.currentGameState.socialInfo.friendRewardFriendIds.Count,
                                             "N/A");
@@ -1345,14 +1345,14 @@ namespace LorriTra
                 var friendsInfos = Json.Deserialize(result.RawResult) as Dictionary<string, object>;
 
                 LogFacebookResultData(friendsInfos);
-                m_FacebookName = (string)global::Util.GetInfo<string>("name", friendsInfos);
-                m_FacebookId = (string)global::Util.GetInfo<string>("id", friendsInfos);
+                m_FacebookName = global::Util.GetInfo<string>("name", friendsInfos);
+                m_FacebookId = global::Util.GetInfo<string>("id", friendsInfos);
                 // The request asks only for name (the id comes back anyway), so email normally
                 // stays "<unknown>".
                 m_FacebookEmail = "<unknown>";
                 if (friendsInfos.ContainsKey("email"))
                 {
-                    m_FacebookEmail = (string)global::Util.GetInfo<string>("email", friendsInfos);
+                    m_FacebookEmail = global::Util.GetInfo<string>("email", friendsInfos);
                 }
 
                 m_UserDataOk = true;
@@ -1415,7 +1415,7 @@ namespace LorriTra
                 // An empty "data" list means the user does not like the page. A failed request
                 // leaves m_UserLikedPage unchanged, and m_UserPageLikesOK is never set, so the
                 // check runs on every refresh.
-                var resultList = (List<object>)global::Util.GetInfo<List<object>>("data", data);
+                var resultList = global::Util.GetInfo<List<object>>("data", data);
 
                 if (resultList.Count > 0)
                 {
