@@ -542,7 +542,7 @@ namespace LorriTra
                 // drops it if that time has already passed. A fractional start hour such as 9.5
                 // gives 09:30.
                 long dayBegining = (sendDate - sendDate.TimeOfDay).AddHours(definition.timeSlots[0]).Ticks;
-                localPushNotification.sendDateTicks = (long)dayBegining;
+                localPushNotification.sendDateTicks = dayBegining;
             }
             m_LocalPushNotificationTimeTable.Add(new PushNotifTyped(localPushNotification, typeThisPushNotif));
         }
@@ -655,7 +655,7 @@ namespace LorriTra
                     // The same slot rule as InsertNotification: outside all slots, the date snaps
                     // to the first slot's start hour on the same day.
                     long dayBegining = (sendDate - sendDate.TimeOfDay).AddHours(definition.timeSlots[0]).Ticks;
-                    localPushNotifLiveOps.sendDateTicks = (long)dayBegining;
+                    localPushNotifLiveOps.sendDateTicks = dayBegining;
                 }
                 
                 if (Debug.isDebugBuild || Application.isEditor) LogManager.DebugLog("Created Notif: [" + notif.IDPushNotification + " from " + notif.IDItem + "] at " + new System.DateTime(localPushNotifLiveOps.sendDateTicks).ToString() + " from start " + notif.timeAvailable, "LocalPushNotification");
@@ -1230,7 +1230,7 @@ namespace LorriTra
                 int hour = (int)definition.timeSlots[0];
                 int minute = (int)Util.Lerp(definition.timeSlots[0] - hour, 0, 1f, 0, 60f);
                 DateTime sendDate = DateTime.Now.Date.AddDays(1).AddHours(hour).AddMinutes(minute);
-                retVal.sendDateTicks = (long)sendDate.Ticks;
+                retVal.sendDateTicks = sendDate.Ticks;
 
                 // Argument
                 int rand = UnityEngine.Random.Range(1, definition.numFormats);

@@ -158,7 +158,7 @@ namespace LorriTra {
 			Rigidbody instance = null;
 			// A new clone is made only when the pool is empty.
 			if (m_AvailableInstances.Count == 0 && m_Template) {
-				instance = (Rigidbody)Instantiate(m_Template);
+				instance = Instantiate(m_Template);
 				instance.transform.SetParent(transform, false);
 				m_AvailableInstances.Add(instance);
 			}
@@ -190,7 +190,7 @@ namespace LorriTra {
 		Transform NewEffect(Transform prefab) {
 			if (!prefab) { return null; }
 
-			Transform newInstance = (Transform)Instantiate(prefab);
+			Transform newInstance = Instantiate(prefab);
 			newInstance.transform.SetParent(transform, false);
 			newInstance.gameObject.SetActive(true);
 			return newInstance;

@@ -3837,7 +3837,7 @@ namespace LorriTra.DataModelView
 					return;
 				}
 
-				m_Source.inventory.TacticSlotMeta[i] |= (int)(1);
+				m_Source.inventory.TacticSlotMeta[i] |= 1;
 				PlayerHelpers.UpdateNotification(PlayerHelpers.OptimizedNotifications.Tactic_Slot);
 			}
 			
@@ -3857,7 +3857,7 @@ namespace LorriTra.DataModelView
 				
 				// Clears bit 0 only. Unlike SetSeenSlotAt, this does not create the list when it
 				// is empty.
-				m_Source.inventory.TacticSlotMeta[i] = (m_Source.inventory.TacticSlotMeta[i] | (int)(1)) ^ (int)(1);
+				m_Source.inventory.TacticSlotMeta[i] = (m_Source.inventory.TacticSlotMeta[i] | 1) ^ 1;
 				PlayerHelpers.UpdateNotification(PlayerHelpers.OptimizedNotifications.Tactic_Slot);
 			}
 			
@@ -3923,7 +3923,7 @@ namespace LorriTra.DataModelView
 				}
 				
 				// i is not range-checked. An index beyond the created entries throws.
-				return ((m_Source.inventory.TacticSlotMeta[i] & (int)(1)) == 0) ? false : true;
+				return ((m_Source.inventory.TacticSlotMeta[i] & 1) == 0) ? false : true;
 			}
 			
 			public void SetSeenTactic(TacticClass.Seen mSeen, string mTacticClassID)
