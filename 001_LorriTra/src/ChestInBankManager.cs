@@ -127,14 +127,14 @@ namespace LorriTra
     public List<NormalChestInfosContainer> GenerateNewChestForCampaign(ChestInBankPremiumCampaign campaign)
     {
       List<ChestCondition> currentConditions = this.GetPlayerCurrentConditions(campaign.chestConditionsWatched);
-      List<NormalChestInfosContainer> chestInfosContainerList1 = new List<NormalChestInfosContainer>();
-      List<NormalChestInfosContainer> chestInfosContainerList2 = new List<NormalChestInfosContainer>();
+      List<NormalChestInfosContainer> nonMatchingChests = new List<NormalChestInfosContainer>();
+      List<NormalChestInfosContainer> matchingChests = new List<NormalChestInfosContainer>();
       foreach (string chestId in campaign.chestIDs)
       {
         if (this.m_DefinitionsAllChests.ContainsKey(chestId))
         {
           NormalChestInfosContainer chestInfosContainer = this.m_DefinitionsAllChests[chestId];
-          bool flag = false;
+          bool matchesConditions = false;
           if (chestInfosContainer.UIInfos.chestConditions.Count > 0)
           {
             if (chestInfosContainer.UIInfos.chestConditionAndOr == ChestConditionAndOR.OR)
@@ -147,20 +147,20 @@ namespace LorriTra
                   // appear several times before trimming.
                   if (chestInfosContainer.UIInfos.chestConditions.Contains(enumerator.Current))
                   {
-                    flag = true;
-                    chestInfosContainerList2.Add(chestInfosContainer);
+                    matchesConditions = true;
+                    matchingChests.Add(chestInfosContainer);
                   }
                 }
               }
             }
             else
             {
-              bool flag1 = true;
+              bool allConditionsMet = true;
               // In AND mode, fewer current conditions than required can never satisfy all of them,
               // so the containment scan is skipped.
               if (currentConditions.Count < chestInfosContainer.UIInfos.chestConditions.Count)
               {
-                flag1 = false;
+                allConditionsMet = false;
               }
               else
               {
@@ -170,37 +170,37 @@ namespace LorriTra
                   {
                     if (!currentConditions.Contains(localEnumerator.Current))
                     {
-                      flag1 = false;
+                      allConditionsMet = false;
                       break;
                     }
                   }
                 }
               }
-              if (flag1)
+              if (allConditionsMet)
               {
-                flag = true;
-                chestInfosContainerList2.Add(chestInfosContainer);
+                matchesConditions = true;
+                matchingChests.Add(chestInfosContainer);
               }
             }
           }
-          if (!flag)
-            chestInfosContainerList1.Add(chestInfosContainer);
+          if (!matchesConditions)
+            nonMatchingChests.Add(chestInfosContainer);
         }
         else
           Debug.LogError((object) ("Cant find " + chestId));
       }
       // Too many matching chests are trimmed at random down to chestNumber.
-      while (chestInfosContainerList2.Count > campaign.chestNumber)
-        chestInfosContainerList2.RemoveAt(UnityEngine.Random.Range(0, chestInfosContainerList2.Count));
+      while (matchingChests.Count > campaign.chestNumber)
+        matchingChests.RemoveAt(UnityEngine.Random.Range(0, matchingChests.Count));
       // Shortfalls are filled with random non-matching chests without repeats. If the campaign has
       // fewer chests than chestNumber, the fallback list empties and indexing throws.
-      while (chestInfosContainerList2.Count < campaign.chestNumber)
+      while (matchingChests.Count < campaign.chestNumber)
       {
-        int index = UnityEngine.Random.Range(0, chestInfosContainerList1.Count);
-        chestInfosContainerList2.Add(chestInfosContainerList1[index]);
-        chestInfosContainerList1.RemoveAt(index);
+        int index = UnityEngine.Random.Range(0, nonMatchingChests.Count);
+        matchingChests.Add(nonMatchingChests[index]);
+        nonMatchingChests.RemoveAt(index);
       }
-      return chestInfosContainerList2;
+      return matchingChests;
     }
 
     public ChestInBankPremiumCampaign GetChestCampaignFromDefinition(string campaignID)
@@ -316,49 +316,49 @@ namespace LorriTra
       // returned.
       if (tempResults.Count <= 1)
         return tempResults;
-      int num1 = int.MaxValue;
-      int num2 = int.MinValue;
+      int minPriority = int.MaxValue;
+      int maxPriority = int.MinValue;
       foreach (ChestInBankPremiumCampaign tempResult in tempResults)
       {
-        if (tempResult.priority > 0 && tempResult.priority < num1)
-          num1 = tempResult.priority;
-        if (tempResult.priority > 0 && tempResult.priority > num2)
-          num2 = tempResult.priority;
+        if (tempResult.priority > 0 && tempResult.priority < minPriority)
+          minPriority = tempResult.priority;
+        if (tempResult.priority > 0 && tempResult.priority > maxPriority)
+          maxPriority = tempResult.priority;
       }
-      int num3 = 0;
-      int num4 = num1;
-      int num5 = -1;
+      int cooldown = 0;
+      int priority = minPriority;
+      int cooldownPriority = -1;
       // Walks priorities upward from the smallest positive one and stops at the first priority
       // level that has a campaign with a cooldown. That level becomes the only cooldown-bound
       // level shown. Priority 0 campaigns never take part.
-      while (num4 <= num2 && num3 == 0)
+      while (priority <= maxPriority && cooldown == 0)
       {
-        bool flag = false;
+        bool priorityFound = false;
         foreach (ChestInBankPremiumCampaign tempResult in tempResults)
         {
-          if (tempResult.priority > 0 && tempResult.priority == num4)
+          if (tempResult.priority > 0 && tempResult.priority == priority)
           {
-            flag = true;
+            priorityFound = true;
             if (tempResult.cooldown > 0)
             {
-              num3 = tempResult.cooldown;
-              num5 = tempResult.priority;
+              cooldown = tempResult.cooldown;
+              cooldownPriority = tempResult.priority;
               break;
             }
             else
-              ++num4;
+              ++priority;
           }
         }
-        if (!flag)
-          ++num4;
+        if (!priorityFound)
+          ++priority;
       }
       foreach (ChestInBankPremiumCampaign tempResult in tempResults)
       {
         // Priority 0 or cooldown-ignoring campaigns are always kept. When no cooldown level was
-        // found (num3 == 0), all the others are kept too.
+        // found (cooldown == 0), all the others are kept too.
         if (tempResult.priority == 0 || tempResult.isCooldownIgnored)
           bankPremiumCampaignList.Add(tempResult);
-        else if (num3 == 0 || tempResult.priority == num5)
+        else if (cooldown == 0 || tempResult.priority == cooldownPriority)
           bankPremiumCampaignList.Add(tempResult);
       }
       return bankPremiumCampaignList;
@@ -543,48 +543,47 @@ namespace LorriTra
 
     private float GetNormalChestsTotalWeight(int deep)
     {
-      float num1 = 0.0f;
-      int num2 = -1;
+      float totalWeight = 0.0f;
+      int lastUnlockedIndex = -1;
       List<NormalChestInfosContainer> list = this.GetNormalChestsToDisplayInBank().OrderByDescending<NormalChestInfosContainer, int>((Func<NormalChestInfosContainer, int>) (o => o.UIInfos.minimumRank)).ToList<NormalChestInfosContainer>();
       for (int index = 0; index < list.Count; ++index)
       {
         if (this.GetChestDisplayState(list[index].UIInfos.chestGlobalID, string.Empty) == ChestStateInBank.LOCKED_RANK)
         {
           // The list is sorted by minimumRank descending, so the first LOCKED_RANK chest marks
-          // where unlocked chests end. num2 is the last unlocked index. Example: states B,B,L,L
-          // give num2 = 1.
-          num2 = index - 1;
+          // where unlocked chests end. Example: states B,B,L,L give lastUnlockedIndex = 1.
+          lastUnlockedIndex = index - 1;
           break;
         }
       }
       // No locked chest means every chest is unlocked, so the window ends at the last element. An
-      // empty list leaves num2 at -1, which the range check below rejects.
-      if (num2 < 0)
-        num2 = list.Count - 1;
-      // deep is expected to be zero or negative; it moves the window start back from num2.
-      // Example: num2 = 4, deep = -2 gives a window over indices 2..4 of 3 chests.
-      int index1 = deep + num2;
-      if (index1 < 0)
-        index1 = 0;
-      if (index1 >= list.Count || num2 < 0 || num2 >= list.Count)
+      // empty list leaves lastUnlockedIndex at -1, which the range check below rejects.
+      if (lastUnlockedIndex < 0)
+        lastUnlockedIndex = list.Count - 1;
+      // deep is expected to be zero or negative; it moves the window start back from lastUnlockedIndex.
+      // Example: lastUnlockedIndex = 4, deep = -2 gives a window over indices 2..4 of 3 chests.
+      int windowStart = deep + lastUnlockedIndex;
+      if (windowStart < 0)
+        windowStart = 0;
+      if (windowStart >= list.Count || lastUnlockedIndex < 0 || lastUnlockedIndex >= list.Count)
       {
-        Debug.LogError((object) ("Error " + (object) num2 + " " + (object) deep + " " + (object) num2));
+        Debug.LogError((object) ("Error " + (object) lastUnlockedIndex + " " + (object) deep + " " + (object) lastUnlockedIndex));
         // On a bad window this returns float max-ish, which makes the caller treat the campaign
         // score as exceeded and hide it.
         return 2.1474836E+09f;
       }
-      int num3 = num2 - index1 + 1;
-      for (int index2 = index1; index2 <= num2; ++index2)
+      int numberWatched = lastUnlockedIndex - windowStart + 1;
+      for (int index2 = windowStart; index2 <= lastUnlockedIndex; ++index2)
       {
         NormalChestInfosContainer chestInfosContainer = list[index2];
         int numberOfRemainingChests = this.GetNumberOfRemainingChests(chestInfosContainer.UIInfos.chestGlobalID, string.Empty);
-        float num4 = 0.0f;
+        float weight = 0.0f;
         if (numberOfRemainingChests > 0)
         {
           // The first argument is the offset from the highest unlocked chest (0 or negative).
           // Unlimited chests (-1 remaining) instead score against capWeightsChest, with bought
           // count clamped into 0..cap.
-          num4 = GameConfiguration.chestRemainingScoreObject.GetWeightFromChest(index2 - num2, numberOfRemainingChests, chestInfosContainer.UIInfos.maxNumberPurchasable);
+          weight = GameConfiguration.chestRemainingScoreObject.GetWeightFromChest(index2 - lastUnlockedIndex, numberOfRemainingChests, chestInfosContainer.UIInfos.maxNumberPurchasable);
         }
         else if (numberOfRemainingChests == -1)
         {
@@ -593,17 +592,17 @@ namespace LorriTra
             count = 0;
           if (count > this.capWeightsChest)
             count = this.capWeightsChest;
-          num4 = GameConfiguration.chestRemainingScoreObject.GetWeightFromChest(index2 - num2, this.capWeightsChest - count, this.capWeightsChest);
+          weight = GameConfiguration.chestRemainingScoreObject.GetWeightFromChest(index2 - lastUnlockedIndex, this.capWeightsChest - count, this.capWeightsChest);
         }
         // The weights are averaged over the window size, so the total compares with
         // maxCumulativeScore independently of how many chests are watched.
-        if (num3 > 0)
-          num4 /= (float) num3;
+        if (numberWatched > 0)
+          weight /= (float) numberWatched;
         else
-          Debug.LogError((object) ("numberWatched " + (object) num3));
-        num1 += num4;
+          Debug.LogError((object) ("numberWatched " + (object) numberWatched));
+        totalWeight += weight;
       }
-      return num1;
+      return totalWeight;
     }
 
     public ChestStateInBank GetChestDisplayState(NormalChestInfosContainer chest, string campaignID = "")
