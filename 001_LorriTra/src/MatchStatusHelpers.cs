@@ -54,7 +54,7 @@ namespace LorriTra {
 			MatchAnalysis matchAnalysis = MatchAnalysisFromMatch(tournament, topic, match, tournament.definition.setsGagnants);
 			VictoryDefinition[] definitions = GameConfiguration.twisterObject.victoryDefinitionsObject.definitions;
 			VictoryConfigurationsObject victoryConfigurationsObject = GameConfiguration.twisterObject.victoryConfigurationsObject;
-			bool flag = false;
+			bool configurationMatched = false;
 			// Definitions are tried in configuration order and the first matching configuration
 			// decides the status; if none matches the status stays NORMAL.
 			for (int i = 0; i < definitions.Length; i++) {
@@ -62,8 +62,8 @@ namespace LorriTra {
 				List<string> idConfs = victoryDefinition.idConfs;
 				for (int j = 0; j < idConfs.Count; j++) {
 					VictoryConfiguration victoryConfigurationFromId = victoryConfigurationsObject.GetVictoryConfigurationFromId(idConfs[j]);
-					flag = MatchStatusHelpers.MatchConfiguration(matchAnalysis, victoryConfigurationFromId);
-					if(flag==true) {
+					configurationMatched = MatchStatusHelpers.MatchConfiguration(matchAnalysis, victoryConfigurationFromId);
+					if(configurationMatched==true) {
 						switch (victoryDefinition.type) {
 							case "EASY":
 							victoryStatus = VictoryStatus.EASY;
@@ -81,11 +81,11 @@ namespace LorriTra {
 							matchStatus.victoryStatus = victoryStatus;
 							break;
 						}
-						// Leaves the inner loop; the flag check below leaves the outer loop.
+						// Leaves the inner loop; the configurationMatched check below leaves the outer loop.
 						break;
 					}
 				}
-				if(flag) {
+				if(configurationMatched) {
 					break;
 				}
 			}

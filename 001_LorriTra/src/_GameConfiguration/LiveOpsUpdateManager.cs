@@ -3252,8 +3252,8 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 	{
 		if (dico.ContainsKey(key))
 		{
-			var obj = dico[key] as string;
-			switch (obj)
+			var itemType = dico[key] as string;
+			switch (itemType)
 			{
 				case "HC":
 					return EffectTypes.HC;
@@ -3277,8 +3277,8 @@ public class LiveOpsUpdateManager : MonoBehaviour {
 	{
 		if (dico.ContainsKey(key))
 		{
-			var obj = dico[key] as string;
-			switch (obj)
+			var position = dico[key] as string;
+			switch (position)
 			{
 				case "LEFT":
 					return SpecialOfferPosition.LEFT;
