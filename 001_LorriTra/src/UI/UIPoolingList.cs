@@ -600,33 +600,33 @@ namespace LorriTra.UI
             // Once content has settled and velocity is below the threshold, m_NeedRefresh stays
             // false and nothing runs until the next drag sets it again.
             if (!m_NeedRefresh || m_ItemInstances.Count<=0) { return; }
-            float num = Time.unscaledDeltaTime;
-            Vector2 vector = CalculateOffset();
+            float deltaTime = Time.unscaledDeltaTime;
+            Vector2 offset = CalculateOffset();
             if (!m_Dragging)
             {
-                if (vector.magnitude > 0.1f || m_Velocity != Vector2.zero)
+                if (offset.magnitude > 0.1f || m_Velocity != Vector2.zero)
                 {
-                    Vector2 vector2 = m_CurrentOffset;
+                    Vector2 newOffset = m_CurrentOffset;
                     for (int i = 0; i < 2; i++)
                     {
-                        if (m_MovementType == ScrollRect.MovementType.Elastic && vector[i] != 0f)
+                        if (m_MovementType == ScrollRect.MovementType.Elastic && offset[i] != 0f)
                         {
-                            float num2 = m_Velocity[i];
+                            float speed = m_Velocity[i];
                             // Elastic return: SmoothDamp moves the content toward the bound over
                             // about m_Elasticity seconds.
-                            vector2[i] = Mathf.SmoothDamp(m_CurrentOffset[i], m_CurrentOffset[i] + vector[i], ref num2, m_Elasticity, float.PositiveInfinity, num);
-                            m_Velocity[i] = num2;
+                            newOffset[i] = Mathf.SmoothDamp(m_CurrentOffset[i], m_CurrentOffset[i] + offset[i], ref speed, m_Elasticity, float.PositiveInfinity, deltaTime);
+                            m_Velocity[i] = speed;
                         }
                         else if (m_Inertia)
                         {
                             // Velocity decays by m_DecelerationRate per second regardless of frame
                             // rate. Example: 0.135 leaves 13.5% after one second.
-                            m_Velocity[i] *= Mathf.Pow(m_DecelerationRate, num);
+                            m_Velocity[i] *= Mathf.Pow(m_DecelerationRate, deltaTime);
                             if (Mathf.Abs(m_Velocity[i]) < 1f)
                             {
                                 m_Velocity[i] = 0f;
                             }
-                            vector2[i] += m_Velocity[i] * num;
+                            newOffset[i] += m_Velocity[i] * deltaTime;
                         }
                         else
                         {
@@ -637,12 +637,12 @@ namespace LorriTra.UI
                     {
                         if (m_MovementType == ScrollRect.MovementType.Clamped)
                         {
-                            vector = CalculateOffset();
-                            vector2 += vector;
+                            offset = CalculateOffset();
+                            newOffset += offset;
                         }
                         // Given the absolute smoothed offset instead of a per-frame delta, so each
                         // frame moves by the full accumulated m_CurrentOffset.
-                        MoveContent(vector2);
+                        MoveContent(newOffset);
                     }
                 }
             }
@@ -650,11 +650,11 @@ namespace LorriTra.UI
             {
                 // While dragging, velocity follows the per-frame change in drag offset, smoothed
                 // at about 10× deltaTime per frame.
-                Vector3 a = (m_CurrentOffset - m_PrevContentOffset) / num;
-                m_Velocity = Vector3.Lerp(m_Velocity, a, num * 10f);
+                Vector3 newVelocity = (m_CurrentOffset - m_PrevContentOffset) / deltaTime;
+                m_Velocity = Vector3.Lerp(m_Velocity, newVelocity, deltaTime * 10f);
                 m_PrevContentOffset = m_CurrentOffset;
             }
-            if (!m_Dragging && vector.magnitude <= 0.1f && m_Velocity.magnitude < m_InertiaThreshold)
+            if (!m_Dragging && offset.magnitude <= 0.1f && m_Velocity.magnitude < m_InertiaThreshold)
             {
                 m_NeedRefresh = false;
             }
