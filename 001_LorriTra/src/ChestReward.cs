@@ -51,8 +51,7 @@ namespace LorriTra
                 return -1;
             }
 
-            int reputationScore = InGameEventsManager.Instance.GetPlayerCurrentReputationScore();
-            return reputationScore;
+            return InGameEventsManager.Instance.GetPlayerCurrentReputationScore();
         }
 
         public override string GetAboveBottomTextToDisplay()
@@ -92,8 +91,7 @@ namespace LorriTra
                     // floored and shown as "x" followed by the number, for example "x3".
                     float numberOfStars = InGameEventsManager.Instance.GetNumberOfStarsForReputation(reputationConfig.scoreThresholds.Count, reputationConfig.scoreThresholds, GetTotalProgressionRequired());
 
-                    string returnStringId = bottomTextPrefix + Mathf.FloorToInt(numberOfStars);
-                    return returnStringId;
+                    return bottomTextPrefix + Mathf.FloorToInt(numberOfStars);
                 }
                 case LootPiece.State.NotOwned:
                 {

@@ -216,8 +216,7 @@ namespace LorriTra
             }
 
 
-            PlayerBracketEvent participant = new PlayerBracketEvent(EventPlayerType.NPC_NORMAL, profile);
-            return participant;
+            return new PlayerBracketEvent(EventPlayerType.NPC_NORMAL, profile);
         }
         private static PlayerBracketEvent GenerateBossNPCFromEventParameters(NPCEventParameters parameters, NPCEventPortrait portrait, float playerTennisLevel, NPCEventTennisLevel tennisLevelParameters, int seedWanted, Skills defaultSkills)
         {
@@ -229,8 +228,7 @@ namespace LorriTra
             }
 
 
-            PlayerBracketEvent participant = new PlayerBracketEvent(EventPlayerType.NPC_BOSS, profile);
-            return participant;
+            return new PlayerBracketEvent(EventPlayerType.NPC_BOSS, profile);
         }
 
         /// <summary>

@@ -1826,8 +1826,7 @@ namespace LorriTra
 
         public static RankingChangesOnTournament GetAllChangesTournament(int seasonNumber, int weekNumber)
         {
-            RankingChangesOnTournament changes = GetAllChangesTournementWithNewSystemWeek(seasonNumber, weekNumber);
-            return changes;
+            return GetAllChangesTournementWithNewSystemWeek(seasonNumber, weekNumber);
         }
 
         public static int GetScoreOfPlayerOnTournament(TournamentDefinition tournament, TournamentCalendarSave tournamentCalendar)
@@ -1841,8 +1840,7 @@ namespace LorriTra
             // The caller must pass a save holding at least one match, because the last entry is
             // read without a check.
             bool lastMatchWon = matches[tournamentCalendar.playerTournamentMatchs.Count - 1].playerWon;
-            int score = GetScoreOfTournamentByCategory(tournament, matches.Count, lastMatchWon);
-            return score;
+            return GetScoreOfTournamentByCategory(tournament, matches.Count, lastMatchWon);
         }
 
         public static int GetDeltaScoreCalendarOnly(TournamentDefinition tournament, TournamentCalendarSave save, bool playerWon)
@@ -1862,8 +1860,7 @@ namespace LorriTra
             KeyValuePair<TournamentDefinition, TournamentCalendarSave> previousSeasonTournament = GetBySeasonAndWeekDoneTournamentDefinition(tournament.seasonNumber - 1, tournament.weekNumber);
             if (previousSeasonTournament.Key == null)
             {
-                int score = GetScoreOfPlayerOnTournament(currentTournament.Key, currentTournament.Value);
-                return score;
+                return GetScoreOfPlayerOnTournament(currentTournament.Key, currentTournament.Value);
             }
 
             int currentScore = GetScoreOfPlayerOnTournament(currentTournament.Key, currentTournament.Value);
@@ -3183,8 +3180,7 @@ namespace LorriTra
             }
 
             string skinId = GetIDElementSkin(bodyPartsIds);
-            ColorPortrait skinColor = GameConfiguration.playerPortraitObject.GetColorPortraitForIDElement(skinId);
-            return skinColor;
+            return GameConfiguration.playerPortraitObject.GetColorPortraitForIDElement(skinId);
         }
 
         public static List<string> GetBodyPartsOfPlayer(PlayerProfileId playerId)

@@ -64,8 +64,7 @@ namespace LorriTra {
             // Unity's int Random.Range excludes the upper bound, so every index in firstNames can
             // be picked.
             int _index = Random.Range(0, _name.firstNames.Count);
-            string _result = _name.firstNames[_index];
-            return _result;
+            return _name.firstNames[_index];
         }
 
         public string GetRandomLastName(string countryCode, int ethnicGroup)
@@ -79,8 +78,7 @@ namespace LorriTra {
             }
 
             int _index = Random.Range(0, _name.lastNames.Count);
-            string _result = _name.lastNames[_index];
-            return _result;
+            return _name.lastNames[_index];
         }
     }
 }

@@ -94,8 +94,7 @@ namespace LorriTra
             // Start 10:00, 3600 s training, 600 s cut gives an end of 10:50 in UTC.
             trainingEndDate = trainingEndDate.Subtract(new System.TimeSpan(0, 0, this.value.secondsToReduceTraining));    
 
-            System.TimeSpan remainingTimeToTraining = trainingEndDate.Subtract(System.DateTime.UtcNow);
-            return remainingTimeToTraining;
+            return trainingEndDate.Subtract(System.DateTime.UtcNow);
         }
 
         /// <summary>

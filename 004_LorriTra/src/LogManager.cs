@@ -64,8 +64,7 @@ namespace LorriTra
 		public static string ColorToHex(Color32 color)
 		{
 			// Alpha is dropped, so the result has six digits, e.g. (255,128,0) gives FF8000.
-			string hex = color.r.ToString("X2") + color.g.ToString("X2") + color.b.ToString("X2");
-			return hex;
+			return color.r.ToString("X2") + color.g.ToString("X2") + color.b.ToString("X2");
 		}
 		//Retunrs the tag object searching by name
 		public static Tag GetTagFromName(string tagname)

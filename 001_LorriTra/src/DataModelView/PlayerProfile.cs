@@ -1715,8 +1715,7 @@ namespace LorriTra.DataModelView
 					}	
 				}
 
-				float tennisLevel = Players.CalculateTennisLevel(m_PlayerProfile._source, playerContext);
-				return tennisLevel;
+				return Players.CalculateTennisLevel(m_PlayerProfile._source, playerContext);
 			}
 
 			public float GetEnergyGainRate(
@@ -4180,8 +4179,7 @@ namespace LorriTra.DataModelView
 					m_Source.inventory.matchTacticCardDecks.Add(new LorriTra.DataModel.MatchTacticCardDeck());
 				}
 				
-				LorriTra.DataModel.MatchTacticCardDeck ecd = m_Source.inventory.matchTacticCardDecks[m_Source.inventory.equippedMatchTacticCardDeckIndex];
-				return ecd;
+				return m_Source.inventory.matchTacticCardDecks[m_Source.inventory.equippedMatchTacticCardDeckIndex];
 			}
 			
 			public int GetEquippedTacticSlotIndex(string matchTacticCardClassId)

@@ -18,8 +18,7 @@ namespace LorriTra.DataModelView
 				// The result is the highest configured slotCount, not the number of entries. For
 				// example, keys {1, 2, 5} give 5. An empty configuration gives 0, because Max on
 				// an empty sequence would throw.
-				int count = s_TacticSlotRequirementsIdIndex.Keys.Count > 0 ? s_TacticSlotRequirementsIdIndex.Keys.Max() : 0;
-				return count;
+				return s_TacticSlotRequirementsIdIndex.Keys.Count > 0 ? s_TacticSlotRequirementsIdIndex.Keys.Max() : 0;
 			}
 		}
 		//-------------------------------------------------------------------------------------------------------------

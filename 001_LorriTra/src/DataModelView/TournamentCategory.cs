@@ -82,8 +82,7 @@ namespace LorriTra.DataModelView
 
 			if (chestIndex < m_Source.rewardChestClassIds.Count)
 			{
-				string chestRewardForTurnResult = m_Source.rewardChestClassIds[chestIndex];
-				return chestRewardForTurnResult;
+				return m_Source.rewardChestClassIds[chestIndex];
 			}
 
 			return null;

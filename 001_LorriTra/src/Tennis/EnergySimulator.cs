@@ -193,8 +193,7 @@ namespace LorriTra.Tennis
                 // The threshold is compared straight against raw energy, so both must use the same
                 // scale.
                 m_EnergyThresholdForEnergyPopup = GameConfiguration.energyThresholds[(int)Energy_Threshold_Alert.LowEnergy].energyPercentage;
-                bool result = (playerProfile.gameplay.energy < m_EnergyThresholdForEnergyPopup);
-                return result;
+                return (playerProfile.gameplay.energy < m_EnergyThresholdForEnergyPopup);
             }
 
             public void UpdateRallyModifier(ref SkillsModifier modifier, float energy)

@@ -57,8 +57,7 @@ namespace LorriTra.Tennis
 
         public EventLog CreateChangeSideEvent()
         {
-            EventLog result = CreateEvent(EventLog.EventType.ChangeSide, null);
-            return result;
+            return CreateEvent(EventLog.EventType.ChangeSide, null);
         }
 
         /// <summary>

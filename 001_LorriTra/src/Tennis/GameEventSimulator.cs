@@ -355,8 +355,7 @@ namespace LorriTra.Tennis
                 {
                     if (definitions[i].name == name)
                     {
-                        Event result = definitions[i].GenerateEvent(m_RallyPointsBasicDisplayAlteration, m_PointDifferenceBasicDisplayAlteration, steplog);
-                        return result;
+                        return definitions[i].GenerateEvent(m_RallyPointsBasicDisplayAlteration, m_PointDifferenceBasicDisplayAlteration, steplog);
                     }
                 }
                 return Event.Empty;

@@ -16,8 +16,7 @@ namespace LorriTra.Tennis
             DataModel.PlayerProfile player = new DataModel.PlayerProfile();
             player.skills = skills;
 
-            float level = GameConfiguration.playerProfileConfiguration.CalculateTennisLevel(player, null, returnPercentage);
-            return level;
+            return GameConfiguration.playerProfileConfiguration.CalculateTennisLevel(player, null, returnPercentage);
         }
     }
 }

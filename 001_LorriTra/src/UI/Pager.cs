@@ -337,8 +337,7 @@ namespace LorriTra.UI {
 			// Maps an instance slot to a data index relative to the visible slot; with data index
 			// 4, slot 0 is 3, slot 1 is 4 and slot 2 is 5. Out-of-range indices give null.
 			int dataIndex = index - m_VisibleInstanceIndex + m_DataIndex;
-			object data = (dataIndex < 0 || dataIndex >= m_Datas.Count) ? null : m_Datas[dataIndex];
-			return data;
+			return (dataIndex < 0 || dataIndex >= m_Datas.Count) ? null : m_Datas[dataIndex];
 		}
 
 		private int GetInstanceIndexForDataIndex(int dataIndex) {

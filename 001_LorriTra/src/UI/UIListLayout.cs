@@ -300,8 +300,7 @@ namespace LorriTra.UI
             // The screen offset is flipped into the ordering's referential, then made relative to
             // the current anchor's offset before being turned back into an anchor.
             float contentLocalOffset = referentielMultiplier * screenOffset - currentOffset;
-            float itemAnchorOffset = CalculateScreenOffsetToItemAnchor (axis, contentLocalOffset);
-            return itemAnchorOffset;
+            return CalculateScreenOffsetToItemAnchor (axis, contentLocalOffset);
         }
 
         private void SetChildrenAlong (int axis, bool isVertical) {

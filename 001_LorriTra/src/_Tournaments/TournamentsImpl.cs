@@ -371,8 +371,7 @@ namespace LorriTra._Tournaments
                 return -1;
             }
 
-            int maxWeek = tournamentDefs.Max(t => t.weekNumber);
-            return maxWeek;
+            return tournamentDefs.Max(t => t.weekNumber);
         }
 
         public void SimulateMatches(PlayerProfileDB playerProfileDB, TournamentTurn turn, TennisRules tennisRules, Tournament tournament, bool nonPlayableOnly = true, MatchSimulator.Builder matchSimulationBuilder = null, int turnIndex = 0, bool forceSimulationPlayer = false)
@@ -688,8 +687,7 @@ namespace LorriTra._Tournaments
             int defIndex = ((seasonNumber - 1) + defaultTournamentSeasons.Length) % defaultTournamentSeasons.Length;
 
             var season = defaultTournamentSeasons[defIndex];
-            TournamentDefinition[] tournamentDefs = season.definitions;
-            return tournamentDefs;
+            return season.definitions;
         }
 
         private TournamentDefinition GetTournamentDefinition(string tournamentID, int seasonNumber)
