@@ -1616,9 +1616,9 @@ namespace LorriTra._Tournaments
                .Select(group => group.First());
 
             if (weekNumbers is ICollection<TournamentDefinition> c) return c.Count;
-            int num = 0;
-            foreach (var item in weekNumbers) ++num;
-            return num;
+            int count = 0;
+            foreach (var item in weekNumbers) ++count;
+            return count;
         }
 
         public Tournament GetActiveTournament(GameState gameState = null)
