@@ -514,7 +514,7 @@ namespace LorriTra.Start
             Add<NotificationAuthorizationPopupAppFlowView>(notificationView);
             NotificationAuthorizationPopupAppFlow notification = Add<NotificationAuthorizationPopupAppFlow>(Child(training, "NotificationAuthorization"),
                 "m_PrefabView", notificationView.GetComponent<NotificationAuthorizationPopupAppFlowView>(), "m_GUIParent", parts.canvas);
-            TrainingAppFlow trainings = Add<TrainingAppFlow>(training, "m_FTUENotificationAuthorizationPopupAppFlow", notification, "m_MainRoute", @"^/home/training(s|/(?<trainingCategory>\w+))$", "m_IsMainRouteRegex", true,
+            TrainingAppFlow trainings = Add<TrainingAppFlow>(training, "m_FTUENotificationAuthorizationPopupAppFlow", notification, "m_MainRoute", k_TrainingsRoute, "m_IsMainRouteRegex", true,
                 "m_Subflows", new AppFlow[] { details }, "m_PrefabView", listView.GetComponent<TrainingAppFlowView>(), "m_GUIParent", parts.canvas);
             parts.homeSubflows.Add(trainings);
             return trainings;
