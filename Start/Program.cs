@@ -130,10 +130,10 @@ namespace LorriTra.Start
         /// </summary>
         static void Press(string call, TextWriter output)
         {
-            System.Text.RegularExpressions.Match words = System.Text.RegularExpressions.Regex.Match(call, @"^(?:(?<path>.*?)/)?(?<type>[\w.]+)\.(?<method>\w+)(?:\s+(?<argument>.*))?$");
-            string typeName = words.Groups["type"].Value;
-            string methodName = words.Groups["method"].Value;
-            string argument = words.Groups["argument"].Success ? words.Groups["argument"].Value.Trim() : null;
+            System.Text.RegularExpressions.Match parts = System.Text.RegularExpressions.Regex.Match(call, @"^(?:(?<path>.*?)/)?(?<type>[\w.]+)\.(?<method>\w+)(?:\s+(?<argument>.*))?$");
+            string typeName = parts.Groups["type"].Value;
+            string methodName = parts.Groups["method"].Value;
+            string argument = parts.Groups["argument"].Success ? parts.Groups["argument"].Value.Trim() : null;
             System.Type type = FindComponentType(typeName);
             if (type == null)
             {
@@ -147,11 +147,11 @@ namespace LorriTra.Start
                 output.WriteLine("press: " + type.Name + " has no public method " + methodName + (argument == null ? "()" : " taking a string, int, float or bool"));
                 return;
             }
-            GameObject at = words.Groups["path"].Success ? GameObject.Find(words.Groups["path"].Value) : null;
-            MonoBehaviour target = words.Groups["path"].Success ? (at ? at.GetComponent(type) as MonoBehaviour : null) : Engine.LastEnabled(type);
+            GameObject at = parts.Groups["path"].Success ? GameObject.Find(parts.Groups["path"].Value) : null;
+            MonoBehaviour target = parts.Groups["path"].Success ? (at ? at.GetComponent(type) as MonoBehaviour : null) : Engine.LastEnabled(type);
             if (target == null || !target.isActiveAndEnabled)
             {
-                output.WriteLine("press: no active " + type.Name + (words.Groups["path"].Success ? " at " + words.Groups["path"].Value : ""));
+                output.WriteLine("press: no active " + type.Name + (parts.Groups["path"].Success ? " at " + parts.Groups["path"].Value : ""));
                 return;
             }
             object[] arguments = IsPointerHandler(method) ? new object[] { new PointerEventData(EventSystem.current) { pointerDrag = argument == null ? null : GameObject.Find(argument) } }
