@@ -157,27 +157,27 @@ namespace UnityEngine
         {
             foreach (Coroutine co in s_Coroutines.ToArray())
             {
-                object w = co.m_Waiting;
+                object waiting = co.m_Waiting;
                 bool ready;
                 if (co.m_Done)
                 {
                     continue;
                 }
-                if (endOfFrame || w is WaitForEndOfFrame)
+                if (endOfFrame || waiting is WaitForEndOfFrame)
                 {
-                    ready = endOfFrame && w is WaitForEndOfFrame;
+                    ready = endOfFrame && waiting is WaitForEndOfFrame;
                 }
-                else if (w is WaitForSeconds)
+                else if (waiting is WaitForSeconds)
                 {
                     ready = Time.frameCount > co.m_WaitFrame && Time.time >= co.m_ResumeTime;
                 }
-                else if (w is AsyncOperation)
+                else if (waiting is AsyncOperation)
                 {
-                    ready = ((AsyncOperation)w).isDone;
+                    ready = ((AsyncOperation)waiting).isDone;
                 }
-                else if (w is Coroutine)
+                else if (waiting is Coroutine)
                 {
-                    ready = ((Coroutine)w).m_Done;
+                    ready = ((Coroutine)waiting).m_Done;
                 }
                 else
                 {

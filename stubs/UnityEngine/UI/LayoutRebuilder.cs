@@ -55,16 +55,16 @@ namespace UnityEngine.UI
             }
             foreach (Component c in t.gameObject.m_Components.ToArray())
             {
-                ILayoutElement e = c as ILayoutElement;
-                if (e != null && (!(c is Behaviour) || ((Behaviour)c).enabled))
+                ILayoutElement element = c as ILayoutElement;
+                if (element != null && (!(c is Behaviour) || ((Behaviour)c).enabled))
                 {
                     if (horizontal)
                     {
-                        e.CalculateLayoutInputHorizontal();
+                        element.CalculateLayoutInputHorizontal();
                     }
                     else
                     {
-                        e.CalculateLayoutInputVertical();
+                        element.CalculateLayoutInputVertical();
                     }
                 }
             }
@@ -78,16 +78,16 @@ namespace UnityEngine.UI
             }
             foreach (Component c in t.gameObject.m_Components.ToArray())
             {
-                ILayoutController l = c as ILayoutController;
-                if (l != null && (!(c is Behaviour) || ((Behaviour)c).enabled))
+                ILayoutController controller = c as ILayoutController;
+                if (controller != null && (!(c is Behaviour) || ((Behaviour)c).enabled))
                 {
                     if (horizontal)
                     {
-                        l.SetLayoutHorizontal();
+                        controller.SetLayoutHorizontal();
                     }
                     else
                     {
-                        l.SetLayoutVertical();
+                        controller.SetLayoutVertical();
                     }
                 }
             }
