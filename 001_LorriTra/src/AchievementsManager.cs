@@ -322,7 +322,7 @@ namespace LorriTra
                 if (achievement != null && achievement.validationGroup == validationGroup)
                 {
                     if (m_RetrocompatibilityInProgress && achievement.achievementType == TopSeedAchievement.AchievementType.DailyChallenge)
-                        return;
+                        continue;
 
                     // A non-negative validationArgInt is a fixed target. A negative one means the
                     // target is the per-save random dailyValidationArgInt rolled in
