@@ -183,6 +183,7 @@ namespace LorriTra
             float bonus = 1f;
             List<CommunityGift> cgs = GetAllActiveGifts(requestedCommunityGiftType, refreshOffersAndClear); 
             foreach (CommunityGift cg in cgs) {
+                string fullId = GetFullCommunityGiftId(cg);
                 // Code-free gifts take their percentage from the first gift argument. An argument
                 // that does not parse is ignored.
                 if (cg.activeWithCode == 0) {
@@ -193,18 +194,18 @@ namespace LorriTra
                             bonus *= (1f - localBonus / 100f);
                         }
                     }
-                } else if (CommunityGifts.ContainsKey(cg.communityGiftId)) {
+                } else if (CommunityGifts.ContainsKey(fullId)) {
 
                      
                     // A category override limits the discount to one staff or training category,
                     // and any other category gets no discount from this gift.
-                    if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.StaffHireScPriceReduction && CommunityGifts[cg.communityGiftId].staffCategoryOverride && staffCategory != CommunityGifts[cg.communityGiftId].staffCategoryType) {
+                    if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.StaffHireScPriceReduction && CommunityGifts[fullId].staffCategoryOverride && staffCategory != CommunityGifts[fullId].staffCategoryType) {
                         continue;
-                    } else if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.TrainingScPriceReduction && CommunityGifts[cg.communityGiftId].trainingCategoryOverride && trainingCategory != CommunityGifts[cg.communityGiftId].trainingCategory) {
+                    } else if (requestedCommunityGiftType == CommunityGift.CommunityGiftType.TrainingScPriceReduction && CommunityGifts[fullId].trainingCategoryOverride && trainingCategory != CommunityGifts[fullId].trainingCategory) {
                         continue;
                     }
 
-                    bonus *= (1f - (CommunityGifts[cg.communityGiftId].overrideDiscountAmount / 100f));
+                    bonus *= (1f - (CommunityGifts[fullId].overrideDiscountAmount / 100f));
                 }
             }
             
@@ -355,12 +356,13 @@ namespace LorriTra
                 Game.currentGameState.playerProfileDB.player.inventory != null) {
                 // A code-free gift has a fixed window from its configured start date. A redeemed
                 // gift's window starts when it was redeemed and lasts for its override duration.
+                string fullId = GetFullCommunityGiftId(offer);
                 if (offer.activeWithCode == 0) {
                     timeLeft.startDate = DateTime.FromOADate(offer.startDate);
                     timeLeft.endDate = timeLeft.startDate.AddSeconds(offer.timeDuration);
-                } else if (CommunityGifts.ContainsKey(offer.communityGiftId)) {
-                    timeLeft.startDate = DateTime.FromOADate(CommunityGifts[offer.communityGiftId].seenTime);
-                    timeLeft.endDate = timeLeft.startDate.AddSeconds(CommunityGifts[offer.communityGiftId].overrideDuration);
+                } else if (CommunityGifts.ContainsKey(fullId)) {
+                    timeLeft.startDate = DateTime.FromOADate(CommunityGifts[fullId].seenTime);
+                    timeLeft.endDate = timeLeft.startDate.AddSeconds(CommunityGifts[fullId].overrideDuration);
                 }
             }
 
@@ -369,19 +371,20 @@ namespace LorriTra
 
         public void CommunityGiftHasBeenUsed(string CommunityGiftId, int overrideDuration, float overrideDiscount, bool staffCategoryOverride = false, StaffCategory staffCategory = StaffCategory.NONE, bool trainingCategoryOverride = false, TrainingCategory trainingCategory = TrainingCategory.Physical) {
                 var CommunityGift = GetCommunityGift(CommunityGiftId);
-                // Only enabled, code-activated gifts already in the dictionary under this raw id
+                string fullId = GetFullCommunityGiftId(CommunityGift);
+                // Only enabled, code-activated gifts already in the dictionary under their full id
                 // can be redeemed. The overrides are stored before the state is marked SHOWN.
-                if (CommunityGifts.ContainsKey(CommunityGiftId) && CommunityGift != null && CommunityGift.isEnabled == 1 && CommunityGift.activeWithCode == 1) {
+                if (CommunityGifts.ContainsKey(fullId) && CommunityGift != null && CommunityGift.isEnabled == 1 && CommunityGift.activeWithCode == 1) {
 
                     // Local time is stored here while the window check may use UTC, so the two
                     // line up only when timeReference is 1.
-                    CommunityGifts[CommunityGiftId].seenTime = DateTime.Now.ToOADate();
-                    CommunityGifts[CommunityGiftId].overrideDuration = overrideDuration;
-                    CommunityGifts[CommunityGiftId].overrideDiscountAmount = overrideDiscount;
-                    CommunityGifts[CommunityGiftId].staffCategoryOverride = staffCategoryOverride;
-                    CommunityGifts[CommunityGiftId].staffCategoryType = staffCategory;
-                    CommunityGifts[CommunityGiftId].trainingCategoryOverride = trainingCategoryOverride;
-                    CommunityGifts[CommunityGiftId].trainingCategory = trainingCategory;
+                    CommunityGifts[fullId].seenTime = DateTime.Now.ToOADate();
+                    CommunityGifts[fullId].overrideDuration = overrideDuration;
+                    CommunityGifts[fullId].overrideDiscountAmount = overrideDiscount;
+                    CommunityGifts[fullId].staffCategoryOverride = staffCategoryOverride;
+                    CommunityGifts[fullId].staffCategoryType = staffCategory;
+                    CommunityGifts[fullId].trainingCategoryOverride = trainingCategoryOverride;
+                    CommunityGifts[fullId].trainingCategory = trainingCategory;
 
                     CommunityGiftHasBeenUsed(CommunityGift);
                 }

@@ -56,6 +56,22 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void A_discount_code_of_a_gift_in_a_campaign_lowers_the_staff_hire_cost()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            // The CommunityGifts bundle's staff gift, run as a campaign: its history is kept under its id and the campaign's.
+            Array.Find(GameConfiguration.communityGiftObject.definitions, gift => gift.communityGiftId == "ID_GIFT_CODE_STAFF").giftCampaignId = "SPRING";
+            BootTests.Enter("/createprofile#submit");
+            // What STAFFGIFT's DISCOUNT_STAFF_ALL reward does: 20 % off for 24 hours.
+            CommunityGiftManager.Instance.CommunityGiftHasBeenUsed("ID_GIFT_CODE_STAFF", 24 * 3600, 20);
+            DataModelView.PlayerProfile player = Game.gameState.players.firstPlayer;
+            player.inventory.HireStaff(DataModelView.StaffClass.GetById("ID_STAFF_TENNIS_COACH_1"));
+
+            // The coach's 500 SC, less 20 %.
+            Assert.Equal(1000 - 400, player.inventory.softCurrency);
+        }
+
+        [Fact]
         public void A_save_uploaded_from_one_folder_is_downloaded_and_applied_in_a_fresh_one()
         {
             using (new FreshServer())
