@@ -376,9 +376,9 @@ namespace LorriTra
                 // can be redeemed. The overrides are stored before the state is marked SHOWN.
                 if (CommunityGifts.ContainsKey(fullId) && CommunityGift != null && CommunityGift.isEnabled == 1 && CommunityGift.activeWithCode == 1) {
 
-                    // Local time is stored here while the window check may use UTC, so the two
-                    // line up only when timeReference is 1.
-                    CommunityGifts[fullId].seenTime = DateTime.Now.ToOADate();
+                    // The time is stored in the window check's reference: local time when
+                    // timeReference is 1, else UTC.
+                    CommunityGifts[fullId].seenTime = (CommunityGift.timeReference == 1 ? DateTime.Now : DateTime.UtcNow).ToOADate();
                     CommunityGifts[fullId].overrideDuration = overrideDuration;
                     CommunityGifts[fullId].overrideDiscountAmount = overrideDiscount;
                     CommunityGifts[fullId].staffCategoryOverride = staffCategoryOverride;
