@@ -15,8 +15,7 @@ public class ReputationAchievementDisplay : MonoBehaviour
 
     /// <summary>
     /// thisScore is the fill fraction from 0 to 1. Exactly 1 shows the full icon. Any other value
-    /// fills the in-progress image without changing its enabled state. Null sprites keep the
-    /// current ones.
+    /// shows the in-progress image filled to it. Null sprites keep the current ones.
     /// </summary>
     public void SetReputation(Sprite imageReputationEmpty, Sprite reputationInProgress, Sprite reputationFull, float thisScore)
     {
@@ -37,8 +36,7 @@ public class ReputationAchievementDisplay : MonoBehaviour
         }
         else
         {
-            
-            
+            m_ImageReputationInProgress.enabled = true;
             m_ImageReputationInProgress.fillAmount = thisScore;
             if (reputationInProgress != null)
             {

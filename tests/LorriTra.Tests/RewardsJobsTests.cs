@@ -197,6 +197,24 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void A_reputation_icon_shown_full_then_in_part_shows_its_progress()
+        {
+            Engine.Reset();
+            ReputationAchievementDisplay icon = new GameObject("Reputation").AddComponent<ReputationAchievementDisplay>();
+            UnityEngine.UI.Image inProgress = new GameObject("InProgress").AddComponent<UnityEngine.UI.Image>();
+            Engine.SetField(icon, "m_ImageReputationEmpty", new GameObject("Empty").AddComponent<UnityEngine.UI.Image>());
+            Engine.SetField(icon, "m_ImageReputationInProgress", inProgress);
+            Engine.SetField(icon, "m_ImageReputationFull", new GameObject("Full").AddComponent<UnityEngine.UI.Image>());
+
+            // As an achievement's reputation icons are set again at each refresh.
+            icon.SetReputation(null, null, null, 1f);
+            icon.SetReputation(null, null, null, 0.5f);
+
+            Assert.True(inProgress.enabled);
+            Assert.Equal(0.5f, inProgress.fillAmount);
+        }
+
+        [Fact]
         public void A_training_completed_shows_its_top_banner_and_the_chest_recommendation_badges_the_navigation_bar()
         {
             BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
