@@ -867,8 +867,8 @@ namespace LorriTra
                                 InGameEventsManager instance = InGameEventsManager.Instance;
 
                                 // The target comes straight from validationArgInt, not from the
-                                // daily random target. The total is numPlayerLosses summed over
-                                // the campaigns that were won in full.
+                                // daily random target. The total is the tournaments won
+                                // (numChampionWins) summed over the campaigns that were won in full.
                                 int nbTargets = achievement.validationArgInt;
                                 int nbFinded = 0;
                                 for(int i=0; i< achievement.validationArgsString.Count;++i)
@@ -877,7 +877,7 @@ namespace LorriTra
                                     int numPlayerWins, numPlayerLosses, numChampionWins, numChampionLosses, numRoundsToWin;
                                     instance.GetBestNumberOfRoundsWon(eventCampaignResults, out numPlayerWins, out numPlayerLosses, out numChampionWins, out numChampionLosses, out numRoundsToWin);
                                     if(numPlayerWins > 0 && numPlayerWins == numRoundsToWin)
-                                        nbFinded+= numPlayerLosses;
+                                        nbFinded+= numChampionWins;
                                 }
                                 if(data.savedArgInt < nbFinded)
                                 {
