@@ -794,8 +794,7 @@ namespace LorriTra.DataModelView
                 return true;
             }
             
-            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowEnergy 
-                && matchState.GetPlayerEnergyLevel(selfId) == trigger.energyLevel)
+            if (trigger.trigger == LorriTra.DataModel.MatchTacticCardClass.ContextTriggerType.LowEnergy)
             {
                 if (trigger.target == "Self" && matchState.GetPlayerEnergyLevel(selfId) == trigger.energyLevel)
                     return true;
