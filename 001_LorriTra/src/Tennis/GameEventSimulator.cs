@@ -89,11 +89,12 @@ namespace LorriTra.Tennis
                     }
                     break;
             }
-            // The plain MatchPointWon event is added last, after the double and triple checks;
-            // when one of them is set, that event is added twice.
+            // The plain MatchPointWon and SetPointWon events are added first and kept; the double
+            // and triple ones follow.
             if(stepLog.matchLog.hasAWinner)
             {
                 calculatedEvent = m_EventDefinitions.GenerateScoreEvent("MatchPointWon", stepLog);
+                events.Add(calculatedEvent);
                 if ((stepLog.pointLog.pointType & PointLog.PointType.DoubleMatchPoint) != 0)
                 {
                     calculatedEvent = m_EventDefinitions.GenerateScoreEvent("DoubleMatchPointWon", stepLog);
@@ -104,11 +105,11 @@ namespace LorriTra.Tennis
                     calculatedEvent = m_EventDefinitions.GenerateScoreEvent("TripleMatchPointWon", stepLog);
                     events.Add(calculatedEvent);
                 }
-                events.Add(calculatedEvent);
             }
             if(stepLog.setLog.hasAWinner)
             {
                 calculatedEvent = m_EventDefinitions.GenerateScoreEvent("SetPointWon", stepLog);
+                events.Add(calculatedEvent);
                 if ((stepLog.pointLog.pointType & PointLog.PointType.DoubleSetPoint) != 0)
                 {
                     calculatedEvent = m_EventDefinitions.GenerateScoreEvent("DoubleSetPointWon", stepLog);
@@ -119,7 +120,6 @@ namespace LorriTra.Tennis
                     calculatedEvent = m_EventDefinitions.GenerateScoreEvent("TripleSetPointWon", stepLog);
                     events.Add(calculatedEvent);
                 }
-                events.Add(calculatedEvent);
             }
             // Here the plain GamePointWon is added first and kept, and break-point events are
             // nested inside a game win.
