@@ -14,8 +14,8 @@ namespace LorriTra._MatchMentalSkill
             // skillsLevel is parametric, therefore this algorithm parses and searches for
             // the correct level definition
             if (!GameConfiguration.isAvailable || GameConfiguration.mentalSkillLevels == null) {return null;}
-            // Level is floored, e.g. 3.9 gives 3, before comparison with required values.
-            int iValue = (int)Mathf.Floor(level);
+            // Level is rounded, a half up, e.g. 19.5 gives 20, before comparison with required values.
+            int iValue = (int)Mathf.Floor(level + 0.5f);
             int currentIndex = -1;
             int currentLevel = 0;
             for (int i = 0; i < GameConfiguration.mentalSkillLevels.Length; i++)
