@@ -97,7 +97,7 @@ public class MatchSpeedChoiceContainer : MonoBehaviour
                 var toggle = speedChoice.GetComponent<Toggle>();
                 if (toggle != null)
                 {
-                    var isOn = Game.currentGameState.settings.simulationSpeedMultiplier == GameConfiguration.matchSimulationSpeedChoiceObject.GetSpeedById(speedChoice.SpeedId);
+                    var isOn = GameConfiguration.matchSimulationSpeedChoiceObject != null && Game.currentGameState.settings.simulationSpeedMultiplier == GameConfiguration.matchSimulationSpeedChoiceObject.GetSpeedById(speedChoice.SpeedId);
                     toggle.isOn = isOn;
                     // Called directly so the detail text and graphic are refreshed even when
                     // setting isOn raises no change event.
