@@ -605,7 +605,7 @@ namespace LorriTra
             // A debug skip jumps to a target week and season. The week is set one lower because
             // EndTournamentAndIncreaseWeek adds one. The player's age moves by the number of
             // seasons jumped.
-            if ((PersistentData.Instance.MustSkipNarration) || ((PersistentData.Instance.SkipWeekToNumber != -1) && (PersistentData.Instance.SkipYearToNumber != -1)))
+            if ((PersistentData.Instance.SkipWeekToNumber != -1) && (PersistentData.Instance.SkipYearToNumber != -1))
             {
                 var ageSum = PersistentData.Instance.SkipYearToNumber - Game.currentGameState.currentSeason;
                 Game.currentGameState.currentWeek = PersistentData.Instance.SkipWeekToNumber - 1;

@@ -298,6 +298,27 @@ namespace LorriTra.Tests
             }
         }
 
+        [Fact]
+        public void A_week_whose_narration_is_skipped_moves_on_one_week_with_no_debug_skip_set()
+        {
+            PlayerProfile player = EnterTournament(BootTests.NewFolder());
+            int age = player.personal.age;
+            for (int round = 0; round < 8 && !Tournaments.GetActiveTournament().isOver; round++)
+            {
+                PlayMatch(player);
+                BootTests.NextFromThePostMatch();
+            }
+
+            BootTests.Enter("$#next");
+            PersistentData.Instance.MustSkipNarration = true;
+            BootTests.Enter("/endofweek#next");
+
+            Assert.Equal(1, Game.currentGameState.currentSeason);
+            Assert.Equal(2, Game.currentGameState.currentWeek);
+            Assert.Equal(age, player.personal.age);
+            Assert.Equal("/home", Router.history[Router.history.Count - 1].url);
+        }
+
         /// <summary>A new career that enters the first tournament of the week from the world map; returns the player.</summary>
         static PlayerProfile EnterTournament(string folder)
         {
