@@ -43,10 +43,9 @@ namespace LorriTra
             {
                 var playerProfile = Game.currentGameState.playerProfileDB.GetPlayerProfile(emergingID,
                     DataModel.ProfileType.NONPLAYABLE);
-                // Emerging IDs with no NPC profile are left out of the sort and therefore out of
-                // the list.
-                if (playerProfile != null)
-                    emergingIDsToPotentialOrder.Add(emergingID, this.GetPotentialRankTemplateOrder(playerProfile.potentialRankTemplate));
+                // Emerging IDs with no NPC profile sort as an unknown template, so each retiree
+                // keeps a newcomer at its index.
+                emergingIDsToPotentialOrder.Add(emergingID, this.GetPotentialRankTemplateOrder(playerProfile != null ? playerProfile.potentialRankTemplate : null));
             }
             List<KeyValuePair<string, int>> emergingIDList = emergingIDsToPotentialOrder.ToList();
             // Sorts ascending by definition index, so templates listed earlier in the config come
