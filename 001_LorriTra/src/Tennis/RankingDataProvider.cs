@@ -24,8 +24,8 @@ namespace LorriTra.Tennis {
         }
 
         /// <summary>
-        /// Rows are appended to m_Data without clearing it first, so a second call adds a second
-        /// copy of the ladder after the first.
+        /// Row i of m_Data is replaced by a new row for rank i + 1, so a second call rebuilds the
+        /// ladder in place.
         /// </summary>
         public void RetrieveAllData(bool centerOnPlayer = true, bool updateItems = true) {
             int _rankingSize = Game.currentGameState.ranking.GetMaxRank();
@@ -62,7 +62,7 @@ namespace LorriTra.Tennis {
                 _score = _prevWeekLog ? _prevWeekLog.score : _entry.score;
                 _scoreDelta = _entry.score - _score;
 
-                m_Data.Add(new RankingListData());
+                InsertDataAt(i, new RankingListData());
                 m_Data[i].playerName = PlayerHelpers.GetFullName(_player.personal, _player.id.type == ProfileType.NONPLAYABLE);
                 m_Data[i].flagIcon = Sprites.GetSprite(_player.personal.countryCode);
                 m_Data[i].age = _player.personal.age;
