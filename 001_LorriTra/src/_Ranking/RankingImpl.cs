@@ -351,7 +351,8 @@ namespace LorriTra._Ranking
 						if (gameState.ranking.entries[i].rank > m_MinRankForRealisticScoreCalculation || !removableNPC.ContainsKey(playerProfileId))
 						{
 							RankingEntry entry = SimulateRankVariation(gameState.ranking.entries[i], gameState.playerProfileDB.GetPlayerProfile(playerProfileId), GameConfiguration.rankingSimulationConfiguration);
-							gameState.ranking.entries[i] = entry;
+							if (entry != null)
+								gameState.ranking.entries[i] = entry;
 						}
 						else
 						{
