@@ -3412,6 +3412,15 @@ namespace LorriTra
                 }
             }
 
+            // The last week group is averaged too once the list ends.
+            if (weekStats.Count > 0)
+            {
+                MatchFactsStats weekAverage = GetAverageOfMatchFactsInList(weekStats);
+                weekAverage.seasonNumber = currentSeason;
+                weekAverage.weekNumber = currentWeek;
+                compressedHistory.Add(weekAverage);
+            }
+
             return compressedHistory;
         }
         #endregion
