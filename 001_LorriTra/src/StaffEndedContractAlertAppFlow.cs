@@ -130,29 +130,33 @@ namespace LorriTra
 						m_Instance.SetData(match.playerProfile, match.staffInstance, match.totalEnded);
 
 						//Analytics
-						DataModelView.PlayerProfile playerProfileModel =	PlayerHelpers.GetManagedPlayerProfile();
-						DataModelView.StaffInstance staffInstance = playerProfileModel.inventory.GetStaffInstance(match.staffInstance.staffInstanceId);
-						DataModelView.StaffClass staffClass = staffInstance.staffClass;
-						AppAnalytics.StaffContractExpired(
-							staffMemberId: staffClass.staffClassId,
-							staffMemberName: staffClass._source.lastName,
-							staffMemberCountry: staffClass._source.countryCode,
-							staffMemberCategory: staffClass.category.ToString(),
-							staffMemberLevel: staffClass.level,
-							staffNegoDuration: staffClass.hiringDuration,
-							playerTotalCoach: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.TENNIS_COACH),
-							playerTotalFitnessTrainer: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.FITNESS_TRAINER),
-							playerTotalMasseur: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.MASSEUR),
-							playerTotalPsychologist: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.PSYCHOLOGIST),
-							playerTotalDoctor: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.DOCTOR),
-							playerXPLevel: playerProfileModel.inventory.experienceLevel,
-							playerRank: playerProfileModel._source.gameplay.rank,
-							playerTL: AppAnalytics.GetTennisLevelAnalytics(),
-							playerEnergy: playerProfileModel._source.gameplay.energy,
-							playerSC: playerProfileModel.inventory.softCurrency,
-							playerHC: playerProfileModel.inventory.hardCurrency,
-							totalTimePlayed: PlayerHelpers.GetTotalTimePlayedInHours(),
-							calendarTimePlayed: PlayerHelpers.GetCalendarTimePlayedInDays());
+						// Without a posted instance or an unseen ended contract there is no contract to report.
+						if(match.staffInstance)
+						{
+							DataModelView.PlayerProfile playerProfileModel =	PlayerHelpers.GetManagedPlayerProfile();
+							DataModelView.StaffInstance staffInstance = playerProfileModel.inventory.GetStaffInstance(match.staffInstance.staffInstanceId);
+							DataModelView.StaffClass staffClass = staffInstance.staffClass;
+							AppAnalytics.StaffContractExpired(
+								staffMemberId: staffClass.staffClassId,
+								staffMemberName: staffClass._source.lastName,
+								staffMemberCountry: staffClass._source.countryCode,
+								staffMemberCategory: staffClass.category.ToString(),
+								staffMemberLevel: staffClass.level,
+								staffNegoDuration: staffClass.hiringDuration,
+								playerTotalCoach: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.TENNIS_COACH),
+								playerTotalFitnessTrainer: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.FITNESS_TRAINER),
+								playerTotalMasseur: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.MASSEUR),
+								playerTotalPsychologist: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.PSYCHOLOGIST),
+								playerTotalDoctor: playerProfileModel.inventory.GetStaffCountOfCategory(StaffCategory.DOCTOR),
+								playerXPLevel: playerProfileModel.inventory.experienceLevel,
+								playerRank: playerProfileModel._source.gameplay.rank,
+								playerTL: AppAnalytics.GetTennisLevelAnalytics(),
+								playerEnergy: playerProfileModel._source.gameplay.energy,
+								playerSC: playerProfileModel.inventory.softCurrency,
+								playerHC: playerProfileModel.inventory.hardCurrency,
+								totalTimePlayed: PlayerHelpers.GetTotalTimePlayedInHours(),
+								calendarTimePlayed: PlayerHelpers.GetCalendarTimePlayedInDays());
+						}
 					}
 
 					// Forwarded even when the instance could not be made live.

@@ -77,6 +77,27 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void The_ended_contracts_alert_opened_with_no_ended_contract_shows_without_an_exception()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            StringWriter errors = new StringWriter();
+            TextWriter stderr = System.Console.Error;
+            System.Console.SetError(errors);
+            try
+            {
+                BootTests.Enter("/home/staff/ended");
+            }
+            finally
+            {
+                System.Console.SetError(stderr);
+            }
+
+            Assert.DoesNotContain("Exception:", errors.ToString());
+            Assert.NotNull(Object.FindObjectOfType<StaffEndedContractAlertAppFlowView>());
+        }
+
+        [Fact]
         public void A_portrait_changed_and_saved_is_kept_after_a_relaunch()
         {
             string folder = BootTests.NewFolder();
