@@ -353,6 +353,10 @@ namespace LorriTra
 				UpdateAndDisplayTennisLevelPreview(startableTrainingClass, playerProfile, true);
 			}
 
+			// Without a startable class there is no cost to discount or bind.
+			if (startableTrainingClass == null)
+				return;
+
 			// When refreshCommunityOfferAndClear is false (cache-updated path), the offer is read
 			// without refreshing or clearing it.
 			float priceReduction = CommunityGiftManager.Instance.GetPriceReductionBonus(CommunityGift.CommunityGiftType.TrainingScPriceReduction, StaffCategory.NONE, startableTrainingClass.category, refreshCommunityOfferAndClear);
