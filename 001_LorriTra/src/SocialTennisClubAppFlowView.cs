@@ -247,7 +247,7 @@ namespace LorriTra
             // The bonus container stays hidden unless a bonus above 1 is found below.
             m_TennisClubBonusContainer.SetActive(false);
             // The bonus is a multiplier, and 1 means no bonus.
-            float tennisClubBonus = player.inventory.GetNonConsumableTennisClubBonus();
+            float tennisClubBonus = player != null ? player.inventory.GetNonConsumableTennisClubBonus() : 1f;
 
             if (player != null)
             {
