@@ -444,15 +444,14 @@ namespace LorriTra
             string trainingTypeId = null;
             TrainingCategory trainingCategory = TrainingCategory.Physical;
             // Fallback order: the profile comes from POST, then the cached profile, then the game
-            // state; the type id comes from the URL, then the cached id, then POST. The cached id
-            // therefore overrides a type id sent in POST.
+            // state; the type id comes from the URL, then POST, then the cached id.
             if (IsURLMatching(request.baseURL, out match)
                 && (ExtractPlayerProfileFromPOST(request, out mPlayerProfile)
                     || ((mPlayerProfile = m_CurrentPlayerProfile == null ? null : m_CurrentPlayerProfile._source) != null)
                     || ExtractPlayerProfileFromGame(out mPlayerProfile))
                 && (ExtractTrainingTypeIdFromGETMatch(match, out trainingTypeId)
-                    || !string.IsNullOrEmpty(trainingTypeId = m_CurrentTrainingTypeId)
-                    || ExtractTrainingTypeIdFromPOST(request, out trainingTypeId)))
+                    || ExtractTrainingTypeIdFromPOST(request, out trainingTypeId)
+                    || !string.IsNullOrEmpty(trainingTypeId = m_CurrentTrainingTypeId)))
             {
                 // A type id with no known category falls through to the subflow check, as if the
                 // URL had not matched.
