@@ -731,7 +731,7 @@ namespace LorriTra
             string id = "<unknown>";
             if (Game.currentGameState != null && Game.currentGameState.segmentationData != null)
             {
-                id = Game.currentGameState.segmentationData.segmentTags;
+                id = Game.currentGameState.segmentationData.segmentId;
             }
             return id;
         }
@@ -741,7 +741,7 @@ namespace LorriTra
             string tags = "<unknown>";
             if (Game.currentGameState != null && Game.currentGameState.segmentationData != null)
             {
-                tags = Game.currentGameState.segmentationData.segmentId;
+                tags = Game.currentGameState.segmentationData.segmentTags;
             }
             return tags;
         }

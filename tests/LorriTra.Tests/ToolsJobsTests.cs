@@ -91,6 +91,8 @@ namespace LorriTra.Tests
             });
             Assert.Contains(logged, line => line.StartsWith("DeltaDNA> keepAlive [") && line.Contains("playerSC=" + softCurrency + ","));
             Assert.DoesNotContain(logged, line => line.StartsWith("Facebook> app event keepAlive "));
+            // The segment that the server gave the save goes out as the segment's id, not as its tags.
+            Assert.Equal("default_segment", PlayerHelpers.GetSegmentationId());
         }
 
         /// <summary>The lines that the game and its stand-ins log while the action runs.</summary>
