@@ -697,11 +697,10 @@ namespace LorriTra
             return new DateTime();
         }
 
-        public static int GetUnixTimeStampMilliseconds(System.DateTime date)
+        public static long GetUnixTimeStampMilliseconds(System.DateTime date)
         {
-            // Milliseconds since 1970-01-01 cast to int, which covers only about 24.8 days before
-            // overflowing.
-            return (int)date.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds;
+            // Milliseconds since 1970-01-01.
+            return (long)date.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds;
         }
 
         public static string GetConfigurationVersion()
