@@ -2049,7 +2049,7 @@ namespace LorriTra
                 if (Game.currentGameState.playerProfileDB.player.gameplay.rank > bestPlayersCount || !excludeOverallTopPlayers)
                 {
                     int youngPlayersAhead = 0;
-                    int rankIndex = Game.currentGameState.playerProfileDB.player.gameplay.rank - 1;
+                    int rankIndex = Game.currentGameState.playerProfileDB.player.gameplay.rank;
                     // Counts the players who meet the age limit and are ranked above the player,
                     // stopping once there are more than bestPlayersCount of them. A result below
                     // bestPlayersCount means the player is inside the young top group.
