@@ -123,7 +123,7 @@ namespace LorriTra.DataModelView
 
         public void ResetContractDuration()
         {
-            if (!IsValid())
+            if (!IsValid() || staffClass == null)
             {
                 Debug.LogWarning("Invalid state");
                 return;
