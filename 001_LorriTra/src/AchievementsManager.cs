@@ -2389,7 +2389,7 @@ namespace LorriTra
 
                 // Resets only face-to-face achievements, clearing the opponent's name and the win
                 // and loss counts.
-                if (achievement.validationGroup == TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement)
+                if (achievement != null && achievement.validationGroup == TopSeedAchievement.AchievementValidationGroup.BeatPlayerBeforeRetirement)
                     ResetAchievementData(data, achievement);
             }
         }
