@@ -617,10 +617,10 @@ namespace LorriTra.UI
 
             // Bounds are hit at the start when the first entry is shown and a gap larger than the
             // padding opens before it. They are also hit at the end when the last entry is
-            // reached, its trailing gap reaches the padding, and the first item has no leading
-            // gap.
+            // shown by the last item, its trailing gap reaches the padding, and the first item
+            // has no leading gap.
             bool hitBoundaries = ((dataIndex <= 0 && firstItemOffset[axis] > viewport.padding.GetAxis(axis))
-                || (dataIndex >= dataCount - 1 && lastItemOffset[axisOpposite] >= viewport.padding.GetAxis(axisOpposite) && firstItemOffset[axis] <= viewport.padding.GetAxis(axis)));
+                || (dataIndex + itemInstanceCount >= dataCount && lastItemOffset[axisOpposite] >= viewport.padding.GetAxis(axisOpposite) && firstItemOffset[axis] <= viewport.padding.GetAxis(axis)));
 
             if (!m_Dragging)
             {
