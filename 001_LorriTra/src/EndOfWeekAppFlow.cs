@@ -661,7 +661,6 @@ namespace LorriTra
         {
             // Winners are logged for the week that is ending, before the week counter moves on.
             AddPreviousWinners();            
-            Tournaments.SetActiveTournament(null, Tournament.TournamentType.Normal);
 
             ++Game.currentGameState.currentWeek;
             int lastWeekOfCurrentSeason = Tournaments.GetSeasonMaxWeek(Game.currentGameState.currentSeason);
@@ -690,6 +689,8 @@ namespace LorriTra
                     PersistentData.Instance.IsPlayerQualifiedForFinals = false;                    
                 }
             }
+            // The active tournament is cleared once the skipped finals week has used it.
+            Tournaments.SetActiveTournament(null, Tournament.TournamentType.Normal);
 
             if (Game.currentGameState.currentWeek > lastWeekOfCurrentSeason)
             {           

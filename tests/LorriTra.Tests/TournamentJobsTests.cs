@@ -139,6 +139,8 @@ namespace LorriTra.Tests
             Assert.Equal(2, Game.currentGameState.currentSeason);
             Assert.Equal(1, Game.currentGameState.currentWeek);
             Assert.Equal(age + 1, player.personal.age);
+            // The finals week that the player skipped still has its winners, simulated as the calendar passed it.
+            Assert.Contains(Game.currentGameState.tournamentLogsDB.weekLogs, log => log.seasonNumber == 1 && log.weekNumber == Tournaments.GetSeasonMaxWeek(1));
             Assert.Equal("/npcretirement", Router.history[Router.history.Count - 1].url);
             // The NPCs at their retirement age left the ranking, each shown with the newcomer who took its place.
             List<string> ranked = Game.currentGameState.ranking.entries.Select(entry => entry.profileId.id).ToList();
