@@ -179,6 +179,23 @@ namespace LorriTra.Tests
         }
 
         [Fact]
+        public void A_young_player_with_as_many_young_players_just_above_as_the_next_gen_finals_take_is_not_qualified_for_them()
+        {
+            BootTests.Boot(BootTests.NewFolder(), TextWriter.Null);
+            BootTests.Enter("/createprofile#submit");
+            PlayerProfile player = Game.currentGameState.playerProfileDB.player;
+            TournamentCategorySpecificRules rules = GameConfiguration.tournamentCategorySpecificRulesObject.GetDefinition("ID_TOURNAMENT_FINALS_NEXTGEN");
+            // Only the players ranked just above the player are young enough, as many as the finals take.
+            for (int rank = 1; rank < player.gameplay.rank; rank++)
+            {
+                PlayerProfile npc = Game.currentGameState.playerProfileDB.GetPlayerProfile(Game.currentGameState.ranking.GetRank(rank).profileId);
+                npc.personal.age = rules.ageLimitForBestPlayers + (rank < player.gameplay.rank - rules.bestPlayersCount ? 1 : 0);
+            }
+
+            Assert.False(PlayerHelpers.IsQualifiedForNextGenFinals());
+        }
+
+        [Fact]
         public void The_calendar_shows_the_season_s_weeks_and_the_result_of_the_week_played_and_its_details()
         {
             PlayerProfile player = EnterTournament(BootTests.NewFolder());
